@@ -1,0 +1,9 @@
+namespace BelmeRix.Properties.Classes
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    class InfinitrackConnect
+    {
+    }
+}

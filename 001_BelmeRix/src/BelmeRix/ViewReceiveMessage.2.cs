@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace BelmeRix
+{
+	internal partial class ViewReceiveMessage : Form
+	{
+	}
+}
