@@ -5,7 +5,7 @@ using GlobalData;
 
 namespace BelmeRix
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// Reads App.config, fills GlobalVariables and shows the main window. A screen's class name
