@@ -14,7 +14,6 @@ using CysaRen;
 using System.Threading;
 using GARLADOR.Controls;
 using System.Data.Sql;
-using ClsTextBox;
 
 namespace GARLADOR
 {

@@ -12,7 +12,6 @@ using Newtonsoft.Json.Linq;
 using GARLADOR.Reconcile835;
 using GARLADOR.SureScript;
 using System.Dynamic;
-using GARLADOR.AutoCompleteTextBox;
 using AdvancedPOS.BLL;
 using GARLADOR.SureScript.FileReader.Medispan.FDB.Filtered.NDF;
 using Newtonsoft.Json.Serialization;

@@ -13,7 +13,6 @@ using GARLADOR.HLSeven;
 using GARLADOR.HLSeven.EncodingProvider;
 using DynamicDotNetTWAIN;
 using System.Threading;
-using BelmeRix.Controls;
 using BelmeRix.Profile;
 
 namespace GARLADOR

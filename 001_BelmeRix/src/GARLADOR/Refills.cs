@@ -1,4 +1,3 @@
-using BelmeRix.Controls;
 using BelmeRix.InterStore;
 using GlobalData;
 using GARLADOR.BLL;

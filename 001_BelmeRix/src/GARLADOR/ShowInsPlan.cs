@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.Controls.CrossSwitchFill;
-using GARLADOR.Controls.NumericInside;
 
 namespace GARLADOR
 {

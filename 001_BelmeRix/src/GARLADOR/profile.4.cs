@@ -5,7 +5,6 @@ using BelmeRix.StaticFiles.Fingerprint_and_RFID;
 using BelmeRix.StaticFiles.IdScanScanner;
 using BelmeRix.StaticFiles.MaincoPeripherals;
 using BelmeRix.StaticFiles.Queue;
-using BelmeRix.UserControls;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Dynamsoft.Core;

@@ -9,7 +9,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Printing;
 using System.IO;
 using Microsoft.Win32;
-using GARLADORTextbox;
 using GARLADOR.HLSeven;
 using System.Management;
 using System.Drawing.Drawing2D;
@@ -18,7 +17,6 @@ using OnBarcode.Barcode;
 using RestSharp;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using AutoCompleteTextbox;
 namespace BelmeRix.Administration
 {
     public partial class RTSLabelSetting : Form
