@@ -5,7 +5,8 @@ namespace BelmeRix.ConcordOutboundFax {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class FaxWSPortTypeClient : System.ServiceModel.ClientBase<BelmeRix.ConcordOutboundFax.FaxWSPortType>, BelmeRix.ConcordOutboundFax.FaxWSPortType {
         
-        public FaxWSPortTypeClient() {
+        public FaxWSPortTypeClient() : 
+                base(new System.ServiceModel.BasicHttpBinding() { MaxReceivedMessageSize = int.MaxValue }, new System.ServiceModel.EndpointAddress(BelmeRix.Properties.Settings.Default.BelmeRix_ConcordOutboundFax_FaxWS)) {
         }
         
         public FaxWSPortTypeClient(string endpointConfigurationName) : 

@@ -74,5 +74,44 @@ namespace BelmeRix.Properties {
                 return ((string)(this["BelmeRix_CairWebRef_client_Service"]));
             }
         }
+        
+        /// <summary>
+        /// Address of the outbound fax service (ConcordOutboundFax).
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8091/FaxWS")]
+        public string BelmeRix_ConcordOutboundFax_FaxWS {
+            get {
+                return ((string)(this["BelmeRix_ConcordOutboundFax_FaxWS"]));
+            }
+        }
+        
+        /// <summary>
+        /// Address of the inbound fax service (ConcordInboundFax).
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8091/InboundWS.asmx")]
+        public string BelmeRix_ConcordInboundFax_InboundWS {
+            get {
+                return ((string)(this["BelmeRix_ConcordInboundFax_InboundWS"]));
+            }
+        }
+        
+        /// <summary>
+        /// Address of the duplex store-administration service (ServiceReference1).
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost:8091/GARLADORService")]
+        public string BelmeRix_ServiceReference1_GARLADORService {
+            get {
+                return ((string)(this["BelmeRix_ServiceReference1_GARLADORService"]));
+            }
+        }
     }
 }
