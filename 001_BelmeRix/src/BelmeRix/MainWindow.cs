@@ -18,6 +18,7 @@ namespace BelmeRix
             IsMdiContainer = true;
             Text = GlobalVariables.PharmacyName;
             WindowState = FormWindowState.Maximized;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             var screens = typeof(MainWindow).Assembly.GetTypes()
                 .Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(MainWindow)
                             && t.GetConstructor(Type.EmptyTypes) != null)
