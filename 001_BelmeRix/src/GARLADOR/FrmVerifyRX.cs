@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using GlobalData.Entities;
 using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL.TableManager;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GARLADOR.Validation;
-using GlobalData.Structures;
 using GlobalData;
 
 namespace BelmeRix.NursingHome
