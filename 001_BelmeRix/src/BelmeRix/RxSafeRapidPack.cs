@@ -14,7 +14,7 @@ using GARLADOR.BLL;
 using GARLADOR.Controls;
 using GARLADOR.Inventory;
 using GARLADOR.RxProcess;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using OnBarcode.Barcode;
 using BelmeRix.Administration;
 using GlobalData;

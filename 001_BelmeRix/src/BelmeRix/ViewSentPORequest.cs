@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GlobalData;
 using System.Data;

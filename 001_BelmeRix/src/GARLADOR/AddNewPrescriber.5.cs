@@ -642,7 +642,7 @@ namespace GARLADOR
                         System.Data.DataTable dtSS_Setting = GARLADOR.BLL.DB.GetData("select top 1 * from ss_setting");
                         if (dtSS_Setting.Rows.Count > 0)
                         {
-                            GARLADOR.SurescriptXML.SendDirecotoryMessage objSendDirecotoryMessage = new GARLADOR.SurescriptXML.SendDirecotoryMessage(GARLADOR.BLL.ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
+                            GARLADOR.SurescriptXML.SendDirecotoryMessage objSendDirecotoryMessage = new GARLADOR.SurescriptXML.SendDirecotoryMessage(GARLADOR.ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
                             strMessage = objSendDirecotoryMessage.GetProviderLocation(dtPatientPat.Rows[0]["Sure_Scripts_SPI"].ToString().Trim(), MessageID);
                             if (strMessage == "") return;
                             if (SureScriptWebRef == null) SureScriptWebRef = new BelmeRix.SureScriptWebRef.SurescriptsWebService();

@@ -15,7 +15,7 @@ using BelmeRix.RxProcess;
 using GARLADOR.BLL;
 using GARLADOR.Inventory;
 using GARLADOR.Reports;
-using Validation = BelmeRix.BLL.Validation;
+using Validation = GARLADOR.Validation;
 
 namespace GARLADOR
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using GARLADOR.GlobalData;
 using GARLADOR.Utils;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using AdvancedPOS.BLL;
 using OnBarcode.Barcode;

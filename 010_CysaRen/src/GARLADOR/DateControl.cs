@@ -7,7 +7,7 @@ namespace GARLADOR
     {
         CysaRen.NumericTextBox objNumericTextBox = new CysaRen.NumericTextBox();
 
-        CysaRen.Validation objValidation = new CysaRen.Validation();
+        GARLADOR.Validation objValidation = new GARLADOR.Validation();
 
         public DateControl()
         {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using GlobalData;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.Controls;
 
 namespace BelmeRix.AccountReceivables

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Collections.Generic;
 
 namespace BelmeRix.Administration

@@ -11,7 +11,7 @@ using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using TemplateParser;
 
 #pragma warning disable IDE1006

@@ -2,7 +2,7 @@ using System;
 using System.Data.SqlClient;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;

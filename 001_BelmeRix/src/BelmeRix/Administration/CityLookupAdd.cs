@@ -5,7 +5,7 @@ using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 
 #endregion

@@ -3,7 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GlobalData;
 using System.Drawing;

@@ -6,7 +6,7 @@ using GlobalData;
 using System.Data;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 namespace BelmeRix.Administration
 {
     public partial class EZScriptEligibiliy : Form

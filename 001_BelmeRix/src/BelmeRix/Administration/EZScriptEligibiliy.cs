@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using GlobalData;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Administration
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Administration
 {

@@ -11,7 +11,7 @@ using Newtonsoft.Json;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 
 namespace BelmeRix.Administration

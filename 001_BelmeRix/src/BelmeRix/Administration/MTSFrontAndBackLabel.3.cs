@@ -3,7 +3,7 @@ using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
 using GARLADOR.Utils.MSOffice;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using CysaRen;
 using Spire.Pdf;
 using System;

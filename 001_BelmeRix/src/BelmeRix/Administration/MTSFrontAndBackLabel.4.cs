@@ -9,7 +9,7 @@ using Microsoft.Win32;
 
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Administration
 {

@@ -4,7 +4,7 @@ using System.Data;
 
 using Scanner;
 
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 using GARLADOR.BLL;
 using Spire.Pdf;

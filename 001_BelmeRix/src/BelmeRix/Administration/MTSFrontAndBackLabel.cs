@@ -1,7 +1,7 @@
 using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System;
 using System.Data;
 using System.Drawing;

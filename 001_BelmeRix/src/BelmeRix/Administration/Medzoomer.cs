@@ -2,7 +2,7 @@ using BelmeRix.TransferIn;
 using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GARLADOR;
 using GlobalData;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 
 namespace BelmeRix.Administration

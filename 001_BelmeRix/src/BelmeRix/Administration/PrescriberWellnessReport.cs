@@ -13,7 +13,7 @@ using System.Runtime.Serialization.Json;
 using RestSharp;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Configuration;
 namespace BelmeRix.Administration
 {

@@ -1,7 +1,7 @@
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System;
 using System.Data;
 using System.Linq;

@@ -1,7 +1,7 @@
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using CysaRen;
 using System;
 using System.Data;

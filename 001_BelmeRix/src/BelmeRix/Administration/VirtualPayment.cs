@@ -8,7 +8,7 @@ using GARLADOR.BLL;
 using GARLADOR.Properties;
 using System.Data.SqlTypes;
 using System.Drawing.Printing;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.DataValidation;
 using GARLADOR.Controls;
 

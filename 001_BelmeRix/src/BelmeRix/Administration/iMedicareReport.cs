@@ -10,7 +10,7 @@ using System.IO;
 using System.IO.Compression;
 using GARLADOR.BLL;
 using GARLADOR.Pharmacy;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR;
 using CysaRen;
 using System.Configuration;

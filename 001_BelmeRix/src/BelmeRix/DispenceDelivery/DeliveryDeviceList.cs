@@ -6,7 +6,7 @@ namespace BelmeRix.DispenceDelivery
     using System.Windows.Forms;
     using GARLADOR;
     using System.IO;
-    using GARLADOR.Validation;
+    using static GARLADOR.Validation;
     using GlobalData;
 
     public class DeliveryDeviceList : Form

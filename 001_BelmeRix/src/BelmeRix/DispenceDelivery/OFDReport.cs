@@ -8,7 +8,7 @@ using GlobalData;
 using GARLADOR.Controls;
 using System.Drawing.Printing;
 using CrystalDecisions.Shared;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.DispenceDelivery
 {

@@ -6,7 +6,7 @@ using BelmeRix.Properties;
 using System.IO;
 using System.Data;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GlobalData;
 

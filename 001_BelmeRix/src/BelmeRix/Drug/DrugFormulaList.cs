@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using System.Reflection;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Drug
 {

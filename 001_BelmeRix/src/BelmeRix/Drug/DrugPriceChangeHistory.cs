@@ -7,7 +7,7 @@ using System.Drawing;
 using System.Data.SqlClient;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.Controls;
 using BelmeRix.Prescription;
 using BelmeRix.Admin;

@@ -9,7 +9,7 @@ using System.Drawing.Printing;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Web;
 using GlobalData;
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using BelmeRix.Drug;
 using GlobalData;
 using System.IO;

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 
 namespace BelmeRix.Drug

@@ -3,7 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 namespace BelmeRix.Inventory
 {
  public class InventoryDetail : Form

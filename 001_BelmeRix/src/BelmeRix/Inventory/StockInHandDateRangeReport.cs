@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.MedSync
 {

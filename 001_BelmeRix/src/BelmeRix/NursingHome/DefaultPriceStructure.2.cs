@@ -5,7 +5,7 @@ using GARLADOR.Utils;
 using System.Data.OleDb;
 using System.Data;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 using System.Linq;
 

@@ -1,7 +1,7 @@
 namespace BelmeRix.NursingHome
 {
     using GARLADOR;
-    using GARLADOR.Validation;
+    using static GARLADOR.Validation;
     using Newtonsoft.Json;
     using System;
     using System.Drawing.Imaging;

@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 
 namespace BelmeRix.NursingHome

@@ -711,7 +711,7 @@ namespace BelmeRix.NursingHome
             try
             {
                 // The first dispill date starts at today and the days box starts empty.
-                DtpDispillFirstDate.Value = BLL.ClsGeneral.CurrentDateTime.Date;
+                DtpDispillFirstDate.Value = GARLADOR.ClsGeneral.CurrentDateTime.Date;
                 txtDispillDay.Text = "";
             }
             catch (Exception ex) { Validation.v.MsgBox(ex.Message); BLL.Errorlog.WriteError("DispillMultiDose", "DefaultSettings", ex.Message, ex, GlobalData.GlobalVariables.IsTesting, GlobalData.GlobalVariables.PharmacyName, GlobalData.GlobalVariables.ApplicationFolderName + " -  " + GlobalData.GlobalVariables.ApplicationVersion + " -  " + GlobalData.GlobalVariables.ComputerName); }

@@ -1,6 +1,6 @@
 using GARLADOR.BLL;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -10,7 +10,7 @@ using BelmeRix.RxProcess;
 using CrystalDecisions.CrystalReports.Engine;
 using BelmeRix.Reports;
 using BelmeRix.NursingHome;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 
 namespace BelmeRix.PopUp

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using _BL = GARLADOR.BLL;
 using GARLADOR.BLL;
 using GARLADOR.Utils;

@@ -7,7 +7,7 @@ using GlobalData;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using BelmeRix;
 using System.Linq;
 

@@ -4,7 +4,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Drawing;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR;
 
 namespace BelmeRix.PopUp

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 
 namespace BelmeRix.PopUp

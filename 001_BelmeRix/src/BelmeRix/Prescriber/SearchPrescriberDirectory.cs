@@ -195,8 +195,8 @@ namespace BelmeRix.Prescriber
                 {
                     if (Convert.ToBoolean(dgvDetail.Rows[dr1.Index].Cells["select"].Value))
                     {
-                        dgvDetail.Rows[dr1.Index].Cells["select"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
-                        dgvDetail.Rows[dr1.Index].Cells["SNo"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                        dgvDetail.Rows[dr1.Index].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                        dgvDetail.Rows[dr1.Index].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                     }
                 }
             }

@@ -4,7 +4,7 @@ using System.Text;
 using System.Net.Sockets;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 
 namespace BelmeRix.Properties

@@ -6,7 +6,7 @@ using BelmeRix.GARLADORWebRef;
 using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Reports
 {

@@ -106,13 +106,13 @@ namespace BelmeRix.RxBilling
                 {
                     if (Convert.ToBoolean(dgvDetail.Rows[dgvRow.Index].Cells["select"].Value))
                         {
-                            dgvDetail.Rows[dgvRow.Index].Cells["select"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
-                            dgvDetail.Rows[dgvRow.Index].Cells["SNo"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
+                            dgvDetail.Rows[dgvRow.Index].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
+                            dgvDetail.Rows[dgvRow.Index].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
                         }
                         else
                         {
-                            dgvDetail.Rows[dgvRow.Index].Cells["select"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
-                            dgvDetail.Rows[dgvRow.Index].Cells["SNo"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                            dgvDetail.Rows[dgvRow.Index].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                            dgvDetail.Rows[dgvRow.Index].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                         }
                 }
             }

@@ -889,14 +889,14 @@ namespace BelmeRix.RxBilling
                     dgvNonPaid.Rows[e.RowIndex].Cells["select"].Value = !Convert.ToBoolean(dgvNonPaid.Rows[e.RowIndex].Cells["select"].Value);
                     if (Convert.ToBoolean(dgvNonPaid.Rows[e.RowIndex].Cells["select"].Value))
                     {
-                        dgvNonPaid.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
-                        dgvNonPaid.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
+                        dgvNonPaid.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
+                        dgvNonPaid.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
                         RecordSno = RecordSno + dgvNonPaid.Rows[e.RowIndex].Cells["Sno"].Value + ",";
                     }
                     else
                     {
-                        dgvNonPaid.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
-                        dgvNonPaid.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                        dgvNonPaid.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                        dgvNonPaid.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                         RecordSno = "";
                     }
                 }

@@ -392,14 +392,14 @@ namespace BelmeRix.RxProcess
                 dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Value = !Convert.ToBoolean(dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Value);
                 if (Convert.ToBoolean(dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Value))
                 {
-                    dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
-                    dgvRefillStatus.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
+                    dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
+                    dgvRefillStatus.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
                     RecordID += dgvRefillStatus.Rows[e.RowIndex].Cells["RecordID"].Value + ",";
                 }
                 else
                 {
-                    dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
-                    dgvRefillStatus.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                    dgvRefillStatus.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                    dgvRefillStatus.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                     RecordID = "";
                 }
             }
@@ -417,13 +417,13 @@ namespace BelmeRix.RxProcess
             {
                 if (Convert.ToBoolean(dgr.Cells["select"].Value))
                 {
-                    dgr.Cells["select"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
-                    dgr.Cells["SNo"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoColor;
+                    dgr.Cells["select"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoColor;
+                    dgr.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoColor;
                 }
                 else
                 {
-                    dgr.Cells["select"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
-                    dgr.Cells["SNo"].Style.BackColor = GARLADOR.BLL.ClsGeneral.GridSNoEmptyColor;
+                    dgr.Cells["select"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                    dgr.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                 }
             }
 

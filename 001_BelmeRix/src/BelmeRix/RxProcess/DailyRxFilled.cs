@@ -2,7 +2,7 @@ namespace BelmeRix.RxProcess
 {
     using GARLADOR;
     using GARLADOR.BLL;
-    using GARLADOR.Validation;
+    using static GARLADOR.Validation;
     using System;
     using System.Collections;
     using System.Data;

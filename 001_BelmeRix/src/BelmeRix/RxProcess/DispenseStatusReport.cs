@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GARLADOR.Inventory;
 using GARLADOR.RxRegistration;
@@ -1025,7 +1025,7 @@ namespace BelmeRix.RxProcess
                             pic.CurrentStatus = dtRxProcess.Rows[0]["DeliveryStatus"].ToString().ToUpper();
                         }
                         DataTable dt = DB.GetData("select convert(varchar(12),DeliveryDate,101) as DeliveryDate from Rx_Deliverytransaction where rxNo='" + RxID + "' order by ID desc");
-                        if (dt.Rows.Count > 0) pic.DeliveredDate = dt.Rows[0]["DeliveryDate"].ToString(); else pic.DeliveredDate = GARLADOR.BLL.ClsGeneral.CurrentDateTime.ToString();
+                        if (dt.Rows.Count > 0) pic.DeliveredDate = dt.Rows[0]["DeliveryDate"].ToString(); else pic.DeliveredDate = GARLADOR.ClsGeneral.CurrentDateTime.ToString();
                         ClsGeneral.FormSetting(pic);
                         pic.FormBorderStyle = FormBorderStyle.Fixed3D;
                         if (ClsGeneral.GetDataField(dtRxProcess, "PaymentStatus", 0) == "0")

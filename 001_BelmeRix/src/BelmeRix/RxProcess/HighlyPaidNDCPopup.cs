@@ -6,7 +6,7 @@ using System.Drawing;
 using GlobalData;
 using GARLADOR;
 using BelmeRix;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.RxProcess
 {

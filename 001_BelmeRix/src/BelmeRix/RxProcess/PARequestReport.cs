@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using BelmeRix.GARLADORWebRef;
 using BelmeRix.PopUp;
 using GlobalData;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Data;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 using GARLADOR.RxProcess;
 

@@ -7,7 +7,7 @@ using Newtonsoft.Json;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
 using GlobalData;

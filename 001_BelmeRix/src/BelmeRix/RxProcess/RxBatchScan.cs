@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 using Scanner;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using OnBarcode.Barcode.BarcodeScanner;
 using GlobalData;
 using System.Drawing;

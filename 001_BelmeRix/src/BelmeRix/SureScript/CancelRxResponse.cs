@@ -6,7 +6,7 @@ using System.Data;
 using GARLADOR.BLL;
 using GARLADOR.HLSeven;
 using GARLADOR.Utils;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using BelmeRix.SureScript;
 
 namespace BelmeRix.SureScript

@@ -474,7 +474,7 @@ namespace BelmeRix.SureScript
                 
                 // ConnectionStrings["DSN"] returns null when that entry is missing, and reading
                 // ConnectionString then fails into the outer catch.
-                GARLADOR.SurescriptXML.RealTimeBenifitProgram rbmProg = new GARLADOR.SurescriptXML.RealTimeBenifitProgram(GARLADOR.SurescriptXML.ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
+                GARLADOR.SurescriptXML.RealTimeBenifitProgram rbmProg = new GARLADOR.SurescriptXML.RealTimeBenifitProgram(GARLADOR.ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
                 string xmlMsgRequest = rbmProg.CreateSendRTBPxmlMessage(relatesTomessageID, Patient_RecordID,
                        drug_RecordID, Insurance_RecordID, messageID, GlobalData.GlobalVariables.PharmacyNCPDP, primaryProviderId, txtQty.Text.Trim(), txtDays.Text.Trim(), GlobalData.GlobalVariables.RPH_RecordID);
 

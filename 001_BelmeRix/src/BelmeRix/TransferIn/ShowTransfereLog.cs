@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 
 namespace BelmeRix.TransferIn

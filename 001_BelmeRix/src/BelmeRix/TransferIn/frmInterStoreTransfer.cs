@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using GARLADOR;
 using GlobalData;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.TransferIn
 {

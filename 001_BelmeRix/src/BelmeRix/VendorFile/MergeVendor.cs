@@ -2,7 +2,7 @@ namespace BelmeRix.VendorFile
 {
     using GARLADOR;
     using GARLADOR.BLL;
-    using GARLADOR.Validation;
+    using static GARLADOR.Validation;
     using System;
     using System.ComponentModel;
     using System.Data;

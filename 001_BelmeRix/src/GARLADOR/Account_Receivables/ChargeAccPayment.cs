@@ -772,8 +772,8 @@ namespace GARLADOR.Account_Receivables
                     {
                         if (Convert.ToBoolean(dgvDisplayPrint.Rows[dr.Index].Cells["select"].Value) == true)
                         {
-                            dgvDisplayPrint.Rows[dr.Index].Cells["select"].Style.SelectionBackColor = BelmeRix.ClsGeneral.GridSNoEmptyColor;
-                            dgvDisplayPrint.Rows[dr.Index].Cells["SNo"].Style.SelectionBackColor = BelmeRix.ClsGeneral.GridSNoEmptyColor;
+                            dgvDisplayPrint.Rows[dr.Index].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                            dgvDisplayPrint.Rows[dr.Index].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                             dgvDisplayPrint.Rows[dr.Index].Cells["select"].Value = false;
                         }
                     }
@@ -784,14 +784,14 @@ namespace GARLADOR.Account_Receivables
                     dgvDisplayPrint.Rows[e.RowIndex].Cells["select"].Value = !Convert.ToBoolean(dgvDisplayPrint.Rows[e.RowIndex].Cells["select"].Value);
                     if (Convert.ToBoolean(dgvDisplayPrint.Rows[e.RowIndex].Cells["select"].Value) == true)
                     {
-                        dgvDisplayPrint.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = BelmeRix.ClsGeneral.GridSNoColor;
-                        dgvDisplayPrint.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = BelmeRix.ClsGeneral.GridSNoColor;
+                        dgvDisplayPrint.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
+                        dgvDisplayPrint.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
                         dgvDisplayPrint.Rows[e.RowIndex].Cells["SNo"].Style.SelectionForeColor = Color.Black;
                     }
                     else
                     {
-                        dgvDisplayPrint.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = BelmeRix.ClsGeneral.GridSNoEmptyColor;
-                        dgvDisplayPrint.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = BelmeRix.ClsGeneral.GridSNoEmptyColor;
+                        dgvDisplayPrint.Rows[e.RowIndex].Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                        dgvDisplayPrint.Rows[e.RowIndex].Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                     }
 
                     // The popup shows the hidden ViewRemark text. An empty Remark cell opens
@@ -803,7 +803,7 @@ namespace GARLADOR.Account_Receivables
                             BelmeRix.PopUp.PatientRemark frm = new BelmeRix.PopUp.PatientRemark();
                             frm.PName = dgvDisplayPrint.Rows[e.RowIndex].Cells["Patient Name"].Value.ToString().ToUpper().Trim();
                             frm.PRemark = dgvDisplayPrint.Rows[e.RowIndex].Cells["ViewRemark"].Value.ToString().ToUpper().Trim();
-                            BelmeRix.ClsGeneral.MDIFormSetting(frm);
+                            GARLADOR.ClsGeneral.MDIFormSetting(frm);
                             frm.ShowDialog();
                         }
                     }
@@ -858,28 +858,28 @@ namespace GARLADOR.Account_Receivables
                 {
                     if (Convert.ToBoolean(dr.Cells["select"].Value) == true)
                     {
-                        dr.Cells["select"].Style.SelectionBackColor = BelmeRix.ClsGeneral.GridSNoColor;
-                        dr.Cells["SNo"].Style.SelectionBackColor = BelmeRix.ClsGeneral.GridSNoColor;
+                        dr.Cells["select"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
+                        dr.Cells["SNo"].Style.SelectionBackColor = GARLADOR.ClsGeneral.GridSNoColor;
                         dr.Cells["SNo"].Style.SelectionForeColor = Color.Black;
                     }
                     else
                     {
-                        dr.Cells["select"].Style.BackColor = BelmeRix.ClsGeneral.GridSNoEmptyColor;
-                        dr.Cells["SNo"].Style.BackColor = BelmeRix.ClsGeneral.GridSNoEmptyColor;
+                        dr.Cells["select"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                        dr.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                     }
                 }
                 else
                 {
                     if (Convert.ToBoolean(dr.Cells["select"].Value) == true)
                     {
-                        dr.Cells["select"].Style.BackColor = BelmeRix.ClsGeneral.GridSNoColor;
-                        dr.Cells["SNo"].Style.BackColor = BelmeRix.ClsGeneral.GridSNoColor;
+                        dr.Cells["select"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoColor;
+                        dr.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoColor;
                         dr.Cells["SNo"].Style.SelectionForeColor = Color.Black;
                     }
                     else
                     {
-                        dr.Cells["select"].Style.BackColor = BelmeRix.ClsGeneral.GridSNoEmptyColor;
-                        dr.Cells["SNo"].Style.BackColor = BelmeRix.ClsGeneral.GridSNoEmptyColor;
+                        dr.Cells["select"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
+                        dr.Cells["SNo"].Style.BackColor = GARLADOR.ClsGeneral.GridSNoEmptyColor;
                     }
                 }
             }
@@ -1140,11 +1140,11 @@ namespace GARLADOR.Account_Receivables
         }
         private void btnPrintSummary_MouseLeave(object sender, EventArgs e)
         {
-            BelmeRix.ClsGeneral.EnabledButton(new Button[1] { (Button)sender }, ((Button)sender).Enabled);
+            GARLADOR.ClsGeneral.EnabledButton(new Button[1] { (Button)sender }, ((Button)sender).Enabled);
         }
         private void btnPrintSummary_MouseEnter(object sender, EventArgs e)
         {
-            BelmeRix.ClsGeneral.MouseHoverSelect((Button)sender);
+            GARLADOR.ClsGeneral.MouseHoverSelect((Button)sender);
         }
         /// <summary>
         /// Replaces the grid with the payments of one billing id and puts an Edit column last.

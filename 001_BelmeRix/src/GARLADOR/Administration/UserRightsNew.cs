@@ -3281,7 +3281,7 @@ namespace GARLADOR.Administration
 
         private void btnAdminSelectAll_MouseEnter(object sender, System.EventArgs e)
         {
-            GARLADOR.GeneralFunction.ClsGeneral.MouseHoverSelect((System.Windows.Forms.Button)sender);
+            GARLADOR.ClsGeneral.MouseHoverSelect((System.Windows.Forms.Button)sender);
         }
 
         /// <summary>
@@ -3290,7 +3290,7 @@ namespace GARLADOR.Administration
         /// </summary>
         private void btnAdminSelectAll_MouseLeave(object sender, System.EventArgs e)
         {
-            GARLADOR.GeneralFunction.ClsGeneral.EnabledButton(new Button[] {(System.Windows.Forms.Button)sender}, ((System.Windows.Forms.Button)sender).Enabled);
+            GARLADOR.ClsGeneral.EnabledButton(new Button[] {(System.Windows.Forms.Button)sender}, ((System.Windows.Forms.Button)sender).Enabled);
         }
         #endregion SelectAll...
 

@@ -111,7 +111,7 @@ namespace GARLADOR.Reports
                 dtpTo.Value = GlobalVariables.CurrentDate.Date;
                 // The request and response viewers in the cell-click handler use objPMP, so they
                 // depend on this line having run in Load.
-                objPMP = new PMBProcess(GlobalData.ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
+                objPMP = new PMBProcess(GARLADOR.ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString));
                 // btnResend is designed with Visible = false, so enabling it here does not show
                 // it.
                 btnResend.Enabled = true;

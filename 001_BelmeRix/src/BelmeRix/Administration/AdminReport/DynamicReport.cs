@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using GARLADOR;
 using GlobalData;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Administration.AdminReport
 {

@@ -5,7 +5,7 @@ using System.Text;
 using System.Net.Sockets;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Windows.Forms;
 using System.Data;
 using GlobalData;

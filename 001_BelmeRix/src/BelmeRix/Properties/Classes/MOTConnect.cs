@@ -7,7 +7,7 @@ using System.Data;
 using System.Configuration;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Net.Sockets;
 
 

@@ -3,7 +3,7 @@ using System.Text;
 using GARLADOR;
 using GARLADOR.BLL;
 using System.Net.Sockets;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Data;
 
 namespace BelmeRix.Properties.Classes

@@ -4,7 +4,7 @@ using System.Text;
 using System.Data;
 using System.Net.Sockets;
 using System.Configuration;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GARLADOR.Utils.SettingsManager;
 using System.Windows.Forms;

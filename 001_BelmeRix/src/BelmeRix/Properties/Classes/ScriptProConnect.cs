@@ -8,7 +8,7 @@ using GARLADOR;
 using GARLADOR.BLL;
 using System.Xml.Serialization;
 using System.Text;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Runtime.Remoting;
 using System.Security;
 using GlobalData;
