@@ -44,6 +44,7 @@ namespace BelmeRix
             if (screen == null) return null;
             Form form = (Form)Activator.CreateInstance(screen);
             form.MdiParent = this;
+            GARLADOR.ClsGeneral.MDIFormSetting(form);
             form.Show();
             return form;
         }
