@@ -4,7 +4,6 @@ using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using BelmeRix.AccountReceivables;
 using CrystalDecisions.CrystalReports.Engine;
-using GARLADOR.Properties;
 using GARLADOR.BLL;
 using System.IO;
 using System.Data.SqlClient;

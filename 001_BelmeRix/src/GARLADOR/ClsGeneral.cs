@@ -643,4 +643,13 @@ namespace GARLADOR
         }
         #endregion
     }
+
+    /// <summary>ClsGeneral.IsNumeric as a method of the text itself.</summary>
+    public static class StringExtensions
+    {
+        public static bool IsNumeric(this string text)
+        {
+            return ClsGeneral.IsNumeric(text);
+        }
+    }
 }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Drawing.Printing;
 using CysaRen;
 using HLSBLL;
-using GARLADORUtils;
 using Spire.Pdf.Graphics;
 using Spire.Pdf;
 using Twilio;
@@ -13,7 +12,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Net.Mail;
 using Newtonsoft.Json;
 using System.Linq;
-using GARLADORUtils.HTTPCallerUtility;
 
 namespace GARLADOR
 {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using GARLADOR.Utils.Dynamsoft.Utils;
 using GARLADOR.ClaimProcess;
 using System.Drawing.Imaging;
 using Dynamsoft.Common.lib;

@@ -2,7 +2,6 @@ using GlobalData;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
-using GARLADOR.Utils.MSOffice;
 using static GARLADOR.Validation;
 using CysaRen;
 using Spire.Pdf;

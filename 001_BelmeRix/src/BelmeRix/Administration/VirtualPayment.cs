@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Properties;
 using System.Data.SqlTypes;
 using System.Drawing.Printing;
 using static GARLADOR.Validation;

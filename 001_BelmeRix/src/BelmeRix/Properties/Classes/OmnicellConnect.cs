@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Configuration;
 using static GARLADOR.Validation;
 using GARLADOR.BLL;
-using GARLADOR.Utils.SettingsManager;
 using System.Windows.Forms;
 using GlobalData;
 using System.Xml;
