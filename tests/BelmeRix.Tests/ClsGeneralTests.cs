@@ -1,0 +1,91 @@
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GARLADOR;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    public class ClsGeneralTests
+    {
+        [Fact]
+        public void IsNumericAcceptsNumbersOnly()
+        {
+            Assert.True(ClsGeneral.IsNumeric("123"));
+            Assert.True(ClsGeneral.IsNumeric(" -12.50 "));
+            Assert.False(ClsGeneral.IsNumeric(""));
+            Assert.False(ClsGeneral.IsNumeric(null));
+            Assert.False(ClsGeneral.IsNumeric("12a"));
+            Assert.True("42".IsNumeric());
+            Assert.False(ClsGeneral.IsNonZeroNumeric("0.00"));
+            Assert.True(ClsGeneral.IsNonZeroNumeric("0.01"));
+            Assert.True(ClsGeneral.IsValidateDate("01/31/2024"));
+            Assert.False(ClsGeneral.IsValidateDate("13/45/2024"));
+        }
+
+        [Fact]
+        public void FixedWidthFieldsArePaddedOrCut()
+        {
+            Assert.Equal("AB   ", ClsGeneral.AddStringToRight("AB", 5, " "));
+            Assert.Equal("ABC", ClsGeneral.AddStringToRight("ABCDEF", 3, " "));
+            Assert.Equal("        ", ClsGeneral.AddStringToRightIquia("", 8, " "));
+            Assert.Equal("0042", ClsGeneral.AddStringToLeft("42", 4, "0"));
+            Assert.Equal("00000007", ClsGeneral.AddStringToLeftIquia("7", 8, "0"));
+        }
+
+        [Fact]
+        public void FormatsPhoneNdcDatesAndClaimAmounts()
+        {
+            Assert.Equal("555-123-4567", ClsGeneral.formatSSPhoneNo("5551234567"));
+            Assert.Equal("someone@example.com", ClsGeneral.formatSSPhoneNo("someone@example.com"));
+            Assert.Equal("555-123-4567", ClsGeneral.formatPhoneNo("(555) 123-4567"));
+            Assert.Equal("12345-6789-01", ClsGeneral.FromatDrugNDC("12345678901"));
+            Assert.Equal("01/05/2024", ClsGeneral.formatSureScriptDate("20240105", "102"));
+            Assert.Equal("12.30", ClsGeneral.Formatamount("123{", "", null, false));
+            Assert.Equal("$-1.21", ClsGeneral.Formatamount("12J", "", null, true));
+            Assert.Equal(new[] { "1", "2", "8" }, ClsGeneral.GetServiceCodes("11").Cast<string>());
+            Assert.Empty(ClsGeneral.GetServiceCodes("Refill"));
+            Assert.Equal("one two\r\nthree", ClsGeneral.InsertNewLine(8, "one two three", " ", true));
+        }
+
+        [Fact]
+        public void EncodedTextDecodesBack()
+        {
+            string dsn = "Server=127.0.0.1;Database=pharmacy;User Id=sa;Password=p@ss;";
+            Assert.NotEqual(dsn, ClsGeneral.EncodePassword(dsn));
+            Assert.Equal(dsn, ClsGeneral.DecodePassword(ClsGeneral.EncodePassword(dsn)));
+            Assert.NotEqual(ClsGeneral.GenerateUniqueIntegerID(), ClsGeneral.GenerateUniqueIntegerID());
+        }
+
+        [Fact]
+        public void TablesAndTickedGridRowsAreRead()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("RecordID");
+            dt.Rows.Add("7");
+            dt.Rows.Add("9");
+            dt.Rows.Add("11");
+            Assert.Equal("9", ClsGeneral.GetDataField(dt, "RecordID", 1));
+            Assert.Equal("", ClsGeneral.GetDataField(dt, "RecordID", 5));
+            DataTable numbered = ClsGeneral.AutoNumberedTable(dt);
+            Assert.Equal(new object[] { 1, 2, 3 }, numbered.Rows.Cast<DataRow>().Select(r => r["SNo"]));
+
+            using (Form form = new Form())
+            {
+                DataGridView grid = new DataGridView();
+                form.Controls.Add(grid);
+                grid.DataSource = numbered;
+                form.Show();
+                ClsGeneral.DgvSetting(grid, true, "", "SNo");
+                Assert.Equal("Select", grid.Columns[0].Name);
+                ClsGeneral.MaxRowCount = grid.Rows.Count;
+                TextBox sno = new TextBox { Text = "1,3" };
+                Assert.True(ClsGeneral.MultipleSearchSN0(sno, grid));
+                Assert.Equal("7,11", ClsGeneral.GetCheckedDetail(grid, "Select", "RecordID"));
+                sno.Text = "2";
+                Assert.True(ClsGeneral.Search_SNo(sno));
+                Assert.Equal("2", ClsGeneral.SearchSNo);
+            }
+        }
+    }
+}
