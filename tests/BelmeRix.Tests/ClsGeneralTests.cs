@@ -87,5 +87,20 @@ namespace BelmeRix.Tests
                 Assert.Equal("2", ClsGeneral.SearchSNo);
             }
         }
+
+        [Fact]
+        public void UserRightsFollowTheRightsRow()
+        {
+            DataTable rights = new DataTable();
+            rights.Columns.Add("FullAccess");
+            rights.Columns.Add("ReadOnly");
+            Assert.Equal("", ClsGeneral.RightsOf(rights));
+            rights.Rows.Add("0", "0");
+            Assert.Equal("", ClsGeneral.RightsOf(rights));
+            rights.Rows[0]["ReadOnly"] = "1";
+            Assert.Equal("ReadOnly", ClsGeneral.RightsOf(rights));
+            rights.Rows[0]["FullAccess"] = "True";
+            Assert.Equal("FullAccess", ClsGeneral.RightsOf(rights));
+        }
     }
 }
