@@ -1,0 +1,100 @@
+using System;
+using System.Collections;
+using System.Data;
+
+namespace GARLADOR.BLL
+{
+    public class Insurance
+    {
+        public string PlanCode { get; set; }
+        public long RecordID { get; set; }
+        public string PlanName { get; set; }
+        public string Alt_Phone_1 { get; set; }
+        public string P340B_Plan_Type { get; set; }
+        public string Plan_Bin { get; set; }
+        public string Status { get; set; }
+        public string UsualandCustomaryChargeforBrand { get; set; }
+        public string UsualandCustomaryChargeforGeneric { get; set; }
+        public string DirFeeForBrand { get; set; }
+        public string DirFeeForGeneric { get; set; }
+        public string ApplyWithLTC { get; set; }
+        public string TotalType { get; set; }
+        public string PriceType { get; set; }
+        public string MaxAllowedAmountWithInHousePlan { get; set; }
+        public string OverrideAWP { get; set; }
+        public string OverrideAWPAmount { get; set; }
+        public string AutoGenerateClaimResponse { get; set; }
+        public string ProcessPlanAsCash { get; set; }
+        public string OverrideCopayToRetailPrice { get; set; }
+        public string WeeklyBillingWaring { get; set; }
+        public string DirFeeType { get; set; }
+        public int Active { get; set; }
+        public string ApplyRPHStateLic { get; set; }
+        public string SendPatientIDinClaim { get; set; }
+        public int Apply10digitFormat { get; set; }
+        public int ResidanceCode { get; set; }
+        public string EmailID { get; set; }
+        public string Fax { get; set; }
+        public string Phone { get; set; }
+        public string Processor_Control { get; set; }
+        public string CardID { get; set; }
+        public string GroupNo { get; set; }
+        public string Remarks { get; set; }
+        public string Software_Vendor_Id { get; set; }
+        public string Cash_Plan { get; set; }
+        public string Multiple_Claim_Transmittals { get; set; }
+        public string NCPDP_Version { get; set; }
+        public string Provider_ID_Qualifier { get; set; }
+        public string PlanGroupID { get; set; }
+        public string PrescriberStatement { get; set; }
+        public string MedicaidAgencyNo { get; set; }
+        public string MedicaidSubrogationInternalControlNo { get; set; }
+        public string GenericFee { get; set; }
+        public string BrandFee { get; set; }
+
+        public DataTable GetID(long insuranceID)
+        {
+            return Sp.Table("Insurance_GetID", "@InsuranceID", insuranceID);
+        }
+
+        public DataTable ListofAllPlanacplanname(string p1)
+        {
+            return Sp.Table("ListofAllPlanacplanname", "@P1", p1);
+        }
+
+        public DataTable ListCombo()
+        {
+            return Sp.Table("Insurance_ListCombo");
+        }
+
+        public DataTable Search(string p1)
+        {
+            return Sp.Table("Insurance_Search", "@P1", p1);
+        }
+
+        public string Add(Insurance insurance)
+        {
+            return Sp.Save("Insurance_Add", insurance);
+        }
+
+        public string Update(Insurance insurance)
+        {
+            return Sp.Save("Insurance_Update", insurance);
+        }
+
+        public DataTable List()
+        {
+            return Sp.Table("Insurance_List");
+        }
+
+        public DataTable ListForEVP()
+        {
+            return Sp.Table("ListForEVP");
+        }
+
+        public string UpdateStatus(Insurance insurance)
+        {
+            return Sp.Save("Insurance_UpdateStatus", insurance);
+        }
+    }
+}

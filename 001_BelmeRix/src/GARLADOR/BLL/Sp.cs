@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Reflection;
+
+namespace GARLADOR.BLL
+{
+    /// <summary>
+    /// The business classes' way to their stored procedures through DB: each is called by name
+    /// with "@name", value pairs; a save hands on the object's properties and reads @ErrorCode.
+    /// </summary>
+    internal static class Sp
+    {
+        public static DataTable Table(string name, params object[] nameValues)
+        {
+            return nameValues.Length == 0 ? DB.GetDataBySPName(name) : DB.GetData(name, nameValues);
+        }
+
+        public static DataSet Set(string name, params object[] nameValues)
+        {
+            DataSet ds = new DataSet();
+            ds.Tables.Add(Table(name, nameValues));
+            return ds;
+        }
+
+        /// <summary>The first field of the procedure's first row, "" when there is none.</summary>
+        public static string Value(string name, params object[] nameValues)
+        {
+            DataTable dt = Table(name, nameValues);
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
+        }
+
+        /// <summary>
+        /// Runs a save procedure with every public property of the object as "@Property" and the
+        /// given pairs; returns its @ErrorCode output ("Success" when the row was saved).
+        /// </summary>
+        public static string Save(string name, object values, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(name);
+            cmd.CommandType = CommandType.StoredProcedure;
+            foreach (PropertyInfo p in values.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                cmd.Parameters.AddWithValue("@" + p.Name, p.GetValue(values, null) ?? DBNull.Value);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue(nameValues[i].ToString(), nameValues[i + 1] ?? DBNull.Value);
+            cmd.Parameters.Add("@ErrorCode", SqlDbType.VarChar, 500).Direction = ParameterDirection.Output;
+            return DB.Process(cmd);
+        }
+    }
+}
