@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A charge account group (RX_ChargeAccountGroup): its billing contact and card.</summary>
     public class ChargeAccountGroup
     {
         public string GroupName { get; set; }
@@ -22,21 +23,25 @@ namespace GARLADOR.BLL
         public string BillingMode { get; set; }
         public long RecordID { get; set; }
 
-        public DataTable GetID(string p1)
+        /// <summary>The group's row of RX_ChargeAccountGroup.</summary>
+        public DataTable GetID(string recordID)
         {
-            return Sp.Table("ChargeAccountGroup_GetID", "@P1", p1);
+            return Sp.Query("select * from RX_ChargeAccountGroup where RecordID = @RecordID", "@RecordID", recordID);
         }
 
-        public DataTable Search(string search)
+        /// <summary>Groups whose name starts with the text.</summary>
+        public DataTable Search(string groupName)
         {
-            return Sp.Table("ChargeAccountGroup_Search", "@Search", search);
+            return Sp.Query("select row_number() over (order by GroupName) as SNo, RecordID as RecordId, GroupName, Address, City, Phone, Email from RX_ChargeAccountGroup " +
+                "where isnull(Status, '1') <> '2' and GroupName like @GroupName order by GroupName", "@GroupName", groupName + "%");
         }
 
         public DataTable List()
         {
-            return Sp.Table("ChargeAccountGroup_List");
+            return Search("");
         }
 
+        /// <summary>Saves a new group; "Success" or the error.</summary>
         public string Add(ChargeAccountGroup group)
         {
             return Sp.Save("ChargeAccountGroup_Add", group);

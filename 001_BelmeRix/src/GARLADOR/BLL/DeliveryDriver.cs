@@ -6,19 +6,24 @@ namespace GARLADOR.BLL
 {
     public class DeliveryDriver
     {
-        public DataTable DeliveryLogByRxID(string sQLCondition)
+        /// <summary>The delivery log rows of an Rx number.</summary>
+        public DataTable DeliveryLogByRxID(string rxNo)
         {
-            return Sp.Table("DeliveryLogByRxID", "@SQLCondition", sQLCondition);
+            return Sp.Table("DeliveryLogByRxID", "@RxNo", rxNo);
         }
 
-        public DataTable GetRetailTempReport(string currentDate, string currentDate2, string rxIDs)
+        /// <summary>The retail delivery slip rows of the given Rx ids between the dates.</summary>
+        public DataTable GetRetailTempReport(string fromDate, string toDate, string rxIDs)
         {
-            return Sp.Table("GetRetailTempReport", "@CurrentDate", currentDate, "@CurrentDate2", currentDate2, "@RxIDs", rxIDs);
+            return Sp.Table("GetRetailTempReport", "@FromDate", fromDate, "@ToDate", toDate, "@RxIDs", rxIDs);
         }
 
-        public DataTable DeliveryDriverList(string p1)
+        /// <summary>The active drivers whose name starts with the text (SNo, RecordID, Driver Name).</summary>
+        public DataTable DeliveryDriverList(string driverName)
         {
-            return Sp.Table("DeliveryDriverList", "@P1", p1);
+            return Sp.Query("select row_number() over (order by DriverName) as SNo, RecordID, DriverName as [Driver Name] from RX_DeliveryDriver " +
+                "where isnull(Status, '1') = '1' and DriverName like @DriverName order by DriverName",
+                "@DriverName", driverName + "%");
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A nursing-home form layout (Rx_FormType): its name, code and print margins.</summary>
     public class FormType
     {
         public string FormName { get; set; }
@@ -16,34 +17,39 @@ namespace GARLADOR.BLL
         public DateTime ModifiedDate { get; set; }
         public long RecordID { get; set; }
 
-        public DataTable List(long fRecordID)
+        /// <summary>The form's row (Name, margins).</summary>
+        public DataTable List(long recordID)
         {
-            return Sp.Table("FormType_List", "@FRecordID", fRecordID);
+            return Sp.Query("select RecordID, FormName as Name, FormCode, LeftMargin, RightMargin, TopMargin, Status from Rx_FormType where RecordID = @RecordID", "@RecordID", recordID);
         }
 
+        /// <summary>The active forms.</summary>
         public DataTable List()
         {
-            return Sp.Table("FormType_List");
+            return Sp.Query("select RecordID, FormName as Name, FormCode from Rx_FormType where isnull(Status, '1') = '1' order by FormName");
         }
 
+        /// <summary>Forms whose name starts with the text, as the form grid shows them.</summary>
         public DataTable ListAll(string name)
         {
-            return Sp.Table("FormType_ListAll", "@Name", name);
+            return Sp.Query("select row_number() over (order by FormName) as SNo, RecordID as RecordId, FormName as Name, FormCode, FormCode as FormType, LeftMargin, RightMargin, TopMargin " +
+                "from Rx_FormType where isnull(Status, '1') <> '2' and FormName like @Name order by FormName", "@Name", name + "%");
         }
 
+        /// <summary>Saves this form as a new row; "Success" or the error.</summary>
         public string AddForm()
         {
-            return Sp.Value("FormType_AddForm", "@FormName", FormName, "@FormCode", FormCode, "@LeftMargin", LeftMargin, "@RightMargin", RightMargin, "@TopMargin", TopMargin, "@Status", Status, "@CreatedDate", CreatedDate, "@ModifiedDate", ModifiedDate);
+            return Sp.Save("FormType_Add", this);
         }
 
         public string UpdateForm()
         {
-            return Sp.Value("FormType_UpdateForm", "@FormName", FormName, "@FormCode", FormCode, "@LeftMargin", LeftMargin, "@RightMargin", RightMargin, "@TopMargin", TopMargin, "@Status", Status, "@CreatedDate", CreatedDate, "@ModifiedDate", ModifiedDate, "@RecordID", RecordID);
+            return Sp.Save("FormType_Update", this);
         }
 
         public string DeleteForm()
         {
-            return Sp.Value("FormType_DeleteForm");
+            return Sp.Save("FormType_Delete", this);
         }
     }
 }

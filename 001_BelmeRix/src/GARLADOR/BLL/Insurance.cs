@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>An insurance plan (rx_insurance) as the plan screen fills it, and the plan lists.</summary>
     public class Insurance
     {
         public string PlanCode { get; set; }
@@ -52,26 +53,32 @@ namespace GARLADOR.BLL
         public string GenericFee { get; set; }
         public string BrandFee { get; set; }
 
+        /// <summary>The plan's row of rx_insurance.</summary>
         public DataTable GetID(long insuranceID)
         {
-            return Sp.Table("Insurance_GetID", "@InsuranceID", insuranceID);
+            return Sp.Query("select * from rx_insurance where RecordID = @RecordID", "@RecordID", insuranceID);
         }
 
-        public DataTable ListofAllPlanacplanname(string p1)
+        /// <summary>Plans whose code or name contains the text.</summary>
+        public DataTable ListofAllPlanacplanname(string plan)
         {
-            return Sp.Table("ListofAllPlanacplanname", "@P1", p1);
+            return Sp.Query("select RecordID, PlanCode, PlanName, Plan_Bin, Processor_Control from rx_insurance where isnull(Status, '1') <> '2' and (PlanCode like @Plan or PlanName like @Plan) order by PlanCode",
+                "@Plan", "%" + plan + "%");
         }
 
+        /// <summary>Plans for a combo: RecordID, PlanCode.</summary>
         public DataTable ListCombo()
         {
-            return Sp.Table("Insurance_ListCombo");
+            return Sp.Query("select RecordID, PlanCode from rx_insurance where isnull(Status, '1') <> '2' order by PlanCode");
         }
 
-        public DataTable Search(string p1)
+        /// <summary>The plan the search box picked, as the list's columns.</summary>
+        public DataTable Search(string recordID)
         {
-            return Sp.Table("Insurance_Search", "@P1", p1);
+            return Sp.Query("select RecordID, PlanCode, PlanName, Plan_Bin, Processor_Control, Phone from rx_insurance where RecordID = @RecordID", "@RecordID", recordID);
         }
 
+        /// <summary>Saves a new plan; "Success" or the error.</summary>
         public string Add(Insurance insurance)
         {
             return Sp.Save("Insurance_Add", insurance);
@@ -82,16 +89,19 @@ namespace GARLADOR.BLL
             return Sp.Save("Insurance_Update", insurance);
         }
 
+        /// <summary>Plans not deleted: RecordID, PlanCode, PlanName ...</summary>
         public DataTable List()
         {
-            return Sp.Table("Insurance_List");
+            return Sp.Query("select RecordID, PlanCode, PlanName, Plan_Bin, Processor_Control, Phone from rx_insurance where isnull(Status, '1') <> '2' order by PlanCode");
         }
 
+        /// <summary>Plans to send eligibility requests to (RecordID, PlanCode).</summary>
         public DataTable ListForEVP()
         {
-            return Sp.Table("ListForEVP");
+            return Sp.Query("select RecordID, PlanCode from rx_insurance where isnull(Status, '1') = '1' and isnull(Plan_Bin, '') <> '' order by PlanCode");
         }
 
+        /// <summary>Sets the plan's Status (Status.Delete marks it deleted).</summary>
         public string UpdateStatus(Insurance insurance)
         {
             return Sp.Save("Insurance_UpdateStatus", insurance);

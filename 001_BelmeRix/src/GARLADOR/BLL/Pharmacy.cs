@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A pharmacy (rx_pharmacy) as the pharmacy screen fills it.</summary>
     public class Pharmacy
     {
         public long RecordID { get; set; }
@@ -40,6 +41,7 @@ namespace GARLADOR.BLL
         public string SpecialityID { get; set; }
         public string faclityId { get; set; }
 
+        /// <summary>Saves the pharmacy's changes; "Success" or the error.</summary>
         public string Update(Pharmacy pharmacy)
         {
             return Sp.Save("Pharmacy_Update", pharmacy);
@@ -50,26 +52,31 @@ namespace GARLADOR.BLL
             return Sp.Save("Pharmacy_Add", pharmacy);
         }
 
-        public DataTable Search(string p1)
+        /// <summary>Pharmacies whose name starts with the text.</summary>
+        public DataTable Search(string name)
         {
-            return Sp.Table("Pharmacy_Search", "@P1", p1);
+            return Sp.Query("select RecordID as RecordId, Name, Address, City, Zip, Phone, Fax, NCPDP, NPI from rx_pharmacy where isnull(Status, '1') <> '2' and Name like @Name order by Name",
+                "@Name", name + "%");
         }
 
         public DataTable List()
         {
-            return Sp.Table("Pharmacy_List");
+            return Search("");
         }
 
-        public DataTable GetID(long p1)
+        /// <summary>The pharmacy's row of rx_pharmacy.</summary>
+        public DataTable GetID(long recordID)
         {
-            return Sp.Table("Pharmacy_GetID", "@P1", p1);
+            return Sp.Query("select *, RecordID as RecordId from rx_pharmacy where RecordID = @RecordID", "@RecordID", recordID);
         }
 
+        /// <summary>This store's pharmacy (the first row of rx_pharmacy).</summary>
         public DataTable GetPharmacyName()
         {
-            return Sp.Table("GetPharmacyName");
+            return Sp.Query("select top 1 *, RecordID as RecordId from rx_pharmacy order by RecordID");
         }
 
+        /// <summary>Sets the pharmacy's Status (Status.Delete marks it deleted).</summary>
         public string UpdateStatus(Pharmacy pharmacy)
         {
             return Sp.Save("Pharmacy_UpdateStatus", pharmacy);

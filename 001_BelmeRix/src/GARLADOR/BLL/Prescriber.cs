@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A prescriber (rx_prescriber) as the prescriber screen fills it.</summary>
     public class Prescriber
     {
         public string FName { get; set; }
@@ -42,20 +43,25 @@ namespace GARLADOR.BLL
         public string Service_Level_Cng { get; set; }
         public string Service_Level_Rxf { get; set; }
 
+        /// <summary>Active prescribers with the columns the prescriber grid shows.</summary>
         public DataTable List()
         {
-            return Sp.Table("Prescriber_List");
+            return Search("");
         }
 
+        /// <summary>Saves a new prescriber; recordId gets the new row's id.</summary>
         public string AddPrescriber(Prescriber prescriber, out long recordId)
         {
-            recordId = default(long);
-            return Sp.Save("AddPrescriber", prescriber);
+            string id = Sp.Save("Prescriber_Add", prescriber);
+            long.TryParse(id, out recordId);
+            return recordId > 0 ? "Success" : id;
         }
 
-        public DataTable Search(string p1)
+        /// <summary>The prescriber the search box picked (all when empty).</summary>
+        public DataTable Search(string recordID)
         {
-            return Sp.Table("Prescriber_Search", "@P1", p1);
+            return Sp.Query("select row_number() over (order by PrescriberName) as SNo, RecordID as RecordId, PrescriberName as [Prescriber Name], Address, Dea_Number as [DEA#], " +
+                "NPI as PrescriberID, SPI, State_License as [State License] from rx_prescriber where (@RecordID = '' or RecordID = @RecordID) order by PrescriberName", "@RecordID", recordID);
         }
     }
 }

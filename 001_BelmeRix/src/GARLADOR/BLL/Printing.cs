@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>The printers and label settings of one computer (RX_Printing).</summary>
     public class Printing
     {
         public long RecordID { get; set; }
@@ -55,11 +56,13 @@ namespace GARLADOR.BLL
         public string PrintingID { get; set; }
         public string IsMsgPrint { get; set; }
 
+        /// <summary>This computer's printer settings (RX_Printing, by its hard disk id).</summary>
         public DataTable GetID(string harddiskid)
         {
-            return Sp.Table("Printing_GetID", "@Harddiskid", harddiskid);
+            return Sp.Query("select * from RX_Printing where PrintingID = @PrintingID", "@PrintingID", harddiskid);
         }
 
+        /// <summary>Saves this computer's printer settings; "Success" or the error.</summary>
         public string Update(Printing printing)
         {
             return Sp.Save("Printing_Update", printing);

@@ -16,6 +16,15 @@ namespace GARLADOR.BLL
             return nameValues.Length == 0 ? DB.GetDataBySPName(name) : DB.GetData(name, nameValues);
         }
 
+        /// <summary>Rows of SQL text whose values come as "@name", value pairs.</summary>
+        public static DataTable Query(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue(nameValues[i].ToString(), nameValues[i + 1] ?? DBNull.Value);
+            return DB.GetData(cmd);
+        }
+
         public static DataSet Set(string name, params object[] nameValues)
         {
             DataSet ds = new DataSet();
@@ -39,7 +48,11 @@ namespace GARLADOR.BLL
             SqlCommand cmd = new SqlCommand(name);
             cmd.CommandType = CommandType.StoredProcedure;
             foreach (PropertyInfo p in values.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (p.PropertyType.IsArray)
+                    continue;
                 cmd.Parameters.AddWithValue("@" + p.Name, p.GetValue(values, null) ?? DBNull.Value);
+            }
             for (int i = 0; i + 1 < nameValues.Length; i += 2)
                 cmd.Parameters.AddWithValue(nameValues[i].ToString(), nameValues[i + 1] ?? DBNull.Value);
             cmd.Parameters.Add("@ErrorCode", SqlDbType.VarChar, 500).Direction = ParameterDirection.Output;

@@ -1,5 +1,3 @@
-using System;
-using System.Collections;
 using System.Data;
 
 namespace GARLADOR.BLL
@@ -8,9 +6,10 @@ namespace GARLADOR.BLL
     {
         public int RecordID { get; set; }
 
-        public DataTable GetID(string p1)
+        /// <summary>The nursing home's row of RX_NursingHome.</summary>
+        public DataTable GetID(string recordID)
         {
-            return Sp.Table("nursing_GetID", "@P1", p1);
+            return Sp.Query("select * from RX_NursingHome where RecordID = @RecordID", "@RecordID", recordID);
         }
     }
 }
