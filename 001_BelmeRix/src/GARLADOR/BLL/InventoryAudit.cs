@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A quantity-on-hand change of a drug, kept for the inventory audit.</summary>
     public class InventoryAudit
     {
         public string auditMode { get; set; }
@@ -16,9 +17,11 @@ namespace GARLADOR.BLL
         public string editRecordID { get; set; }
         public string InventoryType { get; set; }
 
+        /// <summary>Records a change of a drug's quantity on hand; "Success" when saved.</summary>
         public string InsertAudit(InventoryAudit rec)
         {
-            return Sp.Save("InventoryAudit_InsertAudit", rec);
+            Sp.Insert("Rx_InventoryAudit", rec);
+            return "Success";
         }
     }
 }

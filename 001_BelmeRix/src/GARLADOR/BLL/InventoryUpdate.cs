@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A stock movement of a drug (rx_inventoryupdate): receipts and returns to vendors.</summary>
     public class InventoryUpdate
     {
         public string VendorID { get; set; }
@@ -19,19 +20,22 @@ namespace GARLADOR.BLL
         public string IsDelete { get; set; }
         public string InventoryType { get; set; }
 
-        public DataSet GetAllRecordNorcotic(string p1)
+        /// <summary>The inventory transactions of a (narcotic) drug.</summary>
+        public DataSet GetAllRecordNorcotic(string drugID)
         {
-            return Sp.Set("GetAllRecordNorcotic", "@P1", p1);
+            return Sp.Set("GetAllRecordNorcotic", "@DrugID", drugID);
         }
 
-        public DataTable GetIDInventory(long p1)
+        /// <summary>One return row of rx_inventoryupdate with its drug and vendor names.</summary>
+        public DataTable GetIDInventory(long recordID)
         {
-            return Sp.Table("GetIDInventory", "@P1", p1);
+            return Sp.Table("GetIDInventory", "@RecordID", recordID);
         }
 
-        public void ReturnInventory(InventoryUpdate inventoryUpdate)
+        /// <summary>Saves (adds, edits or deletes) a return of stock to a vendor.</summary>
+        public void ReturnInventory(InventoryUpdate item)
         {
-            Sp.Save("ReturnInventory", inventoryUpdate);
+            Sp.Save("ReturnInventory", item);
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A merge of two patient records, with the user who made it.</summary>
     public class MergePatient
     {
         public string FromPatientID { get; set; }
@@ -13,9 +14,10 @@ namespace GARLADOR.BLL
         public string UserID { get; set; }
         public string RPHID { get; set; }
 
-        public bool UpdateMergePatient(MergePatient mergePatient)
+        /// <summary>Moves everything of FromPatientID to ToPatientID; true when done.</summary>
+        public bool UpdateMergePatient(MergePatient merge)
         {
-            return Sp.Save("UpdateMergePatient", mergePatient) == "Success";
+            return Sp.Save("UpdateMergePatient", merge) == "Success";
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A merge of two prescriber records, with the user who made it.</summary>
     public class MergePrescriber
     {
         public string FromPrescriberID { get; set; }
@@ -13,9 +14,10 @@ namespace GARLADOR.BLL
         public string UserID { get; set; }
         public string RPHID { get; set; }
 
-        public bool UpdateMergePrescriber(MergePrescriber mergePrescriber)
+        /// <summary>Moves everything of FromPrescriberID to ToPrescriberID; true when done.</summary>
+        public bool UpdateMergePrescriber(MergePrescriber merge)
         {
-            return Sp.Save("UpdateMergePrescriber", mergePrescriber) == "Success";
+            return Sp.Save("UpdateMergePrescriber", merge) == "Success";
         }
     }
 }

@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A row of the label print queue (PrintingLog).</summary>
     public class PrintingLog
     {
         public long RecordId { get; set; }
@@ -14,14 +15,16 @@ namespace GARLADOR.BLL
         public string DrugName { get; set; }
         public string RxStatus { get; set; }
 
-        public void Delete(PrintingLog printingLog)
+        /// <summary>Takes the row (RecordId) out of the print queue.</summary>
+        public void Delete(PrintingLog log)
         {
-            Sp.Save("PrintingLog_Delete", printingLog);
+            Sp.Query("delete from PrintingLog where RecordId = @RecordId", "@RecordId", log.RecordId);
         }
 
-        public void AddPrintingLog(PrintingLog printingLog)
+        /// <summary>Queues an Rx (No) for label printing.</summary>
+        public void AddPrintingLog(PrintingLog log)
         {
-            Sp.Save("AddPrintingLog", printingLog);
+            Sp.Insert("PrintingLog", log);
         }
     }
 }

@@ -6,10 +6,17 @@ namespace GARLADOR.BLL
 {
     public class RxTransfer
     {
-        public string TransferOutRx(string drugname, string transfer_Qty, string isAllRefills, string userRID, string pharmacyId, string userRemarks, string rPH, string lASTPHARMACYQTYFILLED, string rPH_RecordID, out string newRecordID)
+        /// <summary>
+        /// Transfers the Rx out to another pharmacy (all refills or the given quantity); returns "1"
+        /// when done, with the new (transferred) Rx's id.
+        /// </summary>
+        public string TransferOutRx(string rxID, string transferQty, string isAllRefills, string userID, string pharmacyID, string userRemarks, string rph,
+            string lastPharmacyQtyFilled, string rphID, out string newRecordID)
         {
-            newRecordID = default(string);
-            return Sp.Value("TransferOutRx", "@Drugname", drugname, "@Transfer_Qty", transfer_Qty, "@IsAllRefills", isAllRefills, "@UserRID", userRID, "@PharmacyId", pharmacyId, "@UserRemarks", userRemarks, "@RPH", rPH, "@LASTPHARMACYQTYFILLED", lASTPHARMACYQTYFILLED, "@RPH_RecordID", rPH_RecordID);
+            DataTable dt = Sp.Table("TransferOutRx", "@RxID", rxID, "@TransferQty", transferQty, "@IsAllRefills", isAllRefills, "@UserID", userID, "@PharmacyID", pharmacyID,
+                "@UserRemarks", userRemarks, "@RPH", rph, "@LastPharmacyQtyFilled", lastPharmacyQtyFilled, "@RPHID", rphID);
+            newRecordID = dt.Rows.Count > 0 ? dt.Rows[0]["NewRecordID"].ToString() : "0";
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Result"].ToString() : "0";
         }
     }
 }

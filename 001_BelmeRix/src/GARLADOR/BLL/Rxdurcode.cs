@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>One DUR/PPS code row of an Rx (RX_ProcessDurCodes).</summary>
     public class Rxdurcode
     {
         public string RxID { get; set; }

@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>The DUR codes of an Rx (its Rxdurcode rows) and the nursing homes' sigs.</summary>
     public class Rxprocessdurcodes
     {
         public string SigName { get; set; }
@@ -14,19 +15,29 @@ namespace GARLADOR.BLL
         public string Timings { get; set; }
         public ArrayList objchilddurcode { get; set; }
 
-        public void DeleteAllSig(Rxprocessdurcodes rxprocessdurcodes)
+        /// <summary>Deletes the sig (SigName) of the nursing home (NHID).</summary>
+        public void DeleteAllSig(Rxprocessdurcodes sig)
         {
-            Sp.Save("DeleteAllSig", rxprocessdurcodes);
+            Sp.Query("delete from Rx_NHSigMaster where SigCode = @SigName and NHID = @NHID", "@SigName", sig.SigName, "@NHID", sig.NHID);
         }
 
-        public void AddSigInfo(Rxprocessdurcodes rxprocessdurcodes)
+        /// <summary>Saves a sig of the nursing home: name, text, days, PRN and timings.</summary>
+        public void AddSigInfo(Rxprocessdurcodes sig)
         {
-            Sp.Save("AddSigInfo", rxprocessdurcodes);
+            Sp.Query("insert into Rx_NHSigMaster (SigCode, NHID, SigInfo, Days, IsPrn, Timings) values (@SigName, @NHID, @SigInfo, @SigDay, @IsPRN, @Timings)",
+                "@SigName", sig.SigName, "@NHID", sig.NHID, "@SigInfo", sig.SigInfo, "@SigDay", sig.SigDay, "@IsPRN", sig.IsPRN, "@Timings", sig.Timings);
         }
 
-        public bool InsertData(string cobRxID)
+        /// <summary>Replaces the Rx's DUR/PPS codes (RX_ProcessDurCodes) with the rows in objchilddurcode.</summary>
+        public bool InsertData(string rxID)
         {
-            return Sp.Value("InsertData", "@CobRxID", cobRxID) == "Success";
+            Sp.Query("delete from RX_ProcessDurCodes where RxID = @RxID", "@RxID", rxID);
+            foreach (Rxdurcode code in objchilddurcode)
+            {
+                code.RxID = rxID;
+                Sp.Insert("RX_ProcessDurCodes", code);
+            }
+            return true;
         }
     }
 }

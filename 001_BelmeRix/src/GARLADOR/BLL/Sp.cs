@@ -49,7 +49,7 @@ namespace GARLADOR.BLL
             cmd.CommandType = CommandType.StoredProcedure;
             foreach (PropertyInfo p in values.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (p.PropertyType.IsArray)
+                if (!IsValue(p))
                     continue;
                 cmd.Parameters.AddWithValue("@" + p.Name, p.GetValue(values, null) ?? DBNull.Value);
             }
@@ -57,6 +57,31 @@ namespace GARLADOR.BLL
                 cmd.Parameters.AddWithValue(nameValues[i].ToString(), nameValues[i + 1] ?? DBNull.Value);
             cmd.Parameters.Add("@ErrorCode", SqlDbType.VarChar, 500).Direction = ParameterDirection.Output;
             return DB.Process(cmd);
+        }
+
+        /// <summary>Inserts a row whose columns are the object's set (not null) value properties but its RecordID.</summary>
+        public static void Insert(string table, object values)
+        {
+            SqlCommand cmd = new SqlCommand();
+            string columns = "", names = "";
+            foreach (PropertyInfo p in values.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                object v = IsValue(p) ? p.GetValue(values, null) : null;
+                if (v == null || p.Name.ToLower() == "recordid")
+                    continue;
+                columns += (columns == "" ? "" : ", ") + p.Name;
+                names += (names == "" ? "@" : ", @") + p.Name;
+                cmd.Parameters.AddWithValue("@" + p.Name, v);
+            }
+            cmd.CommandText = "insert into " + table + " (" + columns + ") values (" + names + ")";
+            DB.GetData(cmd);
+        }
+
+        // Text, numbers and dates go to the database; lists and child objects do not.
+        private static bool IsValue(PropertyInfo p)
+        {
+            Type t = p.PropertyType;
+            return t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(decimal) || t == typeof(DateTime);
         }
     }
 }
