@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>An other payer's (COB) result for an Rx, with its amount rows (RxCobDetail).</summary>
     public class RxCob
     {
         public string RxID { get; set; }
@@ -25,16 +26,31 @@ namespace GARLADOR.BLL
         public string Copay { get; set; }
         public string ApprovedByInsAmt { get; set; }
         public string ReimbBasis { get; set; }
-        public DataTable arrCOBDetail { get; set; }
+        public RxCobDetail[] arrCOBDetail { get; set; }
 
-        public void Process(string rPH_RecordID, ArrayList arrCob, string rxId)
+        /// <summary>Replaces the Rx's other-payer (COB) rows with those in cobs.</summary>
+        public void Process(string rphID, ArrayList cobs, string rxID)
         {
-            Sp.Table("RxCob_Process", "@RPH_RecordID", rPH_RecordID, "@ArrCob", arrCob, "@RxId", rxId);
+            Sp.Query("delete from Rx_CobDetail where RxID = @RxID", "@RxID", rxID);
+            Sp.Query("delete from Rx_Cob where RxID = @RxID", "@RxID", rxID);
+            ProcessCOB(rphID, cobs, rxID);
         }
 
-        public void ProcessCOB(string rPH_RecordID, ArrayList arrCob, string rxId)
+        /// <summary>Adds the other-payer rows in cobs (Rx_Cob) and their detail rows (Rx_CobDetail).</summary>
+        public void ProcessCOB(string rphID, ArrayList cobs, string rxID)
         {
-            Sp.Table("ProcessCOB", "@RPH_RecordID", rPH_RecordID, "@ArrCob", arrCob, "@RxId", rxId);
+            foreach (RxCob cob in cobs)
+            {
+                cob.RxID = rxID;
+                Sp.Insert("Rx_Cob", cob);
+                if (cob.arrCOBDetail == null)
+                    continue;
+                foreach (RxCobDetail detail in cob.arrCOBDetail)
+                {
+                    if (detail != null)
+                        Sp.Insert("Rx_CobDetail", detail);
+                }
+            }
         }
     }
 }

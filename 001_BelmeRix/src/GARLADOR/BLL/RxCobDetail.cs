@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>An amount row (paid, patient responsibility, benefit stage) of an Rx's other payer.</summary>
     public class RxCobDetail
     {
         public string RxID { get; set; }

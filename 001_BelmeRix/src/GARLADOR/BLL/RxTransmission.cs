@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A claim transmission of an Rx (queue, result, authorization) and the transmit queues.</summary>
     public class RxTransmission
     {
         public string Status { get; set; }
@@ -16,39 +17,47 @@ namespace GARLADOR.BLL
         public string PatientName { get; set; }
         public string DrugName { get; set; }
 
-        public DataTable GetAllReversalTransmission(string reversalbyPatientName, string p2)
+        /// <summary>The claims that can be reversed, found by the given way ("ReversalbyPatientName": a patient id).</summary>
+        public DataTable GetAllReversalTransmission(string searchBy, string value)
         {
-            return Sp.Table("GetAllReversalTransmission", "@ReversalbyPatientName", reversalbyPatientName, "@P2", p2);
+            return Sp.Table("GetAllReversalTransmission", "@SearchBy", searchBy, "@Value", value);
         }
 
-        public DataTable GetDataByRxID(string p1)
+        /// <summary>The Rx's patient (PatientID, PName) and billing data.</summary>
+        public DataTable GetDataByRxID(string rxID)
         {
-            return Sp.Table("GetDataByRxID", "@P1", p1);
+            return Sp.Table("GetDataByRxID", "@RxID", rxID);
         }
 
-        public void UpdateClaimTransID(RxTransmission objRxTransmission, string claimTransRecordid, string rPH_RecordID)
+        /// <summary>Records the claim transmission (its id and authorization number) against the Rx.</summary>
+        public void UpdateClaimTransID(RxTransmission transmission, string claimTransRecordID, string rphID)
         {
-            Sp.Save("UpdateClaimTransID", objRxTransmission, "@ClaimTransRecordid", claimTransRecordid, "@RPH_RecordID", rPH_RecordID);
+            Sp.Save("UpdateClaimTransID", transmission, "@ClaimTransRecordID", claimTransRecordID);
         }
 
-        public string AddRxTransmission(RxTransmission rxTransmission)
+        /// <summary>Queues the Rx for transmission; "Success" or the error.</summary>
+        public string AddRxTransmission(RxTransmission transmission)
         {
-            return Sp.Save("AddRxTransmission", rxTransmission);
+            return Sp.Save("AddRxTransmission", transmission);
         }
 
-        public DataSet GetAllTransmission(string transmission, string patientType)
+        /// <summary>The transmission queue; condition is the screen's extra filter on Rxv.</summary>
+        public DataSet GetAllTransmission(string queue, string condition)
         {
-            return Sp.Set("GetAllTransmission", "@Transmission", transmission, "@PatientType", patientType);
+            return Sp.Set("GetAllTransmission", "@Queue", queue, "@Condition", condition);
         }
 
-        public void UpdateClaimMultipleTransmissionID(string strcheckedRecordID, string rxID, string status, string recordID, string userRID, string p6, string rPH_RecordID)
+        /// <summary>Records the result (status) of one Rx of a multi-Rx claim.</summary>
+        public void UpdateClaimMultipleTransmissionID(string checkedRecordIDs, string rxID, string status, string recordID, string userID, string isReversal, string rphID)
         {
-            Sp.Table("UpdateClaimMultipleTransmissionID", "@StrcheckedRecordID", strcheckedRecordID, "@RxID", rxID, "@Status", status, "@RecordID", recordID, "@UserRID", userRID, "@P6", p6, "@RPH_RecordID", rPH_RecordID);
+            Sp.Table("UpdateClaimMultipleTransmissionID", "@CheckedRecordIDs", checkedRecordIDs, "@RxID", rxID, "@Status", status, "@RecordID", recordID,
+                "@UserID", userID, "@IsReversal", isReversal, "@RPHID", rphID);
         }
 
-        public DataSet GetAllTransmitQ(string reversalbyRxId, string rxNo, string p3)
+        /// <summary>The transmitted claims found by the given way ("ReversalbyRxId": an Rx number).</summary>
+        public DataSet GetAllTransmitQ(string searchBy, string rxNo, string patientID)
         {
-            return Sp.Set("GetAllTransmitQ", "@ReversalbyRxId", reversalbyRxId, "@RxNo", rxNo, "@P3", p3);
+            return Sp.Set("GetAllTransmitQ", "@SearchBy", searchBy, "@RxNo", rxNo, "@PatientID", patientID);
         }
     }
 }
