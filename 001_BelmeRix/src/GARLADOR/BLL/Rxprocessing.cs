@@ -4,78 +4,94 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>Rx processing: the profile, history and queue reads of Rxs, and status changes.</summary>
     public class Rxprocessing
     {
         public string IsChargeAccount { get; set; }
 
-        public DataTable AutoRefillQueue(string fd)
+        /// <summary>The Rxs due for automatic refill up to the date.</summary>
+        public DataTable AutoRefillQueue(string dueDate)
         {
-            return Sp.Table("AutoRefillQueue", "@Fd", fd);
+            return Sp.Table("AutoRefillQueue", "@DueDate", dueDate);
         }
 
-        public DataTable DisplayProfileByRxID(string p1)
+        /// <summary>The profile row of an Rx number.</summary>
+        public DataTable DisplayProfileByRxID(string rxNo)
         {
-            return Sp.Table("DisplayProfileByRxID", "@P1", p1);
+            return Sp.Table("DisplayProfileByRxID", "@RxNo", rxNo);
         }
 
-        public DataSet DisplayProfileHistoryInfo(string parentrxid)
+        /// <summary>The fills (refills) of a parent Rx.</summary>
+        public DataSet DisplayProfileHistoryInfo(string parentRxID)
         {
-            return Sp.Set("DisplayProfileHistoryInfo", "@Parentrxid", parentrxid);
+            return Sp.Set("DisplayProfileHistoryInfo", "@ParentRxID", parentRxID);
         }
 
-        public DataSet DisplayProfileDrugHistoryInfo(string drugID, string p2)
+        /// <summary>The patient's fills of a drug.</summary>
+        public DataSet DisplayProfileDrugHistoryInfo(string drugID, string patientID)
         {
-            return Sp.Set("DisplayProfileDrugHistoryInfo", "@DrugID", drugID, "@P2", p2);
+            return Sp.Set("DisplayProfileDrugHistoryInfo", "@DrugID", drugID, "@PatientID", patientID);
         }
 
+        /// <summary>The change history of an Rx (Rx_History rows).</summary>
         public DataTable GetHistory(string rxID)
         {
-            return Sp.Table("GetHistory", "@RxID", rxID);
+            return Sp.Table("GetRxHistory", "@RxID", rxID);
         }
 
-        public DataTable DisplayProfileSaved(string p1)
+        /// <summary>The profile list saved for this computer (its hard disk id; all when empty).</summary>
+        public DataTable DisplayProfileSaved(string harddiskID)
         {
-            return Sp.Table("DisplayProfileSaved", "@P1", p1);
+            return Sp.Table("DisplayProfileSaved", "@HarddiskID", harddiskID);
         }
 
+        /// <summary>The patient's Rx profile.</summary>
         public DataTable ProfileRx(string patientID)
         {
             return Sp.Table("ProfileRx", "@PatientID", patientID);
         }
 
-        public DataTable GetRXPrintProfile(string p1)
+        /// <summary>The Rxs of an Rx number to print a profile of.</summary>
+        public DataTable GetRXPrintProfile(string rxNo)
         {
-            return Sp.Table("GetRXPrintProfile", "@P1", p1);
+            return Sp.Table("GetRXPrintProfile", "@RxNo", rxNo);
         }
 
-        public DataTable GetRxClaimdata(string p1)
+        /// <summary>The claim requests and responses of an Rx number.</summary>
+        public DataTable GetRxClaimdata(string rxNo)
         {
-            return Sp.Table("GetRxClaimdata", "@P1", p1);
+            return Sp.Table("GetRxClaimdata", "@RxNo", rxNo);
         }
 
-        public DataTable SearchRxHistory(string p1)
+        /// <summary>The Rx (Recordid, Rx#) of an Rx number, for its history.</summary>
+        public DataTable SearchRxHistory(string rxNo)
         {
-            return Sp.Table("SearchRxHistory", "@P1", p1);
+            return Sp.Table("SearchRxHistory", "@RxNo", rxNo);
         }
 
-        public DataTable DeletedRxHistory(string p1)
+        /// <summary>The deleted Rx of an Rx number.</summary>
+        public DataTable DeletedRxHistory(string rxNo)
         {
-            return Sp.Table("DeletedRxHistory", "@P1", p1);
+            return Sp.Table("DeletedRxHistory", "@RxNo", rxNo);
         }
 
-        public DataTable GetDeletedHistory(string id)
+        /// <summary>The change history of a deleted Rx.</summary>
+        public DataTable GetDeletedHistory(string rxID)
         {
-            return Sp.Table("GetDeletedHistory", "@Id", id);
+            return Sp.Table("GetDeletedHistory", "@RxID", rxID);
         }
 
-        public DataTable CheckRxHistory(string p1)
+        /// <summary>The check (verification) history of an Rx number.</summary>
+        public DataTable CheckRxHistory(string rxNo)
         {
-            return Sp.Table("CheckRxHistory", "@P1", p1);
+            return Sp.Table("CheckRxHistory", "@RxNo", rxNo);
         }
 
-        public void ChangeRxStatus(string rPH_RecordID, string rxRecordid, string change_Rx_Status_To, string copay, string insamt, string dispense, string ingredient, string userRID)
+        /// <summary>Sets an Rx's status with the amounts the pharmacist entered.</summary>
+        public void ChangeRxStatus(string rphID, string rxID, string status, string copay, string insuranceAmount, string dispenseFee, string ingredientCost, string userID)
         {
-            Sp.Table("ChangeRxStatus", "@RPH_RecordID", rPH_RecordID, "@RxRecordid", rxRecordid, "@Change_Rx_Status_To", change_Rx_Status_To, "@Copay", copay, "@Insamt", insamt, "@Dispense", dispense, "@Ingredient", ingredient, "@UserRID", userRID);
+            Sp.Table("ChangeRxStatus", "@RPHID", rphID, "@RxID", rxID, "@Status", status, "@Copay", copay, "@InsAmount", insuranceAmount,
+                "@DispenseFee", dispenseFee, "@IngredientCost", ingredientCost, "@UserID", userID);
         }
     }
 }
