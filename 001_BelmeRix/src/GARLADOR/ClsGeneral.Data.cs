@@ -251,9 +251,9 @@ namespace GARLADOR
         {
             string answer = "";
             if (GlobalVariables.ClickToCallExtensionNo.Trim() == "")
-                new SystemValidation().MsgBox("Click to call extension is not set for this computer.");
+                Validation.v.MsgBox("Click to call extension is not set for this computer.");
             else if (!EverywareCall("ClickToCall", new Dictionary<string, object> { { "Extension", GlobalVariables.ClickToCallExtensionNo }, { "ToPhoneNumber", phone } }, ref answer))
-                new SystemValidation().MsgBox(answer);
+                Validation.v.MsgBox(answer);
         }
 
         /// <summary>

@@ -318,7 +318,7 @@ namespace GARLADOR
                 return true;
             }
             SearchSNo = "";
-            new SystemValidation().MsgBox("Invalid serial number..!!");
+            Validation.v.MsgBox("Invalid serial number..!!");
             txt.Focus();
             txt.SelectAll();
             return false;
@@ -342,7 +342,7 @@ namespace GARLADOR
                 }
             }
             dgv.EndEdit();
-            if (!found) new SystemValidation().MsgBox("Invalid serial number..!!");
+            if (!found) Validation.v.MsgBox("Invalid serial number..!!");
             return found;
         }
 
