@@ -102,5 +102,27 @@ namespace BelmeRix.Tests
             rights.Rows[0]["FullAccess"] = "True";
             Assert.Equal("FullAccess", ClsGeneral.RightsOf(rights));
         }
+
+        [Fact]
+        public void MessageShowsModallyOverTheMainWindow()
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                string shown = null;
+                Timer close = new Timer { Interval = 300 };
+                close.Tick += (s, e) =>
+                {
+                    Form popup = Application.OpenForms.OfType<BelmeRix.PopUp.BelmeRixOkPopup>().FirstOrDefault();
+                    if (popup == null) return;
+                    close.Stop();
+                    shown = popup.Owner != null && popup.Owner.Owner == main ? ((BelmeRix.PopUp.BelmeRixOkPopup)popup).txt______Msg.Text : "";
+                    popup.Close();
+                };
+                close.Start();
+                Assert.Equal(DialogResult.OK, GARLADOR.Validation.v.MsgBox("Record saved"));
+                Assert.Equal("\r\nRECORD SAVED", shown);
+            }
+        }
     }
 }
