@@ -101,6 +101,20 @@ namespace GARLADOR
                 frm.Owner = main;
         }
 
+        /// <summary>Gives a screen's entry controls (nested ones too) the focus colour while they have the focus.</summary>
+        public static void MDIFormSetting(Control.ControlCollection controls)
+        {
+            foreach (Control c in controls)
+            {
+                if (c is TextBoxBase || c is ComboBox)
+                {
+                    c.Enter += (s, e) => setctrlbackcoloronCurrentControl((Control)s);
+                    c.Leave += (s, e) => setctrlbackcoloronControl((Control)s);
+                }
+                MDIFormSetting(c.Controls);
+            }
+        }
+
         /// <summary>
         /// Shows a popup modally over a dimmed copy of the main window's area; callers read the
         /// popup's result after it returns.

@@ -31,6 +31,12 @@ namespace GARLADOR
         /// <summary>Draws one page; true when rows are left for another page.</summary>
         public bool DrawDataGridView(Graphics g)
         {
+            return DrawDataGridView(g, Color.LightGray);
+        }
+
+        /// <summary>As DrawDataGridView, the header row filled with the colour given.</summary>
+        public bool DrawDataGridView(Graphics g, Color headerBackColor)
+        {
             Rectangle area = document.DefaultPageSettings.Bounds;
             area.Inflate(-40, -40);
             List<DataGridViewColumn> columns = grid.Columns.Cast<DataGridViewColumn>()
@@ -44,6 +50,8 @@ namespace GARLADOR
                 g.DrawString(title.Trim() + (period == "" ? "" : "   " + period), bold, Brushes.Black, area.Left, y);
                 y += bold.GetHeight(g) + 6;
                 float rowHeight = font.GetHeight(g) + 4;
+                using (Brush header = new SolidBrush(headerBackColor))
+                    g.FillRectangle(header, area.Left, y, area.Width, rowHeight);
                 DrawRow(g, columns, c => c.HeaderText, bold, area.Left, y, scale, rowHeight);
                 y += rowHeight;
                 while (nextRow < grid.Rows.Count && y + rowHeight <= area.Bottom)
