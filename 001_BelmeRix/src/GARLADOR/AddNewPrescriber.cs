@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using GARLADOR.Controls;
 using GARLADOR.BLL;
-using IDScanForms;
 using GARLADOR.BLL.DBModels;
 using Newtonsoft.Json;
 

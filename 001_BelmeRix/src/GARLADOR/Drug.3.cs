@@ -21,7 +21,6 @@ using CysaRen;
 using GARLADOR.PMP;
 using GARLADOR.Mackenson;
 using System.Net.Sockets;
-using Dynamsoft.Camera;
 using System.Drawing.Printing;
 using System.Reflection.Emit;
 using CrystalDecisions.CrystalReports.Engine;

@@ -7,8 +7,6 @@ using GARLADOR.Utils;
 using System.Linq;
 using System.IO;
 using System.Drawing;
-using Dynamsoft.ImageCore;
-using Dynamsoft.Forms.Viewer;
 
 
 namespace GARLADOR

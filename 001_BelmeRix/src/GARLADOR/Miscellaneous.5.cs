@@ -21,7 +21,6 @@ using Utilities = GARLADOR.SureScript.Logic.Utilities;
 using System.Windows.Forms.VisualStyles;
 
 using System.Drawing.Printing;
-using DynamicDotNetTWAIN;
 
 namespace GARLADOR
 {

@@ -11,7 +11,6 @@ using System.Security.Cryptography;
 using GARLADOR.HLSeven.Messages;
 using GARLADOR.HLSeven;
 using GARLADOR.HLSeven.EncodingProvider;
-using DynamicDotNetTWAIN;
 using System.Threading;
 using BelmeRix.Controls;
 using BelmeRix.Profile;

@@ -9,7 +9,6 @@ using GARLADOR.BLL;
 using GARLADOR.Utils.Dynamsoft.Utils;
 using GARLADOR.ClaimProcess;
 using System.Drawing.Imaging;
-using Dynamsoft.Common.lib;
 using BelmeRix;
 using BelmeRix.Reports;
 using Newtonsoft.Json;

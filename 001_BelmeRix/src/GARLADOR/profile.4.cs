@@ -10,14 +10,8 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Dynamsoft.Core;
 using Dynamsoft.Forms;
-using Dynamsoft.Forms.Viewer;
-using Dynamsoft.SDC;
-using Dynamsoft.WebCapture;
 using GARLADOR.BLL;
 using GARLADOR.BLL.Tables;
-using IDScanDriver;
-using IDScanNet.dlplib;
-using Recognition;
 using Spire.Pdf;
 using System;
 using System.CodeDom;
@@ -26,12 +20,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Twilio.TwiML;
-using APLogWriterUser;
-using DynamicDotNetTWAIN;
 using GlobalData;
 using Microsoft.CSharp;
 using Newtonsoft.Json;
-using PropertyTool;
 using RestSharp;
 
 namespace GARLADOR {

@@ -36,7 +36,6 @@ using System.Runtime.InteropServices;
 
 using System.Linq;
 using BelmeRix.ElectronicPrescribe.ActionClasses;
-using OnBarcode.Barcode.WinForms;
 using BelmeRix.ElectronicPrescribe.Process_eRx;
 using GARLADOR.ClaimProcess.NCPDP_D0.XMLGenerator;
 using static BelmeRix.ElectronicPrescribe.ActionClasses.StaticEPS;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Dynamsoft.UVC;
-using Dynamsoft.Common;
 using Dynamsoft.Core;
 using GlobalData;
 using System.IO;

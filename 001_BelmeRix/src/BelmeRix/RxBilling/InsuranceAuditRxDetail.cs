@@ -11,7 +11,6 @@ using System.Drawing.Imaging;
 using GlobalData;
 using GARLADOR.BLL;
 using GARLADOR;
-using DynamicDotNetTWAIN;
 using Newtonsoft.Json;
 using BelmeRix.Reports;
 #endregion

@@ -11,7 +11,6 @@ using GARLADOR.Validation;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
 using GlobalData;
-using DynamicDotNetTWAIN;
 
 namespace BelmeRix.RxProcess
 {

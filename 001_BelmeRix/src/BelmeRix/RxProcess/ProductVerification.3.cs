@@ -20,7 +20,6 @@ using AdvancedPOS.BLL;
 using GARLADOR.HLSeven.BSOCollection;
 using Spire.Pdf;
 using Spire.Pdf.Graphics;
-using Spire.Pdf.Widget;
 
 namespace BelmeRix.RxProcess
 {

@@ -1,0 +1,22 @@
+// Stands in for SAP Crystal Reports' CrystalDecisions.ReportSource: what the generated Cached*
+// report classes implement. Nothing caches here.
+using System;
+using CrystalDecisions.CrystalReports.Engine;
+using CrystalDecisions.Shared;
+
+namespace CrystalDecisions.ReportSource
+{
+    public interface ICachedReport
+    {
+        bool IsCacheable { get; set; }
+        bool ShareDBLogonInfo { get; set; }
+        TimeSpan CacheTimeOut { get; set; }
+        ReportDocument CreateReport();
+        string GetCustomizedCacheKey(RequestContext request);
+    }
+
+    public static class CachedReportConstants
+    {
+        public static readonly TimeSpan DEFAULT_TIMEOUT = TimeSpan.FromHours(6);
+    }
+}
