@@ -1,9 +1,11 @@
 #!/usr/bin/env bash
-# Builds everything and runs the tests under Mono, in a virtual display.
+# Builds everything, starts the database (the SQL Server stand-in) and runs the tests under Mono, in a virtual display.
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build BelmeRix.sln -nologo -v q -c Debug
+trap 'stubs/SqlServerStandIn/server.sh stop' EXIT
+stubs/SqlServerStandIn/server.sh start
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
 status=0

@@ -1,6 +1,8 @@
 using System;
 using System.Configuration;
+using System.Data;
 using System.Windows.Forms;
+using GARLADOR.BLL;
 using GlobalData;
 
 namespace BelmeRix
@@ -23,7 +25,11 @@ namespace BelmeRix
             Application.Run(main);
         }
 
-        /// <summary>Fills GlobalVariables from App.config's appSettings.</summary>
+        /// <summary>
+        /// Fills GlobalVariables from App.config's appSettings, then the pharmacy's name and code from
+        /// its setup row in the database (RX_Pharmacy); App.config's values stay when the database
+        /// can't be reached.
+        /// </summary>
         public static void LoadSettings()
         {
             GlobalVariables.PharmacyName = ConfigurationManager.AppSettings["PharmacyName"] ?? "";
@@ -33,6 +39,20 @@ namespace BelmeRix
             GlobalVariables.IsTesting = ConfigurationManager.AppSettings["IsTesting"] == "true";
             GlobalVariables.ApplicationFolderName = AppDomain.CurrentDomain.BaseDirectory;
             GlobalVariables.ApplicationVersion = typeof(Program).Assembly.GetName().Version.ToString();
+            try
+            {
+                DataTable pharmacy = DB.GetData("select top 1 Name, isnull(EzMarFacilityID,'') PharmacyCode from RX_Pharmacy");
+                if (pharmacy.Rows.Count > 0)
+                {
+                    GlobalVariables.PharmacyName = pharmacy.Rows[0]["Name"].ToString().Trim();
+                    GlobalVariables.PharmacyCode = pharmacy.Rows[0]["PharmacyCode"].ToString().Trim();
+                }
+            }
+            catch (Exception ex)
+            {
+                Errorlog.WriteError("Program", "LoadSettings", ex.Message, ex, GlobalVariables.IsTesting, GlobalVariables.PharmacyName,
+                    GlobalVariables.ApplicationFolderName + " -  " + GlobalVariables.ApplicationVersion + " -  " + GlobalVariables.ComputerName);
+            }
         }
     }
 }

@@ -1,0 +1,163 @@
+// Stands in for SQL Server: an ADO.NET provider (factory, connection, command, data adapter) that
+// the program's App.config names for its DSN. Commands are rewritten by TSql and run by Npgsql on
+// PostgreSQL; stored-procedure commands call the PostgreSQL function of that name.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Common;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Npgsql;
+using NpgsqlTypes;
+
+namespace SqlServerStandIn
+{
+    public sealed class StandInFactory : DbProviderFactory
+    {
+        public static readonly StandInFactory Instance = new StandInFactory();
+
+        public override DbConnection CreateConnection() { return new StandInConnection(); }
+        public override DbCommand CreateCommand() { return new StandInCommand(); }
+        public override DbParameter CreateParameter() { return new NpgsqlParameter(); }
+        public override DbDataAdapter CreateDataAdapter() { return new StandInDataAdapter(); }
+    }
+
+    public class StandInDataAdapter : DbDataAdapter
+    {
+    }
+
+    public class StandInConnection : DbConnection
+    {
+        internal readonly NpgsqlConnection Inner = new NpgsqlConnection();
+
+        public StandInConnection() { }
+        public StandInConnection(string connectionString) { ConnectionString = connectionString; }
+
+        public override string ConnectionString { get { return Inner.ConnectionString; } set { Inner.ConnectionString = value; } }
+        public override string Database { get { return Inner.Database; } }
+        public override string DataSource { get { return Inner.DataSource; } }
+        public override string ServerVersion { get { return Inner.ServerVersion; } }
+        public override ConnectionState State { get { return Inner.State; } }
+        public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
+        public override void Open() { Inner.Open(); }
+        public override void Close() { Inner.Close(); }
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Inner.BeginTransaction(isolationLevel); }
+        protected override DbCommand CreateDbCommand() { return new StandInCommand { Connection = this }; }
+        protected override void Dispose(bool disposing) { if (disposing) Inner.Dispose(); base.Dispose(disposing); }
+
+        /// <summary>
+        /// Runs each T-SQL file through the stand-in when the database holds no tables yet; true
+        /// when it ran them.
+        /// </summary>
+        public static bool LoadWhenEmpty(string connectionString, params string[] files)
+        {
+            using (StandInConnection con = new StandInConnection(connectionString))
+            {
+                con.Open();
+                DbCommand cmd = con.CreateCommand();
+                cmd.CommandText = "select count(*) from information_schema.tables where table_schema = 'public'";
+                if (System.Convert.ToInt64(cmd.ExecuteScalar()) > 0) return false;
+                foreach (string file in files)
+                {
+                    cmd.CommandText = File.ReadAllText(file);
+                    cmd.ExecuteNonQuery();
+                }
+                return true;
+            }
+        }
+    }
+
+    public class StandInCommand : DbCommand
+    {
+        private readonly NpgsqlCommand holder = new NpgsqlCommand();
+        private StandInConnection connection;
+
+        public override string CommandText { get; set; }
+        public override int CommandTimeout { get; set; } = 30;
+        public override CommandType CommandType { get; set; } = CommandType.Text;
+        public override bool DesignTimeVisible { get; set; }
+        public override UpdateRowSource UpdatedRowSource { get; set; }
+        protected override DbConnection DbConnection { get { return connection; } set { connection = (StandInConnection)value; } }
+        protected override DbParameterCollection DbParameterCollection { get { return holder.Parameters; } }
+        protected override DbTransaction DbTransaction { get; set; }
+        public override void Cancel() { }
+        public override void Prepare() { }
+        protected override DbParameter CreateDbParameter() { return new NpgsqlParameter(); }
+
+        private static string Name(DbParameter p)
+        {
+            return p.ParameterName.Trim().TrimStart('@', ':').ToLowerInvariant();
+        }
+
+        /// <summary>
+        /// The Npgsql command: the rewritten text (a stored procedure becomes "select * from name(p => @p, ...)")
+        /// and the input values sent untyped, as text, so PostgreSQL converts them where they are used
+        /// as SQL Server would.
+        /// </summary>
+        private NpgsqlCommand Build()
+        {
+            List<NpgsqlParameter> inputs = holder.Parameters.Where(p => p.Direction == ParameterDirection.Input || p.Direction == ParameterDirection.InputOutput).ToList();
+            string text = CommandType == CommandType.StoredProcedure
+                ? "select * from " + Regex.Replace(CommandText.Trim(), @"^(\[?dbo\]?\.)|[\[\]]", "", RegexOptions.IgnoreCase) + "(" + string.Join(", ", inputs.Select(p => "\"" + Name(p) + "\" => @" + Name(p))) + ")"
+                : TSql.Rewrite(CommandText);
+            NpgsqlCommand cmd = new NpgsqlCommand(text, connection.Inner, DbTransaction as NpgsqlTransaction) { CommandTimeout = CommandTimeout };
+            foreach (NpgsqlParameter p in inputs)
+            {
+                object value = p.Value ?? DBNull.Value;
+                if (value is byte[]) cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Bytea) { Value = value });
+                else cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Unknown) { Value = value is DBNull ? value : Text(value) });
+            }
+            return cmd;
+        }
+
+        private static string Text(object value)
+        {
+            if (value is DateTime) return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
+            if (value is bool) return (bool)value ? "1" : "0";
+            return System.Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
+        {
+            NpgsqlCommand cmd = Build();
+            if (holder.Parameters.All(p => p.Direction == ParameterDirection.Input)) return cmd.ExecuteReader(behavior);
+            // Output parameters take the first row's values of the columns of their names.
+            List<DataTable> tables = new List<DataTable>();
+            using (NpgsqlDataReader reader = cmd.ExecuteReader())
+            {
+                do
+                {
+                    DataTable table = new DataTable();
+                    table.Load(reader);
+                    tables.Add(table);
+                }
+                while (!reader.IsClosed);
+            }
+            foreach (NpgsqlParameter p in holder.Parameters.Where(p => p.Direction != ParameterDirection.Input))
+            {
+                DataTable first = tables.FirstOrDefault();
+                p.Value = first != null && first.Rows.Count > 0 && first.Columns.Contains(Name(p)) ? first.Rows[0][Name(p)] : (p.Direction == ParameterDirection.ReturnValue ? (object)0 : DBNull.Value);
+            }
+            return new DataTableReader(tables.Count > 0 ? tables.ToArray() : new[] { new DataTable() });
+        }
+
+        public override int ExecuteNonQuery()
+        {
+            using (DbDataReader reader = ExecuteDbDataReader(CommandBehavior.Default))
+            {
+                while (reader.NextResult()) { }
+                return reader.RecordsAffected;
+            }
+        }
+
+        public override object ExecuteScalar()
+        {
+            using (DbDataReader reader = ExecuteDbDataReader(CommandBehavior.Default))
+            {
+                return reader.Read() ? reader.GetValue(0) : null;
+            }
+        }
+    }
+}

@@ -1,0 +1,22 @@
+#!/usr/bin/env bash
+# Stands in for SQL Server: "start" runs Debian's PostgreSQL in .pgdata on 127.0.0.1:55432 (App.config's
+# DSN), loads compat.sql, the program's schema (T-SQL, through the stand-in) when the database is empty,
+# and its procedures; "stop" stops it. As root the server runs as the postgres user.
+set -euo pipefail
+here=$(cd "$(dirname "$0")" && pwd); root=$(cd "$here/../.." && pwd)
+data="$root/.pgdata" port=55432 bin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
+as() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
+if [ "${1:-}" = stop ]; then as "$bin/pg_ctl" -D "$data" -m fast stop >/dev/null 2>&1 || true; exit 0; fi
+if [ ! -f "$data/PG_VERSION" ]; then
+  mkdir -p "$data"; [ "$(id -u)" != 0 ] || chown postgres: "$data"
+  as "$bin/initdb" -D "$data" -A trust -U postgres >/dev/null
+fi
+as "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 ||
+  as "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k /tmp" start >/dev/null
+psql="psql -h 127.0.0.1 -p $port -U postgres -v ON_ERROR_STOP=1 -q"
+$psql -d postgres -tAc "select 1 from pg_database where datname = 'belmerix'" | grep -q 1 || $psql -d postgres -c "create database belmerix"
+$psql -d belmerix -f "$here/compat.sql"
+bin_dir="$root/001_BelmeRix/bin/Debug/net48"
+csharp -r:"$bin_dir/Npgsql.dll" -r:"$bin_dir/SqlServerStandIn.dll" -e "SqlServerStandIn.StandInConnection.LoadWhenEmpty(
+  \"Host=127.0.0.1;Port=$port;Database=belmerix;Username=postgres\", \"$root/001_BelmeRix/db/schema.sql\");" >/dev/null
+$psql -d belmerix -f "$root/001_BelmeRix/db/procedures.sql"
