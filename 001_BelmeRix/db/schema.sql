@@ -21,3 +21,15 @@ INSERT INTO RX_User (UserID, UserName, FirstName, LastName, Rph_Initials, UserTy
   VALUES ('admin', 'admin', 'Admin', 'User', 'AU', 1, 1, 1, 1);
 INSERT INTO RX_ApplicationModule (ApplicationId, ModuleName, GroupModule) VALUES ('WinRx', 'Drug', 'Save Drug');
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('admin', 1, 1, 0);
+CREATE TABLE Rx_ClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ActiveTransmission varchar(50) NULL, IsCOB int NULL,
+  TransactionType varchar(10) NULL, PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL,
+  Request varchar(max) NULL, FullRequest varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, IsClaimAccepted int NULL,
+  IsReversed int NULL, ReversedClaimTransmitID bigint NULL, IsPartialFill int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_EligibilityTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsCOB int NULL, TransactionType varchar(10) NULL,
+  PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL, SingleRequest varchar(max) NULL,
+  Request varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Deliverytransaction (ID bigint IDENTITY(1,1) PRIMARY KEY, RxNo bigint NULL, PatientID bigint NULL, DeliveredBy varchar(50) NULL,
+  DeliveryDate datetime NULL, Status varchar(10) NULL, IsPayMade varchar(1) NULL, PaymentAmt money NULL, Paymode varchar(50) NULL,
+  PaymentMode varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());

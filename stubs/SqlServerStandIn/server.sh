@@ -6,13 +6,19 @@ set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd); root=$(cd "$here/../.." && pwd)
 data="$root/.pgdata" port=55432 bin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
 as() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
+# A checkout the postgres user can't reach keeps its server's folder under /tmp instead.
+as test -x "$root" || data="/tmp/belmerix-pgdata-$(echo "$root" | cksum | cut -d' ' -f1)"
 if [ "${1:-}" = stop ]; then as "$bin/pg_ctl" -D "$data" -m fast stop >/dev/null 2>&1 || true; exit 0; fi
 if [ ! -f "$data/PG_VERSION" ]; then
   mkdir -p "$data"; [ "$(id -u)" != 0 ] || chown postgres: "$data"
   as "$bin/initdb" -D "$data" -A trust -U postgres >/dev/null
 fi
-as "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 ||
-  as "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k /tmp" start >/dev/null
+# Another copy of the program's server may hold the port for a while: wait for it (up to 10 minutes).
+for try in $(seq 120); do
+  as "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 && break
+  as "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k /tmp" start >/dev/null 2>&1 && break
+  [ "$try" -lt 120 ] || { tail -3 "$data/server.log"; exit 1; }; sleep 5
+done
 psql="psql -h 127.0.0.1 -p $port -U postgres -v ON_ERROR_STOP=1 -q"
 $psql -d postgres -tAc "select 1 from pg_database where datname = 'belmerix'" | grep -q 1 || $psql -d postgres -c "create database belmerix"
 $psql -d belmerix -f "$here/compat.sql"

@@ -63,6 +63,13 @@ namespace BelmeRix.Tests
             Assert.Equal(1, queued("78"));
             DB.PrintQSetting("78", "1", "1");
             Assert.Equal(0, queued("78"));
+
+            string id = new DB().RXP_Insert_ClaimTranmission("EMDEON", 0, "B1", "5", "", "12", "1", "", "request", "request", null, "DOE, JOHN", "1", "1");
+            DataRow claim = DB.GetData("select TransactionType, RxID, InsurancePlanID, Response from Rx_ClaimTransmission where RecordID = " + long.Parse(id)).Rows[0];
+            Assert.Equal("B1", claim["TransactionType"]);
+            Assert.Equal(12L, Convert.ToInt64(claim["RxID"]));
+            Assert.Equal(DBNull.Value, claim["InsurancePlanID"]);
+            Assert.Equal(DBNull.Value, claim["Response"]);
         }
 
         [Fact]
