@@ -84,25 +84,35 @@ namespace GARLADOR.ClaimProcess
 
         /// <summary>
         /// A billing request (B1) for up to four Rx of one patient and plan, read from the
-        /// database: header and patient/insurance segments from the first Rx, then one
-        /// transaction (claim, pricing, prescriber) per Rx. Failure comes back as "$HLSError$: ...".
+        /// database. Failure comes back as "$HLSError$: ...".
         /// </summary>
         public string GenerateRequest(string[] rxIds, bool isCOBSegment = false)
         {
             if (rxIds == null || rxIds.Length == 0) return "$HLSError$: No Rx selected";
             if (rxIds.Length > 4) return "$HLSError$: At most 4 Rx go in one claim";
-            DataTable master = Row("select * from Rx_Master", null);
-            DataTable pharmacy = Row("select top 1 * from Rx_Pharmacy", null);
-            object[] headerSegments = null;
-            var transactions = new List<object[]>();
+            var rows = new List<DataTable[]>();
             foreach (string rxId in rxIds)
             {
                 DataTable rx = Row("select * from Rx_Process where RecordID = @id", rxId);
                 if (rx.Rows.Count == 0) return "$HLSError$: Rx not found";
-                DataTable patient = Row("select * from Rx_Patient where RecordID = @id", Field(rx, "PatientID"));
-                DataTable plan = Plan(Field(rx, "InsurancePlanId"));
-                DataTable drug = Row("select * from Rx_Drug where RecordID = @id", Field(rx, "DrugId"));
-                DataTable prescriber = Row("select * from Rx_Prescriber where RecordID = @id", Field(rx, "PrescriberId"));
+                rows.Add(new[] { rx, Row("select * from Rx_Patient where RecordID = @id", Field(rx, "PatientID")), Plan(Field(rx, "InsurancePlanId")),
+                                 Row("select * from Rx_Drug where RecordID = @id", Field(rx, "DrugId")), Row("select * from Rx_Prescriber where RecordID = @id", Field(rx, "PrescriberId")) });
+            }
+            return BuildRequest(rows, Row("select top 1 * from Rx_Pharmacy", null), Row("select * from Rx_Master", null), isCOBSegment);
+        }
+
+        /// <summary>
+        /// The B1 request of the given Rx rows (each: Rx, patient, plan with its payer, drug,
+        /// prescriber): header and patient/insurance segments from the first Rx, then one
+        /// transaction (claim, pricing, prescriber) per Rx.
+        /// </summary>
+        public string BuildRequest(IList<DataTable[]> rxRows, DataTable pharmacy, DataTable master, bool isCOBSegment)
+        {
+            object[] headerSegments = null;
+            var transactions = new List<object[]>();
+            foreach (DataTable[] r in rxRows)
+            {
+                DataTable rx = r[0], patient = r[1], plan = r[2], drug = r[3], prescriber = r[4];
                 if (patient.Rows.Count == 0 || plan.Rows.Count == 0) return "$HLSError$: Patient or insurance plan of the Rx not found";
                 if (headerSegments == null)
                 {
@@ -111,7 +121,7 @@ namespace GARLADOR.ClaimProcess
                         BINNUMBER = Field(plan, "Plan_Bin"),
                         TRANSACTIONCODE = "B1",
                         PROCESSORCONTROLNUMBER = Field(plan, "Processor_Control"),
-                        TRANSACTIONCOUNT = rxIds.Length.ToString(),
+                        TRANSACTIONCOUNT = rxRows.Count.ToString(),
                         SERVICEPROVIDERID = Field(pharmacy, "NPI"),
                         DATEOFSERVICE = Date(Field(rx, "Fill_Date")),
                         SOFTWAREVENDORCERTIFICATIONID = Field(plan, "Software_Vendor_Id")

@@ -104,7 +104,7 @@ namespace GARLADOR.PMP
             DataTable pharmacy = Row("select top 1 * from Rx_Pharmacy", null);
             DateTime now = DateTime.Now;
             LastControlNo = now.ToString("yyMMddHHmmss");
-            string text = BuildReport(string.IsNullOrEmpty(version) ? "4.2" : version, LastControlNo, status, now, fileType, rx, patient, prescriber, drug, pharmacy);
+            string text = BuildReport(string.IsNullOrEmpty(version) ? "4.2" : version, LastControlNo, status, now, fileType, rx, patient, prescriber, drug, pharmacy, Row("select * from Rx_Master", null));
 
             fileName = (fileName ?? "") + "_" + LastControlNo + ".dat";
             Directory.CreateDirectory(directory);
@@ -124,7 +124,7 @@ namespace GARLADOR.PMP
 
         /// <summary>The ASAP file of one dispensation: TH, IS, PHA, PAT, DSP, PRE, TP, TT.</summary>
         public static string BuildReport(string version, string controlNo, string status, DateTime now, string fileType,
-            DataTable rx, DataTable patient, DataTable prescriber, DataTable drug, DataTable pharmacy)
+            DataTable rx, DataTable patient, DataTable prescriber, DataTable drug, DataTable pharmacy, DataTable master)
         {
             var segments = new List<AsapSegment>
             {
@@ -132,10 +132,10 @@ namespace GARLADOR.PMP
                 new AsapSegment("IS", F(pharmacy, "Phone").Replace("-", ""), F(pharmacy, "PharmacyName"), "#" + now.ToString("yyyyMMdd") + "#"),
                 new AsapSegment("PHA", F(pharmacy, "NPI"), F(pharmacy, "NCPDP"), F(pharmacy, "DEA")),
                 new AsapSegment("PAT", "", "", "", "", "", "", F(patient, "LName"), F(patient, "FName"), "", "", "",
-                    F(patient, "Address"), "", F(patient, "City"), F(Row("select TransmitCode from Rx_Master where RecordID = @id", F(patient, "State")), "TransmitCode"), F(patient, "Zip"), F(patient, "Phone").Replace("-", ""),
+                    F(patient, "Address"), "", F(patient, "City"), new GARLADOR.ClaimProcess.General().SearchDataField(master, "RecordID", F(patient, "State"), "TransmitCode", ""), F(patient, "Zip"), F(patient, "Phone").Replace("-", ""),
                     Date(F(patient, "DOB")), F(patient, "Gender") == "879" ? "M" : F(patient, "Gender") == "" ? "U" : "F", "01"),
                 new AsapSegment("DSP", status, F(rx, "RxPrintID"), Date(F(rx, "Written_Date")), F(rx, "Refills"), Date(F(rx, "Fill_Date")), RefillNumber(rx),
-                    "01", F(drug, "NDC_ProductID").Replace("-", ""), F(rx, "QtyFilled"), F(rx, "Days")),
+                    "01", new GARLADOR.ClaimProcess.General().AddStringToLeft(F(drug, "NDC_ProductID").Replace("-", ""), 11, "0"), F(rx, "QtyFilled"), F(rx, "Days")),
                 new AsapSegment("PRE", F(prescriber, "NPI"), F(prescriber, "DEA"), "", "", F(prescriber, "LName"), F(prescriber, "FName"))
             };
             segments.Add(new AsapSegment("TP", (segments.Count - 2).ToString()));

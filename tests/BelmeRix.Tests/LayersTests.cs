@@ -1,0 +1,171 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using GARLADOR.ClaimProcess;
+using GARLADOR.ClaimProcess.Model;
+using GARLADOR.HLSeven;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    public class LayersTests
+    {
+        static DataTable Table(params string[] columnsThenValues)
+        {
+            var dt = new DataTable();
+            int n = columnsThenValues.Length / 2;
+            for (int i = 0; i < n; i++) dt.Columns.Add(columnsThenValues[i]);
+            dt.Rows.Add(columnsThenValues.Skip(n).Cast<object>().ToArray());
+            return dt;
+        }
+
+        static DataTable[] RxRows(string rxNo)
+        {
+            return new[]
+            {
+                Table("RxPrintID", "Fill_Date", "QtyFilled", "Days", "Refills", "RefillReM", "Cost", "Fees", "Total", rxNo, "2024-03-05", "30", "30", "3", "2", "12.50", "1.75", "14.25"),
+                Table("FName", "LName", "DOB", "Gender", "Zip", "Ann", "O'Neil", "1980-07-09", "879", "10001"),
+                Table("Plan_Bin", "Processor_Control", "CardID", "GroupNo", "610014", "PCN1", "CARD9", "GRP"),
+                Table("NDC_ProductID", "0093-7180-01"),
+                Table("NPI", "LName", "1234567890", "Smith")
+            };
+        }
+
+        static string Find(ArrayList segments, string field)
+        {
+            foreach (object o in segments)
+            {
+                var p = o.GetType().GetProperty(field);
+                if (p != null && p.GetValue(o, null) != null) return (string)p.GetValue(o, null);
+            }
+            return null;
+        }
+
+        const string Paid = "D0B11A011234567890     20240305" + "\x1E\x1C" + "AM20\x1C" + "F4THANK YOU" +
+                            "\x1D\x1E\x1C" + "AM21\x1C" + "ANP\x1C" + "F3AUTH1" + "\x1E\x1C" + "AM23\x1C" + "F5500{\x1C" + "F91000{";
+
+        [Fact]
+        public void ClaimIsBuiltFromRxRowsAndReadBack()
+        {
+            var cbp = new ClaimBillingProcess(BillingType.NCPDPTransmission, "");
+            string request = cbp.BuildRequest(new List<DataTable[]> { RxRows("100-1"), RxRows("100-2") }, Table("NPI", "1112223334"), new DataTable(), false);
+
+            Assert.StartsWith("610014D0B1PCN1      201", request);
+            Assert.Equal("B1", cbp.TransactionHeader.TRANSACTIONCODE);
+            ArrayList read = cbp.ExtactRequest(request);
+            var claims = read.OfType<Claim>().ToList();
+            Assert.Equal(new[] { "100-1", "100-2" }, claims.Select(c => c.PRESCRIPTIONSERVICEREFERENCENUMBER));
+            Assert.Equal("00093718001", claims[0].PRODUCTSERVICEID);
+            Assert.Equal("30000", claims[0].QUANTITYDISPENSED);
+            Assert.Equal("1", claims[0].FILLNUMBER);
+            Assert.Equal("20240305", Find(read, "DATEOFSERVICE"));
+            Assert.Equal("125{", read.OfType<Pricing>().First().INGREDIENTCOSTSUBMITTED);
+            Assert.Equal("142E", read.OfType<Pricing>().First().GROSSAMOUNTDUE);
+            Assert.Equal("ONeil", read.OfType<Patient>().Single().PATIENTLASTNAME);
+            Assert.Equal("1", read.OfType<Patient>().Single().PATIENTGENDERCODE);
+        }
+
+        [Fact]
+        public void ClaimRequestsReportMissingData()
+        {
+            var cbp = new ClaimBillingProcess(BillingType.B1_Inquiry, "");
+            DataTable[] rows = RxRows("1");
+            rows[2] = new DataTable();
+            Assert.StartsWith("$HLSError$", cbp.BuildRequest(new List<DataTable[]> { rows }, new DataTable(), new DataTable(), false));
+            Assert.StartsWith("$HLSError$", cbp.GenerateRequest(new string[0]));
+            Assert.StartsWith("$HLSError$", cbp.CreateReverseRequest("", null, "", "1"));
+        }
+
+        [Fact]
+        public void ResponseIsReadAndItsStatusDecides()
+        {
+            var cbp = new ClaimBillingProcess(BillingType.Socket, "");
+            ArrayList response = cbp.ExtactResponse(Paid);
+            Assert.Equal("A", response.OfType<ResponseHeader>().Single().HEADERRESPONSESTATUS);
+            Assert.Equal("AUTH1", Find(response, "AUTHORIZATIONNUMBER"));
+            Assert.Equal("1000{", Find(response, "TOTALAMOUNTPAID"));
+            Assert.True(cbp.CheckResponseStatus(response, "B1", "1", false, "1"));
+            Assert.False(cbp.IsResponseAccepted(Paid, "B2", "1", false, "1"));
+
+            string rejected = Paid.Replace("ANP\x1C", "ANR\x1C" + "FA2\x1C" + "FB70\x1C" + "FB75\x1C");
+            Assert.False(cbp.IsResponseAccepted(rejected, "B1", "1", false, "1"));
+            Assert.Equal("70#_V_S_#75", Find(cbp.ExtactResponse(rejected), "REJECTCODE"));
+            string msg = "";
+            Assert.Contains("ResponseStatus.REJECTCODE : 70#_V_S_#75", cbp.WriteResponse(cbp.ExtactResponse(rejected), ref msg));
+            Assert.Equal("THANK YOU", msg);
+        }
+
+        [Fact]
+        public void ReversalKeepsTheClaimIdentity()
+        {
+            var cbp = new ClaimBillingProcess(BillingType.RESTful, "");
+            string b1 = cbp.BuildRequest(new List<DataTable[]> { RxRows("200-1") }, Table("NPI", "1112223334"), new DataTable(), false);
+            ArrayList b2 = cbp.ExtactRequest(cbp.CreateReverseRequest("", null, b1, "5"));
+            Assert.Equal("B2", b2.OfType<RequestTransactionHeader>().Single().TRANSACTIONCODE);
+            Claim claim = b2.OfType<Claim>().Single();
+            Assert.Equal("200-1", claim.PRESCRIPTIONSERVICEREFERENCENUMBER);
+            Assert.Null(claim.QUANTITYDISPENSED);
+            Assert.Empty(b2.OfType<Pricing>());
+        }
+
+        [Fact]
+        public void Hl7MessageGivesItsFields()
+        {
+            var m = new Hl7Message("MSH|^~\\&|Medtel||BelmeRix||20240305101500||RDE^O11|MSG42|P|2.5\r\n" +
+                                   "PID|1||P77^^^MR||Doe^Jane^Q||19700101|F\r" +
+                                   "OBX|1|TX|||a\\F\\b\rOBX|2|TX|||second");
+            Assert.Equal("RDE^O11", m.MessageType);
+            Assert.Equal("MSG42", m.ControlId);
+            Assert.Equal("|", m.Get("MSH-1"));
+            Assert.Equal("Doe", m.Get("PID-5-1"));
+            Assert.Equal("Jane", m.Get("PID.5.2"));
+            Assert.Equal("a|b", m.Get("OBX-5"));
+            Assert.Equal("second", m.Get("OBX(2)-5"));
+            Assert.Equal("", m.Get("PV1-3"));
+            Assert.Contains(m.ToTable().Rows.Cast<DataRow>(), r => (string)r["Field"] == "PID-5" && (string)r["Value"] == "Doe Jane Q");
+            Assert.Throws<FormatException>(() => new Hl7Message("PID|1"));
+        }
+
+        [Fact]
+        public void RemittanceFileIsReadIntoPayments()
+        {
+            string isa = "ISA*00*          *00*          *ZZ*PAYER          *ZZ*PHARMACY       *240305*1015*^*00501*000000001*0*P*:~";
+            string file = isa + "GS*HP*P*R*20240305*1015*1*X*005010X221A1~ST*835*0001~BPR*I*150.25*C*ACH~TRN*1*EFT123*1999999999~" +
+                          "N1*PR*ACME HEALTH~N1*PE*MAIN PHARMACY*XX*1112223334~CLP*RX1001*1*20.00*15.25**MC*PCN9~CAS*PR*1*4.75~" +
+                          "NM1*QC*1*DOE*JANE~SE*10*0001~GE*1*1~IEA*1*000000001~";
+            ArrayList segments = new GARLADOR.Reconcile835.Process().GetRequestMessage(file);
+            Assert.Equal("150.25", segments.OfType<GARLADOR.Reconcile835.BPR>().Single().Monetary_Amount);
+            Assert.Equal(new[] { "ACME HEALTH", "MAIN PHARMACY" }, segments.OfType<GARLADOR.Reconcile835.N1>().Select(n => n.Payer_Name));
+            var clp = segments.OfType<GARLADOR.Reconcile835.CLP>().Single();
+            Assert.Equal("RX1001", clp.Patient_Control_Number);
+            Assert.Equal("15.25", clp.Claim_Payment_Amount);
+            Assert.Equal("4.75", segments.OfType<GARLADOR.Reconcile835.CAS>().Single().Adjustment_Amount1);
+            Assert.Null(new GARLADOR.Reconcile835.Process().GetRequestMessage("not an edi file"));
+        }
+
+        [Fact]
+        public void PdmpReportIsWrittenAndRepliesRead()
+        {
+            string report = GARLADOR.PMP.PMBProcess.BuildReport("4.2", "TCN1", "02", new DateTime(2024, 3, 5, 10, 15, 0), "P",
+                RxRows("300-1")[0], Table("LName", "FName", "DOB", "Gender", "DOE", "JANE", "1970-01-01", "880"),
+                Table("NPI", "DEA", "LName", "FName", "1234567890", "AS1234563", "SMITH", "JOHN"), Table("NDC_ProductID", "0093-7180-01"), Table("NPI", "1112223334"), new DataTable());
+            var process = new GARLADOR.PMP.PMBProcess("");
+            var segments = process.ExtractSegmentRequest(report, "").Cast<GARLADOR.PMP.AsapSegment>().ToList();
+            Assert.Equal(new[] { "TH", "IS", "PHA", "PAT", "DSP", "PRE", "TP", "TT" }, segments.Select(s => s.SegmentID));
+            var dsp = segments.Single(s => s.SegmentID == "DSP");
+            Assert.Equal("02", dsp.Element(1));
+            Assert.Equal("300-1", dsp.Element(2));
+            Assert.Equal("00093718001", dsp.Element(8));
+            Assert.Equal("F", segments.Single(s => s.SegmentID == "PAT").Element(19));
+            Assert.Equal("8", segments.Single(s => s.SegmentID == "TT").Element(2));
+            Assert.Contains("DSP02 Prescription Number : 300-1", process.WriteToText(new ArrayList(segments)));
+
+            var reply = process.ExtractSegmentRequest("TH*4.2*R1*02*TCN1*20240306*0900*P**~~", "ResponseSeg");
+            Assert.Equal("A", ((GARLADOR.PMP.ResponseSegment)reply[0]).AcknowledgmentType);
+            reply = process.ExtractSegmentRequest("TH*4.2*R1*03*TCN1*20240306*0900*P**~~", "ResponseSeg");
+            Assert.Equal("R", ((GARLADOR.PMP.ResponseSegment)reply[0]).AcknowledgmentType);
+        }
+    }
+}
