@@ -167,5 +167,38 @@ namespace BelmeRix.Tests
             reply = process.ExtractSegmentRequest("TH*4.2*R1*03*TCN1*20240306*0900*P**~~", "ResponseSeg");
             Assert.Equal("R", ((GARLADOR.PMP.ResponseSegment)reply[0]).AcknowledgmentType);
         }
+
+        [Fact]
+        public void ScriptMessageIsReadIntoTables()
+        {
+            string newRx = "<Message xmlns=\"http://www.surescripts.com/messaging\"><Header><To>P1</To><From>D1</From><MessageID>M9</MessageID></Header>" +
+                "<Body><NewRx><Prescriber><Identification><NPI>111</NPI><DEANumber>AB1</DEANumber></Identification><Name><LastName>Smith</LastName></Name>" +
+                "<CommunicationNumbers><PrimaryTelephone><Number>5551112222</Number></PrimaryTelephone><Fax><Number>5553334444</Number></Fax></CommunicationNumbers></Prescriber>" +
+                "<Patient><Name><LastName>Doe</LastName><FirstName>Jane</FirstName></Name><Address><AddressLine1>1 Main</AddressLine1><StateProvince>NY</StateProvince><PostalCode>10001</PostalCode></Address></Patient>" +
+                "<MedicationPrescribed><DrugDescription>Amoxicillin 500</DrugDescription><ProductCode><Code>00093718001</Code></ProductCode><Quantity><Value>30</Value></Quantity>" +
+                "<WrittenDate><Date>2024-03-01</Date></WrittenDate><Refills><Value>2</Value></Refills><Sig><SigText>1 tid</SigText></Sig></MedicationPrescribed></NewRx></Body></Message>";
+            string type = "";
+            DataTable h = null, f = null, pr = null, pa = null, cob = null, obs = null, drug = null, resp = null, al = null, ph = null;
+            new GARLADOR.SurescriptXML.ReadXMLMessage().ReadXMLDataMessage(newRx, ref type, ref h, ref f, ref pr, ref pa, ref cob, ref obs, ref drug, ref resp, ref al, ref ph);
+            Assert.Equal("NewRx", type);
+            Assert.Equal("M9", h.Rows[0]["MessageID"]);
+            Assert.Equal("NPI|DEANumber", pr.Rows[0]["IdentQualifier"]);
+            Assert.Equal("5551112222|5553334444", pr.Rows[0]["ComNumber"]);
+            Assert.Equal("PrimaryTelephone|Fax", pr.Rows[0]["ComQualifier"]);
+            Assert.Equal("NY", pa.Rows[0]["State"]);
+            Assert.Equal("1 Main", pa.Rows[0]["Address1"]);
+            Assert.Equal("00093718001", drug.Rows[0]["ProductCode"]);
+            Assert.Equal("30", drug.Rows[0]["Quantity"]);
+            Assert.Equal("2", drug.Rows[0]["NumberOfRefills"]);
+            Assert.Equal("1 tid", drug.Rows[0]["SigText"]);
+            Assert.Equal(0, ph.Rows.Count);
+
+            string status = "";
+            DataTable err = null, st = null;
+            new GARLADOR.SurescriptXML.ReadXMLMessage().ReadVerifyErrorStatusMessage("<Message><Body><Error><Code>900</Code><Description>Bad</Description></Error></Body></Message>", ref status, ref err, ref st);
+            Assert.Equal("ERROR", status);
+            Assert.Equal("900", st.Rows[0]["Code"]);
+            Assert.Equal("Bad", err.Rows[0]["Description"]);
+        }
     }
 }
