@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using Validation;
+using static GARLADOR.Validation;
 using System.Data;
 using System.Drawing;
 using System.IO;

@@ -1,6 +1,6 @@
 using GARLADOR.BLL;
 using GlobalData;
-using Validation;
+using static GARLADOR.Validation;
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -1,6 +1,6 @@
 #region Using directive
 
-using Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 using System;
 using System.Data;

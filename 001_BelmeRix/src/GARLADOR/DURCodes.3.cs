@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using Validation;
+using static GARLADOR.Validation;
 using GlobalData;
 
 using GARLADOR.HLSeven;

@@ -6,7 +6,7 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 
 namespace GARLADOR
 {

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
 using GlobalData;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.ClaimProcess;
 
 namespace GARLADOR

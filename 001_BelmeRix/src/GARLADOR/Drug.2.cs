@@ -13,7 +13,7 @@ namespace GARLADOR
     using System.Drawing.Imaging;
     using System.Drawing.Printing;
     using System.Windows.Forms;
-    using Validation;
+    using static GARLADOR.Validation;
     using static Validation.v;
 
     public partial class Drug : System.Windows.Forms.Form

@@ -8,7 +8,7 @@ namespace GARLADOR
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
-    using Validation;
+    using static GARLADOR.Validation;
     using GlobalData;
     using GARLADOR.ClaimProcess;
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using CysaRen;
 using GlobalData;
 using CrystalDecisions.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
 using GARLADOR.Component;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using GlobalData;
-using Validation;
+using static GARLADOR.Validation;
 using System.Data;
 using System.Drawing;
 using GARLADOR.BLL;

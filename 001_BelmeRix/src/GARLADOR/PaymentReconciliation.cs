@@ -25,7 +25,7 @@ using GARLADOR.Reconcile835;
 
 namespace GARLADOR
 {
-    using Validation;
+    using static GARLADOR.Validation;
 
 	public class PaymentReconciliation : System.Windows.Forms.Form
 	{

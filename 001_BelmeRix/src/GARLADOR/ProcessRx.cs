@@ -9,7 +9,7 @@ using System.IO.Ports;
 using BelmeRix.PopUp;
 using System.Web.Services;
 using System.Web.Services.Protocols;
-using Validation;
+using static GARLADOR.Validation;
 using Microsoft.Win32;
 using GARLADOR.Controls;
 using GARLADOR.BLL;

@@ -12,7 +12,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 
 namespace GARLADOR
 {

@@ -1,4 +1,4 @@
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
 using System;

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using GARLADOR.GlobalData;
+using GlobalData;
 using GARLADOR.Utils;
 using static GARLADOR.Validation;
 using GARLADOR.BLL;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using GlobalData;
-using Validation;
+using static GARLADOR.Validation;
 using GARLADOR.Inventory;
 
 namespace GARLADOR

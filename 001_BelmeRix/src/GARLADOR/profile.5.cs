@@ -9,6 +9,7 @@ using BelmeRix;
 using BelmeRix.Claims;
 using BelmeRix.CCD;
 using GARLADOR;
+using GlobalData;
 using GARLADOR.ClaimProcess;
 
 using GARLADOR.SureScript;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GlobalData;
 using GARLADOR.BLL;
-using Validation;
+using static GARLADOR.Validation;
 using System.Collections.Generic;
 
 #endregion

@@ -16,7 +16,7 @@ using System.Configuration;
 using GlobalData;
 using GARLADOR.Utils;
 using GARLADOR.PMP;
-using Validation;
+using static GARLADOR.Validation;
 
 namespace GARLADOR.Reports
 {
