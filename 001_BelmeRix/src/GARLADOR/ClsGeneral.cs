@@ -9,6 +9,7 @@ using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -52,7 +53,6 @@ namespace GARLADOR
         /// <summary>The grid printer DgvPrinting sets up; PrintPage handlers draw its pages.</summary>
         public static DataGridViewPrinter MyDataGridViewPrinter;
         public static DateTime CurrentDateTime { get { return DateTime.Now; } }
-        static readonly ToolTip tip = new ToolTip();
 
         public class ThemeSetting
         {
@@ -206,9 +206,13 @@ namespace GARLADOR
             setctrlfocus(to);
         }
 
+        /// <summary>Hides the tips the control's form shows on it.</summary>
         public static void Hidetoottip(Control ctrl)
         {
-            tip.Hide(ctrl);
+            Form form = ctrl.FindForm();
+            if (form == null) return;
+            foreach (var field in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Where(f => f.FieldType == typeof(ToolTip)))
+                ((ToolTip)field.GetValue(form))?.Hide(ctrl);
         }
         #endregion
 
@@ -653,10 +657,11 @@ namespace GARLADOR
         }
 
         static long lastId;
+        static readonly object idLock = new object();
         /// <summary>An id unique on this computer: the time in ticks (at least 17 digits), never the same twice.</summary>
         public static long GenerateUniqueIntegerID()
         {
-            lock (tip)
+            lock (idLock)
             {
                 lastId = Math.Max(lastId + 1, DateTime.Now.Ticks);
                 return lastId;
