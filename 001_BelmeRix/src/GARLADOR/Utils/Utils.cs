@@ -17,10 +17,11 @@ namespace GARLADOR.Utils
         T = 1
     }
 
-    /// <summary>The business layer's answers to saves, compared by name.</summary>
+    /// <summary>The business layer's answers to saves, compared by name (the printer settings' save answers "success").</summary>
     public enum Result
     {
         Success,
+        success,
         AlreadyExists,
         Failed
     }
