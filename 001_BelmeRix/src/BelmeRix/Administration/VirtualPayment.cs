@@ -7,7 +7,7 @@ using GARLADOR;
 using GARLADOR.BLL;
 using System.Data.SqlTypes;
 using System.Drawing.Printing;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.DataValidation;
 using GARLADOR.Controls;
 

@@ -7,11 +7,10 @@ using Newtonsoft.Json;
 using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
 using GlobalData;
-using DynamicDotNetTWAIN;
 
 namespace BelmeRix.RxProcess
 {

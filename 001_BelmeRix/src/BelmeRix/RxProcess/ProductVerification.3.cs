@@ -7,7 +7,7 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using GARLADOR;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GlobalData;
 using GARLADOR.UserSecurityMgmt;
@@ -20,7 +20,6 @@ using AdvancedPOS.BLL;
 using GARLADOR.HLSeven.BSOCollection;
 using Spire.Pdf;
 using Spire.Pdf.Graphics;
-using Spire.Pdf.Widget;
 
 namespace BelmeRix.RxProcess
 {
