@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using GARLADOR.BLL;
 using GARLADOR.ClaimProcess.Model;
 
 namespace GARLADOR.ClaimProcess
@@ -231,7 +230,7 @@ namespace GARLADOR.ClaimProcess
         {
             var cmd = new SqlCommand(sql);
             if (id != null) cmd.Parameters.AddWithValue("@id", id);
-            return DB.GetData(cmd) ?? new DataTable();
+            return GARLADOR.BLL.DB.GetData(cmd) ?? new DataTable();
         }
 
         string Field(DataTable dt, string column)
