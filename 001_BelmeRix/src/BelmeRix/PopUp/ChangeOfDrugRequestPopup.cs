@@ -30,7 +30,7 @@ namespace BelmeRix.PopUp
             {
                 if (txtDrug.GetID == "" || txtDrug.GetID == "0")
                 {
-                    Validation.v.MsgBox("Please select the drug to change to..!!");
+                    Validation.v.MsgBox("Please select the drug..!!");
                     txtDrug.TextBox1.Focus();
                     return;
                 }
@@ -40,25 +40,31 @@ namespace BelmeRix.PopUp
                     txtQty.Focus();
                     return;
                 }
-                SqlCommand cmd = new SqlCommand(IsUpdate
-                    ? "update Rx_ChangeOfDrugApproval set DrugID = @DrugID, PrescriberID = @PrescriberID, Qty = @Qty, SigInfo = @SigInfo, RxTested = @RxTested, ModifiedBy = @UserID, ModifiedDate = getdate() where RxID = @RxID"
-                    : "insert into Rx_ChangeOfDrugApproval (RxID, DrugID, PrescriberID, Qty, SigInfo, RxTested, CreatedBy, CreatedDate) values (@RxID, @DrugID, @PrescriberID, @Qty, @SigInfo, @RxTested, @UserID, getdate())");
-                cmd.Parameters.Add("@RxID", SqlDbType.BigInt).Value = Convert.ToInt64(RxID);
-                cmd.Parameters.Add("@DrugID", SqlDbType.BigInt).Value = Convert.ToInt64(txtDrug.GetID);
-                cmd.Parameters.Add("@PrescriberID", SqlDbType.BigInt).Value = ClsGeneral.IsNumeric(Convert.ToString(txtPrescriber.Tag)) ? Convert.ToInt64(txtPrescriber.Tag) : 0;
-                cmd.Parameters.Add("@Qty", SqlDbType.Decimal).Value = Convert.ToDecimal(txtQty.Text);
-                cmd.Parameters.Add("@SigInfo", SqlDbType.VarChar).Value = txtSigInfo.Text.Trim().ToUpper();
-                cmd.Parameters.Add("@RxTested", SqlDbType.Int).Value = RxTested == "1" ? 1 : 0;
-                cmd.Parameters.Add("@UserID", SqlDbType.VarChar).Value = GlobalVariables.LoggedInUserID;
-                DB.GetData(cmd);
-                Validation.v.MsgBox("Rx sent to Change of Drug Approval Q..!!");
+                Save();
                 Close();
             }
             catch (Exception ex)
             {
-                Errorlog.WriteError("ChangeOfDrugRequestPopup", "btnSave_Click", ex.Message, ex, GlobalVariables.IsTesting, GlobalVariables.PharmacyName, GlobalVariables.ApplicationFolderName + " -  " + GlobalVariables.ApplicationVersion + " -  " + GlobalVariables.ComputerName);
+                Errorlog.WriteError(Name, "btnSave_Click", ex.Message, ex, GlobalVariables.IsTesting, GlobalVariables.PharmacyName, GlobalVariables.ApplicationFolderName + " -  " + GlobalVariables.ApplicationVersion + " -  " + GlobalVariables.ComputerName);
                 Validation.v.ErrorMsgBox(ex.Message);
             }
+        }
+
+        /// <summary>Writes the request (the entries are checked already).</summary>
+        protected virtual void Save()
+        {
+            SqlCommand cmd = new SqlCommand(IsUpdate
+                ? "update Rx_ChangeOfDrugApproval set DrugID = @DrugID, PrescriberID = @PrescriberID, Qty = @Qty, SigInfo = @SigInfo, RxTested = @RxTested, ModifiedBy = @UserID, ModifiedDate = getdate() where RxID = @RxID"
+                : "insert into Rx_ChangeOfDrugApproval (RxID, DrugID, PrescriberID, Qty, SigInfo, RxTested, CreatedBy, CreatedDate) values (@RxID, @DrugID, @PrescriberID, @Qty, @SigInfo, @RxTested, @UserID, getdate())");
+            cmd.Parameters.Add("@RxID", SqlDbType.BigInt).Value = Convert.ToInt64(RxID);
+            cmd.Parameters.Add("@DrugID", SqlDbType.BigInt).Value = Convert.ToInt64(txtDrug.GetID);
+            cmd.Parameters.Add("@PrescriberID", SqlDbType.BigInt).Value = ClsGeneral.IsNumeric(Convert.ToString(txtPrescriber.Tag)) ? Convert.ToInt64(txtPrescriber.Tag) : 0;
+            cmd.Parameters.Add("@Qty", SqlDbType.Decimal).Value = Convert.ToDecimal(txtQty.Text);
+            cmd.Parameters.Add("@SigInfo", SqlDbType.VarChar).Value = txtSigInfo.Text.Trim().ToUpper();
+            cmd.Parameters.Add("@RxTested", SqlDbType.Int).Value = RxTested == "1" ? 1 : 0;
+            cmd.Parameters.Add("@UserID", SqlDbType.VarChar).Value = GlobalVariables.LoggedInUserID;
+            DB.GetData(cmd);
+            Validation.v.MsgBox("Rx sent to Change of Drug Approval Q..!!");
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
