@@ -90,3 +90,8 @@ begin
   update rx_process set dispense_status = '3', modifieddate = localtimestamp
    where rx_process.patientid = UpdateDeliveryStatus.patientid::bigint and dispense_status::text = '9';
 end $$;
+
+-- dbo.FormatPhoneNumber: a ten-digit number as (999) 999-9999; anything else as it is.
+create or replace function FormatPhoneNumber(phone text) returns text language sql immutable as $$
+  select case when regexp_replace(coalesce(phone, ''), '\D', '', 'g') ~ '^\d{10}$'
+    then regexp_replace(regexp_replace(phone, '\D', '', 'g'), '^(\d{3})(\d{3})(\d{4})$', '(\1) \2-\3') else phone end $$;

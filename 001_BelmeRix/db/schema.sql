@@ -1,7 +1,7 @@
 -- The program's tables in SQL Server's T-SQL; server.sh loads them through the SQL Server stand-in
 -- when the database is empty. Seed rows: the pharmacy's setup and the user the program runs as.
 CREATE TABLE RX_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(50) NULL, Description varchar(200) NULL,
-  [Type] varchar(50) NULL, TransmitCode varchar(50) NULL);
+  [Type] varchar(50) NULL, TransmitCode varchar(50) NULL, Status int NULL DEFAULT 1);
 CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(100) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, Fax varchar(20) NULL, NCPDP varchar(20) NULL,
   NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate());

@@ -1,5 +1,5 @@
-// Stands in for SQL Server: rewrites the T-SQL syntax PostgreSQL lacks (TOP n, [names], 'aliases',
-// exec name @p=..., a procedure name as the first word, dbo., convert(type, x, style),
+// Stands in for SQL Server: rewrites the T-SQL syntax PostgreSQL lacks (TOP n, [names], 'aliases', Rx#,
+// exec name @p=..., a procedure name as the first word, dbo., delete without from, convert(type, x, style),
 // dateadd(dd, ...), T-SQL types in CREATE/ALTER TABLE) so the text runs on PostgreSQL with compat.sql.
 using System;
 using System.Collections.Generic;
@@ -24,7 +24,7 @@ namespace SqlServerStandIn
 
         private static readonly Regex Lexer = new Regex(
             @"(?<Space>\s+|--[^\n]*|/\*.*?\*/)|(?<Text>[Nn]?'(?:[^']|'')*')|(?<Name>\[[^\]]*\]|""[^""]*"")|(?<Number>\d+(?:\.\d+)?)" +
-            @"|(?<Word>@@?\w+|#?[A-Za-z_]\w*)|(?<Symbol>::|<=|>=|<>|!=|=>|.)", RegexOptions.Singleline);
+            @"|(?<Word>@@?\w+|#?[A-Za-z_][\w#$]*)|(?<Symbol>::|<=|>=|<>|!=|=>|.)", RegexOptions.Singleline);
 
         // Words after which a string is a value, not a column alias.
         private static readonly HashSet<string> ValueWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
@@ -39,6 +39,9 @@ namespace SqlServerStandIn
             "select", "insert", "update", "delete", "with", "create", "alter", "drop", "declare", "set", "if", "begin", "truncate", "exec", "execute",
             "merge", "grant", "commit", "rollback", "values", "do", "call", "show"
         };
+
+        // Column names PostgreSQL takes as a label only after AS.
+        private static readonly HashSet<string> DateWords = new HashSet<string>(StringComparer.OrdinalIgnoreCase) { "year", "month", "day", "hour", "minute", "second" };
 
         private static readonly Dictionary<string, string> Types = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -58,6 +61,7 @@ namespace SqlServerStandIn
                 if (t.Kind == Kind.Text && (t.Value[0] == 'N' || t.Value[0] == 'n')) t.Value = t.Value.Substring(1);
                 else if (t.Kind == Kind.Name && t.Value[0] == '[') t.Value = "\"" + t.Value.Substring(1, t.Value.Length - 2).ToLowerInvariant() + "\"";
                 else if (t.Is("@@identity")) t.Value = "lastval()";
+                else if (t.Kind == Kind.Word && t.Value.IndexOf('#', 1) > 0) t.Value = "\"" + t.Value.ToLowerInvariant() + "\"";
                 else if (t.Kind == Kind.Space && (t.Value.StartsWith("--") || t.Value.StartsWith("/*"))) t.Value = " ";
             }
             RemoveDbo(tokens);
@@ -143,14 +147,16 @@ namespace SqlServerStandIn
                     i--;
                 }
                 else if (k.Kind == Kind.Text && prev >= 0 && (t[prev].Is("as") || t[prev].Is("end") || t[prev].Kind == Kind.Text
-                    || t[prev].Kind == Kind.Name || IsSymbol(t, prev, ")") || t[prev].Kind == Kind.Word && !ValueWords.Contains(t[prev].Value) && !t[prev].Value.StartsWith("@")))
-                    k.Value = "\"" + k.Value.Substring(1, k.Value.Length - 2).Replace("''", "'") + "\"";
+                    || t[prev].Kind == Kind.Name || t[prev].Kind == Kind.Number || IsSymbol(t, prev, ")") || t[prev].Kind == Kind.Word && !ValueWords.Contains(t[prev].Value) && !t[prev].Value.StartsWith("@")))
+                    k.Value = "\"" + k.Value.Substring(1, k.Value.Length - 2).Replace("''", "'").ToLowerInvariant() + "\"";
                 else if ((k.Is("convert") || k.Is("cast")) && IsSymbol(t, Next(t, i), "(")) Convert(t, i);
                 else if ((k.Is("dateadd") || k.Is("datediff") || k.Is("datepart") || k.Is("datename")) && IsSymbol(t, Next(t, i), "("))
                 {
                     int part = Next(t, Next(t, i));
                     if (t[part].Kind == Kind.Word) t[part] = new Token(Kind.Text, "'" + t[part].Value.ToLowerInvariant() + "'");
                 }
+                else if (k.Is("delete") && Next(t, i) < t.Count && t[Next(t, i)].Kind != Kind.Symbol && !t[Next(t, i)].Is("from")) k.Value = "delete from";
+                else if (DateWords.Contains(k.Value) && k.Kind == Kind.Word && !IsSymbol(t, Next(t, i), "(")) k.Value = "\"" + k.Value.ToLowerInvariant() + "\"";
                 else if (ddl) Ddl(t, i);
             }
             string last = limits.Count > 0 ? limits.Peek() : null;
