@@ -23,6 +23,7 @@ psql="psql -h 127.0.0.1 -p $port -U postgres -v ON_ERROR_STOP=1 -q"
 $psql -d postgres -tAc "select 1 from pg_database where datname = 'belmerix'" | grep -q 1 || $psql -d postgres -c "create database belmerix"
 $psql -d belmerix -f "$here/compat.sql"
 bin_dir="$root/001_BelmeRix/bin/Debug/net48"
-csharp -r:"$bin_dir/Npgsql.dll" -r:"$bin_dir/SqlServerStandIn.dll" -e "SqlServerStandIn.StandInConnection.LoadWhenEmpty(
-  \"Host=127.0.0.1;Port=$port;Database=belmerix;Username=postgres\", \"$root/001_BelmeRix/db/schema.sql\");" >/dev/null
+csharp -r:"$bin_dir/Npgsql.dll" -r:"$bin_dir/SqlServerStandIn.dll" -e "try { SqlServerStandIn.StandInConnection.LoadWhenEmpty(
+  \"Host=127.0.0.1;Port=$port;Database=belmerix;Username=postgres\", \"$root/001_BelmeRix/db/schema.sql\"); }
+  catch (System.Exception e) { System.Console.Error.WriteLine(e.Message); System.Environment.Exit(1); }" >/dev/null
 $psql -d belmerix -f "$root/001_BelmeRix/db/procedures.sql"
