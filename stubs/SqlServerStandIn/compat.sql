@@ -2,6 +2,14 @@
 -- defined for PostgreSQL (the stand-in provider rewrites the rest of the syntax). Safe to load again.
 create or replace function getdate() returns timestamp language sql stable as 'select localtimestamp';
 create or replace function isnull(anycompatible, anycompatible) returns anycompatible language sql immutable as 'select coalesce($1, $2)';
+-- isnull(number or date, '...'): the text is converted as T-SQL converts it ('' is 0, or 1900-01-01).
+create or replace function isnull(text, text) returns text language sql immutable as 'select coalesce($1, $2)';
+create or replace function isnull(smallint, text) returns smallint language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::smallint)$$;
+create or replace function isnull(integer, text) returns integer language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::integer)$$;
+create or replace function isnull(bigint, text) returns bigint language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::bigint)$$;
+create or replace function isnull(numeric, text) returns numeric language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::numeric)$$;
+create or replace function isnull(timestamp, text) returns timestamp language sql immutable as
+  $$select coalesce($1, coalesce(nullif($2, ''), '1900-01-01')::timestamp)$$;
 create or replace function len(text) returns integer language sql immutable as 'select length(rtrim($1))';
 create or replace function charindex(text, text, integer default 1) returns integer language sql immutable as
   'select case when position($1 in substr($2, $3)) = 0 then 0 else position($1 in substr($2, $3)) + greatest($3, 1) - 1 end';

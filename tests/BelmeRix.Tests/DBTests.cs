@@ -22,10 +22,11 @@ namespace BelmeRix.Tests
         [Fact]
         public void IsNullGetDateAndConvertStyles()
         {
-            DataRow r = DB.GetData("select isnull(null, 'none') as 'Missing', isnull(Fax, '') Fax, getdate() Now, convert(varchar(20), getdate(), 101) Today, "
+            DataRow r = DB.GetData("select isnull(null, 'none') as 'Missing', isnull(Fax, '') Fax, isnull(ServiceType, '') ServiceType, getdate() Now, convert(varchar(20), getdate(), 101) Today, "
                 + "len('ab  ') Length, dateadd(dd, 1, getdate()) Tomorrow from RX_Pharmacy").Rows[0];
             Assert.Equal("none", r["Missing"]);
             Assert.Equal("5185550101", r["Fax"]);
+            Assert.Equal(0L, Convert.ToInt64(r["ServiceType"]));
             Assert.True(Math.Abs((Convert.ToDateTime(r["Now"]) - DateTime.Now).TotalMinutes) < 5);
             Assert.Equal(DateTime.Now.ToString("MM/dd/yyyy"), r["Today"]);
             Assert.Equal(2, Convert.ToInt32(r["Length"]));
