@@ -85,6 +85,13 @@ namespace BelmeRix.Tests
                 sno.Text = "2";
                 Assert.True(ClsGeneral.Search_SNo(sno));
                 Assert.Equal("2", ClsGeneral.SearchSNo);
+
+                string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "export-" + ClsGeneral.GenerateUniqueStringId());
+                Assert.True(ClsGeneral.ExportReportAtDir(grid, "Report.xls", folder, null));
+                string sheet = System.IO.File.ReadAllText(System.IO.Path.Combine(folder, "Report.xls"));
+                Assert.Contains(">RecordID<", sheet);
+                Assert.Contains(">11<", sheet);
+                Assert.DoesNotContain(">Select<", sheet);
             }
         }
 

@@ -403,7 +403,7 @@ namespace GARLADOR
         /// <summary>Folder the grids are exported to (one file a report).</summary>
         public static string ExportFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "GARLADORExcel");
 
-        /// <summary>Writes the grid's visible columns as a tab-separated sheet (opens in Excel) named after the report.</summary>
+        /// <summary>Writes the grid's visible columns as an Excel sheet named after the report, into ExportFolder.</summary>
         public static bool ExportReport(DataGridView dgv, string reportName, ProgressBar progress)
         {
             return ExportReportAtDir(dgv, RemoveSpecialCharac(reportName) + "_" + DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss") + ".xls", ExportFolder, progress);
@@ -414,34 +414,33 @@ namespace GARLADOR
             return ExportReport(dgv, fileName, progress);
         }
 
+        /// <summary>Writes the grid's visible columns (in display order, with their headers) as an Excel sheet file in the folder.</summary>
         public static bool ExportReportAtDir(DataGridView dgv, string fileName, string folder, ProgressBar progress)
         {
             if (dgv.Rows.Count == 0) return false;
             Directory.CreateDirectory(folder);
             List<DataGridViewColumn> columns = dgv.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && !(c is DataGridViewCheckBoxColumn)).OrderBy(c => c.DisplayIndex).ToList();
-            StringBuilder sheet = new StringBuilder(string.Join("\t", columns.Select(c => c.HeaderText)) + "\r\n");
             if (progress != null) { progress.Minimum = 0; progress.Maximum = dgv.Rows.Count; progress.Value = 0; }
-            foreach (DataGridViewRow r in dgv.Rows)
+            using (CysaRen.ExcelWriter sheet = new CysaRen.ExcelWriter(Path.Combine(folder, fileName)))
             {
-                sheet.Append(string.Join("\t", columns.Select(c => Convert.ToString(r.Cells[c.Index].FormattedValue).Replace("\t", " ").Replace("\r\n", " ")))).Append("\r\n");
-                if (progress != null) progress.Value = r.Index + 1;
+                sheet.WriteStartDocument();
+                sheet.WriteStartWorksheet("Sheet1");
+                sheet.WriteStartRow();
+                foreach (DataGridViewColumn c in columns) sheet.WriteExcelUnstyledCell(c.HeaderText);
+                sheet.WriteEndRow();
+                foreach (DataGridViewRow r in dgv.Rows)
+                {
+                    sheet.WriteStartRow();
+                    foreach (DataGridViewColumn c in columns) sheet.WriteExcelAutoStyledCell(r.Cells[c.Index].Value == null || r.Cells[c.Index].Value == DBNull.Value ? "" : r.Cells[c.Index].Value);
+                    sheet.WriteEndRow();
+                    if (progress != null) progress.Value = r.Index + 1;
+                }
+                sheet.WriteEndWorksheet();
+                sheet.WriteEndDocument();
             }
-            File.WriteAllText(Path.Combine(folder, fileName), sheet.ToString());
             return true;
         }
 
-        /// <summary>Exports a report into the export folder in the chosen format, named after the file name given.</summary>
-        public static bool ExportReportToPDF(CrystalDecisions.CrystalReports.Engine.ReportDocument report, string fileName, CrystalDecisions.Shared.ExportFormatType format)
-        {
-            string name = Path.GetFileNameWithoutExtension(fileName ?? "");
-            if (name.Trim() == "") name = "Report_" + DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss");
-            string f = format.ToString();
-            string extension = f == "PortableDocFormat" ? ".pdf" : f.StartsWith("Excel") ? ".xls" : f.StartsWith("HTML") ? ".html"
-                : f == "WordForWindows" || f.EndsWith("RTF") || f == "RichText" ? ".doc" : ".txt";
-            Directory.CreateDirectory(ExportFolder);
-            report.ExportToDisk(format, Path.Combine(ExportFolder, RemoveSpecialCharac(name) + extension));
-            return true;
-        }
         #endregion
 
         #region Text and numbers
