@@ -441,6 +441,19 @@ namespace GARLADOR
             return true;
         }
 
+
+        /// <summary>Exports a report into the export folder in the chosen format, named after the file name given.</summary>
+        public static bool ExportReportToPDF(CrystalDecisions.CrystalReports.Engine.ReportDocument report, string fileName, CrystalDecisions.Shared.ExportFormatType format)
+        {
+            string name = Path.GetFileNameWithoutExtension(fileName ?? "");
+            if (name.Trim() == "") name = "Report_" + DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss");
+            string f = format.ToString();
+            string extension = f == "PortableDocFormat" ? ".pdf" : f.StartsWith("Excel") ? ".xls" : f.StartsWith("HTML") ? ".html"
+                : f == "WordForWindows" || f.EndsWith("RTF") || f == "RichText" ? ".doc" : ".txt";
+            Directory.CreateDirectory(ExportFolder);
+            report.ExportToDisk(format, Path.Combine(ExportFolder, RemoveSpecialCharac(name) + extension));
+            return true;
+        }
         #endregion
 
         #region Text and numbers
