@@ -263,7 +263,7 @@ namespace GARLADOR
         {
             dgv.EndEdit();
             return string.Join(",", dgv.Rows.Cast<DataGridViewRow>()
-                .Where(r => Convert.ToBoolean(r.Cells[checkColumn].Value ?? false))
+                .Where(r => IsSet(r.Cells[checkColumn].Value))
                 .Select(r => Convert.ToString(r.Cells[valueColumn].Value).Trim()));
         }
 
