@@ -116,7 +116,7 @@ namespace GARLADOR
         }
 
         /// <summary>
-        /// Shows a popup modally over a dimmed copy of the main window's area; callers read the
+        /// Shows a popup modally over a dimmed cover of the main window's area; callers read the
         /// popup's result after it returns.
         /// </summary>
         public static DialogResult BackGroundPopup(Form frm)
