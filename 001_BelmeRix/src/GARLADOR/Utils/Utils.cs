@@ -35,4 +35,9 @@ namespace GARLADOR.Utils
         MeasurementUnit, OPIDQualifier, PaidService, PatientIDQualifier, PharmacyServiceType, PriceCode,
         ProductID, RefillCode, Relation, Route, State, YesOrNo
     }
+
+    /// <summary>The entry checker the insurance plan control holds; it calls nothing on it.</summary>
+    public class Verify
+    {
+    }
 }
