@@ -13,6 +13,10 @@ CREATE TABLE RX_ApplicationModule (RecordId bigint IDENTITY(1,1) PRIMARY KEY, Ap
 CREATE TABLE UserRights (RecordId bigint IDENTITY(1,1) PRIMARY KEY, UserId varchar(50) NULL, AppId bigint NULL, FullAccess int NULL, [ReadOnly] int NULL);
 CREATE TABLE PrintingLog (RecordId bigint IDENTITY(1,1) PRIMARY KEY, [No] varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_UserActivityLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NULL, ModuleName varchar(200) NULL,
+  Remarks varchar(max) NULL, ComputerName varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_RefillRequestLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RefReqType int NULL, SentVia varchar(50) NULL,
+  Note varchar(max) NULL, ResponseStatus int NULL, UserID varchar(50) NULL, TechID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 INSERT INTO RX_Master (Code, Description, [Type], TransmitCode) VALUES ('NY', 'NEW YORK', 'State', 'NY');
 INSERT INTO RX_Pharmacy ([Name], Address, City, State, Zip, Phone, Fax, NCPDP, NPI, DEA, EzMarFacilityID)

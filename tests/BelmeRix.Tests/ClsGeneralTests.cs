@@ -131,5 +131,23 @@ namespace BelmeRix.Tests
                 Assert.Equal("\r\nRECORD SAVED", shown);
             }
         }
+
+        [Fact]
+        public void RightsAndLogsGoThroughTheDatabase()
+        {
+            GlobalData.GlobalVariables.UserRID = "41";
+            GlobalData.GlobalVariables.RPH_RecordID = "42";
+            GARLADOR.BLL.DB.ExecuteQuery("insert into UserRights (UserId, AppId, FullAccess, [ReadOnly]) values ('41', 227, 0, 1)");
+            Assert.Equal("ReadOnly", ClsGeneral.GetUserRights("227"));
+            Assert.Equal("", ClsGeneral.GetUserRights("228"));
+            ClsGeneral.UserActivityLog("Auto Print", "No record found");
+            Assert.Equal("No record found", GARLADOR.BLL.DB.GetDataField("select Remarks from Rx_UserActivityLog where UserID = '41' and ModuleName = 'Auto Print'", "Remarks", 0));
+            ClsGeneral.RefillRequestLog("9001", "2", "", "");
+            DataTable log = GARLADOR.BLL.DB.GetData("select RefReqType, UserID, TechID from Rx_RefillRequestLog where RxID = 9001");
+            Assert.Equal("2", log.Rows[0]["RefReqType"].ToString());
+            Assert.Equal("42", log.Rows[0]["UserID"].ToString());
+            Assert.Equal("41", log.Rows[0]["TechID"].ToString());
+            Assert.True(System.Math.Abs((ClsGeneral.ServerDate() - System.DateTime.Now).TotalMinutes) < 5);
+        }
     }
 }
