@@ -11,7 +11,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 
 namespace GARLADOR
 {

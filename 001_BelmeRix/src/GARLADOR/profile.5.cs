@@ -9,6 +9,7 @@ using BelmeRix;
 using BelmeRix.Claims;
 using BelmeRix.CCD;
 using GARLADOR;
+using GlobalData;
 using GARLADOR.ClaimProcess;
 
 using GARLADOR.SureScript;
@@ -36,7 +37,6 @@ using System.Runtime.InteropServices;
 
 using System.Linq;
 using BelmeRix.ElectronicPrescribe.ActionClasses;
-using OnBarcode.Barcode.WinForms;
 using BelmeRix.ElectronicPrescribe.Process_eRx;
 using GARLADOR.ClaimProcess.NCPDP_D0.XMLGenerator;
 using static BelmeRix.ElectronicPrescribe.ActionClasses.StaticEPS;
