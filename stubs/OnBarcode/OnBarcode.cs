@@ -43,9 +43,15 @@ namespace OnBarcode.Barcode
                 Format = Type == BarcodeType.UPCA ? BarcodeFormat.UPC_A : BarcodeFormat.CODE_128,
                 Options = new EncodingOptions { Height = (int)Y, Margin = (int)LeftMargin, PureBarcode = !ShowText }
             };
-            var bitmap = writer.Write(Data);
-            if (X > 1)
-                bitmap = new Bitmap(bitmap, (int)(bitmap.Width * X), bitmap.Height);
+            var drawn = writer.Write(Data);
+            // A 32-bit copy, widened by the module width X (libgdiplus cannot rotate ZXing's 24-bit picture).
+            var bitmap = new Bitmap((int)(drawn.Width * System.Math.Max(1, X)), drawn.Height, PixelFormat.Format32bppArgb);
+            using (var gfx = Graphics.FromImage(bitmap))
+            {
+                gfx.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
+                gfx.DrawImage(drawn, 0, 0, bitmap.Width, bitmap.Height);
+            }
+            drawn.Dispose();
             if (Rotate == Rotate.Rotate90)
                 bitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
             else if (Rotate == Rotate.Rotate180)
