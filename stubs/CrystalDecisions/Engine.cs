@@ -143,7 +143,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         internal string ToText()
         {
             var sb = new StringBuilder();
-            sb.AppendLine(FileName ?? GetType().Name);
+            sb.AppendLine(FileName ?? (this as ReportClass)?.ResourceName ?? GetType().Name);
             foreach (var p in DataDefinition.ParameterFields.Items)
                 sb.AppendLine(p.Name + ": " + string.Join(", ", p.CurrentValues.Select(v => Convert.ToString(v.Value))));
             foreach (var table in Tables())
@@ -182,12 +182,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             get
             {
                 var found = items.FirstOrDefault(i => i.Key == name);
-                if (found.Key == null)
-                {
-                    found = new KeyValuePair<string, T>(name, Make(name));
-                    items.Add(found);
-                }
-                return found.Value;
+                return found.Key == null ? Add(name) : found.Value;
             }
         }
 
@@ -196,7 +191,7 @@ namespace CrystalDecisions.CrystalReports.Engine
             get
             {
                 while (items.Count <= index)
-                    this[typeof(T).Name + items.Count].ToString();
+                    Add(typeof(T).Name + items.Count);
                 return items[index].Value;
             }
         }
@@ -206,6 +201,13 @@ namespace CrystalDecisions.CrystalReports.Engine
         internal IEnumerable<T> Items => items.Select(i => i.Value);
 
         protected virtual T Make(string name) => new T();
+
+        private T Add(string name)
+        {
+            var item = Make(name);
+            items.Add(new KeyValuePair<string, T>(name, item));
+            return item;
+        }
     }
 
     public class ReportDefinition
