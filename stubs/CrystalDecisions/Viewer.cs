@@ -50,7 +50,7 @@ namespace CrystalDecisions.Windows.Forms
             foreach (var table in report.Tables())
             {
                 var page = new TabPage(table.TableName);
-                page.Controls.Add(new DataGridView { Dock = DockStyle.Fill, DataSource = table, ReadOnly = true });
+                page.Controls.Add(new DataGridView { Dock = DockStyle.Fill, DataSource = table, ReadOnly = true, AllowUserToAddRows = false });
                 tabs.TabPages.Add(page);
             }
         }
