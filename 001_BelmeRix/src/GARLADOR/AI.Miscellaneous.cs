@@ -5,7 +5,6 @@ using GARLADORCt = CysaRen;
 using System.Configuration;
 using System.Net.Mail;
 using GARLADOR.BLL;
-using GARLADOR.Databaseaccess;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

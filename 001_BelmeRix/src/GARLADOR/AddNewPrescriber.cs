@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using GARLADOR.Controls;
 using GARLADOR.BLL;
 using IDScanForms;
-using GARLADOR.BLL.DBModels;
 using Newtonsoft.Json;
 
 namespace GARLADOR

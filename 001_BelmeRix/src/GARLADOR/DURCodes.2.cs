@@ -7,9 +7,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Security;
 using System.Management;
-using GARLADOR.BLL.UpgradeModule;
 using GARLADOR.Controls;
 
 #endregion

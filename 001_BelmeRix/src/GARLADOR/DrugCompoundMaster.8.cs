@@ -12,7 +12,6 @@ using GARLADOR.Component;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
-using GARLADOR.BLL.Task_Scheduler;
 
 namespace GARLADOR
 {

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using GARLADOR.BLL;
 using GlobalData;
 using GARLADOR;
-using GARLADOR.BLL.TableManager;
-using AdvancedPOS.BLL.Module;
 
 namespace GARLADOR
 {

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using CysaRen;
-using HLSBLL;
 using Spire.Pdf.Graphics;
 using Spire.Pdf;
 using Twilio;

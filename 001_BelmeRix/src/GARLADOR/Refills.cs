@@ -2,7 +2,6 @@ using BelmeRix.Controls;
 using BelmeRix.InterStore;
 using GlobalData;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Utility;
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -14,7 +14,6 @@ using Dynamsoft.Forms.Viewer;
 using Dynamsoft.SDC;
 using Dynamsoft.WebCapture;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Tables;
 using IDScanDriver;
 using IDScanNet.dlplib;
 using Recognition;

@@ -18,8 +18,6 @@ using GARLADOR.XMLParsing;
 
 using GARLADOR.Utils.Printing;
 using Add_Tables;
-using BelmeRix.SecurityAndLogin.BLL;
-using static BelmeRix.SecurityAndLogin.BLL.SecurityAndLogin_Static;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using BelmeRix.Inventory;
@@ -27,7 +25,6 @@ using System.Web;
 using RestSharp;
 using BelmeRix.Reports;
 using BelmeRix.WindowsInterfaces;
-using BelmeRix.DashBoard.BLL;
 using BelmeRix.Administration.ErrorLog;
 using CysaRen;
 using BelmeRix.TransferIn;

@@ -15,15 +15,12 @@ using GARLADOR.Utils;
 using BelmeRix.Classes;
 using Letters = BelmeRix.Classes.Letters;
 using System.Management;
-using _BLTableAdapters = GARLADOR.BLL.BillsDataSetTableAdapters;
 using GARLADOR.ClaimProcess;
 using _CP = GARLADOR.ClaimProcess;
 using _CH = BelmeRix.Classes;
-using _BLL = BelmeRix.BLL;
 using _DAL = GARLADOR.DAL;
 using CysaRen;
 using TemplateParser;
-using POS;
 using Microsoft.Win32;
 using _SB = GARLADOR.SureScript;
 

@@ -3,11 +3,9 @@ using GARLADORAdmin;
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GARLADOR.DataAccess;
 using Newtonsoft.Json.Linq;
 using ePrescribe;
 using ePrescribe.MainMasters;
-using HLSBLL;
 
 namespace GARLADOR.DispenceDelivery
 {
