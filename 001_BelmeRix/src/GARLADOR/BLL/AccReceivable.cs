@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>Accounts receivable: charge-account payments and the statements and balance reports.</summary>
     public class AccReceivable
     {
         public string RxID_Adjusted { get; set; }
@@ -20,74 +21,90 @@ namespace GARLADOR.BLL
         public string CreditCardTransInfo { get; set; }
         public string CCRouteID { get; set; }
 
-        public DataSet ChargeAccOverdueBalance(int month, int year, string nursingHome, string p4)
+        /// <summary>The patients' charge-account dues of a month, of a nursing home's patients (or all) of a patient type.</summary>
+        public DataSet ChargeAccOverdueBalance(int month, int year, string nursingHomeID, string patientType)
         {
-            return Sp.Set("ChargeAccOverdueBalance", "@Month", month, "@Year", year, "@NursingHome", nursingHome, "@P4", p4);
+            return Sp.Set("ChargeAccOverdueBalance", "@Month", month, "@Year", year, "@NursingHomeID", nursingHomeID, "@PatientType", patientType);
         }
 
-        public DataSet ChargeAccOverdueBalance(int month, int year, string p3)
+        public DataSet ChargeAccOverdueBalance(int month, int year, string patientType)
         {
-            return Sp.Set("ChargeAccOverdueBalance", "@Month", month, "@Year", year, "@P3", p3);
+            return ChargeAccOverdueBalance(month, year, "0", patientType);
         }
 
-        public DataTable ChargeAccVFIStatement(string billingId, string p2, DateTime from, DateTime yyyy)
+        /// <summary>The VFI statement rows of a billing account between the dates.</summary>
+        public DataTable ChargeAccVFIStatement(string billingID, string patientID, DateTime fromDate, DateTime toDate)
         {
-            return Sp.Table("ChargeAccVFIStatement", "@BillingId", billingId, "@P2", p2, "@From", from, "@Yyyy", yyyy);
+            return Sp.Table("ChargeAccVFIStatement", "@BillingID", billingID, "@PatientID", patientID, "@FromDate", fromDate, "@ToDate", toDate);
         }
 
-        public DataTable ChargeAccVFIStatementReportBlank(string billingId, DateTime from, DateTime yyyy)
+        /// <summary>The VFI statement heading of a billing account without transactions.</summary>
+        public DataTable ChargeAccVFIStatementReportBlank(string billingID, DateTime fromDate, DateTime toDate)
         {
-            return Sp.Table("ChargeAccVFIStatementReportBlank", "@BillingId", billingId, "@From", from, "@Yyyy", yyyy);
+            return Sp.Table("ChargeAccVFIStatementReportBlank", "@BillingID", billingID, "@FromDate", fromDate, "@ToDate", toDate);
         }
 
-        public DataTable ChargeAccountGroupStatement_New(string to, string p2)
+        /// <summary>The balances of a charge account group's accounts up to the date.</summary>
+        public DataTable ChargeAccountGroupStatement_New(string toDate, string groupID)
         {
-            return Sp.Table("ChargeAccountGroupStatement_New", "@To", to, "@P2", p2);
+            return Sp.Table("ChargeAccountGroupStatement_New", "@ToDate", toDate, "@GroupID", groupID);
         }
 
-        public DataTable ChargeAccountStatement_New(string allPatientBilling, string chargeAccId, string lTCID, string to, string selectedIndex, string selectedIndex2, string selectedIndex3, string suspended, string selectedIndex4, string referenceTypeID)
+        /// <summary>The charge accounts with balances up to the date, with the screen's filters (combo indexes).</summary>
+        public DataTable ChargeAccountStatement_New(string billingIDs, string chargeAccID, string ltcID, string toDate, string previousBalance, string charges, string payment, string suspended, string lastPayment, string referenceTypeID)
         {
-            return Sp.Table("ChargeAccountStatement_New", "@AllPatientBilling", allPatientBilling, "@ChargeAccId", chargeAccId, "@LTCID", lTCID, "@To", to, "@SelectedIndex", selectedIndex, "@SelectedIndex2", selectedIndex2, "@SelectedIndex3", selectedIndex3, "@Suspended", suspended, "@SelectedIndex4", selectedIndex4, "@ReferenceTypeID", referenceTypeID);
+            return Sp.Table("ChargeAccountStatement_New", "@BillingIDs", billingIDs, "@ChargeAccID", chargeAccID, "@LTCID", ltcID, "@ToDate", toDate, "@PreviousBalance", previousBalance,
+                "@Charges", charges, "@Payment", payment, "@Suspended", suspended, "@LastPayment", lastPayment, "@ReferenceTypeID", referenceTypeID);
         }
 
-        public DataSet AccBalanceReport(string billingID, string p2, string from, string to, DateTime befoer1Month, DateTime befoer2Month, DateTime befoer3Month, DateTime befoer4Month, string p9)
+        /// <summary>The aged balance (30/60/90/120 days) of billing accounts.</summary>
+        public DataSet AccBalanceReport(string billingID, string groupID, DateTime fromDate, DateTime toDate, DateTime before1Month, DateTime before2Month, DateTime before3Month, DateTime before4Month, string isPatient)
         {
-            return Sp.Set("AccBalanceReport", "@BillingID", billingID, "@P2", p2, "@From", from, "@To", to, "@Befoer1Month", befoer1Month, "@Befoer2Month", befoer2Month, "@Befoer3Month", befoer3Month, "@Befoer4Month", befoer4Month, "@P9", p9);
+            return Sp.Set("AccBalanceReport", "@BillingID", billingID, "@GroupID", groupID, "@FromDate", fromDate, "@ToDate", toDate, "@Before1Month", before1Month,
+                "@Before2Month", before2Month, "@Before3Month", before3Month, "@Before4Month", before4Month, "@IsPatient", isPatient);
         }
 
-        public DataSet AccBalanceGroupReport(string billingID, string group, string from, string to, DateTime befoer1Month, DateTime befoer2Month, DateTime befoer3Month, DateTime befoer4Month)
+        /// <summary>The aged balance (30/60/90/120 days) of a charge account group.</summary>
+        public DataSet AccBalanceGroupReport(string billingID, string groupID, DateTime fromDate, DateTime toDate, DateTime before1Month, DateTime before2Month, DateTime before3Month, DateTime before4Month)
         {
-            return Sp.Set("AccBalanceGroupReport", "@BillingID", billingID, "@Group", group, "@From", from, "@To", to, "@Befoer1Month", befoer1Month, "@Befoer2Month", befoer2Month, "@Befoer3Month", befoer3Month, "@Befoer4Month", befoer4Month);
+            return Sp.Set("AccBalanceGroupReport", "@BillingID", billingID, "@GroupID", groupID, "@FromDate", fromDate, "@ToDate", toDate, "@Before1Month", before1Month,
+                "@Before2Month", before2Month, "@Before3Month", before3Month, "@Before4Month", before4Month);
         }
 
-        public DataTable ChargeAccGroupReport(string ids, string group, DateTime from, DateTime yyyy)
+        /// <summary>The statement rows of a group's accounts (ids) between the dates.</summary>
+        public DataTable ChargeAccGroupReport(string billingIDs, string groupID, DateTime fromDate, DateTime toDate)
         {
-            return Sp.Table("ChargeAccGroupReport", "@Ids", ids, "@Group", group, "@From", from, "@Yyyy", yyyy);
+            return Sp.Table("ChargeAccGroupReport", "@BillingIDs", billingIDs, "@GroupID", groupID, "@FromDate", fromDate, "@ToDate", toDate);
         }
 
-        public DataTable ChargeAccReport(string billingId, string p2, DateTime from, DateTime yyyy)
+        /// <summary>The statement rows of a billing account between the dates.</summary>
+        public DataTable ChargeAccReport(string billingID, string patientID, DateTime fromDate, DateTime toDate)
         {
-            return Sp.Table("ChargeAccReport", "@BillingId", billingId, "@P2", p2, "@From", from, "@Yyyy", yyyy);
+            return Sp.Table("ChargeAccReport", "@BillingID", billingID, "@PatientID", patientID, "@FromDate", fromDate, "@ToDate", toDate);
         }
 
-        public DataTable ChargeAccReportBlank(string billingId, DateTime from, DateTime yyyy)
+        /// <summary>The statement heading of a billing account without transactions.</summary>
+        public DataTable ChargeAccReportBlank(string billingID, DateTime fromDate, DateTime toDate)
         {
-            return Sp.Table("ChargeAccReportBlank", "@BillingId", billingId, "@From", from, "@Yyyy", yyyy);
+            return Sp.Table("ChargeAccReportBlank", "@BillingID", billingID, "@FromDate", fromDate, "@ToDate", toDate);
         }
 
-        public DataTable ChargeAccountGroupStatementForPayment(string tillDate, string chargeAccGroupId)
+        /// <summary>The group's accounts with their balances up to the date, to take a payment.</summary>
+        public DataTable ChargeAccountGroupStatementForPayment(string tillDate, string groupID)
         {
-            return Sp.Table("ChargeAccountGroupStatementForPayment", "@TillDate", tillDate, "@ChargeAccGroupId", chargeAccGroupId);
+            return Sp.Table("ChargeAccountGroupStatementForPayment", "@TillDate", tillDate, "@GroupID", groupID);
         }
 
-        public DataSet ChargeAccountStatement(string ptid, string ltcrecordid, string patienttype, string fromdate, string todate, int creditCradOnFile)
+        /// <summary>The charge transactions of the patients (ids) between the dates.</summary>
+        public DataSet ChargeAccountStatement(string patientIDs, string ltcID, string patientType, string fromDate, string toDate, int creditCardOnFile)
         {
-            return Sp.Set("ChargeAccountStatement", "@Ptid", ptid, "@Ltcrecordid", ltcrecordid, "@Patienttype", patienttype, "@Fromdate", fromdate, "@Todate", todate, "@CreditCradOnFile", creditCradOnFile);
+            return Sp.Set("ChargeAccountStatement", "@PatientIDs", patientIDs, "@LTCID", ltcID, "@PatientType", patientType, "@FromDate", fromDate, "@ToDate", toDate, "@CreditCardOnFile", creditCardOnFile);
         }
 
-        public void Patientpayment(AccReceivable acc, string p2, string rPH_RecordID)
+        /// <summary>Credits a payment to the patient's charge account (adjusted against the given Rxs).</summary>
+        public void Patientpayment(AccReceivable payment, string rxIDs, string rphID)
         {
-            Sp.Save("Patientpayment", acc, "@P2", p2, "@RPH_RecordID", rPH_RecordID);
+            Sp.Save("Patientpayment", payment, "@RxIDs", rxIDs, "@RPHID", rphID);
         }
     }
 }

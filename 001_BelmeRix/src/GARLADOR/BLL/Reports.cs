@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>The reports: their filters (the properties the screens set) and the procedures that return them.</summary>
     public class Reports
     {
         public DateTime FromDate { get; set; }
@@ -29,59 +30,75 @@ namespace GARLADOR.BLL
         public int CompoundType { get; set; }
         public string PatientType { get; set; }
 
+        /// <summary>The custom Rx log with the screen's filters, query parts and sort.</summary>
         public DataSet CustomLogNew()
         {
-            return Sp.Set("CustomLogNew", "@DynamicQuery", DynamicQuery, "@AmountQuery", AmountQuery, "@SortBy", SortBy);
+            return Sp.Set("CustomLogNew", "@FromDate", FromDate, "@ToDate", ToDate, "@NameOrNDC", NameOrNDC, "@PatientID", PatientID, "@PrescriberID", PrescriberID,
+                "@InsurancePlanID", InsurancePlanID, "@RxStatus", RxStatus, "@NursingHomeID", NursingHomeID, "@DynamicQuery", DynamicQuery, "@AmountQuery", AmountQuery, "@SortBy", SortBy);
         }
 
-        public DataSet PaidPrescriptionLogDetail(long insPlanId, DateTime from, DateTime to, string rXStatus)
+        /// <summary>The paid claims of a plan (0: all) between the dates, of the given Rx statuses.</summary>
+        public DataSet PaidPrescriptionLogDetail(long insurancePlanID, DateTime fromDate, DateTime toDate, string rxStatus)
         {
-            return Sp.Set("PaidPrescriptionLogDetail", "@InsPlanId", insPlanId, "@From", from, "@To", to, "@RXStatus", rXStatus);
+            return Sp.Set("PaidPrescriptionLogDetail", "@InsurancePlanID", insurancePlanID, "@FromDate", fromDate, "@ToDate", toDate, "@RxStatus", rxStatus);
         }
 
-        public DataSet InsuranceBilling(string fromDate, string toDate, string p3)
+        /// <summary>The claims billed between the dates through the given switch.</summary>
+        public DataSet InsuranceBilling(DateTime fromDate, DateTime toDate, string claimSwitch)
         {
-            return Sp.Set("InsuranceBilling", "@FromDate", fromDate, "@ToDate", toDate, "@P3", p3);
+            return Sp.Set("InsuranceBilling", "@FromDate", fromDate, "@ToDate", toDate, "@Switch", claimSwitch);
         }
 
+        /// <summary>The rejected verifications between the dates.</summary>
         public DataSet RejVerifiedQ(DateTime fromDate, DateTime toDate)
         {
             return Sp.Set("RejVerifiedQ", "@FromDate", fromDate, "@ToDate", toDate);
         }
 
+        /// <summary>The patients without fills between FromDate and ToDate.</summary>
         public DataSet InactivePatient()
         {
-            return Sp.Set("InactivePatient");
+            return Sp.Set("InactivePatient", "@FromDate", FromDate, "@ToDate", ToDate);
         }
 
+        /// <summary>The claims to reconcile with their payments between FromDate and ToDate (DynamicQuery: extra filter).</summary>
         public DataSet PaymentRecon()
         {
-            return Sp.Set("PaymentRecon");
+            return Sp.Set("PaymentRecon", "@FromDate", FromDate, "@ToDate", ToDate, "@DynamicQuery", DynamicQuery);
         }
 
+        /// <summary>Sets the reconciliation status of a claim (RecordId) of an Rx (RXNo).</summary>
         public void ChangeStatus(Reports report)
         {
-            Sp.Save("Reports_ChangeStatus", report);
+            Sp.Table("PaymentReconChangeStatus", "@RecordID", report.RecordId, "@Status", report.Status, "@RxNo", report.RXNo);
         }
 
-        public DataSet PMPSendedReport(DateTime from, DateTime to, string rxId)
+        /// <summary>The Rxs reported to the PMP between the dates (or one Rx).</summary>
+        public DataSet PMPSendedReport(DateTime fromDate, DateTime toDate, string rxID)
         {
-            return Sp.Set("PMPSendedReport", "@From", from, "@To", to, "@RxId", rxId);
+            return Sp.Set("PMPSendedReport", "@FromDate", fromDate, "@ToDate", toDate, "@RxID", rxID);
         }
 
+        /// <summary>The daily Rx log with the report settings' filters.</summary>
         public DataSet DailyLogReport()
         {
-            return Sp.Set("DailyLogReport", "@CashRx", CashRx, "@ChargeAcc", ChargeAcc, "@Selection", Selection, "@LabelType", LabelType, "@LtcBilling", LtcBilling, "@DrugClass", DrugClass, "@CompoundType", CompoundType);
+            return Sp.Set("DailyLogReport", "@FromDate", FromDate, "@ToDate", ToDate, "@CashRx", CashRx, "@ChargeAcc", ChargeAcc, "@InsurancePlanID", InsurancePlanID,
+                "@NursingHomeID", NursingHomeID, "@PatientID", PatientID, "@Selection", Selection, "@LabelType", LabelType, "@LtcBilling", LtcBilling,
+                "@DrugClass", DrugClass, "@CompoundType", CompoundType);
         }
 
-        public DataSet LossMakingItems(string filter, string p2)
+        /// <summary>The Rxs filled below cost between FromDate and ToDate, with the extra filter.</summary>
+        public DataSet LossMakingItems(string filter, string sortBy)
         {
-            return Sp.Set("LossMakingItems", "@Filter", filter, "@P2", p2);
+            return Sp.Set("LossMakingItems", "@FromDate", FromDate, "@ToDate", ToDate, "@InsurancePlanID", InsurancePlanID, "@PatientType", PatientType,
+                "@NursingHomeID", NursingHomeID, "@Filter", filter, "@SortBy", sortBy);
         }
 
-        public DataSet PatientMgmtProgramQ(DateTime fromDate, DateTime toDate, string pattype, string p4, string nursinghomeid, string patientID, string selectedIndex, string p8)
+        /// <summary>The patients of the management programs (MTM) between the dates, with the screen's filters.</summary>
+        public DataSet PatientMgmtProgramQ(DateTime fromDate, DateTime toDate, string patientType, string programID, string nursingHomeID, string patientID, string compound, string status)
         {
-            return Sp.Set("PatientMgmtProgramQ", "@FromDate", fromDate, "@ToDate", toDate, "@Pattype", pattype, "@P4", p4, "@Nursinghomeid", nursinghomeid, "@PatientID", patientID, "@SelectedIndex", selectedIndex, "@P8", p8);
+            return Sp.Set("PatientMgmtProgramQ", "@FromDate", fromDate, "@ToDate", toDate, "@PatientType", patientType, "@ProgramID", programID,
+                "@NursingHomeID", nursingHomeID, "@PatientID", patientID, "@Compound", compound, "@Status", status);
         }
     }
 }
