@@ -4,6 +4,7 @@ using System.Data;
 
 namespace GARLADOR.BLL
 {
+    /// <summary>A drug (rx_drug) as the drug and compound screens fill it, and the drug and inventory reads.</summary>
     public class Drug
     {
         public string DrugImage { get; set; }
@@ -71,19 +72,22 @@ namespace GARLADOR.BLL
         public long RecordId { get; set; }
         public string SearchDrugName { get; set; }
 
-        public DataTable GetID(long drugRecordId)
+        /// <summary>The drug's row of rx_drug.</summary>
+        public DataTable GetID(long drugID)
         {
-            return Sp.Table("Drug_GetID", "@DrugRecordId", drugRecordId);
+            return Sp.Query("select * from rx_drug where RecordID = @RecordID", "@RecordID", drugID);
         }
 
-        public DataTable ListAddedCompoundFilter(string drug_Name)
+        /// <summary>The compound formulas (D: rx_drug) of the screen's condition and order.</summary>
+        public DataTable ListAddedCompoundFilter(string condition)
         {
-            return Sp.Table("ListAddedCompoundFilter", "@Drug_Name", drug_Name);
+            return Sp.Table("ListAddedCompoundFilter", "@Condition", condition);
         }
 
-        public DataTable GetTempDrug(string drugid)
+        /// <summary>A drug imported from an Rx but not saved yet (Drug_Name, NDC_ProductID ...).</summary>
+        public DataTable GetTempDrug(string drugID)
         {
-            return Sp.Table("GetTempDrug", "@Drugid", drugid);
+            return Sp.Table("GetTempDrug", "@DrugID", drugID);
         }
 
         /// <summary>
@@ -121,54 +125,65 @@ namespace GARLADOR.BLL
             }
         }
 
-        public DataTable SearchDrugCompDetail(long drugid)
+        /// <summary>The compound fields (dosage form, dispensing unit, route, type) of a formula.</summary>
+        public DataTable SearchDrugCompDetail(long drugID)
         {
-            return Sp.Table("SearchDrugCompDetail", "@Drugid", drugid);
+            return Sp.Table("SearchDrugCompDetail", "@DrugID", drugID);
         }
 
-        public DataTable SearchDrugCompDetailCost(long drugid)
+        /// <summary>The ingredient rows of a formula with their costs.</summary>
+        public DataTable SearchDrugCompDetailCost(long drugID)
         {
-            return Sp.Table("SearchDrugCompDetailCost", "@Drugid", drugid);
+            return Sp.Table("SearchDrugCompDetailCost", "@DrugID", drugID);
         }
 
-        public DataTable SearchDrugByCompoundFilters(string search, string whrpara)
+        /// <summary>Drugs to add as ingredients: the search text and the screen's condition on D (rx_drug).</summary>
+        public DataTable SearchDrugByCompoundFilters(string searchText, string condition)
         {
-            return Sp.Table("SearchDrugByCompoundFilters", "@Search", search, "@Whrpara", whrpara);
+            return Sp.Table("SearchDrugByCompoundFilters", "@SearchText", searchText, "@Condition", condition);
         }
 
-        public DataTable SearchDrugCompoundFilter(string tag, string whrpara)
+        /// <summary>The drug the search box picked, with the screen's condition on D (rx_drug).</summary>
+        public DataTable SearchDrugCompoundFilter(string drugID, string condition)
         {
-            return Sp.Table("SearchDrugCompoundFilter", "@Tag", tag, "@Whrpara", whrpara);
+            return Sp.Table("SearchDrugCompoundFilter", "@DrugID", drugID, "@Condition", condition);
         }
 
+        /// <summary>Sets the drug's Status (Status.Delete marks it deleted).</summary>
         public string UpdateStatus(Drug drug)
         {
-            return Sp.Save("Drug_UpdateStatus", drug);
+            Sp.Query("update rx_drug set Status = @Status where RecordID = @RecordID", "@Status", drug.Status, "@RecordID", drug.RecordId);
+            return "Success";
         }
 
-        public DataSet ReOrderInventoryReport(string dtpFromDate, string dtpToDate, string p3)
+        /// <summary>The drugs to reorder (on hand below their minimum) with their use between the dates.</summary>
+        public DataSet ReOrderInventoryReport(string fromDate, string toDate, string vendorID)
         {
-            return Sp.Set("ReOrderInventoryReport", "@DtpFromDate", dtpFromDate, "@DtpToDate", dtpToDate, "@P3", p3);
+            return Sp.Set("ReOrderInventoryReport", "@FromDate", fromDate, "@ToDate", toDate, "@VendorID", vendorID);
         }
 
-        public DataTable SearchInventory(string p1)
+        /// <summary>The receipts of the drug that can be returned to their vendor.</summary>
+        public DataTable SearchInventory(string drugID)
         {
-            return Sp.Table("SearchInventory", "@P1", p1);
+            return SearchInventory(drugID, "");
         }
 
-        public DataTable SearchInventory(string tag, string returned)
+        /// <summary>The drug's inventory rows of the given kind ("Returned": its returns).</summary>
+        public DataTable SearchInventory(string drugID, string kind)
         {
-            return Sp.Table("SearchInventory", "@Tag", tag, "@Returned", returned);
+            return Sp.Table("SearchInventory", "@DrugID", drugID, "@Kind", kind);
         }
 
-        public DataTable NonMovingInvendoryReport(string tag, string classlist, string selectedIndex, string selectedIndex2, string selectedIndex3, string p6)
+        /// <summary>The drugs not dispensed for the given days, with the screen's filters (combo indexes).</summary>
+        public DataTable NonMovingInvendoryReport(string drugID, string drugClasses, string quantity, string drugType, string drugStatus, string days)
         {
-            return Sp.Table("NonMovingInvendoryReport", "@Tag", tag, "@Classlist", classlist, "@SelectedIndex", selectedIndex, "@SelectedIndex2", selectedIndex2, "@SelectedIndex3", selectedIndex3, "@P6", p6);
+            return Sp.Table("NonMovingInvendoryReport", "@DrugID", drugID, "@DrugClasses", drugClasses, "@Quantity", quantity, "@DrugType", drugType, "@DrugStatus", drugStatus, "@Days", days);
         }
 
-        public DataTable DrugBiennialReport(string rxIDList, string startdate, string enddate)
+        /// <summary>The controlled drugs' biennial inventory of the given Rxs between the dates.</summary>
+        public DataTable DrugBiennialReport(string rxIDs, string startDate, string endDate)
         {
-            return Sp.Table("DrugBiennialReport", "@RxIDList", rxIDList, "@Startdate", startdate, "@Enddate", enddate);
+            return Sp.Table("DrugBiennialReport", "@RxIDs", rxIDs, "@StartDate", startDate, "@EndDate", endDate);
         }
     }
 }
