@@ -101,6 +101,20 @@ namespace GARLADOR
                 frm.Owner = main;
         }
 
+        /// <summary>Gives a screen's entry controls (nested ones too) the focus colour while they have the focus.</summary>
+        public static void MDIFormSetting(Control.ControlCollection controls)
+        {
+            foreach (Control c in controls)
+            {
+                if (c is TextBoxBase || c is ComboBox)
+                {
+                    c.Enter += (s, e) => setctrlbackcoloronCurrentControl((Control)s);
+                    c.Leave += (s, e) => setctrlbackcoloronControl((Control)s);
+                }
+                MDIFormSetting(c.Controls);
+            }
+        }
+
         /// <summary>
         /// Shows a popup modally over a dimmed copy of the main window's area; callers read the
         /// popup's result after it returns.
@@ -409,6 +423,19 @@ namespace GARLADOR
                 if (progress != null) progress.Value = r.Index + 1;
             }
             File.WriteAllText(Path.Combine(folder, fileName), sheet.ToString());
+            return true;
+        }
+
+        /// <summary>Exports a report into the export folder in the chosen format, named after the file name given.</summary>
+        public static bool ExportReportToPDF(CrystalDecisions.CrystalReports.Engine.ReportDocument report, string fileName, CrystalDecisions.Shared.ExportFormatType format)
+        {
+            string name = Path.GetFileNameWithoutExtension(fileName ?? "");
+            if (name.Trim() == "") name = "Report_" + DateTime.Now.ToString("MM_dd_yyyy_hh_mm_ss");
+            string f = format.ToString();
+            string extension = f == "PortableDocFormat" ? ".pdf" : f.StartsWith("Excel") ? ".xls" : f.StartsWith("HTML") ? ".html"
+                : f == "WordForWindows" || f.EndsWith("RTF") || f == "RichText" ? ".doc" : ".txt";
+            Directory.CreateDirectory(ExportFolder);
+            report.ExportToDisk(format, Path.Combine(ExportFolder, RemoveSpecialCharac(name) + extension));
             return true;
         }
         #endregion

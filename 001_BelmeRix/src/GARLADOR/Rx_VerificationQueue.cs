@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
 using System.Drawing.Imaging;
-using Dynamsoft.Common.lib;
 using BelmeRix;
 using BelmeRix.Reports;
 using Newtonsoft.Json;

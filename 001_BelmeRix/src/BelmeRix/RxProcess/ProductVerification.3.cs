@@ -18,7 +18,6 @@ using System.Drawing.Printing;
 using GARLADOR.HLSeven.BSOCollection;
 using Spire.Pdf;
 using Spire.Pdf.Graphics;
-using Spire.Pdf.Widget;
 
 namespace BelmeRix.RxProcess
 {
