@@ -5,3 +5,311 @@
 -- PrintQSetting: takes the Rx out of the label print queue (every PrintingLog entry left for it).
 create or replace function PrintQSetting(rxid text, userid text default null, rphid text default null) returns setof integer
 language plpgsql as $$ begin delete from PrintingLog where "no" = rxid; end $$;
+
+-- The business layer's saves (GARLADOR.BLL): each takes every property of its object and answers @ErrorCode.
+
+create or replace function Insurance_Add(plancode text default null, recordid bigint default null,
+  planname text default null, alt_phone_1 text default null, p340b_plan_type text default null,
+  plan_bin text default null, status text default null, usualandcustomarychargeforbrand text default null,
+  usualandcustomarychargeforgeneric text default null, dirfeeforbrand text default null,
+  dirfeeforgeneric text default null, applywithltc text default null, totaltype text default null,
+  pricetype text default null, maxallowedamountwithinhouseplan text default null, overrideawp text default null,
+  overrideawpamount text default null, autogenerateclaimresponse text default null,
+  processplanascash text default null, overridecopaytoretailprice text default null,
+  weeklybillingwaring text default null, dirfeetype text default null, active integer default null,
+  applyrphstatelic text default null, sendpatientidinclaim text default null,
+  apply10digitformat integer default null, residancecode integer default null, emailid text default null,
+  fax text default null, phone text default null, processor_control text default null, cardid text default null,
+  groupno text default null, remarks text default null, software_vendor_id text default null,
+  cash_plan text default null, multiple_claim_transmittals text default null, ncpdp_version text default null,
+  provider_id_qualifier text default null, plangroupid text default null, prescriberstatement text default null,
+  medicaidagencyno text default null, medicaidsubrogationinternalcontrolno text default null,
+  genericfee text default null, brandfee text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  insert into rx_insurance (plancode, planname, alt_phone_1, "340b_plan_type", plan_bin, "status",
+  usualandcustomarychargeforbrand, usualandcustomarychargeforgeneric, dirfeeforbrand, dirfeeforgeneric, applywithltc,
+  totaltype, pricetype, maxallowedamountwithinhouseplan, overrideawp, overrideawpamount, autogenerateclaimresponse,
+  processplanascash, overridecopaytoretailprice, weeklybillingwaring, dirfeetype, active, applyrphstatelic,
+  sendpatientidinclaim, apply10digitformat, residancecode, emailid, fax, phone, processor_control, cardid, groupno,
+  remark, software_vendor_id, cash_plan, multiple_claim_transmittals, ncpdp_version, provider_id_qualifier,
+  plangroupid, prescriberstatement, medicaidagencyno, medicaidsubrogationinternalcontrolno, genericfee, brandfee)
+    values (insurance_add.plancode, insurance_add.planname, insurance_add.alt_phone_1, insurance_add.p340b_plan_type,
+  insurance_add.plan_bin, nullif(insurance_add.status, '')::int, insurance_add.usualandcustomarychargeforbrand,
+  insurance_add.usualandcustomarychargeforgeneric, insurance_add.dirfeeforbrand, insurance_add.dirfeeforgeneric,
+  insurance_add.applywithltc, insurance_add.totaltype, insurance_add.pricetype,
+  insurance_add.maxallowedamountwithinhouseplan, insurance_add.overrideawp, insurance_add.overrideawpamount,
+  insurance_add.autogenerateclaimresponse, insurance_add.processplanascash, insurance_add.overridecopaytoretailprice,
+  insurance_add.weeklybillingwaring, insurance_add.dirfeetype, insurance_add.active, insurance_add.applyrphstatelic,
+  insurance_add.sendpatientidinclaim, insurance_add.apply10digitformat, insurance_add.residancecode,
+  insurance_add.emailid, insurance_add.fax, insurance_add.phone, insurance_add.processor_control,
+  insurance_add.cardid, insurance_add.groupno, insurance_add.remarks, insurance_add.software_vendor_id,
+  insurance_add.cash_plan, insurance_add.multiple_claim_transmittals, insurance_add.ncpdp_version,
+  insurance_add.provider_id_qualifier, insurance_add.plangroupid, insurance_add.prescriberstatement,
+  insurance_add.medicaidagencyno, insurance_add.medicaidsubrogationinternalcontrolno, insurance_add.genericfee,
+  insurance_add.brandfee);
+  return query select 'Success'::text;
+end $$;
+
+create or replace function Insurance_Update(plancode text default null, recordid bigint default null,
+  planname text default null, alt_phone_1 text default null, p340b_plan_type text default null,
+  plan_bin text default null, status text default null, usualandcustomarychargeforbrand text default null,
+  usualandcustomarychargeforgeneric text default null, dirfeeforbrand text default null,
+  dirfeeforgeneric text default null, applywithltc text default null, totaltype text default null,
+  pricetype text default null, maxallowedamountwithinhouseplan text default null, overrideawp text default null,
+  overrideawpamount text default null, autogenerateclaimresponse text default null,
+  processplanascash text default null, overridecopaytoretailprice text default null,
+  weeklybillingwaring text default null, dirfeetype text default null, active integer default null,
+  applyrphstatelic text default null, sendpatientidinclaim text default null,
+  apply10digitformat integer default null, residancecode integer default null, emailid text default null,
+  fax text default null, phone text default null, processor_control text default null, cardid text default null,
+  groupno text default null, remarks text default null, software_vendor_id text default null,
+  cash_plan text default null, multiple_claim_transmittals text default null, ncpdp_version text default null,
+  provider_id_qualifier text default null, plangroupid text default null, prescriberstatement text default null,
+  medicaidagencyno text default null, medicaidsubrogationinternalcontrolno text default null,
+  genericfee text default null, brandfee text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_insurance set plancode = insurance_update.plancode, planname = insurance_update.planname,
+  alt_phone_1 = insurance_update.alt_phone_1, "340b_plan_type" = insurance_update.p340b_plan_type,
+  plan_bin = insurance_update.plan_bin, "status" = nullif(insurance_update.status, '')::int,
+  usualandcustomarychargeforbrand = insurance_update.usualandcustomarychargeforbrand,
+  usualandcustomarychargeforgeneric = insurance_update.usualandcustomarychargeforgeneric,
+  dirfeeforbrand = insurance_update.dirfeeforbrand, dirfeeforgeneric = insurance_update.dirfeeforgeneric,
+  applywithltc = insurance_update.applywithltc, totaltype = insurance_update.totaltype,
+  pricetype = insurance_update.pricetype,
+  maxallowedamountwithinhouseplan = insurance_update.maxallowedamountwithinhouseplan,
+  overrideawp = insurance_update.overrideawp, overrideawpamount = insurance_update.overrideawpamount,
+  autogenerateclaimresponse = insurance_update.autogenerateclaimresponse,
+  processplanascash = insurance_update.processplanascash,
+  overridecopaytoretailprice = insurance_update.overridecopaytoretailprice,
+  weeklybillingwaring = insurance_update.weeklybillingwaring, dirfeetype = insurance_update.dirfeetype,
+  active = insurance_update.active, applyrphstatelic = insurance_update.applyrphstatelic,
+  sendpatientidinclaim = insurance_update.sendpatientidinclaim,
+  apply10digitformat = insurance_update.apply10digitformat, residancecode = insurance_update.residancecode,
+  emailid = insurance_update.emailid, fax = insurance_update.fax, phone = insurance_update.phone,
+  processor_control = insurance_update.processor_control, cardid = insurance_update.cardid,
+  groupno = insurance_update.groupno, remark = insurance_update.remarks,
+  software_vendor_id = insurance_update.software_vendor_id, cash_plan = insurance_update.cash_plan,
+  multiple_claim_transmittals = insurance_update.multiple_claim_transmittals,
+  ncpdp_version = insurance_update.ncpdp_version, provider_id_qualifier = insurance_update.provider_id_qualifier,
+  plangroupid = insurance_update.plangroupid, prescriberstatement = insurance_update.prescriberstatement,
+  medicaidagencyno = insurance_update.medicaidagencyno,
+  medicaidsubrogationinternalcontrolno = insurance_update.medicaidsubrogationinternalcontrolno,
+  genericfee = insurance_update.genericfee, brandfee = insurance_update.brandfee
+    where rx_insurance.recordid = insurance_update.recordid;
+  return query select 'Success'::text;
+end $$;
+
+create or replace function Insurance_UpdateStatus(plancode text default null, recordid bigint default null,
+  planname text default null, alt_phone_1 text default null, p340b_plan_type text default null,
+  plan_bin text default null, status text default null, usualandcustomarychargeforbrand text default null,
+  usualandcustomarychargeforgeneric text default null, dirfeeforbrand text default null,
+  dirfeeforgeneric text default null, applywithltc text default null, totaltype text default null,
+  pricetype text default null, maxallowedamountwithinhouseplan text default null, overrideawp text default null,
+  overrideawpamount text default null, autogenerateclaimresponse text default null,
+  processplanascash text default null, overridecopaytoretailprice text default null,
+  weeklybillingwaring text default null, dirfeetype text default null, active integer default null,
+  applyrphstatelic text default null, sendpatientidinclaim text default null,
+  apply10digitformat integer default null, residancecode integer default null, emailid text default null,
+  fax text default null, phone text default null, processor_control text default null, cardid text default null,
+  groupno text default null, remarks text default null, software_vendor_id text default null,
+  cash_plan text default null, multiple_claim_transmittals text default null, ncpdp_version text default null,
+  provider_id_qualifier text default null, plangroupid text default null, prescriberstatement text default null,
+  medicaidagencyno text default null, medicaidsubrogationinternalcontrolno text default null,
+  genericfee text default null, brandfee text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_insurance set "status" = nullif(insurance_updatestatus.status, '')::int
+    where rx_insurance.recordid = insurance_updatestatus.recordid;
+  return query select 'Success'::text;
+end $$;
+
+create or replace function ChargeAccountGroup_Add(groupname text default null, address text default null,
+  city text default null, state text default null, zip text default null, phone text default null,
+  dispensefee text default null, cvvno text default null, creditcard text default null, email text default null,
+  exp_date text default null, status text default null, remark text default null, billingmode text default null,
+  recordid bigint default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  insert into rx_chargeaccountgroup (groupname, address, city, "state", zip, phone, dispensefee, cvvno, creditcard,
+  email, exp_date, "status", remark, billingmode)
+    values (chargeaccountgroup_add.groupname, chargeaccountgroup_add.address, chargeaccountgroup_add.city,
+  chargeaccountgroup_add.state, chargeaccountgroup_add.zip, chargeaccountgroup_add.phone,
+  chargeaccountgroup_add.dispensefee, chargeaccountgroup_add.cvvno, chargeaccountgroup_add.creditcard,
+  chargeaccountgroup_add.email, chargeaccountgroup_add.exp_date, nullif(chargeaccountgroup_add.status, '')::int,
+  chargeaccountgroup_add.remark, chargeaccountgroup_add.billingmode);
+  return query select 'Success'::text;
+end $$;
+
+create or replace function ChargeAccountGroup_Update(groupname text default null, address text default null,
+  city text default null, state text default null, zip text default null, phone text default null,
+  dispensefee text default null, cvvno text default null, creditcard text default null, email text default null,
+  exp_date text default null, status text default null, remark text default null, billingmode text default null,
+  recordid bigint default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_chargeaccountgroup set groupname = chargeaccountgroup_update.groupname,
+  address = chargeaccountgroup_update.address, city = chargeaccountgroup_update.city,
+  "state" = chargeaccountgroup_update.state, zip = chargeaccountgroup_update.zip,
+  phone = chargeaccountgroup_update.phone, dispensefee = chargeaccountgroup_update.dispensefee,
+  cvvno = chargeaccountgroup_update.cvvno, creditcard = chargeaccountgroup_update.creditcard,
+  email = chargeaccountgroup_update.email, exp_date = chargeaccountgroup_update.exp_date,
+  "status" = nullif(chargeaccountgroup_update.status, '')::int, remark = chargeaccountgroup_update.remark,
+  billingmode = chargeaccountgroup_update.billingmode
+    where rx_chargeaccountgroup.recordid = chargeaccountgroup_update.recordid;
+  return query select 'Success'::text;
+end $$;
+
+create or replace function FormType_Add(formname text default null, formcode text default null,
+  leftmargin integer default null, rightmargin integer default null, topmargin integer default null,
+  status text default null, createddate timestamp default null, modifieddate timestamp default null,
+  recordid bigint default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  insert into rx_formtype (formname, formcode, leftmargin, rightmargin, topmargin, "status", createddate,
+  modifieddate)
+    values (formtype_add.formname, formtype_add.formcode, formtype_add.leftmargin, formtype_add.rightmargin,
+  formtype_add.topmargin, nullif(formtype_add.status, '')::int, formtype_add.createddate, formtype_add.modifieddate);
+  return query select 'Success'::text;
+end $$;
+
+create or replace function FormType_Update(formname text default null, formcode text default null,
+  leftmargin integer default null, rightmargin integer default null, topmargin integer default null,
+  status text default null, createddate timestamp default null, modifieddate timestamp default null,
+  recordid bigint default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_formtype set formname = formtype_update.formname, formcode = formtype_update.formcode,
+  leftmargin = formtype_update.leftmargin, rightmargin = formtype_update.rightmargin,
+  topmargin = formtype_update.topmargin, "status" = nullif(formtype_update.status, '')::int,
+  createddate = formtype_update.createddate, modifieddate = formtype_update.modifieddate
+    where rx_formtype.recordid = formtype_update.recordid;
+  return query select 'Success'::text;
+end $$;
+
+create or replace function FormType_Delete(formname text default null, formcode text default null,
+  leftmargin integer default null, rightmargin integer default null, topmargin integer default null,
+  status text default null, createddate timestamp default null, modifieddate timestamp default null,
+  recordid bigint default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  delete from rx_formtype where rx_formtype.recordid = formtype_delete.recordid;
+  return query select 'Success'::text;
+end $$;
+
+create or replace function Printing_Add(recordid bigint default null, defaultprinter text default null,
+  phorderseatprinter text default null, compoundprinter text default null, phorderseattray text default null,
+  compoundprintertray text default null, rxlabelprinter text default null, rxsthlabelprinter text default null,
+  rxmarprinter text default null, faxmachine text default null, defaultprintertray text default null,
+  labelprintertray text default null, sthlabelprintertray text default null, marprintertray text default null,
+  loglabelprinter text default null, nhprinter text default null, loglabeltray text default null,
+  nhtray text default null, mtsprinter text default null, mtstray text default null, scanner text default null,
+  scannertype text default null, scannervr text default null, scannerhr text default null,
+  scannerve text default null, scannerhe text default null, cassetprinter text default null,
+  cassetethermallabel text default null, carepointpdrprinter text default null,
+  carepointpdrprintertray text default null, mtssquarelblprinter text default null,
+  mtssquarelbltray text default null, mtsfrontlblprinter text default null, mtsfrontlbltray text default null,
+  thermalsquarelblprinter text default null, thermalfrontlblprinter text default null,
+  thermaldatelblprinter text default null, shippinglblprinter text default null,
+  shipqreceiptprinter text default null, rtslabelprinter text default null, retaillabeltype text default null,
+  activetransmission text default null, clicktocallextensionno text default null, cassettray text default null,
+  labelpagesize text default null, sthlabelpagesize text default null, printingid text default null,
+  ismsgprint text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  insert into rx_printing (defaultprinter, phorderseatprinter, compoundprinter, phorderseattray, compoundprintertray,
+  rxlabelprinter, rxsthlabelprinter, rxmarprinter, faxmachine, defaultprintertray, labelprintertray,
+  sthlabelprintertray, marprintertray, loglabelprinter, nhprinter, loglabeltray, nhtray, mtsprinter, mtstray,
+  scanner, scannertype, scannervr, scannerhr, scannerve, scannerhe, cassetprinter, cassetethermallabel,
+  carepointpdrprinter, carepointpdrprintertray, mtssquarelblprinter, mtssquarelbltray, mtsfrontlblprinter,
+  mtsfrontlbltray, thermalsquarelblprinter, thermalfrontlblprinter, thermaldatelblprinter, shippinglblprinter,
+  shipqreceiptprinter, rtslabelprinter, retaillabeltype, activetransmission, clicktocallextensionno, cassettray,
+  labelpagesize, sthlabelpagesize, printingid, ismsgprint)
+    values (printing_add.defaultprinter, printing_add.phorderseatprinter, printing_add.compoundprinter,
+  printing_add.phorderseattray, printing_add.compoundprintertray, printing_add.rxlabelprinter,
+  printing_add.rxsthlabelprinter, printing_add.rxmarprinter, printing_add.faxmachine,
+  printing_add.defaultprintertray, printing_add.labelprintertray, printing_add.sthlabelprintertray,
+  printing_add.marprintertray, printing_add.loglabelprinter, printing_add.nhprinter, printing_add.loglabeltray,
+  printing_add.nhtray, printing_add.mtsprinter, printing_add.mtstray, printing_add.scanner, printing_add.scannertype,
+  printing_add.scannervr, printing_add.scannerhr, printing_add.scannerve, printing_add.scannerhe,
+  printing_add.cassetprinter, printing_add.cassetethermallabel, printing_add.carepointpdrprinter,
+  printing_add.carepointpdrprintertray, printing_add.mtssquarelblprinter, printing_add.mtssquarelbltray,
+  printing_add.mtsfrontlblprinter, printing_add.mtsfrontlbltray, printing_add.thermalsquarelblprinter,
+  printing_add.thermalfrontlblprinter, printing_add.thermaldatelblprinter, printing_add.shippinglblprinter,
+  printing_add.shipqreceiptprinter, printing_add.rtslabelprinter, printing_add.retaillabeltype,
+  printing_add.activetransmission, printing_add.clicktocallextensionno, printing_add.cassettray,
+  printing_add.labelpagesize, printing_add.sthlabelpagesize, printing_add.printingid, printing_add.ismsgprint);
+  return query select 'Success'::text;
+end $$;
+
+create or replace function Printing_Update(recordid bigint default null, defaultprinter text default null,
+  phorderseatprinter text default null, compoundprinter text default null, phorderseattray text default null,
+  compoundprintertray text default null, rxlabelprinter text default null, rxsthlabelprinter text default null,
+  rxmarprinter text default null, faxmachine text default null, defaultprintertray text default null,
+  labelprintertray text default null, sthlabelprintertray text default null, marprintertray text default null,
+  loglabelprinter text default null, nhprinter text default null, loglabeltray text default null,
+  nhtray text default null, mtsprinter text default null, mtstray text default null, scanner text default null,
+  scannertype text default null, scannervr text default null, scannerhr text default null,
+  scannerve text default null, scannerhe text default null, cassetprinter text default null,
+  cassetethermallabel text default null, carepointpdrprinter text default null,
+  carepointpdrprintertray text default null, mtssquarelblprinter text default null,
+  mtssquarelbltray text default null, mtsfrontlblprinter text default null, mtsfrontlbltray text default null,
+  thermalsquarelblprinter text default null, thermalfrontlblprinter text default null,
+  thermaldatelblprinter text default null, shippinglblprinter text default null,
+  shipqreceiptprinter text default null, rtslabelprinter text default null, retaillabeltype text default null,
+  activetransmission text default null, clicktocallextensionno text default null, cassettray text default null,
+  labelpagesize text default null, sthlabelpagesize text default null, printingid text default null,
+  ismsgprint text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_printing set defaultprinter = printing_update.defaultprinter,
+  phorderseatprinter = printing_update.phorderseatprinter, compoundprinter = printing_update.compoundprinter,
+  phorderseattray = printing_update.phorderseattray, compoundprintertray = printing_update.compoundprintertray,
+  rxlabelprinter = printing_update.rxlabelprinter, rxsthlabelprinter = printing_update.rxsthlabelprinter,
+  rxmarprinter = printing_update.rxmarprinter, faxmachine = printing_update.faxmachine,
+  defaultprintertray = printing_update.defaultprintertray, labelprintertray = printing_update.labelprintertray,
+  sthlabelprintertray = printing_update.sthlabelprintertray, marprintertray = printing_update.marprintertray,
+  loglabelprinter = printing_update.loglabelprinter, nhprinter = printing_update.nhprinter,
+  loglabeltray = printing_update.loglabeltray, nhtray = printing_update.nhtray,
+  mtsprinter = printing_update.mtsprinter, mtstray = printing_update.mtstray, scanner = printing_update.scanner,
+  scannertype = printing_update.scannertype, scannervr = printing_update.scannervr,
+  scannerhr = printing_update.scannerhr, scannerve = printing_update.scannerve,
+  scannerhe = printing_update.scannerhe, cassetprinter = printing_update.cassetprinter,
+  cassetethermallabel = printing_update.cassetethermallabel,
+  carepointpdrprinter = printing_update.carepointpdrprinter,
+  carepointpdrprintertray = printing_update.carepointpdrprintertray,
+  mtssquarelblprinter = printing_update.mtssquarelblprinter, mtssquarelbltray = printing_update.mtssquarelbltray,
+  mtsfrontlblprinter = printing_update.mtsfrontlblprinter, mtsfrontlbltray = printing_update.mtsfrontlbltray,
+  thermalsquarelblprinter = printing_update.thermalsquarelblprinter,
+  thermalfrontlblprinter = printing_update.thermalfrontlblprinter,
+  thermaldatelblprinter = printing_update.thermaldatelblprinter,
+  shippinglblprinter = printing_update.shippinglblprinter, shipqreceiptprinter = printing_update.shipqreceiptprinter,
+  rtslabelprinter = printing_update.rtslabelprinter, retaillabeltype = printing_update.retaillabeltype,
+  activetransmission = printing_update.activetransmission,
+  clicktocallextensionno = printing_update.clicktocallextensionno, cassettray = printing_update.cassettray,
+  labelpagesize = printing_update.labelpagesize, sthlabelpagesize = printing_update.sthlabelpagesize,
+  printingid = printing_update.printingid, ismsgprint = printing_update.ismsgprint
+    where rx_printing.recordid = printing_update.recordid;
+  return query select 'Success'::text;
+end $$;
+
+create or replace function Prescriber_Add(fname text default null, lname text default null, mname text default null,
+  prescribername text default null, address text default null, addressline2 text default null,
+  asspresciber text default null, asspresciberid text default null, city text default null, state text default null,
+  zip text default null, office_phone text default null, fax_phone text default null, alt_phone text default null,
+  dea_number text default null, dea_number_x text default null, npi text default null,
+  state_license text default null, profession_code text default null, ipi text default null,
+  emailid text default null, remark text default null, medifriend text default null,
+  autorefillrequestinemail text default null, erxqwarning text default null, active_presciber text default null,
+  sure_scripts_spi text default null, clinic_name text default null, verbalauthby text default null,
+  ama_speciality_code text default null, status text default null, service_level_new text default null,
+  service_level_ref text default null, service_level_cng text default null, service_level_rxf text default null)
+returns table(errorcode text) language plpgsql as $$ declare newid bigint; begin
+  insert into rx_prescriber (fname, lname, mname, prescribername, address, addressline2, asspresciber,
+  asspresciberid, city, "state", zip, office_phone, fax_phone, alt_phone, dea_number, dea_number_x, npi,
+  state_license, profession_code, ipi, emailid, remark, medifriend, autorefillrequestinemail, erxqwarning,
+  active_presciber, sure_scripts_spi, clinic_name, verbalauthby, ama_speciality_code, "status", service_level_new,
+  service_level_ref, service_level_cng, service_level_rxf)
+    values (prescriber_add.fname, prescriber_add.lname, prescriber_add.mname, prescriber_add.prescribername,
+  prescriber_add.address, prescriber_add.addressline2, prescriber_add.asspresciber, prescriber_add.asspresciberid,
+  prescriber_add.city, prescriber_add.state, prescriber_add.zip, prescriber_add.office_phone,
+  prescriber_add.fax_phone, prescriber_add.alt_phone, prescriber_add.dea_number, prescriber_add.dea_number_x,
+  prescriber_add.npi, prescriber_add.state_license, prescriber_add.profession_code, prescriber_add.ipi,
+  prescriber_add.emailid, prescriber_add.remark, prescriber_add.medifriend, prescriber_add.autorefillrequestinemail,
+  prescriber_add.erxqwarning, prescriber_add.active_presciber, prescriber_add.sure_scripts_spi,
+  prescriber_add.clinic_name, prescriber_add.verbalauthby, prescriber_add.ama_speciality_code,
+  nullif(prescriber_add.status, '')::int, prescriber_add.service_level_new, prescriber_add.service_level_ref,
+  prescriber_add.service_level_cng, prescriber_add.service_level_rxf) returning recordid into newid;
+  return query select newid::text;
+end $$;

@@ -21,3 +21,91 @@ INSERT INTO RX_User (UserID, UserName, FirstName, LastName, Rph_Initials, UserTy
   VALUES ('admin', 'admin', 'Admin', 'User', 'AU', 1, 1, 1, 1);
 INSERT INTO RX_ApplicationModule (ApplicationId, ModuleName, GroupModule) VALUES ('WinRx', 'Drug', 'Save Drug');
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('admin', 1, 1, 0);
+
+-- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
+ALTER TABLE RX_Master ADD Status int NULL DEFAULT 1;
+ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
+ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
+ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
+CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode varchar(200) NULL,
+  PlanName varchar(200) NULL, Alt_Phone_1 varchar(200) NULL, [340B_Plan_Type] varchar(200) NULL,
+  Plan_Bin varchar(200) NULL, [Status] int NULL, UsualandCustomaryChargeforBrand varchar(200) NULL,
+  UsualandCustomaryChargeforGeneric varchar(200) NULL, DirFeeForBrand varchar(200) NULL,
+  DirFeeForGeneric varchar(200) NULL, ApplyWithLTC varchar(200) NULL, TotalType varchar(200) NULL,
+  PriceType varchar(200) NULL, MaxAllowedAmountWithInHousePlan varchar(200) NULL, OverrideAWP varchar(200) NULL,
+  OverrideAWPAmount varchar(200) NULL, AutoGenerateClaimResponse varchar(200) NULL,
+  ProcessPlanAsCash varchar(200) NULL, OverrideCopayToRetailPrice varchar(200) NULL,
+  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL,
+  ApplyRPHStateLic varchar(200) NULL, SendPatientIDinClaim varchar(200) NULL, Apply10digitFormat int NULL,
+  ResidanceCode int NULL, EmailID varchar(200) NULL, Fax varchar(200) NULL, Phone varchar(200) NULL,
+  Processor_Control varchar(200) NULL, CardID varchar(200) NULL, GroupNo varchar(200) NULL, Remark varchar(200) NULL,
+  Software_Vendor_Id varchar(200) NULL, Cash_Plan varchar(200) NULL, Multiple_Claim_Transmittals varchar(200) NULL,
+  NCPDP_Version varchar(200) NULL, Provider_ID_Qualifier varchar(200) NULL, PlanGroupID varchar(200) NULL,
+  PrescriberStatement varchar(200) NULL, MedicaidAgencyNo varchar(200) NULL,
+  MedicaidSubrogationInternalControlNo varchar(200) NULL, GenericFee varchar(200) NULL, BrandFee varchar(200) NULL,
+  Provider_Id varchar(50) NULL);
+CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, Plan_ID bigint NULL,
+  PrimaryPlan int NULL);
+CREATE TABLE RX_ChargeAccountGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
+  Address varchar(200) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
+  Phone varchar(200) NULL, DispenseFee varchar(200) NULL, CvvNo varchar(200) NULL, CreditCard varchar(200) NULL,
+  Email varchar(200) NULL, Exp_Date varchar(200) NULL, [Status] int NULL, Remark varchar(200) NULL,
+  BillingMode varchar(200) NULL);
+CREATE TABLE Rx_FormType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FormName varchar(200) NULL,
+  FormCode varchar(200) NULL, LeftMargin int NULL, RightMargin int NULL, TopMargin int NULL, [Status] int NULL,
+  CreatedDate datetime NULL, ModifiedDate datetime NULL);
+CREATE TABLE RX_Printing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DefaultPrinter varchar(200) NULL,
+  PhOrderSeatPrinter varchar(200) NULL, CompoundPrinter varchar(200) NULL, PhOrderSeatTray varchar(200) NULL,
+  CompoundPrinterTray varchar(200) NULL, RxLabelPrinter varchar(200) NULL, RxSTHLabelPrinter varchar(200) NULL,
+  RxMARPrinter varchar(200) NULL, FaxMachine varchar(200) NULL, DefaultPrinterTray varchar(200) NULL,
+  LabelPrinterTray varchar(200) NULL, STHLabelPrinterTray varchar(200) NULL, MARPrinterTray varchar(200) NULL,
+  LogLabelPrinter varchar(200) NULL, NHPrinter varchar(200) NULL, LogLabelTray varchar(200) NULL,
+  NHTray varchar(200) NULL, MTSPrinter varchar(200) NULL, MTSTray varchar(200) NULL, Scanner varchar(200) NULL,
+  ScannerType varchar(200) NULL, ScannerVR varchar(200) NULL, ScannerHR varchar(200) NULL,
+  ScannerVE varchar(200) NULL, ScannerHE varchar(200) NULL, CassetPrinter varchar(200) NULL,
+  CasseteThermalLabel varchar(200) NULL, CarePointPDRPrinter varchar(200) NULL,
+  CarePointPDRPrinterTray varchar(200) NULL, MTSSquareLblPrinter varchar(200) NULL,
+  MTSSquareLblTray varchar(200) NULL, MTSFrontLblPrinter varchar(200) NULL, MTSFrontLblTray varchar(200) NULL,
+  ThermalSquareLblPrinter varchar(200) NULL, ThermalFrontLblPrinter varchar(200) NULL,
+  ThermalDateLblPrinter varchar(200) NULL, ShippingLblPrinter varchar(200) NULL,
+  ShipQReceiptPrinter varchar(200) NULL, RTSLabelPrinter varchar(200) NULL, RetailLabelType varchar(200) NULL,
+  ActiveTransmission varchar(200) NULL, ClickToCallExtensionNo varchar(200) NULL, CassetTray varchar(200) NULL,
+  LabelPageSize varchar(200) NULL, STHLabelPageSize varchar(200) NULL, PrintingID varchar(200) NULL,
+  IsMsgPrint varchar(200) NULL);
+CREATE TABLE RX_Prescriber (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FName varchar(200) NULL,
+  LName varchar(200) NULL, MName varchar(200) NULL, PrescriberName varchar(200) NULL, Address varchar(200) NULL,
+  AddressLine2 varchar(200) NULL, AssPresciber varchar(200) NULL, AssPresciberID varchar(200) NULL,
+  City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL, Office_Phone varchar(200) NULL,
+  Fax_Phone varchar(200) NULL, Alt_Phone varchar(200) NULL, DEA_Number varchar(200) NULL,
+  DEA_Number_X varchar(200) NULL, NPI varchar(200) NULL, State_License varchar(200) NULL,
+  Profession_Code varchar(200) NULL, IPI varchar(200) NULL, EmailID varchar(200) NULL, Remark varchar(200) NULL,
+  Medifriend varchar(200) NULL, AutoRefillRequestInEmail varchar(200) NULL, ErxQWarning varchar(200) NULL,
+  Active_Presciber varchar(200) NULL, Sure_Scripts_SPI varchar(200) NULL, Clinic_Name varchar(200) NULL,
+  VerbalAuthBy varchar(200) NULL, AMA_Speciality_Code varchar(200) NULL, [Status] int NULL,
+  Service_Level_New varchar(200) NULL, Service_Level_Ref varchar(200) NULL, Service_Level_Cng varchar(200) NULL,
+  Service_Level_Rxf varchar(200) NULL);
+CREATE TABLE RX_DeliveryDriver (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DriverName varchar(100) NULL,
+  [Status] int NULL);
+CREATE TABLE Rx_NHSigMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NHID bigint NULL, SigCode varchar(50) NULL,
+  SigInfo varchar(500) NULL,
+  Days varchar(50) NULL, IsPrn varchar(10) NULL, Timings varchar(200) NULL);
+CREATE TABLE RX_ProcessDurCodes (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
+  [Status] varchar(200) NULL, CreatedDate varchar(200) NULL, Reason_For_Service_Code varchar(200) NULL,
+  Reason_For_Profession_Code varchar(200) NULL, Result_For_Service_Code varchar(200) NULL,
+  Level_Of_Effort varchar(200) NULL, CoAgent_Id_Qualifier varchar(200) NULL, CoAgebt_Id varchar(200) NULL,
+  Originally_Prescribed_Qty varchar(200) NULL);
+CREATE TABLE Rx_Cob (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
+  InsurancePlanId varchar(200) NULL, ClaimTransmitID varchar(200) NULL, InternalControlNo varchar(200) NULL,
+  IsReversed varchar(200) NULL, IsRejected varchar(200) NULL, OP_Coverage_Type varchar(200) NULL,
+  OP_Id_Qualifier varchar(200) NULL, OP_Id varchar(200) NULL, [Status] varchar(200) NULL,
+  IsClaimAcceptedUpdated varchar(200) NULL, IsCob varchar(200) NULL, CreatedBy varchar(200) NULL,
+  AuthorizationNo varchar(200) NULL, Fees varchar(200) NULL, Cost varchar(200) NULL, Copay varchar(200) NULL,
+  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL);
+CREATE TABLE Rx_CobDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
+  AmtPaidQualifier varchar(200) NULL, OPAmountPaid varchar(200) NULL, OPResponsibilityAmtQuali varchar(200) NULL,
+  OPResponsibilityAmt varchar(200) NULL, BenifitStageQualifier varchar(200) NULL, BenifitStageAmt varchar(200) NULL,
+  OPRejectCode varchar(200) NULL, [Status] varchar(200) NULL);
+CREATE TABLE Rx_InventoryAudit (RecordID bigint IDENTITY(1,1) PRIMARY KEY, auditMode varchar(200) NULL,
+  UserName varchar(200) NULL, UserId varchar(200) NULL, DrudName varchar(200) NULL, QtyinHand decimal(18,4) NULL,
+  NewQtyInHand decimal(18,4) NULL, Remarks varchar(200) NULL, editRecordID varchar(200) NULL,
+  InventoryType varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());

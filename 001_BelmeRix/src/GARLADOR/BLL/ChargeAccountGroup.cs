@@ -26,7 +26,7 @@ namespace GARLADOR.BLL
         /// <summary>The group's row of RX_ChargeAccountGroup.</summary>
         public DataTable GetID(string recordID)
         {
-            return Sp.Query("select * from RX_ChargeAccountGroup where RecordID = @RecordID", "@RecordID", recordID);
+            return Sp.Query("select * from RX_ChargeAccountGroup where RecordID = @RecordID", "@RecordID", Sp.Id(recordID));
         }
 
         /// <summary>Groups whose name starts with the text.</summary>

@@ -75,7 +75,7 @@ namespace GARLADOR.BLL
         /// <summary>The plan the search box picked, as the list's columns.</summary>
         public DataTable Search(string recordID)
         {
-            return Sp.Query("select RecordID, PlanCode, PlanName, Plan_Bin, Processor_Control, Phone from rx_insurance where RecordID = @RecordID", "@RecordID", recordID);
+            return Sp.Query("select RecordID, PlanCode, PlanName, Plan_Bin, Processor_Control, Phone from rx_insurance where RecordID = @RecordID", "@RecordID", Sp.Id(recordID));
         }
 
         /// <summary>Saves a new plan; "Success" or the error.</summary>

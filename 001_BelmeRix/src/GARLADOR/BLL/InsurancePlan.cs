@@ -8,7 +8,7 @@ namespace GARLADOR.BLL
         public DataTable ListCombo(string patientID)
         {
             return Sp.Query("select IP.RecordID, I.PlanCode, I.PlanName from rx_insuranceplan IP join rx_insurance I on I.RecordID = IP.Plan_ID where IP.PatientID = @PatientID order by I.PlanCode",
-                "@PatientID", patientID);
+                "@PatientID", Sp.Id(patientID));
         }
     }
 }

@@ -7,7 +7,7 @@ namespace GARLADOR.BLL
         /// <summary>The patient's row of rx_patient.</summary>
         public DataTable GetID(string patientID)
         {
-            return Sp.Query("select * from rx_patient where RecordID = @RecordID", "@RecordID", patientID);
+            return Sp.Query("select * from rx_patient where RecordID = @RecordID", "@RecordID", Sp.Id(patientID));
         }
     }
 }

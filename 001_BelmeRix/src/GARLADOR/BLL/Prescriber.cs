@@ -61,7 +61,7 @@ namespace GARLADOR.BLL
         public DataTable Search(string recordID)
         {
             return Sp.Query("select row_number() over (order by PrescriberName) as SNo, RecordID as RecordId, PrescriberName as [Prescriber Name], Address, Dea_Number as [DEA#], " +
-                "NPI as PrescriberID, SPI, State_License as [State License] from rx_prescriber where (@RecordID = '' or RecordID = @RecordID) order by PrescriberName", "@RecordID", recordID);
+                "NPI as PrescriberID, Sure_Scripts_SPI as SPI, State_License as [State License] from rx_prescriber where (@All = 1 or RecordID = @RecordID) order by PrescriberName", "@All", recordID.Trim() == "" ? 1 : 0, "@RecordID", Sp.Id(recordID));
         }
     }
 }

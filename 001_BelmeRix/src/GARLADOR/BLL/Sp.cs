@@ -16,6 +16,13 @@ namespace GARLADOR.BLL
             return nameValues.Length == 0 ? DB.GetDataBySPName(name) : DB.GetData(name, nameValues);
         }
 
+        /// <summary>A record id the screens hand over as text; 0 (no row) when it is none.</summary>
+        public static long Id(string id)
+        {
+            long value;
+            return long.TryParse((id ?? "").Trim(), out value) ? value : 0;
+        }
+
         /// <summary>Rows of SQL text whose values come as "@name", value pairs.</summary>
         public static DataTable Query(string sql, params object[] nameValues)
         {

@@ -9,7 +9,7 @@ namespace GARLADOR.BLL
         /// <summary>The nursing home's row of RX_NursingHome.</summary>
         public DataTable GetID(string recordID)
         {
-            return Sp.Query("select * from RX_NursingHome where RecordID = @RecordID", "@RecordID", recordID);
+            return Sp.Query("select * from RX_NursingHome where RecordID = @RecordID", "@RecordID", Sp.Id(recordID));
         }
     }
 }
