@@ -12,7 +12,6 @@ using GARLADOR.HLSeven.Messages;
 using GARLADOR.HLSeven;
 using GARLADOR.HLSeven.EncodingProvider;
 using System.Threading;
-using BelmeRix.Controls;
 using BelmeRix.Profile;
 
 namespace GARLADOR

@@ -7,7 +7,7 @@ namespace GARLADOR
     {
         CysaRen.NumericTextBox objNumericTextBox = new CysaRen.NumericTextBox();
 
-        GARLADOR.Validation objValidation = new GARLADOR.Validation();
+        CysaRen.Validation objValidation = new CysaRen.Validation();
 
         public DateControl()
         {

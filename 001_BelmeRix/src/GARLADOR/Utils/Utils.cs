@@ -17,10 +17,11 @@ namespace GARLADOR.Utils
         T = 1
     }
 
-    /// <summary>The business layer's answers to saves, compared by name.</summary>
+    /// <summary>The business layer's answers to saves, compared by name (the printer settings' save answers "success").</summary>
     public enum Result
     {
         Success,
+        success,
         AlreadyExists,
         Failed
     }
@@ -33,5 +34,10 @@ namespace GARLADOR.Utils
         DurReasonProfcodes, DurReasonServicecodes, DurResultservicecode, IdQualifier, InsuranceType,
         MeasurementUnit, OPIDQualifier, PaidService, PatientIDQualifier, PharmacyServiceType, PriceCode,
         ProductID, RefillCode, Relation, Route, State, YesOrNo
+    }
+
+    /// <summary>The entry checker the insurance plan control holds; it calls nothing on it.</summary>
+    public class Verify
+    {
     }
 }
