@@ -1,7 +1,7 @@
 -- The program's tables in SQL Server's T-SQL; server.sh loads them through the SQL Server stand-in
 -- when the database is empty. Seed rows: the pharmacy's setup and the user the program runs as.
 CREATE TABLE RX_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(50) NULL, Description varchar(200) NULL,
-  [Type] varchar(50) NULL, TransmitCode varchar(50) NULL);
+  [Type] varchar(50) NULL, TransmitCode varchar(50) NULL, Status int NULL DEFAULT 1);
 CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(100) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, Fax varchar(20) NULL, NCPDP varchar(20) NULL,
   NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -39,7 +39,6 @@ CREATE TABLE Rx_Deliverytransaction (ID bigint IDENTITY(1,1) PRIMARY KEY, RxNo b
   PaymentMode varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
-ALTER TABLE RX_Master ADD Status int NULL DEFAULT 1;
 ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
