@@ -11,6 +11,7 @@ namespace GARLADOR.BLL
     /// </summary>
     internal static class Sp
     {
+        /// <summary>The rows of a stored procedure; with no pairs it is run by name alone.</summary>
         public static DataTable Table(string name, params object[] nameValues)
         {
             return nameValues.Length == 0 ? DB.GetDataBySPName(name) : DB.GetData(name, nameValues);
@@ -32,6 +33,7 @@ namespace GARLADOR.BLL
             return DB.GetData(cmd);
         }
 
+        /// <summary>The procedure's rows as the one table of a DataSet (the stand-in's procedures return one result).</summary>
         public static DataSet Set(string name, params object[] nameValues)
         {
             DataSet ds = new DataSet();
