@@ -1,7 +1,6 @@
 using BelmeRix.InterStore;
 using GlobalData;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Utility;
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -11,9 +11,17 @@ namespace GARLADOR.BLL
     /// </summary>
     internal static class Sp
     {
+        /// <summary>The rows of a stored procedure; with no pairs it is run by name alone.</summary>
         public static DataTable Table(string name, params object[] nameValues)
         {
             return nameValues.Length == 0 ? DB.GetDataBySPName(name) : DB.GetData(name, nameValues);
+        }
+
+        /// <summary>A record id the screens hand over as text; 0 (no row) when it is none.</summary>
+        public static long Id(string id)
+        {
+            long value;
+            return long.TryParse((id ?? "").Trim(), out value) ? value : 0;
         }
 
         /// <summary>Rows of SQL text whose values come as "@name", value pairs.</summary>
@@ -25,6 +33,7 @@ namespace GARLADOR.BLL
             return DB.GetData(cmd);
         }
 
+        /// <summary>The procedure's rows as the one table of a DataSet (the stand-in's procedures return one result).</summary>
         public static DataSet Set(string name, params object[] nameValues)
         {
             DataSet ds = new DataSet();
