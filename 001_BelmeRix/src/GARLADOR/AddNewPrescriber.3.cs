@@ -5,7 +5,6 @@ using Dynamsoft.DotNet.TWAIN;
 using GlobalData;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
-using GARLADOR.ClaimProcess.Utils;
 using GARLADOR;
 using GARLADOR.SurescriptXML;
 using CysaRen;

@@ -10,7 +10,6 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using GARLADOR.HLSeven;
 using GARLADOR.SurescriptXML;
-using GARLADOR.SureScript;
 
 namespace GARLADOR
 {

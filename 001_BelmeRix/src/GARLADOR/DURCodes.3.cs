@@ -7,11 +7,9 @@ using GlobalData;
 
 using GARLADOR.HLSeven;
 using AdvancedPOS.BLL.Pharmacy;
-using GARLADOR.HLSeven.Model;
 using System.Xml.Serialization;
 using GARLADOR.ClaimProcess.Model;
 
-using ClaimProcessData;
 using System.Linq;
 
 

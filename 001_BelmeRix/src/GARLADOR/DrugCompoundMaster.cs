@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.InterStore;
 using System.Diagnostics;
 
 namespace GARLADOR

@@ -8,9 +8,7 @@ using GARLADOR;
 using GARLADOR.BLL;
 using System.Security;
 using System.Security.Cryptography;
-using GARLADOR.HLSeven.Messages;
 using GARLADOR.HLSeven;
-using GARLADOR.HLSeven.EncodingProvider;
 using System.Threading;
 using BelmeRix.Profile;
 

@@ -1,4 +1,3 @@
-using BelmeRix.InterStore;
 using GlobalData;
 using GARLADOR.BLL;
 using GARLADOR.BLL.Utility;

@@ -12,10 +12,7 @@ using GARLADOR;
 using GlobalData;
 using GARLADOR.ClaimProcess;
 
-using GARLADOR.SureScript;
-using GARLADOR.ClaimProcess.PlanInformation;
 using System.Xml.Serialization;
-using GARLADOR.XMLParsing;
 
 using GARLADOR.Utils.Printing;
 using Add_Tables;
@@ -32,27 +29,19 @@ using BelmeRix.DashBoard.BLL;
 using BelmeRix.Administration.ErrorLog;
 using CysaRen;
 using BelmeRix.TransferIn;
-using GARLADOR.ClaimProcess.PriorAuth;
 using System.Runtime.InteropServices;
 
 using System.Linq;
-using BelmeRix.ElectronicPrescribe.ActionClasses;
-using BelmeRix.ElectronicPrescribe.Process_eRx;
-using GARLADOR.ClaimProcess.NCPDP_D0.XMLGenerator;
 using static BelmeRix.ElectronicPrescribe.ActionClasses.StaticEPS;
 using BelmeRix.Dispense;
 
 using OnBarcode.Barcode;
 
-using GARLADOR.SureScript.ServiceLevelRequest;
-using GARLADOR.SureScript.ProceessDetails;
 
 using RestSharp;
 
 using BelmeRix.Reports;
 using BelmeRix.AI;
-using GARLADOR.XmlGenerator;
-using GARLADOR.ClaimProcess.NCPDP_D0.Sales;
 using BelmeRix.AI.TrainingData;
 
 namespace GARLADOR

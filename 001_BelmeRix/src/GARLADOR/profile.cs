@@ -15,7 +15,6 @@ using System.Data.SqlClient;
 using Newtonsoft.Json;
 
 using Twilio;
-using GARLADOR.SureScript;
 using System.Linq;
 using BelmeRix.Popup_Forms;
 #endregion

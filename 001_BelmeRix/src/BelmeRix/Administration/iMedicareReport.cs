@@ -15,7 +15,6 @@ using GARLADOR;
 using CysaRen;
 using System.Configuration;
 using GlobalData;
-using BelmeRix.HLSeven;
 using Microsoft.Office.Interop;
 using GARLADOR.Controls;
 using Microsoft.Office.Interop.Word;

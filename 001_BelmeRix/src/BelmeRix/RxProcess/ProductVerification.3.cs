@@ -17,7 +17,6 @@ using System.Drawing.Imaging;
 using BelmeRix.BLL;
 using System.Drawing.Printing;
 using AdvancedPOS.BLL;
-using GARLADOR.HLSeven.BSOCollection;
 using Spire.Pdf;
 using Spire.Pdf.Graphics;
 

@@ -6,7 +6,6 @@ using GARLADOR.Mackenson;
 using GlobalData;
 using GARLADOR.ClaimProcess;
 using GARLADOR.BLL;
-using GARLADOR.SureScript;
 using System.Xml.Serialization;
 namespace BelmeRix.SureScript
 {

@@ -14,9 +14,7 @@ using System.Data.SqlClient;
 using System.Data.SQLite;
 using Rectangle = System.Drawing.Rectangle;
 using GARLADOR.BLL;
-using GARLADOR.SureScript;
 using GlobalData;
-using GARLADOR.InterStore;
 #pragma warning disable
 
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using GARLADOR.DataAccess;
 using Newtonsoft.Json.Linq;
-using ePrescribe;
-using ePrescribe.MainMasters;
 using HLSBLL;
 
 namespace GARLADOR.DispenceDelivery

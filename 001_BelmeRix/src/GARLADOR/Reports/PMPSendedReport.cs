@@ -7,7 +7,6 @@ using System.Drawing;
 using GARLADOR.PMP;
 using System.Configuration;
 using System.Data;
-using GARLADOR.PMP.insconclaim;
 namespace GARLADOR.Reports
 {
     /// <summary>
