@@ -148,19 +148,25 @@ namespace BelmeRix.Tests
         [Fact]
         public void PdmpReportIsWrittenAndRepliesRead()
         {
-            string report = GARLADOR.PMP.PMBProcess.BuildReport("4.2", "TCN1", "02", new DateTime(2024, 3, 5, 10, 15, 0), "P",
+            string report = GARLADOR.PMP.PMBProcess.BuildReport("4.2", "TCN1", "01", new DateTime(2024, 3, 5, 10, 15, 0), "P",
                 RxRows("300-1")[0], Table("LName", "FName", "DOB", "Gender", "DOE", "JANE", "1970-01-01", "880"),
                 Table("NPI", "DEA", "LName", "FName", "1234567890", "AS1234563", "SMITH", "JOHN"), Table("NDC_ProductID", "0093-7180-01"), Table("NPI", "1112223334"), new DataTable());
             var process = new GARLADOR.PMP.PMBProcess("");
             var segments = process.ExtractSegmentRequest(report, "").Cast<GARLADOR.PMP.AsapSegment>().ToList();
             Assert.Equal(new[] { "TH", "IS", "PHA", "PAT", "DSP", "PRE", "TP", "TT" }, segments.Select(s => s.SegmentID));
             var dsp = segments.Single(s => s.SegmentID == "DSP");
-            Assert.Equal("02", dsp.Element(1));
+            Assert.Equal("01", dsp.Element(1));
             Assert.Equal("300-1", dsp.Element(2));
             Assert.Equal("00093718001", dsp.Element(8));
             Assert.Equal("F", segments.Single(s => s.SegmentID == "PAT").Element(19));
             Assert.Equal("8", segments.Single(s => s.SegmentID == "TT").Element(2));
             Assert.Contains("DSP02 Prescription Number : 300-1", process.WriteToText(new ArrayList(segments)));
+
+            string voided = GARLADOR.PMP.PMBProcess.Restate(report, "TCN2", "02", new DateTime(2024, 4, 1, 8, 0, 0));
+            var again = process.ExtractSegmentRequest(voided, "").Cast<GARLADOR.PMP.AsapSegment>().ToList();
+            Assert.StartsWith("TH*4.2*TCN2*01**20240401*080000*P**~~", voided);
+            Assert.Equal("02", again.Single(s => s.SegmentID == "DSP").Element(1));
+            Assert.Equal("TCN2", again.Single(s => s.SegmentID == "TT").Element(1));
 
             var reply = process.ExtractSegmentRequest("TH*4.2*R1*02*TCN1*20240306*0900*P**~~", "ResponseSeg");
             Assert.Equal("A", ((GARLADOR.PMP.ResponseSegment)reply[0]).AcknowledgmentType);

@@ -97,14 +97,24 @@ namespace GARLADOR.PMP
         string Generate(string version, long rxId, string status, string fileName, string directory, bool isSent, string fileType = "P")
         {
             DataTable rx = Row("select * from Rx_Process where RecordID = @id", rxId.ToString());
-            if (rx.Rows.Count == 0) throw new Exception("Rx not found for the PDMP report.");
-            DataTable patient = Row("select * from Rx_Patient where RecordID = @id", F(rx, "PatientID"));
-            DataTable prescriber = Row("select * from Rx_Prescriber where RecordID = @id", F(rx, "PrescriberId"));
-            DataTable drug = Row("select * from Rx_Drug where RecordID = @id", F(rx, "DrugId"));
-            DataTable pharmacy = Row("select top 1 * from Rx_Pharmacy", null);
             DateTime now = DateTime.Now;
             LastControlNo = now.ToString("yyMMddHHmmss");
-            string text = BuildReport(string.IsNullOrEmpty(version) ? "4.2" : version, LastControlNo, status, now, fileType, rx, patient, prescriber, drug, pharmacy, Row("select * from Rx_Master", null));
+            string text;
+            if (rx.Rows.Count == 0)
+            {
+                // A deleted Rx is voided from the last report sent of it.
+                DataTable sent = Row("select CompleteRequest from RX_PMPProcess where RxID = @id and IsSent = 1 order by RecordID desc", rxId.ToString());
+                if (status != "02" || sent.Rows.Count == 0) throw new Exception("Rx not found for the PDMP report.");
+                text = Restate(F(sent, "CompleteRequest"), LastControlNo, status, now);
+            }
+            else
+            {
+                DataTable patient = Row("select * from Rx_Patient where RecordID = @id", F(rx, "PatientID"));
+                DataTable prescriber = Row("select * from Rx_Prescriber where RecordID = @id", F(rx, "PrescriberId"));
+                DataTable drug = Row("select * from Rx_Drug where RecordID = @id", F(rx, "DrugId"));
+                DataTable pharmacy = Row("select top 1 * from Rx_Pharmacy", null);
+                text = BuildReport(string.IsNullOrEmpty(version) ? "4.2" : version, LastControlNo, status, now, fileType, rx, patient, prescriber, drug, pharmacy, Row("select * from Rx_Master", null));
+            }
 
             fileName = (fileName ?? "") + "_" + LastControlNo + ".dat";
             Directory.CreateDirectory(directory);
@@ -150,6 +160,20 @@ namespace GARLADOR.PMP
             int.TryParse(F(rx, "Refills"), out refills);
             int.TryParse(F(rx, "RefillReM"), out remaining);
             return Math.Max(0, refills - remaining).ToString();
+        }
+
+        /// <summary>A sent report again under a new control number and time, with the given reporting status.</summary>
+        public static string Restate(string report, string controlNo, string status, DateTime now)
+        {
+            var segments = new PMBProcess("").ExtractSegmentRequest(report, "").Cast<AsapSegment>().ToList();
+            foreach (AsapSegment s in segments)
+            {
+                if (s.SegmentID == "TH" || s.SegmentID == "TT") s.Elements[s.SegmentID == "TH" ? 1 : 0] = controlNo;
+                if (s.SegmentID == "TH" && s.Elements.Length > 5) { s.Elements[4] = now.ToString("yyyyMMdd"); s.Elements[5] = now.ToString("HHmmss"); }
+                if (s.SegmentID == "TH" && s.Elements.Length > 8) s.Elements[8] = "~";
+                if (s.SegmentID == "DSP") s.Elements[0] = status;
+            }
+            return string.Concat(segments.Select(s => s.ToString()));
         }
 
         static DataTable Row(string sql, string id)
