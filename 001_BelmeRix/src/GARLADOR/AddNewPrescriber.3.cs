@@ -1,5 +1,4 @@
 using BelmeRix;
-using BelmeRix.PurchaseOrder;
 using BelmeRix.SureScriptWebRef;
 using Dynamsoft.DotNet.TWAIN;
 using GlobalData;

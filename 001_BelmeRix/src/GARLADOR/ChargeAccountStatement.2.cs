@@ -12,7 +12,6 @@ using System.Data.Sql;
 using System.Data.SqlClient;
 using GlobalData;
 using GARLADOR.BLL;
-using Report;
 using GARLADOR.Controls;
 
 namespace GARLADOR

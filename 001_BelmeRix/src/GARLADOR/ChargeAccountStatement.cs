@@ -6,17 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using BelmeRix.AccountReceivables;
-using BelmeRix.Reporting;
 using GlobalData;
 using GARLADOR.BLL;
 using System.Net.Mail;
-using AccountReceivable;
-using QueryRxwin;
 using BelmeRix.Drug;
-using BelmeRix.Account_Receivables;
 using System.Data.Odbc;
-using BelmeRix.Settings;
-using BelmeRix.Miscellaneous;
 using System.Text.RegularExpressions;
 
 namespace GARLADOR

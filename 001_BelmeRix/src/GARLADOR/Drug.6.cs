@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using System.Data;
-using GARLADORMedispan;
 using Newtonsoft.Json.Linq;
-using DI;
 using System.Drawing;
 using System.Drawing.Printing;
 namespace GARLADOR

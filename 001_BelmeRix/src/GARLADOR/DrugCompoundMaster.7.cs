@@ -9,7 +9,6 @@ using System.Security.Cryptography.X509Certificates;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using AdvancedPOS.BLL;
-using GARLADOR.PharmacyWebsite;
 namespace GARLADOR
 {
     public partial class DrugCompoundMaster : Form

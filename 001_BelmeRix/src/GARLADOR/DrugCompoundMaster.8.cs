@@ -8,7 +8,6 @@ using CrystalDecisions.Windows.Forms;
 using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.Component;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;

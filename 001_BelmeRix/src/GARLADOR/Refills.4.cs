@@ -7,7 +7,6 @@ using GARLADOR.Controls;
 using System.Collections.Generic;
 using BelmeRix.Processing;
 using BelmeRix.PopUp;
-using BelmeRix.Profiles;
 using GlobalData;
 using GARLADOR;
 

@@ -7,7 +7,6 @@ using AdvancedPOS.BLL;
 using CysaRen;
 using OnBarcode.Barcode;
 using GARLADOR.BLL;
-using GARLADOR.Helper;
 using System.Runtime;
 using Label = System.Windows.Forms.Label;
 using DataGridView = System.Windows.Forms.DataGridView;

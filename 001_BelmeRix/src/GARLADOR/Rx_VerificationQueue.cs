@@ -11,7 +11,6 @@ using System.Drawing.Imaging;
 using BelmeRix;
 using BelmeRix.Reports;
 using Newtonsoft.Json;
-using Appoioment;
 using PdfSharp.Pdf;
 using Properties = BelmeRix.Properties;
 

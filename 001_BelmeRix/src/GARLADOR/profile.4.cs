@@ -1,10 +1,3 @@
-using BelmeRix.PharmacyClaimsSystem;
-using BelmeRix.StaticFiles.BiosMetricMachineRecognition;
-using BelmeRix.StaticFiles.CIPA;
-using BelmeRix.StaticFiles.Fingerprint_and_RFID;
-using BelmeRix.StaticFiles.IdScanScanner;
-using BelmeRix.StaticFiles.MaincoPeripherals;
-using BelmeRix.StaticFiles.Queue;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Dynamsoft.Core;

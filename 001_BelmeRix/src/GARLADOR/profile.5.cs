@@ -6,8 +6,6 @@ using System.Diagnostics;
 using GARLADOR.BLL;
 using BelmeRix.Administration;
 using BelmeRix;
-using BelmeRix.Claims;
-using BelmeRix.CCD;
 using GARLADOR;
 using GlobalData;
 using GARLADOR.ClaimProcess;
@@ -15,7 +13,6 @@ using GARLADOR.ClaimProcess;
 using System.Xml.Serialization;
 
 using GARLADOR.Utils.Printing;
-using Add_Tables;
 using BelmeRix.SecurityAndLogin.BLL;
 using static BelmeRix.SecurityAndLogin.BLL.SecurityAndLogin_Static;
 using System.Security.Cryptography.X509Certificates;
@@ -24,16 +21,13 @@ using BelmeRix.Inventory;
 using System.Web;
 using RestSharp;
 using BelmeRix.Reports;
-using BelmeRix.WindowsInterfaces;
 using BelmeRix.DashBoard.BLL;
-using BelmeRix.Administration.ErrorLog;
 using CysaRen;
 using BelmeRix.TransferIn;
 using System.Runtime.InteropServices;
 
 using System.Linq;
 using static BelmeRix.ElectronicPrescribe.ActionClasses.StaticEPS;
-using BelmeRix.Dispense;
 
 using OnBarcode.Barcode;
 
@@ -42,7 +36,6 @@ using RestSharp;
 
 using BelmeRix.Reports;
 using BelmeRix.AI;
-using BelmeRix.AI.TrainingData;
 
 namespace GARLADOR
 {

@@ -9,14 +9,12 @@ using System.Windows.Forms;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
 using BelmeRix.Profile;
-using BelmeRix.Utilities;
 using BelmeRix.PopUp;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 
 using Twilio;
 using System.Linq;
-using BelmeRix.Popup_Forms;
 #endregion
 
 namespace GARLADOR

@@ -8,7 +8,6 @@ using GARLADOR.BLL;
 using System.Data.SqlTypes;
 using System.Drawing.Printing;
 using static GARLADOR.Validation;
-using GARLADOR.DataValidation;
 using GARLADOR.Controls;
 
 namespace BelmeRix.Administration

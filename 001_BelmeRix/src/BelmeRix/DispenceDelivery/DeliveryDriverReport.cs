@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
 using GlobalData;
-using GlobalUtility;
 using CrystalDecisions.CrystalReports.Engine;
-using GARLADOR.Popups;
 
 namespace BelmeRix.DispenceDelivery
 {

@@ -12,7 +12,6 @@ using static GARLADOR.Validation;
 using _BL = GARLADOR.BLL;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using BelmeRix.Classes;
 using Letters = BelmeRix.Classes.Letters;
 using System.Management;
 using _BLTableAdapters = GARLADOR.BLL.BillsDataSetTableAdapters;

@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using BelmeRix.Reports;
 using BelmeRix.DispenceDelivery;
-using BelmeRix.Ordering;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data.SQLite;
 using System.Drawing.Printing;

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GARLADOR.Inventory;
-using GARLADOR.RxRegistration;
 using BelmeRix.PopUp;
 using CrystalDecisions.CrystalReports.Engine;
 using ClsGeneral = GARLADOR.ClsGeneral;

@@ -9,7 +9,6 @@ using System.Web.Services;
 using System.ServiceModel;
 using Newtonsoft.Json;
 using IVR;
-using BelmeRix.Documents;
 using PdfSharp.Pdf;
 
 namespace BelmeRix.SureScript

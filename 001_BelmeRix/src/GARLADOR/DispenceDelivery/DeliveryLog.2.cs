@@ -8,7 +8,6 @@ using System.Data;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using BelmeRix;
-using BelmeRix.Classes;
 using BelmeRix.DispenceDelivery;
 
 using GARLADOR.BLL;

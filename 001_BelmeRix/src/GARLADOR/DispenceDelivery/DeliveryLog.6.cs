@@ -10,11 +10,9 @@ using System.Data.SQLite;
 using System.Drawing.Imaging;
 using System.Threading;
 using System.ServiceModel;
-using BelmeRix.ELogin;
 using System.Net;
 
 using BelmeRix.Reports;
-using BelmeRix.Transactions;
 using GlobalData;
 using GARLADOR.UserPermissions;
 using BelmeRix.TransferIn;

@@ -1,5 +1,4 @@
 using GlobalData;
-using GARLADORAdmin;
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Data;
 using GARLADOR.BLL;
 using System.Drawing;
-using RxPharmacy;
 #endregion
 
 namespace GARLADOR.TransferIn
