@@ -206,5 +206,38 @@ namespace BelmeRix.Tests
             Assert.Equal("900", st.Rows[0]["Code"]);
             Assert.Equal("Bad", err.Rows[0]["Description"]);
         }
+
+        [Fact]
+        public void EligibilityRequestNeedsPlanAndPharmacy()
+        {
+            var evp = new EligibilityVerificationProcess("");
+            Assert.StartsWith("$HLSError$", evp.GenerateRequest());
+            evp.TransactionHeader.BINNUMBER = "610014";
+            evp.TransactionHeader.SERVICEPROVIDERID = "1112223334";
+            evp.Insurance.CARDHOLDERID = "CARD9";
+            evp.Patient._DOB = new DateTime(1980, 7, 9);
+            evp.Pharmacy.PROVIDERID = "1112223334";
+            ArrayList read = evp.ExtactRequest(evp.GenerateRequest());
+            Assert.Equal("E1", read.OfType<RequestTransactionHeader>().Single().TRANSACTIONCODE);
+            Assert.Equal("19800709", read.OfType<Patient>().Single().DATEOFBIRTH);
+            Assert.Equal("CARD9", read.OfType<Insurance>().Single().CARDHOLDERID);
+            Assert.Equal("01", read.OfType<Pharmacy>().Single().PROVIDERIDQUALIFIER);
+        }
+
+        [Fact]
+        public void WholesalerOrderListsEachLine()
+        {
+            var orders = Table("NDC", "OrdQty", "ItemNo", "0093-7180-01", "3", "A1");
+            orders.Rows.Add("55111-0123-05", "1", "");
+            string po = new GARLADOR.Mackenson.Process("").GeneratePurchaseOrderRequest(orders, "123456789", Table("CustomerAccountNumber", "ACC7"));
+            string[] segments = po.TrimEnd('~').Split('~');
+            Assert.StartsWith("ISA*", segments[0]);
+            Assert.Contains("BEG*00*SA*123456789**", po);
+            Assert.Contains("PO1*1*3*EA***N4*00093718001*VN*A1", segments);
+            Assert.Contains("PO1*2*1*EA***N4*55111012305", segments);
+            Assert.Contains("CTT*2", segments);
+            Assert.Contains("SE*7*0001", segments);
+            Assert.Equal("", new GARLADOR.Mackenson.Process("").GeneratePurchaseOrderRequest(new DataTable(), "1", null));
+        }
     }
 }

@@ -35,7 +35,7 @@ namespace GARLADOR.Mackenson
                 "N1*ST**91*" + account
             };
             for (int i = 0; i < orders.Rows.Count; i++)
-                body.Add("PO1*" + (i + 1) + "*" + Field(orders, i, "OrdQty") + "*EA***N4*" + Field(orders, i, "NDC").Replace("-", "") +
+                body.Add("PO1*" + (i + 1) + "*" + Field(orders, i, "OrdQty") + "*EA***N4*" + Field(orders, i, "NDC").Replace("-", "").PadLeft(11, '0') +
                          (Field(orders, i, "ItemNo") == "" ? "" : "*VN*" + Field(orders, i, "ItemNo")));
             body.Add("CTT*" + orders.Rows.Count);
             body.Add("SE*" + (body.Count + 1) + "*0001");
