@@ -9,15 +9,12 @@ using System.Windows.Forms;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
 using BelmeRix.Profile;
-using BelmeRix.Utilities;
 using BelmeRix.PopUp;
 using System.Data.SqlClient;
 using Newtonsoft.Json;
 
 using Twilio;
-using GARLADOR.SureScript;
 using System.Linq;
-using BelmeRix.Popup_Forms;
 #endregion
 
 namespace GARLADOR
