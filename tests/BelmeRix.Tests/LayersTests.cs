@@ -63,8 +63,8 @@ namespace BelmeRix.Tests
             Assert.Equal("20240305", Find(read, "DATEOFSERVICE"));
             Assert.Equal("125{", read.OfType<Pricing>().First().INGREDIENTCOSTSUBMITTED);
             Assert.Equal("142E", read.OfType<Pricing>().First().GROSSAMOUNTDUE);
-            Assert.Equal("ONeil", read.OfType<Patient>().Single().PATIENTLASTNAME);
-            Assert.Equal("1", read.OfType<Patient>().Single().PATIENTGENDERCODE);
+            Assert.Equal("ONeil", read.OfType<GARLADOR.ClaimProcess.Model.Patient>().Single().PATIENTLASTNAME);
+            Assert.Equal("1", read.OfType<GARLADOR.ClaimProcess.Model.Patient>().Single().PATIENTGENDERCODE);
         }
 
         [Fact]
@@ -219,7 +219,7 @@ namespace BelmeRix.Tests
             evp.Pharmacy.PROVIDERID = "1112223334";
             ArrayList read = evp.ExtactRequest(evp.GenerateRequest());
             Assert.Equal("E1", read.OfType<RequestTransactionHeader>().Single().TRANSACTIONCODE);
-            Assert.Equal("19800709", read.OfType<Patient>().Single().DATEOFBIRTH);
+            Assert.Equal("19800709", read.OfType<GARLADOR.ClaimProcess.Model.Patient>().Single().DATEOFBIRTH);
             Assert.Equal("CARD9", read.OfType<Insurance>().Single().CARDHOLDERID);
             Assert.Equal("01", read.OfType<Pharmacy>().Single().PROVIDERIDQUALIFIER);
         }
