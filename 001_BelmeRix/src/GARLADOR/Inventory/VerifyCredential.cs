@@ -1,66 +1,91 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 
 namespace GARLADOR.Inventory
 {
     /// <summary>
-    /// The popup that asks a user (a pharmacist for UserType "1") to confirm an action: the caller
-    /// sets UserType and the label's text, shows it, and goes on when resp is true. Stands in for
-    /// the password check: sign-in is not rebuilt (the user comes from App.config), so a chosen
-    /// user with a typed password confirms.
+    /// A manager confirms an action with their password (a pharmacist, when fromAllergy is set).
+    /// The caller sets resp to false, UserType and lblVerify____________'s text, shows the popup
+    /// through ClsGeneral.BackGroundPopup and reads resp after it closes: true only when the
+    /// chosen user's password matched. Passwords are kept in RX_User.Password as
+    /// ClsGeneral.EncodePassword gives them.
     /// </summary>
-    public class VerifyCredential : Form
+    public partial class VerifyCredential : Form
     {
         public bool resp = false;
+        /// <summary>The kind of action the caller asks to confirm.</summary>
         public string UserType = "";
+        /// <summary>A drug-allergy override: a pharmacist (RX_User.UserType 2) confirms instead of a manager.</summary>
         public bool fromAllergy = false;
-        public ComboBox cmbManager;
-        public TextBox txtPassword1;
-        public TextBox txtPassword;
-        public Label lblVerify____________;
-        private Button btnOk;
-        private Button btnCancel;
+
+        public TextBox txtPassword
+        {
+            get { return txtPassword1; }
+        }
 
         public VerifyCredential()
         {
-            Text = "Verify";
-            Width = 420;
-            Height = 190;
-            StartPosition = FormStartPosition.CenterScreen;
-            lblVerify____________ = new Label { Left = 12, Top = 10, Width = 380, Height = 30 };
-            cmbManager = new ComboBox { Left = 12, Top = 45, Width = 380, DropDownStyle = ComboBoxStyle.DropDownList };
-            txtPassword1 = new TextBox { Left = 12, Top = 75, Width = 380, PasswordChar = '*' };
-            txtPassword = txtPassword1;
-            btnOk = new Button { Text = "OK", Left = 236, Top = 110, Width = 75 };
-            btnCancel = new Button { Text = "Cancel", Left = 317, Top = 110, Width = 75 };
-            btnOk.Click += btnOk_Click;
-            btnCancel.Click += (s, e) => Close();
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
-            Controls.AddRange(new Control[] { lblVerify____________, cmbManager, txtPassword1, btnOk, btnCancel });
-            Load += VerifyCredential_Load;
+            InitializeComponent();
         }
 
-        /// <summary>The active users of the asked type (all active users when no type is asked).</summary>
+        /// <summary>The active users who may confirm: pharmacists for an allergy override, else managers and admins.</summary>
+        private string WhoMayConfirm
+        {
+            get { return fromAllergy ? "UserType = 2" : "(isnull(PharmacyManager,0) = 1 or isnull(AdminUser,0) = 1)"; }
+        }
+
         private void VerifyCredential_Load(object sender, EventArgs e)
         {
-            cmbManager.DataSource = Sp.Query("select RecordID, UserName from rx_user where Status = 1 and (@UserType = '' or cast(UserType as varchar(10)) = @UserType) order by UserName",
-                "@UserType", UserType ?? "");
-            cmbManager.DisplayMember = "UserName";
-            cmbManager.ValueMember = "RecordID";
+            try
+            {
+                cmbManager.DisplayMember = "UserName";
+                cmbManager.ValueMember = "RecordID";
+                cmbManager.DataSource = DB.GetData("select RecordID, LastName + ',' + FirstName UserName from RX_User where Status = 1 and " + WhoMayConfirm + " order by LastName");
+            }
+            catch (Exception ex)
+            {
+                lblMessage.Text = ex.Message;
+            }
         }
 
-        private void btnOk_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
-            if (cmbManager.SelectedIndex < 0 || txtPassword1.Text.Trim() == "")
+            if (cmbManager.SelectedValue == null || txtPassword1.Text == "")
             {
-                Validation.v.MsgBox("Please choose the user and enter the password.");
-                txtPassword1.Focus();
+                lblMessage.Text = "Select the user and enter the password.";
                 return;
             }
-            resp = true;
+            try
+            {
+                SqlCommand cmd = new SqlCommand("select count(*) Found from RX_User where RecordID = @RecordID and Password = @Password and Status = 1 and " + WhoMayConfirm);
+                cmd.Parameters.Add("@RecordID", SqlDbType.BigInt).Value = Convert.ToInt64(cmbManager.SelectedValue);
+                cmd.Parameters.Add("@Password", SqlDbType.VarChar).Value = ClsGeneral.EncodePassword(txtPassword1.Text);
+                resp = Convert.ToInt32(DB.GetData(cmd).Rows[0]["Found"]) > 0;
+            }
+            catch (Exception ex)
+            {
+                resp = false;
+                lblMessage.Text = ex.Message;
+                return;
+            }
+            if (resp)
+            {
+                Close();
+            }
+            else
+            {
+                lblMessage.Text = "Invalid password.";
+                txtPassword1.Clear();
+                txtPassword1.Focus();
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            resp = false;
             Close();
         }
     }
