@@ -10,7 +10,6 @@ using CrystalDecisions.Shared;
 using Dynamsoft.Core;
 using Dynamsoft.Forms;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Tables;
 using Spire.Pdf;
 using System;
 using System.CodeDom;
