@@ -69,6 +69,9 @@ namespace Dynamsoft.Forms
     {
         public double SelectionRectAspectRatio { get; set; }
 
+        /// <summary>The viewer control's Load event (the real DSViewer is a UserControl).</summary>
+        public new event EventHandler Load;
+
         public void Bind(Core.ImageCore imageCore)
         {
             var images = imageCore.IO.Images;

@@ -1,4 +1,3 @@
-using ClsConfiguration;
 using GlobalData;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;

@@ -6,7 +6,7 @@ using static GARLADOR.Validation;
 
 namespace BelmeRix.Administration
 {
-    public class GenerateNewRxBarcode : Form
+    public partial class GenerateNewRxBarcode : Form
     {      
         public void GetFDBSecondaryTable()
         {

@@ -304,7 +304,7 @@ namespace BelmeRix.Administration
                         {
                             flg = false;
                             AlbenorAPI rvk = new AlbenorAPI();
-                            strMsg = rvk.RxDataBellavanPlatform(dr["RecordID"].ToString(), "0", "1", "", true, ref flg);
+                            strMsg = rvk.RxDataKarePlatform(dr["RecordID"].ToString(), "0", "1", "", true, ref flg);
                         }
                         catch { }
                     }

@@ -10,7 +10,6 @@ using GARLADOR.Controls;
 using System.Linq;
 using GARLADOR.BLL;
 using word = Microsoft.Office.Interop.Word;
-using GARLADOR.Classes;
 
 namespace BelmeRix.Administration
 {

@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using System.IO;
 using System.IO.Compression;
 using GARLADOR.BLL;
-using GARLADOR.Pharmacy;
 using static GARLADOR.Validation;
 using GARLADOR;
 using CysaRen;
