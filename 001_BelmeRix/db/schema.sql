@@ -42,7 +42,6 @@ CREATE TABLE Rx_Deliverytransaction (ID bigint IDENTITY(1,1) PRIMARY KEY, RxNo b
   PaymentMode varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
-ALTER TABLE RX_Master ADD Status int NULL DEFAULT 1;
 ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
