@@ -6,6 +6,7 @@ using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
 using ePrescribe;
 using ePrescribe.MainMasters;
+using HLSBLL;
 
 namespace GARLADOR.DispenceDelivery
 {
