@@ -8,6 +8,8 @@ using GARLADOR.ClaimProcess.Model;
 
 namespace GARLADOR.ClaimProcess
 {
+    using Patient = GARLADOR.ClaimProcess.Model.Patient;
+
     public partial class ClaimBillingProcess
     {
         readonly General _General = new General();
