@@ -12,17 +12,13 @@ using static GARLADOR.Validation;
 using _BL = GARLADOR.BLL;
 using GARLADOR.BLL;
 using GARLADOR.Utils;
-using BelmeRix.Classes;
-using Letters = BelmeRix.Classes.Letters;
 using System.Management;
 using GARLADOR.ClaimProcess;
 using _CP = GARLADOR.ClaimProcess;
-using _CH = BelmeRix.Classes;
 using _DAL = GARLADOR.DAL;
 using CysaRen;
 using TemplateParser;
 using Microsoft.Win32;
-using _SB = GARLADOR.SureScript;
 
 namespace BelmeRix.PopUp
 {

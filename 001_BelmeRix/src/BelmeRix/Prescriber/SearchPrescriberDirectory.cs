@@ -1,5 +1,4 @@
 using System;
-using BelmeRix.Report;
 using System.Collections;
 using System.Data;
 using System.Drawing;
