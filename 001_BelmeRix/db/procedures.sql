@@ -89,6 +89,13 @@ create or replace function UpdateDeliveryStatus(patientid text, userid text, rph
 begin
   update rx_process set dispense_status = '3', modifieddate = localtimestamp
    where rx_process.patientid = UpdateDeliveryStatus.patientid::bigint and dispense_status::text = '9';
+end $$;
+
+-- dbo.FormatPhoneNumber: a ten-digit number as (999) 999-9999; anything else as it is.
+create or replace function FormatPhoneNumber(phone text) returns text language sql immutable as $$
+  select case when regexp_replace(coalesce(phone, ''), '\D', '', 'g') ~ '^\d{10}$'
+    then regexp_replace(regexp_replace(phone, '\D', '', 'g'), '^(\d{3})(\d{3})(\d{4})$', '(\1) \2-\3') else phone end $$;
+
 -- The business layer's saves (GARLADOR.BLL): each takes every property of its object and answers @ErrorCode.
 
 create or replace function Insurance_Add(plancode text default null, recordid bigint default null,
@@ -131,6 +138,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   insurance_add.medicaidagencyno, insurance_add.medicaidsubrogationinternalcontrolno, insurance_add.genericfee,
   insurance_add.brandfee);
   return query select 'Success'::text;
+end $$;
 
 create or replace function Insurance_Update(plancode text default null, recordid bigint default null,
   planname text default null, alt_phone_1 text default null, p340b_plan_type text default null,
@@ -179,6 +187,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   genericfee = insurance_update.genericfee, brandfee = insurance_update.brandfee
     where rx_insurance.recordid = insurance_update.recordid;
   return query select 'Success'::text;
+end $$;
 
 create or replace function Insurance_UpdateStatus(plancode text default null, recordid bigint default null,
   planname text default null, alt_phone_1 text default null, p340b_plan_type text default null,
@@ -201,6 +210,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   update rx_insurance set "status" = nullif(insurance_updatestatus.status, '')::int
     where rx_insurance.recordid = insurance_updatestatus.recordid;
   return query select 'Success'::text;
+end $$;
 
 create or replace function ChargeAccountGroup_Add(groupname text default null, address text default null,
   city text default null, state text default null, zip text default null, phone text default null,
@@ -216,6 +226,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   chargeaccountgroup_add.email, chargeaccountgroup_add.exp_date, nullif(chargeaccountgroup_add.status, '')::int,
   chargeaccountgroup_add.remark, chargeaccountgroup_add.billingmode);
   return query select 'Success'::text;
+end $$;
 
 create or replace function ChargeAccountGroup_Update(groupname text default null, address text default null,
   city text default null, state text default null, zip text default null, phone text default null,
@@ -233,6 +244,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   billingmode = chargeaccountgroup_update.billingmode
     where rx_chargeaccountgroup.recordid = chargeaccountgroup_update.recordid;
   return query select 'Success'::text;
+end $$;
 
 create or replace function FormType_Add(formname text default null, formcode text default null,
   leftmargin integer default null, rightmargin integer default null, topmargin integer default null,
@@ -244,6 +256,7 @@ returns table(errorcode text) language plpgsql as $$ begin
     values (formtype_add.formname, formtype_add.formcode, formtype_add.leftmargin, formtype_add.rightmargin,
   formtype_add.topmargin, nullif(formtype_add.status, '')::int, formtype_add.createddate, formtype_add.modifieddate);
   return query select 'Success'::text;
+end $$;
 
 create or replace function FormType_Update(formname text default null, formcode text default null,
   leftmargin integer default null, rightmargin integer default null, topmargin integer default null,
@@ -256,6 +269,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   createddate = formtype_update.createddate, modifieddate = formtype_update.modifieddate
     where rx_formtype.recordid = formtype_update.recordid;
   return query select 'Success'::text;
+end $$;
 
 create or replace function FormType_Delete(formname text default null, formcode text default null,
   leftmargin integer default null, rightmargin integer default null, topmargin integer default null,
@@ -264,6 +278,7 @@ create or replace function FormType_Delete(formname text default null, formcode 
 returns table(errorcode text) language plpgsql as $$ begin
   delete from rx_formtype where rx_formtype.recordid = formtype_delete.recordid;
   return query select 'Success'::text;
+end $$;
 
 create or replace function Printing_Add(recordid bigint default null, defaultprinter text default null,
   phorderseatprinter text default null, compoundprinter text default null, phorderseattray text default null,
@@ -307,6 +322,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   printing_add.activetransmission, printing_add.clicktocallextensionno, printing_add.cassettray,
   printing_add.labelpagesize, printing_add.sthlabelpagesize, printing_add.printingid, printing_add.ismsgprint);
   return query select 'Success'::text;
+end $$;
 
 create or replace function Printing_Update(recordid bigint default null, defaultprinter text default null,
   phorderseatprinter text default null, compoundprinter text default null, phorderseattray text default null,
@@ -356,6 +372,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   printingid = printing_update.printingid, ismsgprint = printing_update.ismsgprint
     where rx_printing.recordid = printing_update.recordid;
   return query select 'Success'::text;
+end $$;
 
 create or replace function Prescriber_Add(fname text default null, lname text default null, mname text default null,
   prescribername text default null, address text default null, addressline2 text default null,
@@ -386,8 +403,3 @@ returns table(errorcode text) language plpgsql as $$ declare newid bigint; begin
   prescriber_add.service_level_cng, prescriber_add.service_level_rxf) returning recordid into newid;
   return query select newid::text;
 end $$;
-
--- dbo.FormatPhoneNumber: a ten-digit number as (999) 999-9999; anything else as it is.
-create or replace function FormatPhoneNumber(phone text) returns text language sql immutable as $$
-  select case when regexp_replace(coalesce(phone, ''), '\D', '', 'g') ~ '^\d{10}$'
-    then regexp_replace(regexp_replace(phone, '\D', '', 'g'), '^(\d{3})(\d{3})(\d{4})$', '(\1) \2-\3') else phone end $$;

@@ -8,9 +8,6 @@ CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varc
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
   AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
-CREATE TABLE Rx_ChangeOfDrugApproval (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
-  Qty decimal(18,3) NULL, SigInfo varchar(500) NULL, RxTested int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL,
-  ModifiedBy varchar(50) NULL, ModifiedDate datetime NULL);
 CREATE TABLE RX_ApplicationModule (RecordId bigint IDENTITY(1,1) PRIMARY KEY, ApplicationId varchar(50) NULL, ModuleName varchar(100) NULL,
   GroupModule varchar(100) NULL);
 CREATE TABLE UserRights (RecordId bigint IDENTITY(1,1) PRIMARY KEY, UserId varchar(50) NULL, AppId bigint NULL, FullAccess int NULL, [ReadOnly] int NULL);
@@ -42,7 +39,6 @@ CREATE TABLE Rx_Deliverytransaction (ID bigint IDENTITY(1,1) PRIMARY KEY, RxNo b
   PaymentMode varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
-ALTER TABLE RX_Master ADD Status int NULL DEFAULT 1;
 ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
@@ -128,3 +124,6 @@ CREATE TABLE Rx_InventoryAudit (RecordID bigint IDENTITY(1,1) PRIMARY KEY, audit
   UserName varchar(200) NULL, UserId varchar(200) NULL, DrudName varchar(200) NULL, QtyinHand decimal(18,4) NULL,
   NewQtyInHand decimal(18,4) NULL, Remarks varchar(200) NULL, editRecordID varchar(200) NULL,
   InventoryType varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_ChangeOfDrugApproval (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
+  Qty decimal(18,3) NULL, SigInfo varchar(500) NULL, RxTested int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL,
+  ModifiedBy varchar(50) NULL, ModifiedDate datetime NULL);

@@ -86,7 +86,7 @@ namespace BelmeRix.Tests
         [Fact]
         public void PrescriberAddedGetsItsIdAndIsFoundByIt()
         {
-            Prescriber prescriber = new Prescriber { PrescriberName = "Doe, Jane", DEA_Number = "BD1234563", Sure_Scripts_SPI = "123", State_License = "L1" };
+            GARLADOR.BLL.Prescriber prescriber = new GARLADOR.BLL.Prescriber { PrescriberName = "Doe, Jane", DEA_Number = "BD1234563", Sure_Scripts_SPI = "123", State_License = "L1" };
             long id;
             Assert.Equal("Success", prescriber.AddPrescriber(prescriber, out id));
             DataRow found = prescriber.Search(id.ToString()).Rows.Cast<DataRow>().Single();
