@@ -16,26 +16,6 @@ namespace BelmeRix.NursingHome
     public partial class DefaultPriceStructure : Form
     {
         /// <summary>
-        /// Doubles each single quote so the value can sit inside a quoted SQL literal, e.g. O'Neil
-        /// becomes O''Neil. Null becomes an empty string.
-        /// </summary>
-        private static string SqlText(string value)
-        {
-            return value == null ? string.Empty : value.Replace("'", "''");
-        }
-
-        /// <summary>
-        /// Parses with the invariant culture and writes the number back out, so only numeric text
-        /// reaches the unquoted SQL positions. Thousands separators are accepted and dropped, e.g.
-        /// "1,234.50" becomes "1234.50". Empty or non-numeric text throws FormatException, which
-        /// the catch below reports.
-        /// </summary>
-        private static string SqlNumber(string value)
-        {
-            return decimal.Parse(value, NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-        }
-
-        /// <summary>
         /// Replaces the 'NonControl' default price row and, when ApplyToAll is set, also rewrites
         /// the per-facility rows for every facility whose Status is not '2'.
         /// </summary>

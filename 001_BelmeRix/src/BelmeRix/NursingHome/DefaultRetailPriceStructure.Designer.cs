@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace BelmeRix.NursingHome
@@ -1138,5 +1140,452 @@ namespace BelmeRix.NursingHome
         }
 
         #endregion
+    }
+
+    public partial class DefaultRetailPriceStructure
+    {
+        public DefaultRetailPriceStructure()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The rest of the layout: the compound tab's controls that the parts leave unplaced take
+        /// the place, look and items of their twins on the controlled tab; the reset buttons, the
+        /// Apply To All button and the copay box; the form itself.
+        /// </summary>
+        private void InitializeComponentPart5()
+        {
+            Control[,] twins = {
+                { label48, label33 }, { label49, label34 }, { txtGenPrice25com, txtGenPrice25con },
+                { label50, label35 }, { txtBrandPrice25com, txtBrandPrice25con },
+                { txtOTCPrice3com, txtOTCPrice3con }, { cmbBrandPrice25com, cmbBrandPrice25con },
+                { txtGenPrice2com, txtGenPrice2con }, { cmbGenPrice25com, cmbGenPrice25con },
+                { cmbOTCPrice3com, cmbOTCPrice3con }, { txtBrandPrice2com, txtBrandPrice2con },
+                { cmbGenPrice2com, cmbGenPrice2con }, { cmbBrandPrice2com, cmbBrandPrice2con },
+                { cmbOTCPrice50com, cmbOTCPrice50con }, { cmbGenPrice50com, cmbGenPrice50con },
+                { cmbBrandPrice50com, cmbBrandPrice50con }, { txtBrandPrice50com, txtBrandPrice50con },
+                { txtGenPrice50com, txtGenPrice50con }, { label51, label36 },
+                { txtOTCPrice50com, txtOTCPrice50con } };
+            for (int i = 0; i < twins.GetLength(0); i++)
+            {
+                Control com = twins[i, 0], con = twins[i, 1];
+                com.Location = con.Location;
+                com.Size = con.Size;
+                com.Font = con.Font;
+                com.Text = con.Text;
+                if (com is ComboBox)
+                {
+                    ((ComboBox)com).DropDownStyle = ComboBoxStyle.DropDownList;
+                    ((ComboBox)com).Items.AddRange(((ComboBox)con).Items.Cast<object>().ToArray());
+                }
+                if (!(com is Label))
+                {
+                    com.Name = con.Name.Substring(0, con.Name.Length - 3) + "com";
+                    com.Enter += obj_KeyDown_Enter;
+                    com.Leave += obj_KeyDown_Leave;
+                }
+            }
+            label48.Name = "label48";
+            label49.Name = "label49";
+            label50.Name = "label50";
+            label51.Name = "label51";
+            Button[] resets = { btnControlReset, button1, button2, button3 };
+            EventHandler[] resetClicks = { btnControlReset_Click, button1_Click, button2_Click, button3_Click };
+            for (int i = 0; i < resets.Length; i++)
+            {
+                resets[i].Text = "Reset";
+                resets[i].Location = new System.Drawing.Point(46, 380);
+                resets[i].Size = new System.Drawing.Size(94, 23);
+                resets[i].Click += resetClicks[i];
+            }
+            btnControlReset.Name = "btnControlReset";
+            btnApplyToAll.Name = "btnApplyToAll";
+            btnApplyToAll.Text = "Apply To All";
+            btnApplyToAll.Location = new System.Drawing.Point(560, 721);
+            btnApplyToAll.Size = new System.Drawing.Size(120, 23);
+            btnApplyToAll.Click += btnApplyToAll_Click;
+            txtComayAmt.Name = "txtComayAmt";
+            txtComayAmt.Location = new System.Drawing.Point(1000, 722);
+            txtComayAmt.Size = new System.Drawing.Size(115, 20);
+            Controls.Add(grpHeader);
+            ClientSize = new System.Drawing.Size(1430, 770);
+            KeyPreview = true;
+            Name = "DefaultRetailPriceStructure";
+            Text = "Default Retail Price Structure";
+            Load += DefaultRetailPriceStructure_Load;
+            KeyDown += DefaultRetailPriceStructure_KeyDown;
+            tabNonControled.ResumeLayout(false);
+            tabControl.ResumeLayout(false);
+            tabNarcotic.ResumeLayout(false);
+            tabCompound.ResumeLayout(false);
+            tabControl1.ResumeLayout(false);
+            grpHeader.ResumeLayout(false);
+            ResumeLayout(false);
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            if (validation())
+            {
+                Save(false);
+            }
+        }
+
+        private Control[] Allctrls;
+
+        private void obj_KeyDown_Enter(object sender, EventArgs e)
+        {
+            Allctrls = Controls.Find(((Control)sender).Name, true);
+            if (Allctrls.Length != 0)
+                GARLADOR.ClsGeneral.setctrlbackcoloronCurrentControl(Allctrls[0]);
+        }
+
+        private void obj_KeyDown_Leave(object sender, EventArgs e)
+        {
+            Allctrls = Controls.Find(((Control)sender).Name, true);
+            if (Allctrls.Length != 0)
+                GARLADOR.ClsGeneral.setctrlbackcoloronControl(Allctrls[0]);
+        }
+
+        private System.Windows.Forms.Label label90;
+        private System.Windows.Forms.Label label82;
+        private System.Windows.Forms.Label label83;
+        private System.Windows.Forms.ComboBox cmbBrandTypeAbove;
+        private System.Windows.Forms.ComboBox cmbBrandType200;
+        private System.Windows.Forms.ComboBox cmbBrandType150;
+        private System.Windows.Forms.ComboBox cmbBrandType100;
+        private System.Windows.Forms.ComboBox cmbBrandType50;
+        private System.Windows.Forms.ComboBox cmbGenericTypeAbove;
+        private System.Windows.Forms.ComboBox cmbGenericType200;
+        private System.Windows.Forms.ComboBox cmbGenericType150;
+        private System.Windows.Forms.ComboBox cmbGenericType100;
+        private System.Windows.Forms.ComboBox cmbGenericType50;
+        private System.Windows.Forms.TextBox txtAbovePriceBrand;
+        private System.Windows.Forms.TextBox txtAbovePricePst;
+        private System.Windows.Forms.TextBox txt200PriceBrand;
+        private System.Windows.Forms.TextBox txt200PricePst;
+        private System.Windows.Forms.TextBox txt150PriceBrand;
+        private System.Windows.Forms.TextBox txt150PricePst;
+        private System.Windows.Forms.TextBox txt100PriceBrand;
+        private System.Windows.Forms.TextBox txt100PricePst;
+        private System.Windows.Forms.TextBox txt50PriceBrand;
+        private System.Windows.Forms.TextBox txt50Pst;
+        private System.Windows.Forms.Label label84;
+        private System.Windows.Forms.Label label85;
+        private System.Windows.Forms.Label label86;
+        private System.Windows.Forms.Label label87;
+        private System.Windows.Forms.Label label88;
+        private System.Windows.Forms.Label label89;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Panel grpHeader;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabNonControled;
+        private System.Windows.Forms.ComboBox cmbOTCType1;
+        private System.Windows.Forms.ComboBox cmbOTCTypeAbove;
+        private System.Windows.Forms.ComboBox cmbOTCType200;
+        private System.Windows.Forms.ComboBox cmbOTCType4;
+        private System.Windows.Forms.ComboBox cmbOTCType150;
+        private System.Windows.Forms.ComboBox cmbOTCType100;
+        private System.Windows.Forms.TextBox txt4PriceOTC;
+        private System.Windows.Forms.TextBox txtAbovePriceOTC;
+        private System.Windows.Forms.TextBox txt1PriceOTC;
+        private System.Windows.Forms.TextBox txt200PriceOTC;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txt150PriceOTC;
+        private System.Windows.Forms.TextBox txt100PriceOTC;
+        private System.Windows.Forms.TextBox txt4Pst;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.TextBox txt4PriceBrand;
+        private System.Windows.Forms.ComboBox cmbBrandType4;
+        private System.Windows.Forms.TextBox txt1Pst;
+        private System.Windows.Forms.ComboBox cmbGenericType4;
+        private System.Windows.Forms.Label label68;
+        private System.Windows.Forms.ComboBox cmbOTCType5;
+        private System.Windows.Forms.TextBox txt1PriceBrand;
+        private System.Windows.Forms.TextBox txt5PriceOTC;
+        private System.Windows.Forms.ComboBox cmbGenericType3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbBrandType1;
+        private System.Windows.Forms.TextBox txt5Pst;
+        private System.Windows.Forms.ComboBox cmbBrandType3;
+        private System.Windows.Forms.TextBox txt5PriceBrand;
+        private System.Windows.Forms.ComboBox cmbGenericType1;
+        private System.Windows.Forms.ComboBox cmbBrandType5;
+        private System.Windows.Forms.TextBox txt3PriceBrand;
+        private System.Windows.Forms.ComboBox cmbGenericType5;
+        private System.Windows.Forms.ComboBox cmbOTCType2;
+        private System.Windows.Forms.ComboBox cmbOTCType25;
+        private System.Windows.Forms.TextBox txt3Pst;
+        private System.Windows.Forms.TextBox txt25PriceOTC;
+        private System.Windows.Forms.TextBox txt2PriceOTC;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TextBox txt25Pst;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox txt25PriceBrand;
+        private System.Windows.Forms.TextBox txt3PriceOTC;
+        private System.Windows.Forms.ComboBox cmbBrandType25;
+        private System.Windows.Forms.TextBox txt2Pst;
+        private System.Windows.Forms.ComboBox cmbGenericType25;
+        private System.Windows.Forms.ComboBox cmbOTCType3;
+        private System.Windows.Forms.TextBox txt2PriceBrand;
+        private System.Windows.Forms.ComboBox cmbGenericType2;
+        private System.Windows.Forms.ComboBox cmbBrandType2;
+        private System.Windows.Forms.ComboBox cmbOTCType50;
+        private System.Windows.Forms.TextBox txt50PriceOTC;
+        private System.Windows.Forms.TabPage tabControl;
+        private System.Windows.Forms.ComboBox cmbOTCPrice1con;
+        private System.Windows.Forms.ComboBox cmbOTCPriceAbovecon;
+        private System.Windows.Forms.ComboBox cmbOTCPrice200con;
+        private System.Windows.Forms.ComboBox cmbOTCPrice4con;
+        private System.Windows.Forms.ComboBox cmbOTCPrice150con;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.ComboBox cmbOTCPrice100con;
+        private System.Windows.Forms.TextBox txtOTCPrice4con;
+        private System.Windows.Forms.TextBox txtOTCPriceAbovecon;
+        private System.Windows.Forms.TextBox txtOTCPrice1con;
+        private System.Windows.Forms.TextBox txtOTCPrice200con;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.TextBox txtOTCPrice150con;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.TextBox txtOTCPrice100con;
+        private System.Windows.Forms.TextBox txtGenPrice4con;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.TextBox txtGenPrice150con;
+        private System.Windows.Forms.TextBox txtBrandPrice4con;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.ComboBox cmbBrandPrice4con;
+        private System.Windows.Forms.TextBox txtGenPrice1con;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.ComboBox cmbGenPrice4con;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.ComboBox cmbOTCPrice5con;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.TextBox txtBrandPrice1con;
+        private System.Windows.Forms.TextBox txtOTCPrice5con;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.ComboBox cmbGenPrice3con;
+        private System.Windows.Forms.ComboBox cmbBrandPriceAbovecon;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.TextBox txtGenPrice100con;
+        private System.Windows.Forms.ComboBox cmbBrandPrice1con;
+        private System.Windows.Forms.ComboBox cmbBrandPrice200con;
+        private System.Windows.Forms.TextBox txtGenPrice5con;
+        private System.Windows.Forms.TextBox txtBrandPrice100con;
+        private System.Windows.Forms.ComboBox cmbBrandPrice3con;
+        private System.Windows.Forms.ComboBox cmbBrandPrice150con;
+        private System.Windows.Forms.TextBox txtBrandPrice5con;
+        private System.Windows.Forms.TextBox txtBrandPrice150con;
+        private System.Windows.Forms.ComboBox cmbGenPrice1con;
+        private System.Windows.Forms.ComboBox cmbBrandPrice100con;
+        private System.Windows.Forms.ComboBox cmbBrandPrice5con;
+        private System.Windows.Forms.TextBox txtGenPrice200con;
+        private System.Windows.Forms.TextBox txtBrandPrice3con;
+        private System.Windows.Forms.TextBox txtBrandPrice200con;
+        private System.Windows.Forms.ComboBox cmbGenPrice5con;
+        private System.Windows.Forms.ComboBox cmbGenPriceAbovecon;
+        private System.Windows.Forms.ComboBox cmbOTCPrice2con;
+        private System.Windows.Forms.TextBox txtGenPriceAbovecon;
+        private System.Windows.Forms.ComboBox cmbOTCPrice25con;
+        private System.Windows.Forms.ComboBox cmbGenPrice200con;
+        private System.Windows.Forms.TextBox txtGenPrice3con;
+        private System.Windows.Forms.TextBox txtBrandPriceAbovecon;
+        private System.Windows.Forms.TextBox txtOTCPrice25con;
+        private System.Windows.Forms.ComboBox cmbGenPrice150con;
+        private System.Windows.Forms.TextBox txtOTCPrice2con;
+        private System.Windows.Forms.ComboBox cmbGenPrice100con;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.TextBox txtGenPrice25con;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.TextBox txtBrandPrice25con;
+        private System.Windows.Forms.TextBox txtOTCPrice3con;
+        private System.Windows.Forms.ComboBox cmbBrandPrice25con;
+        private System.Windows.Forms.TextBox txtGenPrice2con;
+        private System.Windows.Forms.ComboBox cmbGenPrice25con;
+        private System.Windows.Forms.ComboBox cmbOTCPrice3con;
+        private System.Windows.Forms.TextBox txtBrandPrice2con;
+        private System.Windows.Forms.ComboBox cmbGenPrice2con;
+        private System.Windows.Forms.ComboBox cmbBrandPrice2con;
+        private System.Windows.Forms.ComboBox cmbOTCPrice50con;
+        private System.Windows.Forms.ComboBox cmbGenPrice50con;
+        private System.Windows.Forms.ComboBox cmbBrandPrice50con;
+        private System.Windows.Forms.TextBox txtBrandPrice50con;
+        private System.Windows.Forms.TextBox txtGenPrice50con;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.TextBox txtOTCPrice50con;
+        private System.Windows.Forms.TabPage tabNarcotic;
+        private System.Windows.Forms.ComboBox cmbOTCPrice1;
+        private System.Windows.Forms.ComboBox cmbOTCPriceAbove;
+        private System.Windows.Forms.ComboBox cmbOTCPrice200;
+        private System.Windows.Forms.ComboBox cmbOTCPrice4;
+        private System.Windows.Forms.ComboBox cmbOTCPrice150;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.ComboBox cmbOTCPrice100;
+        private System.Windows.Forms.TextBox txtOTCPrice4;
+        private System.Windows.Forms.TextBox txtOTCPriceAbove;
+        private System.Windows.Forms.TextBox txtOTCPrice1;
+        private System.Windows.Forms.TextBox txtOTCPrice200;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox txtOTCPrice150;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox txtOTCPrice100;
+        private System.Windows.Forms.TextBox txtGenPrice4;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox txtGenPrice150;
+        private System.Windows.Forms.TextBox txtBrandPrice4;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.ComboBox cmbBrandPrice4;
+        private System.Windows.Forms.TextBox txtGenPrice1;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.ComboBox cmbGenPrice4;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.ComboBox cmbOTCPrice5;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.TextBox txtBrandPrice1;
+        private System.Windows.Forms.TextBox txtOTCPrice5;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.ComboBox cmbGenPrice3;
+        private System.Windows.Forms.ComboBox cmbBrandPriceAbove;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.TextBox txtGenPrice100;
+        private System.Windows.Forms.ComboBox cmbBrandPrice1;
+        private System.Windows.Forms.ComboBox cmbBrandPrice200;
+        private System.Windows.Forms.TextBox txtGenPrice5;
+        private System.Windows.Forms.TextBox txtBrandPrice100;
+        private System.Windows.Forms.ComboBox cmbBrandPrice3;
+        private System.Windows.Forms.ComboBox cmbBrandPrice150;
+        private System.Windows.Forms.TextBox txtBrandPrice5;
+        private System.Windows.Forms.TextBox txtBrandPrice150;
+        private System.Windows.Forms.ComboBox cmbGenPrice1;
+        private System.Windows.Forms.ComboBox cmbBrandPrice100;
+        private System.Windows.Forms.ComboBox cmbBrandPrice5;
+        private System.Windows.Forms.TextBox txtGenPrice200;
+        private System.Windows.Forms.TextBox txtBrandPrice3;
+        private System.Windows.Forms.TextBox txtBrandPrice200;
+        private System.Windows.Forms.ComboBox cmbGenPrice5;
+        private System.Windows.Forms.ComboBox cmbGenPriceAbove;
+        private System.Windows.Forms.ComboBox cmbOTCPrice2;
+        private System.Windows.Forms.TextBox txtGenPriceAbove;
+        private System.Windows.Forms.ComboBox cmbOTCPrice25;
+        private System.Windows.Forms.ComboBox cmbGenPrice200;
+        private System.Windows.Forms.TextBox txtGenPrice3;
+        private System.Windows.Forms.TextBox txtBrandPriceAbove;
+        private System.Windows.Forms.TextBox txtOTCPrice25;
+        private System.Windows.Forms.ComboBox cmbGenPrice150;
+        private System.Windows.Forms.TextBox txtOTCPrice2;
+        private System.Windows.Forms.ComboBox cmbGenPrice100;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.TextBox txtGenPrice25;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.TextBox txtBrandPrice25;
+        private System.Windows.Forms.TextBox txtOTCPrice3;
+        private System.Windows.Forms.ComboBox cmbBrandPrice25;
+        private System.Windows.Forms.TextBox txtGenPrice2;
+        private System.Windows.Forms.ComboBox cmbGenPrice25;
+        private System.Windows.Forms.ComboBox cmbOTCPrice3;
+        private System.Windows.Forms.TextBox txtBrandPrice2;
+        private System.Windows.Forms.ComboBox cmbGenPrice2;
+        private System.Windows.Forms.ComboBox cmbBrandPrice2;
+        private System.Windows.Forms.ComboBox cmbOTCPrice50;
+        private System.Windows.Forms.ComboBox cmbGenPrice50;
+        private System.Windows.Forms.ComboBox cmbBrandPrice50;
+        private System.Windows.Forms.TextBox txtBrandPrice50;
+        private System.Windows.Forms.TextBox txtGenPrice50;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.TextBox txtOTCPrice50;
+        private System.Windows.Forms.TabPage tabCompound;
+        private System.Windows.Forms.ComboBox cmbOTCPrice1com;
+        private System.Windows.Forms.ComboBox cmbOTCPriceAbovecom;
+        private System.Windows.Forms.ComboBox cmbOTCPrice200com;
+        private System.Windows.Forms.ComboBox cmbOTCPrice4com;
+        private System.Windows.Forms.ComboBox cmbOTCPrice150com;
+        private System.Windows.Forms.Label label37;
+        private System.Windows.Forms.ComboBox cmbOTCPrice100com;
+        private System.Windows.Forms.TextBox txtOTCPrice4com;
+        private System.Windows.Forms.TextBox txtOTCPriceAbovecom;
+        private System.Windows.Forms.TextBox txtOTCPrice1com;
+        private System.Windows.Forms.TextBox txtOTCPrice200com;
+        private System.Windows.Forms.Label label38;
+        private System.Windows.Forms.TextBox txtOTCPrice150com;
+        private System.Windows.Forms.Label label39;
+        private System.Windows.Forms.TextBox txtOTCPrice100com;
+        private System.Windows.Forms.TextBox txtGenPrice4com;
+        private System.Windows.Forms.Label label40;
+        private System.Windows.Forms.TextBox txtGenPrice150com;
+        private System.Windows.Forms.TextBox txtBrandPrice4com;
+        private System.Windows.Forms.Label label41;
+        private System.Windows.Forms.ComboBox cmbBrandPrice4com;
+        private System.Windows.Forms.TextBox txtGenPrice1com;
+        private System.Windows.Forms.Label label42;
+        private System.Windows.Forms.ComboBox cmbGenPrice4com;
+        private System.Windows.Forms.Label label43;
+        private System.Windows.Forms.Label label44;
+        private System.Windows.Forms.ComboBox cmbOTCPrice5com;
+        private System.Windows.Forms.Label label45;
+        private System.Windows.Forms.TextBox txtBrandPrice1com;
+        private System.Windows.Forms.TextBox txtOTCPrice5com;
+        private System.Windows.Forms.Label label46;
+        private System.Windows.Forms.ComboBox cmbGenPrice3com;
+        private System.Windows.Forms.ComboBox cmbBrandPriceAbovecom;
+        private System.Windows.Forms.Label label47;
+        private System.Windows.Forms.TextBox txtGenPrice100com;
+        private System.Windows.Forms.ComboBox cmbBrandPrice1com;
+        private System.Windows.Forms.ComboBox cmbBrandPrice200com;
+        private System.Windows.Forms.TextBox txtGenPrice5com;
+        private System.Windows.Forms.TextBox txtBrandPrice100com;
+        private System.Windows.Forms.ComboBox cmbBrandPrice3com;
+        private System.Windows.Forms.ComboBox cmbBrandPrice150com;
+        private System.Windows.Forms.TextBox txtBrandPrice5com;
+        private System.Windows.Forms.TextBox txtBrandPrice150com;
+        private System.Windows.Forms.ComboBox cmbGenPrice1com;
+        private System.Windows.Forms.ComboBox cmbBrandPrice100com;
+        private System.Windows.Forms.ComboBox cmbBrandPrice5com;
+        private System.Windows.Forms.TextBox txtGenPrice200com;
+        private System.Windows.Forms.TextBox txtBrandPrice3com;
+        private System.Windows.Forms.TextBox txtBrandPrice200com;
+        private System.Windows.Forms.ComboBox cmbGenPrice5com;
+        private System.Windows.Forms.ComboBox cmbGenPriceAbovecom;
+        private System.Windows.Forms.ComboBox cmbOTCPrice2com;
+        private System.Windows.Forms.TextBox txtGenPriceAbovecom;
+        private System.Windows.Forms.ComboBox cmbOTCPrice25com;
+        private System.Windows.Forms.ComboBox cmbGenPrice200com;
+        private System.Windows.Forms.TextBox txtGenPrice3com;
+        private System.Windows.Forms.TextBox txtBrandPriceAbovecom;
+        private System.Windows.Forms.TextBox txtOTCPrice25com;
+        private System.Windows.Forms.ComboBox cmbGenPrice150com;
+        private System.Windows.Forms.TextBox txtOTCPrice2com;
+        private System.Windows.Forms.ComboBox cmbGenPrice100com;
+        private System.Windows.Forms.Label label48;
+        private System.Windows.Forms.Label label49;
+        private System.Windows.Forms.TextBox txtGenPrice25com;
+        private System.Windows.Forms.Label label50;
+        private System.Windows.Forms.TextBox txtBrandPrice25com;
+        private System.Windows.Forms.TextBox txtOTCPrice3com;
+        private System.Windows.Forms.ComboBox cmbBrandPrice25com;
+        private System.Windows.Forms.TextBox txtGenPrice2com;
+        private System.Windows.Forms.ComboBox cmbGenPrice25com;
+        private System.Windows.Forms.ComboBox cmbOTCPrice3com;
+        private System.Windows.Forms.TextBox txtBrandPrice2com;
+        private System.Windows.Forms.ComboBox cmbGenPrice2com;
+        private System.Windows.Forms.ComboBox cmbBrandPrice2com;
+        private System.Windows.Forms.ComboBox cmbOTCPrice50com;
+        private System.Windows.Forms.ComboBox cmbGenPrice50com;
+        private System.Windows.Forms.ComboBox cmbBrandPrice50com;
+        private System.Windows.Forms.TextBox txtBrandPrice50com;
+        private System.Windows.Forms.TextBox txtGenPrice50com;
+        private System.Windows.Forms.Label label51;
+        private System.Windows.Forms.TextBox txtOTCPrice50com;
+        private System.Windows.Forms.Button btnApplyToAll;
+        private System.Windows.Forms.TextBox txtComayAmt;
+        private System.Windows.Forms.Button btnControlReset;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button button3;
     }
 }
