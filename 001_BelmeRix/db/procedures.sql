@@ -403,3 +403,11 @@ returns table(errorcode text) language plpgsql as $$ declare newid bigint; begin
   prescriber_add.service_level_cng, prescriber_add.service_level_rxf) returning recordid into newid;
   return query select newid::text;
 end $$;
+
+-- dbo.FormatNDC: an eleven-digit NDC as 99999-9999-99 (as ClsGeneral.FromatDrugNDC shows it); anything else as it is.
+create or replace function FormatNDC(ndc text) returns text language sql immutable as $$
+  select case when coalesce(ndc, '') ~ '^\d{11}$' then substr(ndc, 1, 5) || '-' || substr(ndc, 6, 4) || '-' || substr(ndc, 10, 2) else ndc end $$;
+
+-- dbo.getRefillRemainingDisplay: the refills left on an Rx (each fill carries the refills that remain after it).
+create or replace function getRefillRemainingDisplay(rxid bigint) returns decimal language sql stable as $$
+  select refills from rx_process where recordid = rxid $$;

@@ -127,3 +127,148 @@ CREATE TABLE Rx_InventoryAudit (RecordID bigint IDENTITY(1,1) PRIMARY KEY, audit
 CREATE TABLE Rx_ChangeOfDrugApproval (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
   Qty decimal(18,3) NULL, SigInfo varchar(500) NULL, RxTested int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL,
   ModifiedBy varchar(50) NULL, ModifiedDate datetime NULL);
+
+-- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272, 1, 0), ('1', 413, 1, 0), ('1', 415, 1, 0),
+  ('1', 551, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1', 600, 1, 0);
+CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varchar(200) NULL, FName varchar(100) NULL,
+  LName varchar(100) NULL, [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL,
+  Phone varchar(50) NULL, Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL,
+  Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
+  SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
+  RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
+  [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
+  Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
+  PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL, SocialSecNo varchar(50) NULL, NursingID bigint NULL,
+  ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
+  CreatedDate datetime NULL, ModifiedDate datetime NULL);
+CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL);
+CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
+CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
+  AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
+CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL);
+CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
+CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
+  DiagnosisCode varchar(50) NULL);
+CREATE TABLE Rx_BackendReason (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Reason varchar(200) NULL, Active int NULL, DeletedReason int NULL);
+CREATE TABLE RetailPriceStructure (PriceRange varchar(10) NULL, Price decimal(18,2) NULL, PriceType varchar(50) NULL,
+  DrugType varchar(20) NULL, ItemType varchar(20) NULL);
+CREATE TABLE NaursingPriceStructure (NaursingID bigint NULL, PriceRange varchar(10) NULL, Price decimal(18,2) NULL,
+  PriceType varchar(50) NULL, DrugType varchar(20) NULL, ApplyToAll varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL);
+CREATE TABLE Rx_PatientInitialAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
+  PrimaryDiagnosis varchar(200) NULL, CounsellingStatus varchar(200) NULL,
+  UnspecifiedViralHepatitis varchar(200) NULL, PersonSpokenTo varchar(200) NULL,
+  RelationshipToPatient varchar(200) NULL, ReceivedEduFromPhysician varchar(200) NULL,
+  DURPerformDate datetime NULL, AcceptsCouncelling varchar(200) NULL, ConcamitantDisease varchar(200) NULL,
+  CarePlanNeeded varchar(200) NULL, Karnosky varchar(200) NULL, PreviousTherapies varchar(200) NULL,
+  HowLong varchar(200) NULL, AllergiesPreventing varchar(200) NULL, ReviewedWelcomePacket varchar(200) NULL,
+  CoInfectedHIV varchar(200) NULL, HepC varchar(200) NULL, HCV_RNA_Level varchar(200) NULL,
+  LiverScore varchar(200) NULL, LiverTransplant varchar(200) NULL, LiverTransplantDate datetime NULL,
+  Genotype varchar(200) NULL, ViralLoad varchar(200) NULL, ViralLoadDate datetime NULL,
+  LiverTransplantList varchar(200) NULL, DrugToDrugInteractions varchar(200) NULL,
+  DrugToDrugInteractionsStr varchar(200) NULL, DrugConditions varchar(200) NULL,
+  DrugConditionsStr varchar(200) NULL, DrugDiseaseInteractions varchar(200) NULL,
+  DrugDiseaseInteractionsStr varchar(200) NULL, TakeMedication varchar(200) NULL,
+  TakeMedicationStr varchar(200) NULL, StoreMedication varchar(200) NULL, StoreMedicationStr varchar(200) NULL,
+  DispenseMedication varchar(200) NULL, DispenseMedicationStr varchar(200) NULL,
+  CommonSideEffect varchar(200) NULL, CommonSideEffectStr varchar(200) NULL,
+  MissedDosingInstruction varchar(200) NULL, MissedDosingInstructionStr varchar(200) NULL,
+  DrugInteraction varchar(200) NULL, DrugInteractionStr varchar(200) NULL,
+  AbleToSelfAdminister varchar(200) NULL, AbleToSelfAdministerStr varchar(200) NULL,
+  ContactPharmacyStaff varchar(200) NULL, ContactPharmacyStaffStr varchar(200) NULL,
+  PharmacistComments varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL, RPHApproved varchar(200) NULL,
+  ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL, AnnualAssessmentDate datetime NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL, CreatedByRPH varchar(200) NULL);
+CREATE TABLE Rx_PatientRefillAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
+  PersonSpokenTo varchar(200) NULL, RelationshipToPatient varchar(200) NULL,
+  InventoryExistingMedication varchar(200) NULL, MissedDose varchar(200) NULL, MissedDoseStr varchar(200) NULL,
+  ReasonForMissed varchar(200) NULL, StartedNewMed varchar(200) NULL, NewMedication varchar(200) NULL,
+  SideEffect varchar(200) NULL, SideEffectStr varchar(200) NULL, SideEffectDiscuss varchar(200) NULL,
+  CopayDiscuss varchar(200) NULL, CopayComment varchar(200) NULL, QuestionForPharmacist varchar(200) NULL,
+  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved varchar(200) NULL,
+  ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE Rx_PatientAnnualReassessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
+  PrimaryDiagnosis varchar(200) NULL, InitialAssessmentDone varchar(200) NULL,
+  DocumentReviewed varchar(200) NULL, MedicationReconcile varchar(200) NULL, SideEffect varchar(200) NULL,
+  AdverseEvents varchar(200) NULL, Therapy varchar(200) NULL, MissedDose varchar(200) NULL,
+  Appropriateness varchar(200) NULL, HighRsk varchar(200) NULL, TheraputicBenifits varchar(200) NULL,
+  FutureMonitoring varchar(200) NULL, CarePlan varchar(200) NULL, ContactPhysician varchar(200) NULL,
+  QualityOfLife varchar(200) NULL, PersonSpokenTo varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL,
+  RPHApproved varchar(200) NULL, ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE DefaultPriceStructure (ApplyToAllNewLTC varchar(200) NULL, RecordID bigint NULL,
+  ItemType varchar(200) NULL, [50GenericPrice] varchar(200) NULL, [50GenericType] varchar(200) NULL,
+  [100GenericPrice] varchar(200) NULL, [100GenericType] varchar(200) NULL, [150GenericPrice] varchar(200) NULL,
+  [150GenericType] varchar(200) NULL, [200GenericPrice] varchar(200) NULL, [200GenericType] varchar(200) NULL,
+  AboveGenericPrice varchar(200) NULL, AboveGenericType varchar(200) NULL, [50BrandPrice] varchar(200) NULL,
+  [50BrandType] varchar(200) NULL, [100BrandPrice] varchar(200) NULL, [100BrandType] varchar(200) NULL,
+  [150BrandPrice] varchar(200) NULL, [150BrandType] varchar(200) NULL, [200BrandPrice] varchar(200) NULL,
+  [200BrandType] varchar(200) NULL, AboveBrandPrice varchar(200) NULL, AboveBrandType varchar(200) NULL,
+  CopayLimit varchar(200) NULL, ApplyToAllNursingHome varchar(200) NULL, [50OTCPrice] varchar(200) NULL,
+  [50OTCType] varchar(200) NULL, [100OTCPrice] varchar(200) NULL, [100OTCType] varchar(200) NULL,
+  [150OTCPrice] varchar(200) NULL, [150OTCType] varchar(200) NULL, [200OTCPrice] varchar(200) NULL,
+  [200OTCType] varchar(200) NULL, AboveOTCPrice varchar(200) NULL, AboveOTCType varchar(200) NULL,
+  [1GenericPrice] varchar(200) NULL, [1GenericType] varchar(200) NULL, [2GenericPrice] varchar(200) NULL,
+  [2GenericType] varchar(200) NULL, [3GenericPrice] varchar(200) NULL, [3GenericType] varchar(200) NULL,
+  [4GenericPrice] varchar(200) NULL, [4GenericType] varchar(200) NULL, [5GenericPrice] varchar(200) NULL,
+  [5GenericType] varchar(200) NULL, [25GenericPrice] varchar(200) NULL, [25GenericType] varchar(200) NULL,
+  [1BrandPrice] varchar(200) NULL, [1BrandType] varchar(200) NULL, [2BrandPrice] varchar(200) NULL,
+  [2BrandType] varchar(200) NULL, [3BrandPrice] varchar(200) NULL, [3BrandType] varchar(200) NULL,
+  [4BrandPrice] varchar(200) NULL, [4BrandType] varchar(200) NULL, [5BrandPrice] varchar(200) NULL,
+  [5BrandType] varchar(200) NULL, [25BrandPrice] varchar(200) NULL, [25BrandType] varchar(200) NULL,
+  [1OTCPrice] varchar(200) NULL, [1OTCType] varchar(200) NULL, [2OTCPrice] varchar(200) NULL,
+  [2OTCType] varchar(200) NULL, [3OTCPrice] varchar(200) NULL, [3OTCType] varchar(200) NULL,
+  [4OTCPrice] varchar(200) NULL, [4OTCType] varchar(200) NULL, [5OTCPrice] varchar(200) NULL,
+  [5OTCType] varchar(200) NULL, [25OTCPrice] varchar(200) NULL, [25OTCType] varchar(200) NULL);
+CREATE TABLE RetailDefaultPriceStructure (RecordID bigint NULL, ItemType varchar(200) NULL,
+  [50GenericPrice] varchar(200) NULL, [50GenericType] varchar(200) NULL, [100GenericPrice] varchar(200) NULL,
+  [100GenericType] varchar(200) NULL, [150GenericPrice] varchar(200) NULL, [150GenericType] varchar(200) NULL,
+  [200GenericPrice] varchar(200) NULL, [200GenericType] varchar(200) NULL, AboveGenericPrice varchar(200) NULL,
+  AboveGenericType varchar(200) NULL, [50BrandPrice] varchar(200) NULL, [50BrandType] varchar(200) NULL,
+  [100BrandPrice] varchar(200) NULL, [100BrandType] varchar(200) NULL, [150BrandPrice] varchar(200) NULL,
+  [150BrandType] varchar(200) NULL, [200BrandPrice] varchar(200) NULL, [200BrandType] varchar(200) NULL,
+  AboveBrandPrice varchar(200) NULL, AboveBrandType varchar(200) NULL, CopayLimit varchar(200) NULL,
+  ApplyToAllNursingHome varchar(200) NULL, [50OTCPrice] varchar(200) NULL, [50OTCType] varchar(200) NULL,
+  [100OTCPrice] varchar(200) NULL, [100OTCType] varchar(200) NULL, [150OTCPrice] varchar(200) NULL,
+  [150OTCType] varchar(200) NULL, [200OTCPrice] varchar(200) NULL, [200OTCType] varchar(200) NULL,
+  AboveOTCPrice varchar(200) NULL, AboveOTCType varchar(200) NULL, [1GenericPrice] varchar(200) NULL,
+  [1GenericType] varchar(200) NULL, [2GenericPrice] varchar(200) NULL, [2GenericType] varchar(200) NULL,
+  [3GenericPrice] varchar(200) NULL, [3GenericType] varchar(200) NULL, [4GenericPrice] varchar(200) NULL,
+  [4GenericType] varchar(200) NULL, [5GenericPrice] varchar(200) NULL, [5GenericType] varchar(200) NULL,
+  [25GenericPrice] varchar(200) NULL, [25GenericType] varchar(200) NULL, [1BrandPrice] varchar(200) NULL,
+  [1BrandType] varchar(200) NULL, [2BrandPrice] varchar(200) NULL, [2BrandType] varchar(200) NULL,
+  [3BrandPrice] varchar(200) NULL, [3BrandType] varchar(200) NULL, [4BrandPrice] varchar(200) NULL,
+  [4BrandType] varchar(200) NULL, [5BrandPrice] varchar(200) NULL, [5BrandType] varchar(200) NULL,
+  [25BrandPrice] varchar(200) NULL, [25BrandType] varchar(200) NULL, [1OTCPrice] varchar(200) NULL,
+  [1OTCType] varchar(200) NULL, [2OTCPrice] varchar(200) NULL, [2OTCType] varchar(200) NULL,
+  [3OTCPrice] varchar(200) NULL, [3OTCType] varchar(200) NULL, [4OTCPrice] varchar(200) NULL,
+  [4OTCType] varchar(200) NULL, [5OTCPrice] varchar(200) NULL, [5OTCType] varchar(200) NULL,
+  [25OTCPrice] varchar(200) NULL, [25OTCType] varchar(200) NULL);
+CREATE TABLE Rx_LTCGroupMaster (RecordId bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
+  CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, Active int NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE Rx_BackendQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReasonID varchar(50) NULL,
+  RxID varchar(50) NULL, Reason varchar(200) NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), IsDeleted int NULL);
+CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID varchar(50) NULL, RxGroupID bigint NULL,
+  ParentRxID bigint NULL, RxRefillID int NULL, PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
+  InsurancePlanID bigint NULL, Fill_Date datetime NULL, Due_Date datetime NULL, Days int NULL, QtyFilled decimal(18,4) NULL,
+  QtyRem decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL, Dispense_Status int NULL, [Status] int NULL,
+  IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
+  ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
+  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
+  IsAutoRefillRequest int NULL);
+CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
+CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
+CREATE VIEW Rxv_Process AS SELECT * FROM RX_Process;
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
+  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
+  p.[Status], o.SuspendRx FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
+  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;

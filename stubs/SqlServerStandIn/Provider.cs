@@ -24,8 +24,39 @@ namespace SqlServerStandIn
         public override DbDataAdapter CreateDataAdapter() { return new StandInDataAdapter(); }
     }
 
+    /// <summary>
+    /// Fills as DbDataAdapter does, then spells each column's name as the command text, or else the
+    /// schema of the tables it names, or else the schema anywhere spells it: PostgreSQL folds names
+    /// to lower case where SQL Server keeps them, and Mono's DataGridView finds a column by its name
+    /// case-sensitively.
+    /// </summary>
     public class StandInDataAdapter : DbDataAdapter
     {
+        private static ILookup<string, string> schemaSpelling;
+
+        protected override int Fill(DataSet dataSet, int startRecord, int maxRecords, string srcTable, IDbCommand command, CommandBehavior behavior)
+        {
+            int rows = base.Fill(dataSet, startRecord, maxRecords, srcTable, command, behavior);
+            if (schemaSpelling == null)
+            {
+                List<KeyValuePair<string, string>> read = new List<KeyValuePair<string, string>>();
+                using (NpgsqlCommand cmd = new NpgsqlCommand("select tbl, name from standin_spelling where to_regclass('standin_spelling') is not null", ((StandInConnection)command.Connection).Inner))
+                using (NpgsqlDataReader reader = cmd.ExecuteReader())
+                    while (reader.Read()) read.Add(new KeyValuePair<string, string>(reader.GetString(0), reader.GetString(1)));
+                schemaSpelling = read.ToLookup(p => p.Key, p => p.Value);
+            }
+            string text = command.CommandText ?? "";
+            IEnumerable<string> names = Regex.Matches(text, @"[A-Za-z_][A-Za-z0-9_#]*").Cast<Match>().Select(m => m.Value)
+                .Concat(Regex.Matches(text, @"(?i)\b(?:from|join|into|update)\s+(?:\[?dbo\]?\.)?\[?(\w+)").Cast<Match>().SelectMany(m => schemaSpelling[m.Groups[1].Value.ToLowerInvariant()]))
+                .Concat(schemaSpelling[""]);
+            Dictionary<string, string> spelling = new Dictionary<string, string>();
+            foreach (string name in names.Where(n => n != n.ToLowerInvariant()))
+                if (!spelling.ContainsKey(name.ToLowerInvariant())) spelling[name.ToLowerInvariant()] = name;
+            string spelled;
+            foreach (DataColumn c in dataSet.Tables.Cast<DataTable>().SelectMany(t => t.Columns.Cast<DataColumn>()))
+                if (spelling.TryGetValue(c.ColumnName, out spelled)) c.ColumnName = spelled;
+            return rows;
+        }
     }
 
     public class StandInConnection : DbConnection
@@ -64,8 +95,26 @@ namespace SqlServerStandIn
                     cmd.CommandText = File.ReadAllText(file);
                     cmd.ExecuteNonQuery();
                 }
+                // The names as the schema spells them, by table ("" for anywhere), for StandInDataAdapter.
+                cmd.CommandText = "create table standin_spelling (tbl text, name text)";
+                cmd.ExecuteNonQuery();
+                string schema = string.Join("\n", files.Select(File.ReadAllText));
+                IEnumerable<KeyValuePair<string, string>> spellings = Regex.Matches(schema, @"(?is)create\s+table\s+\[?(\w+)\]?\s*\((.*?)\);").Cast<Match>()
+                    .SelectMany(m => Names(m.Groups[2].Value).Select(n => new KeyValuePair<string, string>(m.Groups[1].Value.ToLowerInvariant(), n)))
+                    .Concat(Names(schema).Select(n => new KeyValuePair<string, string>("", n)));
+                foreach (KeyValuePair<string, string> p in spellings)
+                {
+                    cmd.CommandText = "insert into standin_spelling values ('" + p.Key + "', '" + p.Value + "')";
+                    cmd.ExecuteNonQuery();
+                }
                 return true;
             }
+        }
+
+        private static IEnumerable<string> Names(string text)
+        {
+            return Regex.Matches(text, @"\b[A-Za-z_][A-Za-z0-9_]*\b").Cast<Match>().Select(m => m.Value)
+                .Where(n => n != n.ToLowerInvariant()).GroupBy(n => n.ToLowerInvariant()).Select(g => g.First());
         }
     }
 

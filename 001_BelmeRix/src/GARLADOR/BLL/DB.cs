@@ -28,10 +28,15 @@ namespace GARLADOR.BLL
             }
         }
 
-        /// <summary>The decoded DSN connection string.</summary>
+        private static string connectionString;
+
+        /// <summary>
+        /// The decoded DSN connection string, read once: under Mono a web service call swaps the
+        /// configuration for the web one, which holds no DSN.
+        /// </summary>
         public static string ConnectionString
         {
-            get { return ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString); }
+            get { return connectionString ?? (connectionString = ClsGeneral.DecodePassword(ConfigurationManager.ConnectionStrings["DSN"].ConnectionString)); }
         }
 
         /// <summary>

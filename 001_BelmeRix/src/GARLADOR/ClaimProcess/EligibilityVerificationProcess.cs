@@ -12,7 +12,7 @@ namespace GARLADOR.ClaimProcess
         public string ConnectionString { get; private set; }
         public RequestTransactionHeader TransactionHeader { get; set; }
         public Insurance Insurance { get; set; }
-        public Patient Patient { get; set; }
+        public Model.Patient Patient { get; set; }
         public Pharmacy Pharmacy { get; set; }
 
         public EligibilityVerificationProcess(string connectionString)
@@ -20,7 +20,7 @@ namespace GARLADOR.ClaimProcess
             ConnectionString = connectionString;
             TransactionHeader = new RequestTransactionHeader { TRANSACTIONCODE = "E1" };
             Insurance = new Insurance();
-            Patient = new Patient();
+            Patient = new Model.Patient();
             Pharmacy = new Pharmacy();
         }
 
