@@ -6,8 +6,6 @@ using System.Diagnostics;
 using GARLADOR.BLL;
 using BelmeRix.Administration;
 using BelmeRix;
-using BelmeRix.Claims;
-using BelmeRix.CCD;
 using GARLADOR;
 using GlobalData;
 using GARLADOR.ClaimProcess;
@@ -16,6 +14,8 @@ using System.Xml.Serialization;
 
 using GARLADOR.Utils.Printing;
 using Add_Tables;
+using BelmeRix.SecurityAndLogin.BLL;
+using static BelmeRix.SecurityAndLogin.BLL.SecurityAndLogin_Static;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using BelmeRix.Inventory;
@@ -24,13 +24,13 @@ using RestSharp;
 using BelmeRix.Reports;
 using BelmeRix.WindowsInterfaces;
 using BelmeRix.Administration.ErrorLog;
+using BelmeRix.DashBoard.BLL;
 using CysaRen;
 using BelmeRix.TransferIn;
 using System.Runtime.InteropServices;
 
 using System.Linq;
 using static BelmeRix.ElectronicPrescribe.ActionClasses.StaticEPS;
-using BelmeRix.Dispense;
 
 using OnBarcode.Barcode;
 
@@ -39,7 +39,6 @@ using RestSharp;
 
 using BelmeRix.Reports;
 using BelmeRix.AI;
-using BelmeRix.AI.TrainingData;
 
 namespace GARLADOR
 {
