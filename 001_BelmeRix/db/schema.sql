@@ -8,9 +8,6 @@ CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varc
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
   AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
-CREATE TABLE Rx_ChangeOfDrugApproval (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
-  Qty decimal(18,3) NULL, SigInfo varchar(500) NULL, RxTested int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL,
-  ModifiedBy varchar(50) NULL, ModifiedDate datetime NULL);
 CREATE TABLE RX_ApplicationModule (RecordId bigint IDENTITY(1,1) PRIMARY KEY, ApplicationId varchar(50) NULL, ModuleName varchar(100) NULL,
   GroupModule varchar(100) NULL);
 CREATE TABLE UserRights (RecordId bigint IDENTITY(1,1) PRIMARY KEY, UserId varchar(50) NULL, AppId bigint NULL, FullAccess int NULL, [ReadOnly] int NULL);
@@ -40,3 +37,238 @@ CREATE TABLE Rx_EligibilityTransmission (RecordID bigint IDENTITY(1,1) PRIMARY K
 CREATE TABLE Rx_Deliverytransaction (ID bigint IDENTITY(1,1) PRIMARY KEY, RxNo bigint NULL, PatientID bigint NULL, DeliveredBy varchar(50) NULL,
   DeliveryDate datetime NULL, Status varchar(10) NULL, IsPayMade varchar(1) NULL, PaymentAmt money NULL, Paymode varchar(50) NULL,
   PaymentMode varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
+ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
+ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
+ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
+CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode varchar(200) NULL,
+  PlanName varchar(200) NULL, Alt_Phone_1 varchar(200) NULL, [340B_Plan_Type] varchar(200) NULL,
+  Plan_Bin varchar(200) NULL, [Status] int NULL, UsualandCustomaryChargeforBrand varchar(200) NULL,
+  UsualandCustomaryChargeforGeneric varchar(200) NULL, DirFeeForBrand varchar(200) NULL,
+  DirFeeForGeneric varchar(200) NULL, ApplyWithLTC varchar(200) NULL, TotalType varchar(200) NULL,
+  PriceType varchar(200) NULL, MaxAllowedAmountWithInHousePlan varchar(200) NULL, OverrideAWP varchar(200) NULL,
+  OverrideAWPAmount varchar(200) NULL, AutoGenerateClaimResponse varchar(200) NULL,
+  ProcessPlanAsCash varchar(200) NULL, OverrideCopayToRetailPrice varchar(200) NULL,
+  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL,
+  ApplyRPHStateLic varchar(200) NULL, SendPatientIDinClaim varchar(200) NULL, Apply10digitFormat int NULL,
+  ResidanceCode int NULL, EmailID varchar(200) NULL, Fax varchar(200) NULL, Phone varchar(200) NULL,
+  Processor_Control varchar(200) NULL, CardID varchar(200) NULL, GroupNo varchar(200) NULL, Remark varchar(200) NULL,
+  Software_Vendor_Id varchar(200) NULL, Cash_Plan varchar(200) NULL, Multiple_Claim_Transmittals varchar(200) NULL,
+  NCPDP_Version varchar(200) NULL, Provider_ID_Qualifier varchar(200) NULL, PlanGroupID varchar(200) NULL,
+  PrescriberStatement varchar(200) NULL, MedicaidAgencyNo varchar(200) NULL,
+  MedicaidSubrogationInternalControlNo varchar(200) NULL, GenericFee varchar(200) NULL, BrandFee varchar(200) NULL,
+  Provider_Id varchar(50) NULL);
+CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, Plan_ID bigint NULL,
+  PrimaryPlan int NULL);
+CREATE TABLE RX_ChargeAccountGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
+  Address varchar(200) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
+  Phone varchar(200) NULL, DispenseFee varchar(200) NULL, CvvNo varchar(200) NULL, CreditCard varchar(200) NULL,
+  Email varchar(200) NULL, Exp_Date varchar(200) NULL, [Status] int NULL, Remark varchar(200) NULL,
+  BillingMode varchar(200) NULL);
+CREATE TABLE Rx_FormType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FormName varchar(200) NULL,
+  FormCode varchar(200) NULL, LeftMargin int NULL, RightMargin int NULL, TopMargin int NULL, [Status] int NULL,
+  CreatedDate datetime NULL, ModifiedDate datetime NULL);
+CREATE TABLE RX_Printing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DefaultPrinter varchar(200) NULL,
+  PhOrderSeatPrinter varchar(200) NULL, CompoundPrinter varchar(200) NULL, PhOrderSeatTray varchar(200) NULL,
+  CompoundPrinterTray varchar(200) NULL, RxLabelPrinter varchar(200) NULL, RxSTHLabelPrinter varchar(200) NULL,
+  RxMARPrinter varchar(200) NULL, FaxMachine varchar(200) NULL, DefaultPrinterTray varchar(200) NULL,
+  LabelPrinterTray varchar(200) NULL, STHLabelPrinterTray varchar(200) NULL, MARPrinterTray varchar(200) NULL,
+  LogLabelPrinter varchar(200) NULL, NHPrinter varchar(200) NULL, LogLabelTray varchar(200) NULL,
+  NHTray varchar(200) NULL, MTSPrinter varchar(200) NULL, MTSTray varchar(200) NULL, Scanner varchar(200) NULL,
+  ScannerType varchar(200) NULL, ScannerVR varchar(200) NULL, ScannerHR varchar(200) NULL,
+  ScannerVE varchar(200) NULL, ScannerHE varchar(200) NULL, CassetPrinter varchar(200) NULL,
+  CasseteThermalLabel varchar(200) NULL, CarePointPDRPrinter varchar(200) NULL,
+  CarePointPDRPrinterTray varchar(200) NULL, MTSSquareLblPrinter varchar(200) NULL,
+  MTSSquareLblTray varchar(200) NULL, MTSFrontLblPrinter varchar(200) NULL, MTSFrontLblTray varchar(200) NULL,
+  ThermalSquareLblPrinter varchar(200) NULL, ThermalFrontLblPrinter varchar(200) NULL,
+  ThermalDateLblPrinter varchar(200) NULL, ShippingLblPrinter varchar(200) NULL,
+  ShipQReceiptPrinter varchar(200) NULL, RTSLabelPrinter varchar(200) NULL, RetailLabelType varchar(200) NULL,
+  ActiveTransmission varchar(200) NULL, ClickToCallExtensionNo varchar(200) NULL, CassetTray varchar(200) NULL,
+  LabelPageSize varchar(200) NULL, STHLabelPageSize varchar(200) NULL, PrintingID varchar(200) NULL,
+  IsMsgPrint varchar(200) NULL);
+CREATE TABLE RX_Prescriber (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FName varchar(200) NULL,
+  LName varchar(200) NULL, MName varchar(200) NULL, PrescriberName varchar(200) NULL, Address varchar(200) NULL,
+  AddressLine2 varchar(200) NULL, AssPresciber varchar(200) NULL, AssPresciberID varchar(200) NULL,
+  City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL, Office_Phone varchar(200) NULL,
+  Fax_Phone varchar(200) NULL, Alt_Phone varchar(200) NULL, DEA_Number varchar(200) NULL,
+  DEA_Number_X varchar(200) NULL, NPI varchar(200) NULL, State_License varchar(200) NULL,
+  Profession_Code varchar(200) NULL, IPI varchar(200) NULL, EmailID varchar(200) NULL, Remark varchar(200) NULL,
+  Medifriend varchar(200) NULL, AutoRefillRequestInEmail varchar(200) NULL, ErxQWarning varchar(200) NULL,
+  Active_Presciber varchar(200) NULL, Sure_Scripts_SPI varchar(200) NULL, Clinic_Name varchar(200) NULL,
+  VerbalAuthBy varchar(200) NULL, AMA_Speciality_Code varchar(200) NULL, [Status] int NULL,
+  Service_Level_New varchar(200) NULL, Service_Level_Ref varchar(200) NULL, Service_Level_Cng varchar(200) NULL,
+  Service_Level_Rxf varchar(200) NULL);
+CREATE TABLE RX_DeliveryDriver (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DriverName varchar(100) NULL,
+  [Status] int NULL);
+CREATE TABLE Rx_NHSigMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NHID bigint NULL, SigCode varchar(50) NULL,
+  SigInfo varchar(500) NULL,
+  Days varchar(50) NULL, IsPrn varchar(10) NULL, Timings varchar(200) NULL);
+CREATE TABLE RX_ProcessDurCodes (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
+  [Status] varchar(200) NULL, CreatedDate varchar(200) NULL, Reason_For_Service_Code varchar(200) NULL,
+  Reason_For_Profession_Code varchar(200) NULL, Result_For_Service_Code varchar(200) NULL,
+  Level_Of_Effort varchar(200) NULL, CoAgent_Id_Qualifier varchar(200) NULL, CoAgebt_Id varchar(200) NULL,
+  Originally_Prescribed_Qty varchar(200) NULL);
+CREATE TABLE Rx_Cob (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
+  InsurancePlanId varchar(200) NULL, ClaimTransmitID varchar(200) NULL, InternalControlNo varchar(200) NULL,
+  IsReversed varchar(200) NULL, IsRejected varchar(200) NULL, OP_Coverage_Type varchar(200) NULL,
+  OP_Id_Qualifier varchar(200) NULL, OP_Id varchar(200) NULL, [Status] varchar(200) NULL,
+  IsClaimAcceptedUpdated varchar(200) NULL, IsCob varchar(200) NULL, CreatedBy varchar(200) NULL,
+  AuthorizationNo varchar(200) NULL, Fees varchar(200) NULL, Cost varchar(200) NULL, Copay varchar(200) NULL,
+  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL);
+CREATE TABLE Rx_CobDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
+  AmtPaidQualifier varchar(200) NULL, OPAmountPaid varchar(200) NULL, OPResponsibilityAmtQuali varchar(200) NULL,
+  OPResponsibilityAmt varchar(200) NULL, BenifitStageQualifier varchar(200) NULL, BenifitStageAmt varchar(200) NULL,
+  OPRejectCode varchar(200) NULL, [Status] varchar(200) NULL);
+CREATE TABLE Rx_InventoryAudit (RecordID bigint IDENTITY(1,1) PRIMARY KEY, auditMode varchar(200) NULL,
+  UserName varchar(200) NULL, UserId varchar(200) NULL, DrudName varchar(200) NULL, QtyinHand decimal(18,4) NULL,
+  NewQtyInHand decimal(18,4) NULL, Remarks varchar(200) NULL, editRecordID varchar(200) NULL,
+  InventoryType varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_ChangeOfDrugApproval (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
+  Qty decimal(18,3) NULL, SigInfo varchar(500) NULL, RxTested int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL,
+  ModifiedBy varchar(50) NULL, ModifiedDate datetime NULL);
+
+-- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272, 1, 0), ('1', 413, 1, 0), ('1', 415, 1, 0),
+  ('1', 551, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1', 600, 1, 0);
+CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varchar(200) NULL, FName varchar(100) NULL,
+  LName varchar(100) NULL, [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL,
+  Phone varchar(50) NULL, Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL,
+  Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
+  SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
+  RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
+  [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
+  Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
+  PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL, SocialSecNo varchar(50) NULL, NursingID bigint NULL,
+  ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
+  CreatedDate datetime NULL, ModifiedDate datetime NULL);
+CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL);
+CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
+CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
+  AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
+CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL);
+CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
+CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
+  DiagnosisCode varchar(50) NULL);
+CREATE TABLE Rx_BackendReason (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Reason varchar(200) NULL, Active int NULL, DeletedReason int NULL);
+CREATE TABLE RetailPriceStructure (PriceRange varchar(10) NULL, Price decimal(18,2) NULL, PriceType varchar(50) NULL,
+  DrugType varchar(20) NULL, ItemType varchar(20) NULL);
+CREATE TABLE NaursingPriceStructure (NaursingID bigint NULL, PriceRange varchar(10) NULL, Price decimal(18,2) NULL,
+  PriceType varchar(50) NULL, DrugType varchar(20) NULL, ApplyToAll varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL);
+CREATE TABLE Rx_PatientInitialAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
+  PrimaryDiagnosis varchar(200) NULL, CounsellingStatus varchar(200) NULL,
+  UnspecifiedViralHepatitis varchar(200) NULL, PersonSpokenTo varchar(200) NULL,
+  RelationshipToPatient varchar(200) NULL, ReceivedEduFromPhysician varchar(200) NULL,
+  DURPerformDate datetime NULL, AcceptsCouncelling varchar(200) NULL, ConcamitantDisease varchar(200) NULL,
+  CarePlanNeeded varchar(200) NULL, Karnosky varchar(200) NULL, PreviousTherapies varchar(200) NULL,
+  HowLong varchar(200) NULL, AllergiesPreventing varchar(200) NULL, ReviewedWelcomePacket varchar(200) NULL,
+  CoInfectedHIV varchar(200) NULL, HepC varchar(200) NULL, HCV_RNA_Level varchar(200) NULL,
+  LiverScore varchar(200) NULL, LiverTransplant varchar(200) NULL, LiverTransplantDate datetime NULL,
+  Genotype varchar(200) NULL, ViralLoad varchar(200) NULL, ViralLoadDate datetime NULL,
+  LiverTransplantList varchar(200) NULL, DrugToDrugInteractions varchar(200) NULL,
+  DrugToDrugInteractionsStr varchar(200) NULL, DrugConditions varchar(200) NULL,
+  DrugConditionsStr varchar(200) NULL, DrugDiseaseInteractions varchar(200) NULL,
+  DrugDiseaseInteractionsStr varchar(200) NULL, TakeMedication varchar(200) NULL,
+  TakeMedicationStr varchar(200) NULL, StoreMedication varchar(200) NULL, StoreMedicationStr varchar(200) NULL,
+  DispenseMedication varchar(200) NULL, DispenseMedicationStr varchar(200) NULL,
+  CommonSideEffect varchar(200) NULL, CommonSideEffectStr varchar(200) NULL,
+  MissedDosingInstruction varchar(200) NULL, MissedDosingInstructionStr varchar(200) NULL,
+  DrugInteraction varchar(200) NULL, DrugInteractionStr varchar(200) NULL,
+  AbleToSelfAdminister varchar(200) NULL, AbleToSelfAdministerStr varchar(200) NULL,
+  ContactPharmacyStaff varchar(200) NULL, ContactPharmacyStaffStr varchar(200) NULL,
+  PharmacistComments varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL, RPHApproved varchar(200) NULL,
+  ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL, AnnualAssessmentDate datetime NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL, CreatedByRPH varchar(200) NULL);
+CREATE TABLE Rx_PatientRefillAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
+  PersonSpokenTo varchar(200) NULL, RelationshipToPatient varchar(200) NULL,
+  InventoryExistingMedication varchar(200) NULL, MissedDose varchar(200) NULL, MissedDoseStr varchar(200) NULL,
+  ReasonForMissed varchar(200) NULL, StartedNewMed varchar(200) NULL, NewMedication varchar(200) NULL,
+  SideEffect varchar(200) NULL, SideEffectStr varchar(200) NULL, SideEffectDiscuss varchar(200) NULL,
+  CopayDiscuss varchar(200) NULL, CopayComment varchar(200) NULL, QuestionForPharmacist varchar(200) NULL,
+  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved varchar(200) NULL,
+  ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE Rx_PatientAnnualReassessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
+  PrimaryDiagnosis varchar(200) NULL, InitialAssessmentDone varchar(200) NULL,
+  DocumentReviewed varchar(200) NULL, MedicationReconcile varchar(200) NULL, SideEffect varchar(200) NULL,
+  AdverseEvents varchar(200) NULL, Therapy varchar(200) NULL, MissedDose varchar(200) NULL,
+  Appropriateness varchar(200) NULL, HighRsk varchar(200) NULL, TheraputicBenifits varchar(200) NULL,
+  FutureMonitoring varchar(200) NULL, CarePlan varchar(200) NULL, ContactPhysician varchar(200) NULL,
+  QualityOfLife varchar(200) NULL, PersonSpokenTo varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL,
+  RPHApproved varchar(200) NULL, ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE DefaultPriceStructure (ApplyToAllNewLTC varchar(200) NULL, RecordID bigint NULL,
+  ItemType varchar(200) NULL, [50GenericPrice] varchar(200) NULL, [50GenericType] varchar(200) NULL,
+  [100GenericPrice] varchar(200) NULL, [100GenericType] varchar(200) NULL, [150GenericPrice] varchar(200) NULL,
+  [150GenericType] varchar(200) NULL, [200GenericPrice] varchar(200) NULL, [200GenericType] varchar(200) NULL,
+  AboveGenericPrice varchar(200) NULL, AboveGenericType varchar(200) NULL, [50BrandPrice] varchar(200) NULL,
+  [50BrandType] varchar(200) NULL, [100BrandPrice] varchar(200) NULL, [100BrandType] varchar(200) NULL,
+  [150BrandPrice] varchar(200) NULL, [150BrandType] varchar(200) NULL, [200BrandPrice] varchar(200) NULL,
+  [200BrandType] varchar(200) NULL, AboveBrandPrice varchar(200) NULL, AboveBrandType varchar(200) NULL,
+  CopayLimit varchar(200) NULL, ApplyToAllNursingHome varchar(200) NULL, [50OTCPrice] varchar(200) NULL,
+  [50OTCType] varchar(200) NULL, [100OTCPrice] varchar(200) NULL, [100OTCType] varchar(200) NULL,
+  [150OTCPrice] varchar(200) NULL, [150OTCType] varchar(200) NULL, [200OTCPrice] varchar(200) NULL,
+  [200OTCType] varchar(200) NULL, AboveOTCPrice varchar(200) NULL, AboveOTCType varchar(200) NULL,
+  [1GenericPrice] varchar(200) NULL, [1GenericType] varchar(200) NULL, [2GenericPrice] varchar(200) NULL,
+  [2GenericType] varchar(200) NULL, [3GenericPrice] varchar(200) NULL, [3GenericType] varchar(200) NULL,
+  [4GenericPrice] varchar(200) NULL, [4GenericType] varchar(200) NULL, [5GenericPrice] varchar(200) NULL,
+  [5GenericType] varchar(200) NULL, [25GenericPrice] varchar(200) NULL, [25GenericType] varchar(200) NULL,
+  [1BrandPrice] varchar(200) NULL, [1BrandType] varchar(200) NULL, [2BrandPrice] varchar(200) NULL,
+  [2BrandType] varchar(200) NULL, [3BrandPrice] varchar(200) NULL, [3BrandType] varchar(200) NULL,
+  [4BrandPrice] varchar(200) NULL, [4BrandType] varchar(200) NULL, [5BrandPrice] varchar(200) NULL,
+  [5BrandType] varchar(200) NULL, [25BrandPrice] varchar(200) NULL, [25BrandType] varchar(200) NULL,
+  [1OTCPrice] varchar(200) NULL, [1OTCType] varchar(200) NULL, [2OTCPrice] varchar(200) NULL,
+  [2OTCType] varchar(200) NULL, [3OTCPrice] varchar(200) NULL, [3OTCType] varchar(200) NULL,
+  [4OTCPrice] varchar(200) NULL, [4OTCType] varchar(200) NULL, [5OTCPrice] varchar(200) NULL,
+  [5OTCType] varchar(200) NULL, [25OTCPrice] varchar(200) NULL, [25OTCType] varchar(200) NULL);
+CREATE TABLE RetailDefaultPriceStructure (RecordID bigint NULL, ItemType varchar(200) NULL,
+  [50GenericPrice] varchar(200) NULL, [50GenericType] varchar(200) NULL, [100GenericPrice] varchar(200) NULL,
+  [100GenericType] varchar(200) NULL, [150GenericPrice] varchar(200) NULL, [150GenericType] varchar(200) NULL,
+  [200GenericPrice] varchar(200) NULL, [200GenericType] varchar(200) NULL, AboveGenericPrice varchar(200) NULL,
+  AboveGenericType varchar(200) NULL, [50BrandPrice] varchar(200) NULL, [50BrandType] varchar(200) NULL,
+  [100BrandPrice] varchar(200) NULL, [100BrandType] varchar(200) NULL, [150BrandPrice] varchar(200) NULL,
+  [150BrandType] varchar(200) NULL, [200BrandPrice] varchar(200) NULL, [200BrandType] varchar(200) NULL,
+  AboveBrandPrice varchar(200) NULL, AboveBrandType varchar(200) NULL, CopayLimit varchar(200) NULL,
+  ApplyToAllNursingHome varchar(200) NULL, [50OTCPrice] varchar(200) NULL, [50OTCType] varchar(200) NULL,
+  [100OTCPrice] varchar(200) NULL, [100OTCType] varchar(200) NULL, [150OTCPrice] varchar(200) NULL,
+  [150OTCType] varchar(200) NULL, [200OTCPrice] varchar(200) NULL, [200OTCType] varchar(200) NULL,
+  AboveOTCPrice varchar(200) NULL, AboveOTCType varchar(200) NULL, [1GenericPrice] varchar(200) NULL,
+  [1GenericType] varchar(200) NULL, [2GenericPrice] varchar(200) NULL, [2GenericType] varchar(200) NULL,
+  [3GenericPrice] varchar(200) NULL, [3GenericType] varchar(200) NULL, [4GenericPrice] varchar(200) NULL,
+  [4GenericType] varchar(200) NULL, [5GenericPrice] varchar(200) NULL, [5GenericType] varchar(200) NULL,
+  [25GenericPrice] varchar(200) NULL, [25GenericType] varchar(200) NULL, [1BrandPrice] varchar(200) NULL,
+  [1BrandType] varchar(200) NULL, [2BrandPrice] varchar(200) NULL, [2BrandType] varchar(200) NULL,
+  [3BrandPrice] varchar(200) NULL, [3BrandType] varchar(200) NULL, [4BrandPrice] varchar(200) NULL,
+  [4BrandType] varchar(200) NULL, [5BrandPrice] varchar(200) NULL, [5BrandType] varchar(200) NULL,
+  [25BrandPrice] varchar(200) NULL, [25BrandType] varchar(200) NULL, [1OTCPrice] varchar(200) NULL,
+  [1OTCType] varchar(200) NULL, [2OTCPrice] varchar(200) NULL, [2OTCType] varchar(200) NULL,
+  [3OTCPrice] varchar(200) NULL, [3OTCType] varchar(200) NULL, [4OTCPrice] varchar(200) NULL,
+  [4OTCType] varchar(200) NULL, [5OTCPrice] varchar(200) NULL, [5OTCType] varchar(200) NULL,
+  [25OTCPrice] varchar(200) NULL, [25OTCType] varchar(200) NULL);
+CREATE TABLE Rx_LTCGroupMaster (RecordId bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
+  CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, Active int NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE Rx_BackendQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReasonID varchar(50) NULL,
+  RxID varchar(50) NULL, Reason varchar(200) NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), IsDeleted int NULL);
+CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID varchar(50) NULL, RxGroupID bigint NULL,
+  ParentRxID bigint NULL, RxRefillID int NULL, PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
+  InsurancePlanID bigint NULL, Fill_Date datetime NULL, Due_Date datetime NULL, Days int NULL, QtyFilled decimal(18,4) NULL,
+  QtyRem decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL, Dispense_Status int NULL, [Status] int NULL,
+  IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
+  ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
+  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
+  IsAutoRefillRequest int NULL);
+CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
+CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
+CREATE VIEW Rxv_Process AS SELECT * FROM RX_Process;
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
+  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
+  p.[Status], o.SuspendRx FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
+  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;

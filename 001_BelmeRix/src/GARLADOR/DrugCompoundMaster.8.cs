@@ -8,11 +8,9 @@ using CrystalDecisions.Windows.Forms;
 using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
-using GARLADOR.Component;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
-using GARLADOR.BLL.Task_Scheduler;
 
 namespace GARLADOR
 {

@@ -1,7 +1,5 @@
-using BelmeRix.InterStore;
 using GlobalData;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Utility;
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -1,16 +1,8 @@
-using BelmeRix.PharmacyClaimsSystem;
-using BelmeRix.StaticFiles.BiosMetricMachineRecognition;
-using BelmeRix.StaticFiles.CIPA;
-using BelmeRix.StaticFiles.Fingerprint_and_RFID;
-using BelmeRix.StaticFiles.IdScanScanner;
-using BelmeRix.StaticFiles.MaincoPeripherals;
-using BelmeRix.StaticFiles.Queue;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using Dynamsoft.Core;
 using Dynamsoft.Forms;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Tables;
 using Spire.Pdf;
 using System;
 using System.CodeDom;

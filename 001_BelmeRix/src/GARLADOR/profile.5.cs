@@ -6,54 +6,33 @@ using System.Diagnostics;
 using GARLADOR.BLL;
 using BelmeRix.Administration;
 using BelmeRix;
-using BelmeRix.Claims;
-using BelmeRix.CCD;
 using GARLADOR;
 using GlobalData;
 using GARLADOR.ClaimProcess;
 
-using GARLADOR.SureScript;
-using GARLADOR.ClaimProcess.PlanInformation;
 using System.Xml.Serialization;
-using GARLADOR.XMLParsing;
 
 using GARLADOR.Utils.Printing;
-using Add_Tables;
-using BelmeRix.SecurityAndLogin.BLL;
-using static BelmeRix.SecurityAndLogin.BLL.SecurityAndLogin_Static;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using BelmeRix.Inventory;
 using System.Web;
 using RestSharp;
 using BelmeRix.Reports;
-using BelmeRix.WindowsInterfaces;
-using BelmeRix.DashBoard.BLL;
-using BelmeRix.Administration.ErrorLog;
 using CysaRen;
 using BelmeRix.TransferIn;
-using GARLADOR.ClaimProcess.PriorAuth;
 using System.Runtime.InteropServices;
 
 using System.Linq;
-using BelmeRix.ElectronicPrescribe.ActionClasses;
-using BelmeRix.ElectronicPrescribe.Process_eRx;
-using GARLADOR.ClaimProcess.NCPDP_D0.XMLGenerator;
 using static BelmeRix.ElectronicPrescribe.ActionClasses.StaticEPS;
-using BelmeRix.Dispense;
 
 using OnBarcode.Barcode;
 
-using GARLADOR.SureScript.ServiceLevelRequest;
-using GARLADOR.SureScript.ProceessDetails;
 
 using RestSharp;
 
 using BelmeRix.Reports;
 using BelmeRix.AI;
-using GARLADOR.XmlGenerator;
-using GARLADOR.ClaimProcess.NCPDP_D0.Sales;
-using BelmeRix.AI.TrainingData;
 
 namespace GARLADOR
 {

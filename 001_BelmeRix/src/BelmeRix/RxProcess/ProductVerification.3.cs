@@ -14,10 +14,7 @@ using GARLADOR.UserSecurityMgmt;
 using BelmeRix.UserSecurityMgmt;
 using BelmeRix.Administration;
 using System.Drawing.Imaging;
-using BelmeRix.BLL;
 using System.Drawing.Printing;
-using AdvancedPOS.BLL;
-using GARLADOR.HLSeven.BSOCollection;
 using Spire.Pdf;
 using Spire.Pdf.Graphics;
 
