@@ -4,8 +4,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
-using ePrescribe;
-using ePrescribe.MainMasters;
 
 namespace GARLADOR.DispenceDelivery
 {
