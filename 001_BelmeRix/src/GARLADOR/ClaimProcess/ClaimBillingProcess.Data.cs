@@ -148,9 +148,9 @@ namespace GARLADOR.ClaimProcess
             };
         }
 
-        Patient PatientOf(DataTable patient, DataTable master)
+        Model.Patient PatientOf(DataTable patient, DataTable master)
         {
-            return new Patient
+            return new Model.Patient
             {
                 DATEOFBIRTH = Date(Field(patient, "DOB")),
                 PATIENTGENDERCODE = Field(patient, "Gender") == "879" ? "1" : "2",
