@@ -8,6 +8,7 @@ using System.Security.Cryptography.X509Certificates;
 using System.Xml;
 using System.Configuration;
 using GARLADOR;
+using BLL = GARLADOR.BLL;
 using System.Data.SqlClient;
 using System.Threading;
 namespace BelmeRix.SureScript
