@@ -280,6 +280,84 @@ returns table(errorcode text) language plpgsql as $$ begin
   return query select 'Success'::text;
 end $$;
 
+create or replace function Pharmacy_Add(recordid bigint default null, address text default null,
+  city text default null, shortnameofpharmacy text default null, emailid text default null, dea text default null,
+  fax text default null, medicaid_pin text default null, medicaid_provider text default null,
+  glnnumber text default null, cliacert text default null, name text default null,
+  last_price_update timestamp default null, ncpdp text default null, status text default null,
+  next_ny_medicaid_invoice text default null, npi text default null, ny_magnetic_serial text default null,
+  ny_magnetic_supplier text default null, phone text default null, remark text default null, state text default null,
+  servicetype text default null, state_license_dps text default null, zip text default null,
+  softwarevenderid text default null, isacceptsassignment text default null, telepharmacy text default null,
+  storeno text default null, ssactivestrttime timestamp default null, ssactiveendtime timestamp default null,
+  specialityid text default null, faclityid text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  insert into rx_pharmacy (address, city, nickname, emailid, dea, fax, medicaid_pin, medicaid_provider, glnnumber,
+  cliacert, "name", last_price_update, ncpdp, "status", next_ny_medicaid_invoice, npi, ny_magnetic_serial,
+  ny_magnetic_supplier, phone, remark, "state", servicetype, state_license_dps, zip, softwarevenderid,
+  isacceptsassignment, telepharmacy, storeno, ssactivestrttime, ssactiveendtime, specialityid, ezmarfacilityid)
+    values (pharmacy_add.address, pharmacy_add.city, pharmacy_add.shortnameofpharmacy, pharmacy_add.emailid,
+  pharmacy_add.dea, pharmacy_add.fax, pharmacy_add.medicaid_pin, pharmacy_add.medicaid_provider,
+  pharmacy_add.glnnumber, pharmacy_add.cliacert, pharmacy_add.name, pharmacy_add.last_price_update,
+  pharmacy_add.ncpdp, nullif(pharmacy_add.status, '')::int, pharmacy_add.next_ny_medicaid_invoice, pharmacy_add.npi,
+  pharmacy_add.ny_magnetic_serial, pharmacy_add.ny_magnetic_supplier, pharmacy_add.phone, pharmacy_add.remark,
+  nullif(pharmacy_add.state, '')::bigint, nullif(pharmacy_add.servicetype, '')::bigint,
+  pharmacy_add.state_license_dps, pharmacy_add.zip, pharmacy_add.softwarevenderid, pharmacy_add.isacceptsassignment,
+  pharmacy_add.telepharmacy, pharmacy_add.storeno, pharmacy_add.ssactivestrttime, pharmacy_add.ssactiveendtime,
+  pharmacy_add.specialityid, pharmacy_add.faclityid);
+  return query select 'Success'::text;
+end $$;
+
+create or replace function Pharmacy_Update(recordid bigint default null, address text default null,
+  city text default null, shortnameofpharmacy text default null, emailid text default null, dea text default null,
+  fax text default null, medicaid_pin text default null, medicaid_provider text default null,
+  glnnumber text default null, cliacert text default null, name text default null,
+  last_price_update timestamp default null, ncpdp text default null, status text default null,
+  next_ny_medicaid_invoice text default null, npi text default null, ny_magnetic_serial text default null,
+  ny_magnetic_supplier text default null, phone text default null, remark text default null, state text default null,
+  servicetype text default null, state_license_dps text default null, zip text default null,
+  softwarevenderid text default null, isacceptsassignment text default null, telepharmacy text default null,
+  storeno text default null, ssactivestrttime timestamp default null, ssactiveendtime timestamp default null,
+  specialityid text default null, faclityid text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_pharmacy set address = pharmacy_update.address, city = pharmacy_update.city,
+  nickname = pharmacy_update.shortnameofpharmacy, emailid = pharmacy_update.emailid, dea = pharmacy_update.dea,
+  fax = pharmacy_update.fax, medicaid_pin = pharmacy_update.medicaid_pin,
+  medicaid_provider = pharmacy_update.medicaid_provider, glnnumber = pharmacy_update.glnnumber,
+  cliacert = pharmacy_update.cliacert, "name" = pharmacy_update.name,
+  last_price_update = pharmacy_update.last_price_update, ncpdp = pharmacy_update.ncpdp,
+  "status" = nullif(pharmacy_update.status, '')::int,
+  next_ny_medicaid_invoice = pharmacy_update.next_ny_medicaid_invoice, npi = pharmacy_update.npi,
+  ny_magnetic_serial = pharmacy_update.ny_magnetic_serial,
+  ny_magnetic_supplier = pharmacy_update.ny_magnetic_supplier, phone = pharmacy_update.phone,
+  remark = pharmacy_update.remark, "state" = nullif(pharmacy_update.state, '')::bigint,
+  servicetype = nullif(pharmacy_update.servicetype, '')::bigint,
+  state_license_dps = pharmacy_update.state_license_dps, zip = pharmacy_update.zip,
+  softwarevenderid = pharmacy_update.softwarevenderid, isacceptsassignment = pharmacy_update.isacceptsassignment,
+  telepharmacy = pharmacy_update.telepharmacy, storeno = pharmacy_update.storeno,
+  ssactivestrttime = pharmacy_update.ssactivestrttime, ssactiveendtime = pharmacy_update.ssactiveendtime,
+  specialityid = pharmacy_update.specialityid, ezmarfacilityid = pharmacy_update.faclityid
+    where rx_pharmacy.recordid = pharmacy_update.recordid;
+  return query select 'Success'::text;
+end $$;
+
+create or replace function Pharmacy_UpdateStatus(recordid bigint default null, address text default null,
+  city text default null, shortnameofpharmacy text default null, emailid text default null, dea text default null,
+  fax text default null, medicaid_pin text default null, medicaid_provider text default null,
+  glnnumber text default null, cliacert text default null, name text default null,
+  last_price_update timestamp default null, ncpdp text default null, status text default null,
+  next_ny_medicaid_invoice text default null, npi text default null, ny_magnetic_serial text default null,
+  ny_magnetic_supplier text default null, phone text default null, remark text default null, state text default null,
+  servicetype text default null, state_license_dps text default null, zip text default null,
+  softwarevenderid text default null, isacceptsassignment text default null, telepharmacy text default null,
+  storeno text default null, ssactivestrttime timestamp default null, ssactiveendtime timestamp default null,
+  specialityid text default null, faclityid text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_pharmacy set "status" = nullif(pharmacy_updatestatus.status, '')::int
+    where rx_pharmacy.recordid = pharmacy_updatestatus.recordid;
+  return query select 'Success'::text;
+end $$;
+
 create or replace function Printing_Add(recordid bigint default null, defaultprinter text default null,
   phorderseatprinter text default null, compoundprinter text default null, phorderseattray text default null,
   compoundprintertray text default null, rxlabelprinter text default null, rxsthlabelprinter text default null,

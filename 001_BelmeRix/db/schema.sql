@@ -42,6 +42,26 @@ CREATE TABLE Rx_Deliverytransaction (ID bigint IDENTITY(1,1) PRIMARY KEY, RxNo b
 ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
+ALTER TABLE RX_Pharmacy ADD NickName varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD EmailId varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Medicaid_Pin varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Medicaid_Provider varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD GLNNumber varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD CliaCert varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Last_Price_Update datetime NULL;
+ALTER TABLE RX_Pharmacy ADD [Status] int NULL;
+ALTER TABLE RX_Pharmacy ADD Next_Ny_Medicaid_Invoice varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Serial varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Supplier varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Remark varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD State_License_DPS varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD SoftwareVenderId varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD IsAcceptsAssignment varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD TelePharmacy varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD StoreNo varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD SSActiveStrtTime datetime NULL;
+ALTER TABLE RX_Pharmacy ADD SSactiveEndTime datetime NULL;
+ALTER TABLE RX_Pharmacy ADD SpecialityID varchar(200) NULL;
 CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode varchar(200) NULL,
   PlanName varchar(200) NULL, Alt_Phone_1 varchar(200) NULL, [340B_Plan_Type] varchar(200) NULL,
   Plan_Bin varchar(200) NULL, [Status] int NULL, UsualandCustomaryChargeforBrand varchar(200) NULL,

@@ -42,6 +42,19 @@ namespace BelmeRix.Tests
         }
 
         [Fact]
+        public void PharmacySavedIsFoundByNameAndReadBack()
+        {
+            string name = "Store " + Unique();
+            Pharmacy pharmacy = new Pharmacy { Name = name, ShortnameOfPharmacy = "ST", State = "1", faclityId = "F1", EmailId = "a@b.c" };
+            Assert.Equal("Success", pharmacy.Add(pharmacy));
+            long id = Convert.ToInt64(pharmacy.Search(name).Rows[0]["RecordId"]);
+            DataRow saved = pharmacy.GetID(id).Rows[0];
+            Assert.Equal("ST", saved["NickName"]);
+            Assert.Equal("F1", saved["EzMarFacilityID"]);
+            Assert.Equal(1L, Convert.ToInt64(saved["State"]));
+        }
+
+        [Fact]
         public void MasterListsOnlyTheActiveEntriesOfItsType()
         {
             string type = "T" + Unique();
