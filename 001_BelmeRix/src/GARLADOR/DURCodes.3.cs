@@ -6,7 +6,6 @@ using static GARLADOR.Validation;
 using GlobalData;
 
 using GARLADOR.HLSeven;
-using AdvancedPOS.BLL.Pharmacy;
 using GARLADOR.HLSeven.Model;
 using System.Xml.Serialization;
 using GARLADOR.ClaimProcess.Model;
