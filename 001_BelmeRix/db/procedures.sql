@@ -399,7 +399,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   printing_add.shipqreceiptprinter, printing_add.rtslabelprinter, printing_add.retaillabeltype,
   printing_add.activetransmission, printing_add.clicktocallextensionno, printing_add.cassettray,
   printing_add.labelpagesize, printing_add.sthlabelpagesize, printing_add.printingid, printing_add.ismsgprint);
-  return query select 'Success'::text;
+  return query select 'success'::text;
 end $$;
 
 create or replace function Printing_Update(recordid bigint default null, defaultprinter text default null,
@@ -449,7 +449,7 @@ returns table(errorcode text) language plpgsql as $$ begin
   labelpagesize = printing_update.labelpagesize, sthlabelpagesize = printing_update.sthlabelpagesize,
   printingid = printing_update.printingid, ismsgprint = printing_update.ismsgprint
     where rx_printing.recordid = printing_update.recordid;
-  return query select 'Success'::text;
+  return query select 'success'::text;
 end $$;
 
 create or replace function Prescriber_Add(fname text default null, lname text default null, mname text default null,

@@ -62,7 +62,7 @@ namespace GARLADOR.BLL
             return Sp.Query("select * from RX_Printing where PrintingID = @PrintingID", "@PrintingID", harddiskid);
         }
 
-        /// <summary>Saves this computer's printer settings; "Success" or the error.</summary>
+        /// <summary>Saves this computer's printer settings; "success" (Result.success) or the error.</summary>
         public string Update(Printing printing)
         {
             return Sp.Save("Printing_Update", printing);

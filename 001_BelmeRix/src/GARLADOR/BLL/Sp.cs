@@ -50,7 +50,7 @@ namespace GARLADOR.BLL
 
         /// <summary>
         /// Runs a save procedure with every public property of the object as "@Property" and the
-        /// given pairs; returns its @ErrorCode output ("Success" when the row was saved).
+        /// given pairs; returns its @ErrorCode output (the name of the Result, "Success" when the row was saved).
         /// </summary>
         public static string Save(string name, object values, params object[] nameValues)
         {
