@@ -49,6 +49,8 @@ namespace BelmeRix.Tests
             Assert.Equal("Success", pharmacy.Add(pharmacy));
             long id = Convert.ToInt64(pharmacy.Search(name).Rows[0]["RecordId"]);
             DataRow saved = pharmacy.GetID(id).Rows[0];
+            // The other tests read this store's one pharmacy.
+            DB.ExecuteQuery("delete from RX_Pharmacy where RecordID = " + id);
             Assert.Equal("ST", saved["NickName"]);
             Assert.Equal("F1", saved["EzMarFacilityID"]);
             Assert.Equal(1L, Convert.ToInt64(saved["State"]));
