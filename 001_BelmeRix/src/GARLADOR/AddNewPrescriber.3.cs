@@ -1,11 +1,9 @@
 using BelmeRix;
-using BelmeRix.PurchaseOrder;
 using BelmeRix.SureScriptWebRef;
 using Dynamsoft.DotNet.TWAIN;
 using GlobalData;
 using GARLADOR.BLL;
 using GARLADOR.ClaimProcess;
-using GARLADOR.ClaimProcess.Utils;
 using GARLADOR;
 using GARLADOR.SurescriptXML;
 using CysaRen;

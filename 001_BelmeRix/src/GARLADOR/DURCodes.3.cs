@@ -6,11 +6,9 @@ using static GARLADOR.Validation;
 using GlobalData;
 
 using GARLADOR.HLSeven;
-using GARLADOR.HLSeven.Model;
 using System.Xml.Serialization;
 using GARLADOR.ClaimProcess.Model;
 
-using ClaimProcessData;
 using System.Linq;
 
 

@@ -4,18 +4,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using PMP;
 using System.IO;
-using SureScript;
-using SureScript.ePrescribe;
-using SureScript.Eligibility;
-using SurescriptXML;
-using Reconcile835;
 using System.Security.Cryptography.X509Certificates;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using AdvancedPOS.BLL;
-using GARLADOR.PharmacyWebsite;
 namespace GARLADOR
 {
     public partial class DrugCompoundMaster : Form

@@ -15,7 +15,6 @@ using BelmeRix.UserSecurityMgmt;
 using BelmeRix.Administration;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using GARLADOR.HLSeven.BSOCollection;
 using Spire.Pdf;
 using Spire.Pdf.Graphics;
 

@@ -1,11 +1,8 @@
 using GlobalData;
-using GARLADORAdmin;
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
-using ePrescribe;
-using ePrescribe.MainMasters;
 
 namespace GARLADOR.DispenceDelivery
 {
