@@ -484,3 +484,40 @@ create or replace function FormatNDC(ndc text) returns text language sql immutab
 -- dbo.getRefillRemainingDisplay: the refills left on an Rx (each fill carries the refills that remain after it).
 create or replace function getRefillRemainingDisplay(rxid bigint) returns decimal language sql stable as $$
   select refills from rx_process where recordid = rxid $$;
+
+-- UpdateMergePatient: the from-patient's Rxs and profile go to the to-patient; the from-patient is deleted (Status 2).
+create or replace function UpdateMergePatient(frompatientid text default null, topatientid text default null, patientname text default null,
+  address text default null, userid text default null, rphid text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_process set patientid = topatientid::bigint, modifieddate = localtimestamp where rx_process.patientid = frompatientid::bigint;
+  update rx_patientprofile set patientid = topatientid::bigint where rx_patientprofile.patientid = frompatientid::bigint;
+  update rx_patient set status = 2, modifieddate = localtimestamp where recordid = frompatientid::bigint;
+  return query select 'Success'::text;
+end $$;
+
+-- UpdateMergePrescriber: the from-prescriber's Rxs go to the to-prescriber; the from-prescriber is deleted (Status 2).
+create or replace function UpdateMergePrescriber(fromprescriberid text default null, toprescriberid text default null,
+  prescribername text default null, address text default null, userid text default null, rphid text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_process set prescriberid = toprescriberid::bigint, modifieddate = localtimestamp where rx_process.prescriberid = fromprescriberid::bigint;
+  update rx_prescriber set status = 2 where recordid = fromprescriberid::bigint;
+  return query select 'Success'::text;
+end $$;
+
+-- SearchRxHistory: the Rx of an Rx number (its latest fill), for its history.
+create or replace function SearchRxHistory(rxno text) returns table(recordid bigint, "rx#" varchar, patientid bigint, drugid bigint)
+language sql as $$
+  select p.recordid, p.rxprintid, p.patientid, p.drugid from rx_process p where p.rxprintid = SearchRxHistory.rxno order by p.recordid desc limit 1;
+$$;
+
+-- GetDataByRxID: the Rx's patient (PatientID, PName) and plan.
+create or replace function GetDataByRxID(rxid text) returns table(recordid bigint, patientid bigint, pname varchar, insuranceplanid bigint)
+language sql as $$
+  select p.recordid, p.patientid, pt.pname, p.insuranceplanid from rx_process p left join rx_patient pt on pt.recordid = p.patientid
+   where p.recordid = GetDataByRxID.rxid::bigint;
+$$;
+
+-- DeliveryLogByRxID: the delivery log rows of an Rx number.
+create or replace function DeliveryLogByRxID(rxno text) returns setof rx_deliverytransaction language sql as $$
+  select d.* from rx_deliverytransaction d join rx_process p on p.recordid = d.rxno where p.rxprintid = DeliveryLogByRxID.rxno order by d.id;
+$$;

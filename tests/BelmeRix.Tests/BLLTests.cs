@@ -69,6 +69,20 @@ namespace BelmeRix.Tests
         }
 
         [Fact]
+        public void MergedPatientsRxsGoToTheOtherPatientAndTheFirstIsDeleted()
+        {
+            Func<string, string> add = name => DB.GetData("insert into RX_Patient (PName, Status) values ('" + name + "', 1); select max(RecordID) from RX_Patient").Rows[0][0].ToString();
+            string from = add("From " + Unique()), to = add("To " + Unique()), rxNo = Unique();
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, PatientID) values ('" + rxNo + "', " + from + ")");
+            MergePatient merge = new MergePatient { FromPatientID = from, ToPatientID = to, UserID = "1", RPHID = "1" };
+            Assert.True(merge.UpdateMergePatient(merge));
+            DataRow rx = new Rxprocessing().SearchRxHistory(rxNo).Rows[0];
+            Assert.Equal(to, rx["PatientID"].ToString());
+            Assert.Equal(to, new RxTransmission().GetDataByRxID(rx["RecordID"].ToString()).Rows[0]["PatientID"].ToString());
+            Assert.Equal("2", new GARLADOR.BLL.Patients().GetID(from).Rows[0]["Status"].ToString());
+        }
+
+        [Fact]
         public void DurCodesOfAnRxAreReplacedByTheNewOnes()
         {
             string rx = Unique();
