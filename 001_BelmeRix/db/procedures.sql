@@ -521,3 +521,12 @@ $$;
 create or replace function DeliveryLogByRxID(rxno text) returns setof rx_deliverytransaction language sql as $$
   select d.* from rx_deliverytransaction d join rx_process p on p.recordid = d.rxno where p.rxprintid = DeliveryLogByRxID.rxno order by d.id;
 $$;
+
+-- ChangeRxStatus: the Rx's status set by hand with the copay and the plan's paid amount (RX_Process holds no
+-- dispensing fee or ingredient cost columns yet).
+create or replace function ChangeRxStatus(rphid text, rxid text, status text, copay text, insamount text, dispensefee text,
+  ingredientcost text, userid text) returns setof integer language plpgsql as $$ begin
+  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = nullif(ChangeRxStatus.copay, '')::numeric,
+    approvedbyins = nullif(insamount, '')::numeric, rphid = ChangeRxStatus.rphid, modifieddate = localtimestamp
+   where recordid = ChangeRxStatus.rxid::bigint;
+end $$;

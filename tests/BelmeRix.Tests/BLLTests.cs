@@ -69,7 +69,7 @@ namespace BelmeRix.Tests
         }
 
         [Fact]
-        public void MergedPatientsRxsGoToTheOtherPatientAndTheFirstIsDeleted()
+        public void MergedPatientsRxsGoToTheOtherPatientAndItsStatusIsChangedByHand()
         {
             Func<string, string> add = name => DB.GetData("insert into RX_Patient (PName, Status) values ('" + name + "', 1); select max(RecordID) from RX_Patient").Rows[0][0].ToString();
             string from = add("From " + Unique()), to = add("To " + Unique()), rxNo = Unique();
@@ -80,6 +80,12 @@ namespace BelmeRix.Tests
             Assert.Equal(to, rx["PatientID"].ToString());
             Assert.Equal(to, new RxTransmission().GetDataByRxID(rx["RecordID"].ToString()).Rows[0]["PatientID"].ToString());
             Assert.Equal("2", new GARLADOR.BLL.Patients().GetID(from).Rows[0]["Status"].ToString());
+
+            new Rxprocessing().ChangeRxStatus("1", rx["RecordID"].ToString(), "4", "2.50", "10.00", "1.00", "9.00", "1");
+            DataRow changed = DB.GetData("select RxStatus, Copay, ApprovedByIns from RX_Process where RxPrintID = '" + rxNo + "'").Rows[0];
+            Assert.Equal(4, Convert.ToInt32(changed["RxStatus"]));
+            Assert.Equal(2.5m, Convert.ToDecimal(changed["Copay"]));
+            Assert.Equal(10m, Convert.ToDecimal(changed["ApprovedByIns"]));
         }
 
         [Fact]
