@@ -8,7 +8,6 @@ using System.Configuration;
 using System.IO;
 using GlobalData;
 using GARLADOR;
-using GARLADOR.AutoCompleteTextBox;
 using GARLADOR.BLL;
 using System.Threading;
 using System.Drawing.Printing;
