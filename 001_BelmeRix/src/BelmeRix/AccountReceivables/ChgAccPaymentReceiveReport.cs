@@ -9,7 +9,6 @@ using GARLADOR;
 using GARLADOR.BLL;
 using GARLADOR.Controls;
 using GlobalData;
-using Validation = GARLADOR.Validation.v;
 
 
 namespace BelmeRix.AccountReceivables
@@ -21,6 +20,7 @@ namespace BelmeRix.AccountReceivables
     /// </summary>
     public class ChgAccPaymentReceiveReport : System.Windows.Forms.Form
     {
+        private static readonly GARLADOR.Validation Validation = GARLADOR.Validation.v;
         private Panel grpPrintMARDetails;
         private SearchCombo txtPName;
         private Button btnGenReport;

@@ -567,7 +567,7 @@ namespace BelmeRix.DispenceDelivery
                         {
                             if (PrinterName != "")
                             {
-                                try { crReportDocument.PrintOptions.PaperSize = PaperSize.PaperLetter; }
+                                try { crReportDocument.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.PaperLetter; }
                                 catch { }
                                 crReportDocument.PrintOptions.PrinterName = PrinterName;
                                 crReportDocument.PrintToPrinter(copies, false, from, to);

@@ -232,7 +232,7 @@ namespace BelmeRix.Inventory
             {
                 // Only vendors with status 1 are offered, sorted by name. Each item carries
                 // RecordID as its value, which later feeds the vendorid IN list.
-                dtVendor = BLL.DB.GetData("select RecordID,VendorName from rx_vendor where isnull(status,0)=1 order by vendorname");
+                dtVendor = GARLADOR.BLL.DB.GetData("select RecordID,VendorName from rx_vendor where isnull(status,0)=1 order by vendorname");
                 if (dtVendor.Rows.Count > 0)
                 {
                     for (int i = 0; i < dtVendor.Rows.Count; i++)
@@ -336,7 +336,7 @@ namespace BelmeRix.Inventory
                 // LastUsed is the fill date of the highest RecordID among the listed statuses, or
                 // null if there is none. SNo numbers the rows in drug-name order.
                 string strQuery = "select row_number() over(order by abcd.drug) as 'SNo',DrugID,Drug,NDC,DrugType,VendorName,InvType,PurchaseDate,(select top 1 Fill_Date from RX_Process where RX_Process.DrugID=abcd.DrugID and RX_Process.rxstatus in (1,3,5,8,9,10,4,7,13) order by RecordID desc) LastUsed,CAST(convert(money,pkg_size) as decimal(10,2)) Pkg,CAST(convert(money,AcqCost) as decimal(10,2)) AcqCost,CAST(convert(money,Qty) as decimal(10,2)) Qty,CAST(convert(money,COST) as decimal(10,2)) COST,EntryType from ( select dr.RecordID DrugID,dr.Drug_Name Drug,dbo.formatndc(dr.NDC_ProductID) NDC,case isnull(generic_drug,0) when 0 then 'Brand' else 'Generic' end as 'DrugType', vn.VendorName,InvType,PurchaseDate, case convert(money,isnull(pkg_size,'1')) when 0 then '1' else isnull(pkg_size,'1') end pkg_size, AcqCost,Qty, convert(money,Qty)*(convert(money,isnull(AcqCost,'1'))/convert(money,isnull(pkg_size,'1'))) 'COST', case isnull(EntryType,0) when 1 then 'Auto' else 'Manual' end as EntryType    from (  select DrugID,VendorID,[type] InvType,convert(varchar(20),purchasedate,101) PurchaseDate,  AcqCost, (convert(money,isnull(QtyCredited,'0'))-convert(money,isnull(QtyDebited,'0'))) Qty, case isnull(wholesalerproductid,'') when '' then '0' else '1' end as 'EntryType'  from rx_inventoryupdate where (convert(datetime,convert(varchar(20),purchasedate,101)) between convert(datetime,'" + GlobalData.GlobalVariables.CurrentDate.AddDays(-150).ToString("MM/dd/yyyy") + "')  and convert(datetime,'" + GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy") + "')  )  " + drugType + whereClause + " )pqr left outer join rx_drug dr on dr.RecordID=pqr.drugID  left outer join RX_Vendor vn on vn.RecordID=pqr.VendorID   )abcd  where isnull(drugid,0)!=0 " + DaysNotUsed + "";
-                DataTable dtData = BLL.DB.GetData(strQuery);
+                DataTable dtData = GARLADOR.BLL.DB.GetData(strQuery);
                 if (dtData.Rows.Count > 0)
                 {
                     dgvList.DataSource = dtData;
@@ -438,7 +438,7 @@ namespace BelmeRix.Inventory
                     // always returns one row. With no matching rows its value is NULL, which fails
                     // IsNumeric, so BrandCost stays 0.
                     string strQueryB = "select round(sum(convert(money,isnull(abc.qtycredited,'0'))*  (convert(money,isnull(abc.AcqCost,'1'))/convert(money,isnull(dr.pkg_size,'0')))),2) from( select DrugID,(convert(money,isnull(QtyCredited,'0'))-convert(money,isnull(QtyDebited,'0'))) qtyCredited,AcqCost  from rx_inventoryupdate  where (convert(datetime,convert(varchar(20),purchasedate,101)) between convert(datetime,'" + GlobalData.GlobalVariables.CurrentDate.AddDays(-150).ToString("MM/dd/yyyy") + "') and convert(datetime,'" + GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy") + "')  and drugid in (select Recordid from rx_drug where isnull(generic_drug,0)=0) )  and convert(money,isnull(AcqCost,'0'))>0 " + whereClause + " )abc left join rx_drug dr on dr.recordID=abc.DrugID ";
-                    dt = BLL.DB.GetData(strQueryB);
+                    dt = GARLADOR.BLL.DB.GetData(strQueryB);
                     if (dt.Rows.Count > 0)
                     {
                         if (ClsGeneral.IsNumeric(dt.Rows[0][0].ToString().Trim()))
@@ -458,7 +458,7 @@ namespace BelmeRix.Inventory
                 if (cmbDrugType.SelectedIndex != 1)
                 {
                     string strQueryG = "select round(sum(convert(money,isnull(abc.qtycredited,'0'))*  (convert(money,isnull(abc.AcqCost,'1'))/convert(money,isnull(dr.pkg_size,'0')))),2) from( select DrugID,(convert(money,isnull(QtyCredited,'0'))-convert(money,isnull(QtyDebited,'0'))) qtyCredited,AcqCost  from rx_inventoryupdate  where (convert(datetime,convert(varchar(20),purchasedate,101)) between convert(datetime,'" + GlobalData.GlobalVariables.CurrentDate.AddDays(-150).ToString("MM/dd/yyyy") + "') and convert(datetime,'" + GlobalData.GlobalVariables.CurrentDate.ToString("MM/dd/yyyy") + "')  and drugid in (select Recordid from rx_drug where isnull(generic_drug,0)=1) )  and convert(money,isnull(AcqCost,'0'))>0 " + whereClause + " )abc left join rx_drug dr on dr.recordID=abc.DrugID ";
-                    dt = BLL.DB.GetData(strQueryG);
+                    dt = GARLADOR.BLL.DB.GetData(strQueryG);
                     if (dt.Rows.Count > 0)
                     {
                         if (ClsGeneral.IsNumeric(dt.Rows[0][0].ToString().Trim()))

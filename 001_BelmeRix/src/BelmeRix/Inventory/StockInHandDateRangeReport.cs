@@ -22,7 +22,7 @@ namespace BelmeRix.Inventory
         ReportDocument crReportDocument;
         Reportview objReportview;
         public string Flag = "";
-        Drug objDrug = new Drug();
+        GARLADOR.BLL.Drug objDrug = new GARLADOR.BLL.Drug();
         /// <summary>
         /// Holds the last query result. Printing reads this table.
         /// </summary>

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
 using GlobalData;
-using v = GARLADOR.Validation.v;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.Supplier
 {

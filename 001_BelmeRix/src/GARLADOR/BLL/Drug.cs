@@ -185,5 +185,11 @@ namespace GARLADOR.BLL
         {
             return Sp.Table("DrugBiennialReport", "@RxIDs", rxIDs, "@StartDate", startDate, "@EndDate", endDate);
         }
+
+        /// <summary>Each drug's quantity and value at the start and end of a date range: one drug, or all drugs by quantity (0 all, 1 more than zero, 2 less, 3 zero) and classes.</summary>
+        public DataTable StockInHandReportByDateRange(string drugID, string quantity, string drugClasses, string fromDate, string toDate)
+        {
+            return Sp.Table("StockInHandReportByDateRange", "@DrugID", drugID, "@Quantity", quantity, "@DrugClasses", drugClasses, "@FromDate", fromDate, "@ToDate", toDate);
+        }
     }
 }

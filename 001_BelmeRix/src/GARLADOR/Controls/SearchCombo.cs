@@ -96,7 +96,7 @@ namespace GARLADOR.Controls
         public int TotalRowAllowed { get; set; }
         public bool DirectSearch { get; set; }
         public bool LoadProfileData { get; set; }
-        public int AllowThreading { get; set; }
+        public GARLADOR.Mackenson.Lib.DataTypes.GARLADORTypes.TRILEAN AllowThreading { get; set; }
         public ThreadingPriority ThreadPriority { get; set; }
         public string ServerName { get; set; } = "";
         public string DatabaseName { get; set; } = "";
