@@ -89,6 +89,13 @@ create or replace function UpdateDeliveryStatus(patientid text, userid text, rph
 begin
   update rx_process set dispense_status = '3', modifieddate = localtimestamp
    where rx_process.patientid = UpdateDeliveryStatus.patientid::bigint and dispense_status::text = '9';
+end $$;
+
+-- dbo.FormatPhoneNumber: a ten-digit number as (999) 999-9999; anything else as it is.
+create or replace function FormatPhoneNumber(phone text) returns text language sql immutable as $$
+  select case when regexp_replace(coalesce(phone, ''), '\D', '', 'g') ~ '^\d{10}$'
+    then regexp_replace(regexp_replace(phone, '\D', '', 'g'), '^(\d{3})(\d{3})(\d{4})$', '(\1) \2-\3') else phone end $$;
+
 -- The business layer's saves (GARLADOR.BLL): each takes every property of its object and answers @ErrorCode.
 
 create or replace function Insurance_Add(plancode text default null, recordid bigint default null,
@@ -396,8 +403,3 @@ returns table(errorcode text) language plpgsql as $$ declare newid bigint; begin
   prescriber_add.service_level_cng, prescriber_add.service_level_rxf) returning recordid into newid;
   return query select newid::text;
 end $$;
-
--- dbo.FormatPhoneNumber: a ten-digit number as (999) 999-9999; anything else as it is.
-create or replace function FormatPhoneNumber(phone text) returns text language sql immutable as $$
-  select case when regexp_replace(coalesce(phone, ''), '\D', '', 'g') ~ '^\d{10}$'
-    then regexp_replace(regexp_replace(phone, '\D', '', 'g'), '^(\d{3})(\d{3})(\d{4})$', '(\1) \2-\3') else phone end $$;
