@@ -3,6 +3,9 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
+using ePrescribe;
+using ePrescribe.MainMasters;
+using HLSBLL;
 
 namespace GARLADOR.DispenceDelivery
 {
