@@ -121,6 +121,8 @@ CREATE TABLE RX_Prescriber (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FName var
   Service_Level_Rxf varchar(200) NULL);
 CREATE TABLE RX_DeliveryDriver (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DriverName varchar(100) NULL,
   [Status] int NULL);
+CREATE TABLE Rx_DeliveryReconcile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DriverID bigint NULL, PayMode bigint NULL,
+  PayAmount money NULL, Remark varchar(500) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_NHSigMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NHID bigint NULL, SigCode varchar(50) NULL,
   SigInfo varchar(500) NULL,
   Days varchar(50) NULL, IsPrn varchar(10) NULL, Timings varchar(200) NULL);
