@@ -4,6 +4,8 @@ set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build BelmeRix.sln -nologo -v q -c Debug
+# One run at a time on this machine: the database's port is shared by every checkout.
+exec 9>/tmp/belmerix-test.lock; flock 9
 trap 'stubs/SqlServerStandIn/server.sh stop' EXIT
 stubs/SqlServerStandIn/server.sh start
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)

@@ -13,7 +13,9 @@ if [ ! -f "$data/PG_VERSION" ]; then
   mkdir -p "$data"; [ "$(id -u)" != 0 ] || chown postgres: "$data"
   as "$bin/initdb" -D "$data" -A trust -U postgres >/dev/null
 fi
-# Another copy of the program's server may hold the port for a while: wait for it (up to 10 minutes).
+# A server another checkout left on the port is stopped; one still starting or stopping is waited for.
+other=$(pgrep -u postgres -f -- "-p $port " | head -1 || true)
+[ -z "$other" ] || grep -qz -- "$data" /proc/$other/cmdline || kill -INT "$other" 2>/dev/null || true
 for try in $(seq 120); do
   as "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 && break
   as "$bin/pg_ctl" -D "$data" -l "$data/server.log" -w -o "-h 127.0.0.1 -p $port -k /tmp" start >/dev/null 2>&1 && break
