@@ -31,9 +31,12 @@ namespace BelmeRix.Interstore
                 if (ph.Rows.Count == 0) return false;
                 Func<string, string> f = c => Quote(ph.Columns.Contains(c) ? ph.Rows[0][c].ToString().Trim() : "");
                 bool cancel = type == "CancelTransferRX";
+                var state = new SqlCommand("select Code from Rx_Master where RecordID = @id");
+                state.Parameters.AddWithValue("@id", ph.Columns.Contains("State") ? ph.Rows[0]["State"].ToString().Trim() : "");
+                DataTable st = DB.GetData(state);
                 // The portal takes a query text, so the values are quoted in it.
                 string query = "insert into TransferRxToPharmacy (ReceivingPharmacyNCPDP, RxID, RxNo, PharmacyName, NCPDP, NPI, Address, City, State, Zip, Phone, Fax, EmailID, PharmacistName, BelmeRixPMS, CancelRx, CancelReason) values (" +
-                    string.Join(",", new[] { Quote(receivingNCPDP), Quote(rxId), Quote(rxNo), f("PharmacyName"), f("NCPDP"), f("NPI"), f("Address"), f("City"), f("State"), f("Zip"),
+                    string.Join(",", new[] { Quote(receivingNCPDP), Quote(rxId), Quote(rxNo), f("Name"), f("NCPDP"), f("NPI"), f("Address"), f("City"), Quote(st.Rows.Count > 0 ? st.Rows[0][0].ToString().Trim() : ""), f("Zip"),
                         f("Phone"), f("Fax"), f("EmailID"), Quote(GlobalVariables.RPHName), "'1'", cancel ? "'1'" : "'0'", Quote(cancelReason) }) + ")";
                 string user, password;
                 if (!PortalAccount(out user, out password)) return false;

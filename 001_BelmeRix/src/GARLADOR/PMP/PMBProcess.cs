@@ -139,7 +139,7 @@ namespace GARLADOR.PMP
             var segments = new List<AsapSegment>
             {
                 new AsapSegment("TH", version, controlNo, "01", "", now.ToString("yyyyMMdd"), now.ToString("HHmmss"), fileType, "", "~"),
-                new AsapSegment("IS", F(pharmacy, "Phone").Replace("-", ""), F(pharmacy, "PharmacyName"), "#" + now.ToString("yyyyMMdd") + "#"),
+                new AsapSegment("IS", F(pharmacy, "Phone").Replace("-", ""), F(pharmacy, "Name"), "#" + now.ToString("yyyyMMdd") + "#"),
                 new AsapSegment("PHA", F(pharmacy, "NPI"), F(pharmacy, "NCPDP"), F(pharmacy, "DEA")),
                 new AsapSegment("PAT", "", "", "", "", "", "", F(patient, "LName"), F(patient, "FName"), "", "", "",
                     F(patient, "Address"), "", F(patient, "City"), new GARLADOR.ClaimProcess.General().SearchDataField(master, "RecordID", F(patient, "State"), "TransmitCode", ""), F(patient, "Zip"), F(patient, "Phone").Replace("-", ""),

@@ -44,7 +44,7 @@ namespace GARLADOR.SurescriptXML
             DataTable st = DB.GetData(state);
             return Message(messageId, new XElement(Ns + "UpdateOrganization", new XElement(Ns + "Organization",
                 new XElement(Ns + "Identification", new XElement(Ns + "NCPDPID", f("NCPDP")), new XElement(Ns + "NPI", f("NPI"))),
-                new XElement(Ns + "OrganizationName", f("PharmacyName")),
+                new XElement(Ns + "OrganizationName", f("Name")),
                 new XElement(Ns + "Address", new XElement(Ns + "AddressLine1", f("Address")), new XElement(Ns + "City", f("City")),
                     new XElement(Ns + "StateProvince", st.Rows.Count > 0 ? st.Rows[0][0].ToString().Trim() : ""), new XElement(Ns + "PostalCode", f("Zip"))),
                 new XElement(Ns + "CommunicationNumbers", new XElement(Ns + "PrimaryTelephone", new XElement(Ns + "Number", f("Phone").Replace("-", ""))),
