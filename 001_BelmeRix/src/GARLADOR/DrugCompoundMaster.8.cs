@@ -11,7 +11,6 @@ using GARLADOR.Controls;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
-using GARLADOR.BLL.Task_Scheduler;
 
 namespace GARLADOR
 {

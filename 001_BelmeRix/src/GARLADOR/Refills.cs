@@ -1,6 +1,5 @@
 using GlobalData;
 using GARLADOR.BLL;
-using GARLADOR.BLL.Utility;
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -8,6 +8,8 @@ using GARLADOR.ClaimProcess.Model;
 
 namespace GARLADOR.ClaimProcess
 {
+    using Patient = GARLADOR.ClaimProcess.Model.Patient;
+
     public partial class ClaimBillingProcess
     {
         readonly General _General = new General();
@@ -148,9 +150,9 @@ namespace GARLADOR.ClaimProcess
             };
         }
 
-        Patient PatientOf(DataTable patient, DataTable master)
+        Model.Patient PatientOf(DataTable patient, DataTable master)
         {
-            return new Patient
+            return new Model.Patient
             {
                 DATEOFBIRTH = Date(Field(patient, "DOB")),
                 PATIENTGENDERCODE = Field(patient, "Gender") == "879" ? "1" : "2",

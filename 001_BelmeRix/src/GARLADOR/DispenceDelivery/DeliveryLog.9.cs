@@ -2,9 +2,7 @@ using GlobalData;
 using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GARLADOR.DataAccess;
 using Newtonsoft.Json.Linq;
-using HLSBLL;
 
 namespace GARLADOR.DispenceDelivery
 {
