@@ -67,6 +67,49 @@ namespace BelmeRix.Tests
             Assert.Equal("1", read.OfType<GARLADOR.ClaimProcess.Model.Patient>().Single().PATIENTGENDERCODE);
         }
 
+        static string Insert(string sql, params object[] namesAndValues)
+        {
+            var cmd = new System.Data.SqlClient.SqlCommand(sql + "; select scope_identity()");
+            for (int i = 0; i + 1 < namesAndValues.Length; i += 2) cmd.Parameters.AddWithValue((string)namesAndValues[i], namesAndValues[i + 1]);
+            return GARLADOR.BLL.DB.GetData(cmd).Rows[0][0].ToString();
+        }
+
+        [Fact]
+        public void ClaimIsBuiltFromAnRxInTheDatabase()
+        {
+            string plan = Insert("insert into Rx_Insurance (PlanCode, Plan_Bin, Processor_Control, Software_Vendor_Id) values ('LAYERS', '004336', 'ADV', 'SV1')");
+            string patient = Insert("insert into Rx_Patient (FName, LName, DOB, Gender, Zip) values ('Lee', 'Layers', @dob, '880', '12207')", "@dob", new DateTime(1975, 2, 3));
+            string patPlan = Insert("insert into Rx_InsurancePlan (PatientID, Plan_ID) values (@p, @i)", "@p", patient, "@i", plan);
+            string drug = Insert("insert into Rx_Drug (Drug_Name, NDC_ProductID) values ('LAYERS DRUG', '00093-7180-01')");
+            string prescriber = Insert("insert into Rx_Prescriber (FName, LName, NPI) values ('Ann', 'Rx', '1999999999')");
+            string rx = Insert("insert into Rx_Process (RxPrintID, PatientID, DrugID, PrescriberID, InsurancePlanID, Fill_Date, Days, QtyFilled, Refills, Total) " +
+                               "values ('LAYERS-1', @p, @d, @pr, @ip, @fill, 30, 60, 2, 20.5)", "@p", patient, "@d", drug, "@pr", prescriber, "@ip", patPlan, "@fill", new DateTime(2024, 5, 6));
+            try
+            {
+                var cbp = new ClaimBillingProcess(BillingType.NCPDPTransmission, "");
+                ArrayList read = cbp.ExtactRequest(cbp.GenerateRequest(new[] { rx }));
+                var header = read.OfType<RequestTransactionHeader>().Single();
+                Assert.Equal(new[] { "004336", "B1", "ADV", "20240506", "SV1" }, new[] { header.BINNUMBER, header.TRANSACTIONCODE, header.PROCESSORCONTROLNUMBER, header.DATEOFSERVICE, header.SOFTWAREVENDORCERTIFICATIONID });
+                Claim claim = read.OfType<Claim>().Single();
+                Assert.Equal("LAYERS-1", claim.PRESCRIPTIONSERVICEREFERENCENUMBER);
+                Assert.Equal("00093718001", claim.PRODUCTSERVICEID);
+                Assert.Equal("60000", claim.QUANTITYDISPENSED);
+                Assert.Equal("205{", read.OfType<Pricing>().Single().GROSSAMOUNTDUE);
+                Assert.Equal("19750203", read.OfType<Patient>().Single().DATEOFBIRTH);
+                Assert.Equal("1999999999", read.OfType<GARLADOR.ClaimProcess.Model.Prescriber>().Single().PRESCRIBERID);
+                Assert.StartsWith("$HLSError$", cbp.GenerateRequest(new[] { "0" }));
+            }
+            finally
+            {
+                GARLADOR.BLL.DB.GetData("delete from Rx_Process where RxPrintID = 'LAYERS-1'");
+                GARLADOR.BLL.DB.GetData("delete from Rx_Patient where LName = 'Layers'");
+                GARLADOR.BLL.DB.GetData("delete from Rx_Insurance where PlanCode = 'LAYERS'");
+                GARLADOR.BLL.DB.GetData("delete from Rx_Drug where Drug_Name = 'LAYERS DRUG'");
+                GARLADOR.BLL.DB.GetData("delete from Rx_Prescriber where NPI = '1999999999'");
+                GARLADOR.BLL.DB.GetData("delete from Rx_InsurancePlan where Plan_ID = " + plan);
+            }
+        }
+
         [Fact]
         public void ClaimRequestsReportMissingData()
         {
