@@ -63,8 +63,8 @@ namespace BelmeRix.Tests
             Assert.Equal("20240305", Find(read, "DATEOFSERVICE"));
             Assert.Equal("125{", read.OfType<Pricing>().First().INGREDIENTCOSTSUBMITTED);
             Assert.Equal("142E", read.OfType<Pricing>().First().GROSSAMOUNTDUE);
-            Assert.Equal("ONeil", read.OfType<Patient>().Single().PATIENTLASTNAME);
-            Assert.Equal("1", read.OfType<Patient>().Single().PATIENTGENDERCODE);
+            Assert.Equal("ONeil", read.OfType<GARLADOR.ClaimProcess.Model.Patient>().Single().PATIENTLASTNAME);
+            Assert.Equal("1", read.OfType<GARLADOR.ClaimProcess.Model.Patient>().Single().PATIENTGENDERCODE);
         }
 
         [Fact]
@@ -148,19 +148,25 @@ namespace BelmeRix.Tests
         [Fact]
         public void PdmpReportIsWrittenAndRepliesRead()
         {
-            string report = GARLADOR.PMP.PMBProcess.BuildReport("4.2", "TCN1", "02", new DateTime(2024, 3, 5, 10, 15, 0), "P",
+            string report = GARLADOR.PMP.PMBProcess.BuildReport("4.2", "TCN1", "01", new DateTime(2024, 3, 5, 10, 15, 0), "P",
                 RxRows("300-1")[0], Table("LName", "FName", "DOB", "Gender", "DOE", "JANE", "1970-01-01", "880"),
                 Table("NPI", "DEA", "LName", "FName", "1234567890", "AS1234563", "SMITH", "JOHN"), Table("NDC_ProductID", "0093-7180-01"), Table("NPI", "1112223334"), new DataTable());
             var process = new GARLADOR.PMP.PMBProcess("");
             var segments = process.ExtractSegmentRequest(report, "").Cast<GARLADOR.PMP.AsapSegment>().ToList();
             Assert.Equal(new[] { "TH", "IS", "PHA", "PAT", "DSP", "PRE", "TP", "TT" }, segments.Select(s => s.SegmentID));
             var dsp = segments.Single(s => s.SegmentID == "DSP");
-            Assert.Equal("02", dsp.Element(1));
+            Assert.Equal("01", dsp.Element(1));
             Assert.Equal("300-1", dsp.Element(2));
             Assert.Equal("00093718001", dsp.Element(8));
             Assert.Equal("F", segments.Single(s => s.SegmentID == "PAT").Element(19));
             Assert.Equal("8", segments.Single(s => s.SegmentID == "TT").Element(2));
             Assert.Contains("DSP02 Prescription Number : 300-1", process.WriteToText(new ArrayList(segments)));
+
+            string voided = GARLADOR.PMP.PMBProcess.Restate(report, "TCN2", "02", new DateTime(2024, 4, 1, 8, 0, 0));
+            var again = process.ExtractSegmentRequest(voided, "").Cast<GARLADOR.PMP.AsapSegment>().ToList();
+            Assert.StartsWith("TH*4.2*TCN2*01**20240401*080000*P**~~", voided);
+            Assert.Equal("02", again.Single(s => s.SegmentID == "DSP").Element(1));
+            Assert.Equal("TCN2", again.Single(s => s.SegmentID == "TT").Element(1));
 
             var reply = process.ExtractSegmentRequest("TH*4.2*R1*02*TCN1*20240306*0900*P**~~", "ResponseSeg");
             Assert.Equal("A", ((GARLADOR.PMP.ResponseSegment)reply[0]).AcknowledgmentType);
@@ -199,6 +205,39 @@ namespace BelmeRix.Tests
             Assert.Equal("ERROR", status);
             Assert.Equal("900", st.Rows[0]["Code"]);
             Assert.Equal("Bad", err.Rows[0]["Description"]);
+        }
+
+        [Fact]
+        public void EligibilityRequestNeedsPlanAndPharmacy()
+        {
+            var evp = new EligibilityVerificationProcess("");
+            Assert.StartsWith("$HLSError$", evp.GenerateRequest());
+            evp.TransactionHeader.BINNUMBER = "610014";
+            evp.TransactionHeader.SERVICEPROVIDERID = "1112223334";
+            evp.Insurance.CARDHOLDERID = "CARD9";
+            evp.Patient._DOB = new DateTime(1980, 7, 9);
+            evp.Pharmacy.PROVIDERID = "1112223334";
+            ArrayList read = evp.ExtactRequest(evp.GenerateRequest());
+            Assert.Equal("E1", read.OfType<RequestTransactionHeader>().Single().TRANSACTIONCODE);
+            Assert.Equal("19800709", read.OfType<GARLADOR.ClaimProcess.Model.Patient>().Single().DATEOFBIRTH);
+            Assert.Equal("CARD9", read.OfType<Insurance>().Single().CARDHOLDERID);
+            Assert.Equal("01", read.OfType<Pharmacy>().Single().PROVIDERIDQUALIFIER);
+        }
+
+        [Fact]
+        public void WholesalerOrderListsEachLine()
+        {
+            var orders = Table("NDC", "OrdQty", "ItemNo", "0093-7180-01", "3", "A1");
+            orders.Rows.Add("55111-0123-05", "1", "");
+            string po = new GARLADOR.Mackenson.Process("").GeneratePurchaseOrderRequest(orders, "123456789", Table("CustomerAccountNumber", "ACC7"));
+            string[] segments = po.TrimEnd('~').Split('~');
+            Assert.StartsWith("ISA*", segments[0]);
+            Assert.Contains("BEG*00*SA*123456789**", po);
+            Assert.Contains("PO1*1*3*EA***N4*00093718001*VN*A1", segments);
+            Assert.Contains("PO1*2*1*EA***N4*55111012305", segments);
+            Assert.Contains("CTT*2", segments);
+            Assert.Contains("SE*7*0001", segments);
+            Assert.Equal("", new GARLADOR.Mackenson.Process("").GeneratePurchaseOrderRequest(new DataTable(), "1", null));
         }
     }
 }
