@@ -42,6 +42,21 @@ namespace BelmeRix.Tests
         }
 
         [Fact]
+        public void PharmacySavedIsFoundByNameAndReadBack()
+        {
+            string name = "Store " + Unique();
+            Pharmacy pharmacy = new Pharmacy { Name = name, ShortnameOfPharmacy = "ST", State = "1", faclityId = "F1", EmailId = "a@b.c" };
+            Assert.Equal("Success", pharmacy.Add(pharmacy));
+            long id = Convert.ToInt64(pharmacy.Search(name).Rows[0]["RecordId"]);
+            DataRow saved = pharmacy.GetID(id).Rows[0];
+            // The other tests read this store's one pharmacy.
+            DB.ExecuteQuery("delete from RX_Pharmacy where RecordID = " + id);
+            Assert.Equal("ST", saved["NickName"]);
+            Assert.Equal("F1", saved["EzMarFacilityID"]);
+            Assert.Equal(1L, Convert.ToInt64(saved["State"]));
+        }
+
+        [Fact]
         public void MasterListsOnlyTheActiveEntriesOfItsType()
         {
             string type = "T" + Unique();
@@ -51,6 +66,26 @@ namespace BelmeRix.Tests
             DataTable dt = new Master().List(type);
             Assert.Equal(new[] { "A", "B" }, dt.Rows.Cast<DataRow>().Select(r => r["Code"].ToString()).ToArray());
             Assert.Equal("Second", new Master().Search("B", type).Rows[0]["Description"]);
+        }
+
+        [Fact]
+        public void MergedPatientsRxsGoToTheOtherPatientAndItsStatusIsChangedByHand()
+        {
+            Func<string, string> add = name => DB.GetData("insert into RX_Patient (PName, Status) values ('" + name + "', 1); select max(RecordID) from RX_Patient").Rows[0][0].ToString();
+            string from = add("From " + Unique()), to = add("To " + Unique()), rxNo = Unique();
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, PatientID) values ('" + rxNo + "', " + from + ")");
+            MergePatient merge = new MergePatient { FromPatientID = from, ToPatientID = to, UserID = "1", RPHID = "1" };
+            Assert.True(merge.UpdateMergePatient(merge));
+            DataRow rx = new Rxprocessing().SearchRxHistory(rxNo).Rows[0];
+            Assert.Equal(to, rx["PatientID"].ToString());
+            Assert.Equal(to, new RxTransmission().GetDataByRxID(rx["RecordID"].ToString()).Rows[0]["PatientID"].ToString());
+            Assert.Equal("2", new GARLADOR.BLL.Patients().GetID(from).Rows[0]["Status"].ToString());
+
+            new Rxprocessing().ChangeRxStatus("1", rx["RecordID"].ToString(), "4", "2.50", "10.00", "1.00", "9.00", "1");
+            DataRow changed = DB.GetData("select RxStatus, Copay, ApprovedByIns from RX_Process where RxPrintID = '" + rxNo + "'").Rows[0];
+            Assert.Equal(4, Convert.ToInt32(changed["RxStatus"]));
+            Assert.Equal(2.5m, Convert.ToDecimal(changed["Copay"]));
+            Assert.Equal(10m, Convert.ToDecimal(changed["ApprovedByIns"]));
         }
 
         [Fact]
@@ -86,7 +121,7 @@ namespace BelmeRix.Tests
         [Fact]
         public void PrescriberAddedGetsItsIdAndIsFoundByIt()
         {
-            Prescriber prescriber = new Prescriber { PrescriberName = "Doe, Jane", DEA_Number = "BD1234563", Sure_Scripts_SPI = "123", State_License = "L1" };
+            GARLADOR.BLL.Prescriber prescriber = new GARLADOR.BLL.Prescriber { PrescriberName = "Doe, Jane", DEA_Number = "BD1234563", Sure_Scripts_SPI = "123", State_License = "L1" };
             long id;
             Assert.Equal("Success", prescriber.AddPrescriber(prescriber, out id));
             DataRow found = prescriber.Search(id.ToString()).Rows.Cast<DataRow>().Single();
