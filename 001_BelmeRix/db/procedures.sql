@@ -535,3 +535,15 @@ create or replace function ChangeRxStatus(rphid text, rxid text, status text, co
     approvedbyins = nullif(insamount, '')::numeric, rphid = ChangeRxStatus.rphid, modifieddate = localtimestamp
    where recordid = ChangeRxStatus.rxid::bigint;
 end $$;
+
+-- src/BelmeRix/Administration
+-- Rxp_GetDailyTemperatureLog: every day of the given month of this year with its readings (RecordID
+-- empty on a day not yet logged), as the daily temperature log lists and edits them.
+create or replace function Rxp_GetDailyTemperatureLog(month text) returns table (RecordID bigint, AllDate text, Days text,
+  RefrigeratorTemperatureOpening varchar, RefrigeratorTemperatureClosing varchar, AmbientRoomTemperatureOpening varchar,
+  AmbientRoomTemperatureClosing varchar, CreatedBy varchar) language sql as $$
+  select t.RecordID, to_char(d, 'MM/DD/YYYY'), trim(to_char(d, 'Day')), t.RefrigeratorTemperatureOpening, t.RefrigeratorTemperatureClosing,
+    t.AmbientRoomTemperatureOpening, t.AmbientRoomTemperatureClosing, t.CreatedBy
+  from generate_series(make_date(extract(year from localtimestamp)::int, month::int, 1)::timestamp,
+    make_date(extract(year from localtimestamp)::int, month::int, 1) + interval '1 month' - interval '1 day', interval '1 day') d
+  left join RX_DailyTemperatureLog t on t.LogDate::date = d::date order by d $$;

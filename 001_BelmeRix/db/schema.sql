@@ -286,9 +286,39 @@ CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint 
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
 CREATE VIEW Rxv_Process AS SELECT * FROM RX_Process;
-CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
   p.[Status], o.SuspendRx FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
+
+-- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
+-- vaccination requests and EZScript coverage history the administration screens read and write.
+CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
+  RefrigeratorTemperatureOpening varchar(20) NULL, RefrigeratorTemperatureClosing varchar(20) NULL,
+  AmbientRoomTemperatureOpening varchar(20) NULL, AmbientRoomTemperatureClosing varchar(20) NULL,
+  CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_RxNotes (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Remark varchar(1000) NULL,
+  Credential varchar(100) NULL, CreatedBy varchar(50) NULL, ModifiedBy varchar(50) NULL, CreatedDate datetime NULL,
+  ModifiedDate datetime NULL);
+CREATE TABLE Rx_ShipCallLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, OrderID varchar(50) NULL, CallDesc varchar(max) NULL,
+  CallBy bigint NULL, CallDate datetime NULL);
+CREATE TABLE Rx_TextMessagesMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TextMessage varchar(1000) NULL, Active int NULL);
+CREATE TABLE CityLookUp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Zip varchar(10) NULL, City varchar(100) NULL, State varchar(20) NULL);
+CREATE TABLE Rx_VaccEasy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ServerRecordID varchar(50) NULL, LName varchar(100) NULL,
+  FName varchar(100) NULL, MName varchar(100) NULL, Address varchar(200) NULL, City varchar(100) NULL, State varchar(50) NULL,
+  Zip varchar(20) NULL, DOB varchar(20) NULL, Gender varchar(20) NULL, Phone varchar(30) NULL, Mobile varchar(30) NULL,
+  Email varchar(100) NULL, RaceEthnicity varchar(100) NULL, InsurancePlanNumber varchar(50) NULL, InsuranceProviderName varchar(200) NULL,
+  CardID varchar(50) NULL, BIN varchar(20) NULL, PCN varchar(20) NULL, ScheduleDate varchar(20) NULL, ScheduleTime varchar(20) NULL,
+  Remark varchar(1000) NULL, CreatedDate datetime NULL DEFAULT getdate(), Quest1 int NULL, Quest2 int NULL, Quest3 int NULL,
+  Quest4 int NULL, Quest5 int NULL, Quest6 int NULL, Quest7 int NULL, Quest8 int NULL, Quest9 int NULL, Quest10 int NULL,
+  Quest11 int NULL, Quest12 int NULL, Quest13 int NULL, Quest14 int NULL, Quest15 int NULL, Quest16 int NULL, Quest17 int NULL,
+  Quest18 int NULL, Quest19 int NULL, Quest20 int NULL, Quest21 int NULL, Quest22 int NULL, Quest23 int NULL,
+  FirstDose varchar(50) NULL, Signature varchar(200) NULL, SigDate varchar(20) NULL, SeasonalInfluenza varchar(20) NULL,
+  MedicareCard varchar(50) NULL, SSN varchar(20) NULL, Product varchar(100) NULL, VaccineStatus int NULL);
+CREATE TABLE Rx_EzScriptPatientCoverage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NDC varchar(20) NULL, Qty varchar(20) NULL,
+  Days varchar(20) NULL, amount_of_coinsurance varchar(20) NULL, amount_of_copay varchar(20) NULL, patient_pay_amount varchar(20) NULL,
+  air varchar(20) NULL, cog varchar(20) NULL, is_aberrant varchar(20) NULL, error varchar(200) NULL, copay_card varchar(200) NULL,
+  rejection varchar(500) NULL, Additional_Information varchar(1000) NULL, StatusDescription varchar(200) NULL, PatientID bigint NULL,
+  InsuranceID bigint NULL, PrescriberID bigint NULL, CreatedDate datetime NULL, CreatedBy varchar(50) NULL);
