@@ -18,6 +18,7 @@ namespace BelmeRix
             IsMdiContainer = true;
             Text = GlobalVariables.PharmacyName;
             WindowState = FormWindowState.Maximized;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             var screens = typeof(MainWindow).Assembly.GetTypes()
                 .Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract && t != typeof(MainWindow)
                             && t.GetConstructor(Type.EmptyTypes) != null)
@@ -44,6 +45,7 @@ namespace BelmeRix
             if (screen == null) return null;
             Form form = (Form)Activator.CreateInstance(screen);
             form.MdiParent = this;
+            GARLADOR.ClsGeneral.MDIFormSetting(form);
             form.Show();
             return form;
         }

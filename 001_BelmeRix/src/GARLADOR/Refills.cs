@@ -1,4 +1,3 @@
-using BelmeRix.Controls;
 using BelmeRix.InterStore;
 using GlobalData;
 using GARLADOR.BLL;
@@ -12,7 +11,7 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using Validation;
+using static GARLADOR.Validation;
 
 namespace GARLADOR
 {

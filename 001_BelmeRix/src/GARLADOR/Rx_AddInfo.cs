@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using GARLADOR.GlobalData;
+using GlobalData;
 using GARLADOR.Utils;
-using GARLADOR.Validation;
+using static GARLADOR.Validation;
 using GARLADOR.BLL;
 using AdvancedPOS.BLL;
 using OnBarcode.Barcode;

@@ -5,11 +5,9 @@ using System.Data;
 using System.Drawing;
 using GARLADOR;
 using GARLADOR.BLL;
-using GARLADOR.Properties;
 using System.Data.SqlTypes;
 using System.Drawing.Printing;
-using GARLADOR.Validation;
-using GARLADOR.DataValidation;
+using static GARLADOR.Validation;
 using GARLADOR.Controls;
 
 namespace BelmeRix.Administration
