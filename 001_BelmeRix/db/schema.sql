@@ -128,22 +128,23 @@ CREATE TABLE Rx_ChangeOfDrugApproval (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   Qty decimal(18,3) NULL, SigInfo varchar(500) NULL, RxTested int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL,
   ModifiedBy varchar(50) NULL, ModifiedDate datetime NULL);
 
--- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write.
+-- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write. RX_Patient's
+-- ModifiedDate is text: the change history shows it or '' in one column, which SQL Server converts and PostgreSQL refuses.
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272, 1, 0), ('1', 413, 1, 0), ('1', 415, 1, 0),
   ('1', 551, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1', 600, 1, 0);
 CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varchar(200) NULL, FName varchar(100) NULL,
   LName varchar(100) NULL, [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL,
   Phone varchar(50) NULL, Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL,
   Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
-  SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
-  RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
-  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+  SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, SuspendedReason varchar(200) NULL,
+  Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
   PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL, SocialSecNo varchar(50) NULL, NursingID bigint NULL,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
-  CreatedDate datetime NULL, ModifiedDate datetime NULL);
+  CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
@@ -259,8 +260,12 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   QtyRem decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL, Dispense_Status int NULL, [Status] int NULL,
   IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
   ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
-  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, Written_Date datetime NULL, Rx_Origin bigint NULL,
+  DAW bigint NULL, Remarks varchar(500) NULL, IsVerified int NULL, VerifiedDate datetime NULL, VerifiedBy bigint NULL,
+  VerifiedByRPH bigint NULL, Consultation int NULL, ConsultationNotes varchar(500) NULL, PreCheckQ int NULL,
+  PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
+  ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, CreatedBy varchar(50) NULL,
+  RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);

@@ -101,5 +101,133 @@ namespace BelmeRix.Tests
                 Assert.Equal(before, Scalar("select count(*) from Rx_LTCGroupMaster"));
             }
         }
+
+        [Fact]
+        public void RetailPriceStructureIsSaved()
+        {
+            using (DefaultRetailPriceStructure f = new DefaultRetailPriceStructure())
+            {
+                Assert.Empty(Popups(f.Show));
+                Get<TextBox>(f, "txt1Pst").Text = "2.50";
+                Get<TextBox>(f, "txtGenPrice1com").Text = "4.75";
+                Assert.Equal(new[] { "RETAIL PRICE STRUCTURE SAVE SUCCESSFULLY" }, Popups(() => Call(f, "btnSave_Click")));
+            }
+            Assert.Equal("2.50", Scalar("select [1GenericPrice] from RetailDefaultPriceStructure where ItemType = 'NonControl'"));
+            Assert.Equal("4.75", Scalar("select [1GenericPrice] from RetailDefaultPriceStructure where ItemType = 'Compound'"));
+            Assert.Equal("132", Scalar("select count(*) from RetailPriceStructure"));
+        }
+
+        [Fact]
+        public void RetailPriceStructureRejectsATextPrice()
+        {
+            using (DefaultRetailPriceStructure f = new DefaultRetailPriceStructure())
+            {
+                f.Show();
+                Get<TextBox>(f, "txt2Pst").Text = "abc";
+                Assert.Equal(new[] { "PLEASE ENTER VALID PRICE OF 1 - 2 SLAB IN NON-CONTROL GENERIC." }, Popups(() => Call(f, "btnSave_Click")));
+                Assert.False(f.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void AllergyListShowsThePatientsAllergiesAndTheEditorAddsAndDeletes()
+        {
+            long patient = NewPatient("ALLERGY, TEST" + Guid.NewGuid().ToString("N").Substring(0, 4));
+            DB.GetData("insert into Rx_PatientAlergyMaster (PatientID, AlergyID, AlergyType, AlergyText) values (" + patient + ", 0, 3, 'PEANUTS')");
+            using (PatientAllergyMaster f = new PatientAllergyMaster())
+            {
+                Assert.Empty(Popups(f.Show));
+                Assert.Empty(Popups(() => Call(f, "btnGenerate_Click_1")));
+                Assert.Contains(Get<DataGridView>(f, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Allergies"].Value) == "PEANUTS");
+            }
+            using (PatientAllergy f = new PatientAllergy { PatientID = patient.ToString() })
+            {
+                f.Show();
+                f.txtAllergy.Text = "LATEX";
+                f.btnAdd.PerformClick();
+                Assert.Equal(new[] { "PEANUTS", "LATEX" }, f.dgvAllergy.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Allergy"].Value.ToString()));
+                f.dgvAllergy.CurrentCell = f.dgvAllergy.Rows[0].Cells["Allergy"];
+                f.btnDelete.PerformClick();
+                Assert.Equal("LATEX", Scalar("select AlergyText from Rx_PatientAlergyMaster where PatientID = " + patient));
+            }
+        }
+
+        [Fact]
+        public void PatientVersionsAreListedAndCompared()
+        {
+            long patient = NewPatient("HISTORY, TEST");
+            DB.GetData("insert into RX_Patient_History (RecordID, PName, City, Phone, Status, ModifiedDate) values (" + patient + ", 'HISTORY, TEST', 'Troy', '5550001111', 1, getdate())");
+            using (PatientChangeHistory f = new PatientChangeHistory { PatientId = patient.ToString() })
+            {
+                Assert.Empty(Popups(f.Show));
+                DataGridView grid = Get<DataGridView>(f, "dgvSearch");
+                Assert.Equal(new[] { "Albany", "Troy" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["City"].Value.ToString()));
+            }
+            using (PatientChangeHistoryPopup popup = new PatientChangeHistoryPopup())
+            {
+                popup.selectedrecord = "99999999," + Scalar("select EditPatientID from RX_Patient_History where RecordID = " + patient);
+                popup.recid = patient + "," + patient;
+                popup.Show();
+                DataGridViewRow city = popup.dgvHistory.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Field"].Value.ToString() == "City");
+                Assert.Equal("Albany", city.Cells[1].Value);
+                Assert.Equal("Troy", city.Cells[2].Value);
+            }
+        }
+
+        [Fact]
+        public void MedSyncEnrollsAndRemovesThePatient()
+        {
+            long patient = NewPatient("SYNC, TEST");
+            using (BelmeRix.MedSync.MedSyncEnrollment f = new BelmeRix.MedSync.MedSyncEnrollment { PatientID = patient.ToString() })
+            {
+                Assert.Empty(Popups(f.Show));
+                Assert.Equal(new[] { "PATIENT ENROLLED FOR MED SYNC SUCCESSFULLY" }, Popups(() => Call(f, "button1_Click")));
+                Assert.Equal("1", Scalar("select MedSync from RX_Patient where RecordID = " + patient));
+                Assert.Equal("Patient Enrolled", Get<Label>(f, "lbl______Enroll").Text);
+                Assert.Equal(new[] { "PATIENT REMOVED FROM MED SYNC SUCCESSFULLY" }, Popups(() => Call(f, "button4_Click")));
+                Assert.Equal("0", Scalar("select MedSync from RX_Patient where RecordID = " + patient));
+            }
+        }
+
+        [Fact]
+        public void BackendQueueTakesTheRxWithAReasonOnly()
+        {
+            string rx = Scalar("insert into RX_Process (RxPrintID, Status) values ('900001', 1); select scope_identity()");
+            DB.GetData("insert into Rx_BackendReason (Reason, Active, DeletedReason) values ('Waiting on prescriber', 1, 0)");
+            using (BelmeRix.PopUp.BackendQueueReasonPopup f = new BelmeRix.PopUp.BackendQueueReasonPopup { RxID = rx })
+            {
+                Assert.Empty(Popups(f.Show));
+                Assert.Equal(new[] { "INVALID REASON" }, Popups(() => Call(f, "btnOk_Click")));
+                Get<TextBox>(f, "txtReason").Text = "call back";
+                Assert.Equal(new[] { "RX# ADDED TO BACKEND QUEUE SUCCESSFULLY" }, Popups(() => Call(f, "btnOk_Click")));
+            }
+            Assert.Equal("call back", Scalar("select Reason from Rx_BackendQueue where RxID = '" + rx + "'"));
+        }
+
+        [Fact]
+        public void VerifiedRxShowsWhoVerifiedIt()
+        {
+            long patient = NewPatient("VERIFIED, TEST");
+            DB.GetData("update RX_Patient set DOB = '1950-02-03' where RecordID = " + patient);
+            string rph = Scalar("insert into RX_User (UserID, UserName, Rph_Initials, Status) values ('vrph', 'vrph', 'AB', 1); select scope_identity()");
+            string tech = Scalar("insert into RX_User (UserID, UserName, Rph_Initials, Status) values ('vtech', 'vtech', 'CD', 1); select scope_identity()");
+            string rx = Scalar("insert into RX_Process (RxPrintID, PatientID, Written_Date, QtyFilled, Days, IsVerified, VerifiedByRPH, VerifiedBy, VerifiedDate) values ('900002', "
+                + patient + ", '2024-01-05', 30, 30, 1, " + rph + ", " + tech + ", getdate()); select scope_identity()");
+            try
+            {
+                using (BelmeRix.PopUp.RxVerifiedPopup f = new BelmeRix.PopUp.RxVerifiedPopup { RxID = rx })
+                {
+                    Assert.Empty(Popups(f.Show));
+                    Assert.Equal("900002", Get<Label>(f, "lbl____RxNo").Text);
+                    Assert.Equal("AB/CD", Get<Label>(f, "lbl___VerifiedBy").Text);
+                    Assert.Equal("01/05/2024", Get<Label>(f, "lbl____Written").Text);
+                    Assert.True(Get<Button>(f, "btnPrint").Visible);
+                }
+            }
+            finally
+            {
+                DB.GetData("delete from RX_User where UserID in ('vrph', 'vtech')");
+            }
+        }
     }
 }
