@@ -411,3 +411,13 @@ create or replace function FormatNDC(ndc text) returns text language sql immutab
 -- dbo.getRefillRemainingDisplay: the refills left on an Rx (each fill carries the refills that remain after it).
 create or replace function getRefillRemainingDisplay(rxid bigint) returns decimal language sql stable as $$
   select refills from rx_process where recordid = rxid $$;
+
+-- ChangeRxStatus: the Rx takes the status the pharmacist chose with the amounts entered (ChangeRxStatusPopUp,
+-- an unbilled Rx set to transmission accepted).
+create or replace function ChangeRxStatus(rphid text, rxid text, status text, copay text, insamount text, dispensefee text, ingredientcost text,
+  userid text) returns setof integer language plpgsql as $$
+begin
+  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = ChangeRxStatus.copay::numeric, approvedbyins = ChangeRxStatus.insamount::numeric,
+    dispensefees = ChangeRxStatus.dispensefee::numeric, ingredientcost = ChangeRxStatus.ingredientcost::numeric, modifieddate = localtimestamp
+    where recordid = ChangeRxStatus.rxid::bigint;
+end $$;

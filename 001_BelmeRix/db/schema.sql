@@ -260,7 +260,8 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   QtyRem decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL, Dispense_Status int NULL, [Status] int NULL,
   IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
   ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
-  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, Written_Date datetime NULL, Rx_Origin bigint NULL,
+  RxSearchID varchar(50) NULL, DispenseFees decimal(18,2) NULL, IngredientCost decimal(18,2) NULL, Barcode varchar(50) NULL,
+  UniqueKey varchar(50) NULL, Tech varchar(50) NULL, Written_Date datetime NULL, Rx_Origin bigint NULL,
   DAW bigint NULL, Remarks varchar(500) NULL, IsVerified int NULL, VerifiedDate datetime NULL, VerifiedBy bigint NULL,
   VerifiedByRPH bigint NULL, Consultation int NULL, ConsultationNotes varchar(500) NULL, PreCheckQ int NULL,
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
@@ -268,7 +269,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
-CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
+CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Status] varchar(50) NULL, [Description] varchar(100) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
 CREATE VIEW Rxv_Process AS SELECT * FROM RX_Process;
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
@@ -277,3 +278,20 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
+CREATE TABLE SS_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SS_Live int NULL, Production_Directory_UserName varchar(100) NULL,
+  Production_Directory_Password varchar(100) NULL, Stagging_Directory_UserName varchar(100) NULL, Stagging_Directory_Password varchar(100) NULL);
+CREATE TABLE SS_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(50) NULL, [Description] varchar(200) NULL, [Type] varchar(50) NULL);
+CREATE TABLE RX_PrescriberSPI (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PrescriberID bigint NULL, Sure_Scripts_SPI varchar(50) NULL,
+  [Address] varchar(200) NULL, City varchar(100) NULL, [State] varchar(50) NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
+  Fax varchar(50) NULL, Email varchar(200) NULL, DEA varchar(50) NULL, NPI varchar(50) NULL, StateLic varchar(50) NULL,
+  SS_ServiceLevel varchar(200) NULL, SS_ActiveStartTime varchar(50) NULL, SS_ActiveEndTime varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_AcceptedClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ClaimTransmitID bigint NULL,
+  AmtApprovedByIns decimal(18,2) NULL, CopayAmt decimal(18,2) NULL, FeesAmt decimal(18,2) NULL, CostAmt decimal(18,2) NULL,
+  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0);
+CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID varchar(50) NULL, TransID int NULL, RefID bigint NULL,
+  ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
+ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
+ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;

@@ -229,5 +229,26 @@ namespace BelmeRix.Tests
                 DB.GetData("delete from RX_User where UserID in ('vrph', 'vtech')");
             }
         }
+
+        [Fact]
+        public void UnbilledRxIsSetToAcceptedWithTheAmountsEntered()
+        {
+            DB.GetData("delete from MRxStatus where ID in (3, 7); insert into MRxStatus (ID, ShortDesc, Status) values (3, 'TA', 'Transmission Accepted'), (7, 'UB', 'Unbilled')");
+            string rx = Scalar("insert into RX_Process (RxPrintID, RxSearchID, RxStatus, DispenseFees) values ('900003', '900003', 7, 1.50); select scope_identity()");
+            using (BelmeRix.PopUp.ChangeRxStatusPopUp f = new BelmeRix.PopUp.ChangeRxStatusPopUp { RxID = "900003" })
+            {
+                Assert.Empty(Popups(f.Show));
+                Assert.Equal("Unbilled", Get<Label>(f, "lbl__Status").Text);
+                ComboBox status = Get<ComboBox>(f, "cmbChangeStatus");
+                status.SelectedValue = 3;
+                Assert.Equal(new[] { "INVALID INSURANCE APPROVED AMOUNT..!!" }, Popups(() => Call(f, "btnSave_Click")));
+                Get<TextBox>(f, "txtCopayAmt").Text = "5.00";
+                Get<TextBox>(f, "txtInsApprovedAmt").Text = "20.00";
+                Assert.Equal(new[] { "RX# STATUS CHANGED SUCCESSFULLY TO 'TRANSMISSION ACCEPTED'" }, Popups(() => Call(f, "btnSave_Click")));
+                Assert.True(f.isSaved);
+            }
+            DataRow row = DB.GetData("select RxStatus, Copay, ApprovedByIns, DispenseFees from RX_Process where RecordID = " + rx).Rows[0];
+            Assert.Equal(new[] { "3", "5.00", "20.00", "1.50" }, row.ItemArray.Select(v => v.ToString()));
+        }
     }
 }
