@@ -234,8 +234,9 @@ namespace BelmeRix.Tests
         public void UnbilledRxIsSetToAcceptedWithTheAmountsEntered()
         {
             DB.GetData("delete from MRxStatus where ID in (3, 7); insert into MRxStatus (ID, ShortDesc, Status) values (3, 'TA', 'Transmission Accepted'), (7, 'UB', 'Unbilled')");
-            string rx = Scalar("insert into RX_Process (RxPrintID, RxSearchID, RxStatus, DispenseFees) values ('900003', '900003', 7, 1.50); select scope_identity()");
-            using (BelmeRix.PopUp.ChangeRxStatusPopUp f = new BelmeRix.PopUp.ChangeRxStatusPopUp { RxID = "900003" })
+            string rxNo = new Random().Next(100000, 999999).ToString();
+            string rx = Scalar("insert into RX_Process (RxPrintID, RxSearchID, RxStatus, DispenseFees) values ('" + rxNo + "', '" + rxNo + "', 7, 1.50); select scope_identity()");
+            using (BelmeRix.PopUp.ChangeRxStatusPopUp f = new BelmeRix.PopUp.ChangeRxStatusPopUp { RxID = rxNo })
             {
                 Assert.Empty(Popups(f.Show));
                 Assert.Equal("Unbilled", Get<Label>(f, "lbl__Status").Text);
