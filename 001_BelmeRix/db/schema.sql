@@ -179,18 +179,18 @@ CREATE TABLE Rx_PatientInitialAssessment (RecordID bigint IDENTITY(1,1) PRIMARY 
   DrugInteraction varchar(200) NULL, DrugInteractionStr varchar(200) NULL,
   AbleToSelfAdminister varchar(200) NULL, AbleToSelfAdministerStr varchar(200) NULL,
   ContactPharmacyStaff varchar(200) NULL, ContactPharmacyStaffStr varchar(200) NULL,
-  PharmacistComments varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL, RPHApproved varchar(200) NULL,
+  PharmacistComments varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL, RPHApproved int NULL,
   ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL, AnnualAssessmentDate datetime NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL, CreatedByRPH varchar(200) NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL, CreatedByRPH varchar(200) NULL);
 CREATE TABLE Rx_PatientRefillAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PersonSpokenTo varchar(200) NULL, RelationshipToPatient varchar(200) NULL,
   InventoryExistingMedication varchar(200) NULL, MissedDose varchar(200) NULL, MissedDoseStr varchar(200) NULL,
   ReasonForMissed varchar(200) NULL, StartedNewMed varchar(200) NULL, NewMedication varchar(200) NULL,
   SideEffect varchar(200) NULL, SideEffectStr varchar(200) NULL, SideEffectDiscuss varchar(200) NULL,
   CopayDiscuss varchar(200) NULL, CopayComment varchar(200) NULL, QuestionForPharmacist varchar(200) NULL,
-  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved varchar(200) NULL,
+  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved int NULL,
   ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL);
 CREATE TABLE Rx_PatientAnnualReassessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PrimaryDiagnosis varchar(200) NULL, InitialAssessmentDone varchar(200) NULL,
   DocumentReviewed varchar(200) NULL, MedicationReconcile varchar(200) NULL, SideEffect varchar(200) NULL,
@@ -198,8 +198,8 @@ CREATE TABLE Rx_PatientAnnualReassessment (RecordID bigint IDENTITY(1,1) PRIMARY
   Appropriateness varchar(200) NULL, HighRsk varchar(200) NULL, TheraputicBenifits varchar(200) NULL,
   FutureMonitoring varchar(200) NULL, CarePlan varchar(200) NULL, ContactPhysician varchar(200) NULL,
   QualityOfLife varchar(200) NULL, PersonSpokenTo varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL,
-  RPHApproved varchar(200) NULL, ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+  RPHApproved int NULL, ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL);
 CREATE TABLE DefaultPriceStructure (ApplyToAllNewLTC varchar(200) NULL, RecordID bigint NULL,
   ItemType varchar(200) NULL, [50GenericPrice] varchar(200) NULL, [50GenericType] varchar(200) NULL,
   [100GenericPrice] varchar(200) NULL, [100GenericType] varchar(200) NULL, [150GenericPrice] varchar(200) NULL,

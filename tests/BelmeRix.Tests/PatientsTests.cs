@@ -251,5 +251,31 @@ namespace BelmeRix.Tests
             DataRow row = DB.GetData("select RxStatus, Copay, ApprovedByIns, DispenseFees from RX_Process where RecordID = " + rx).Rows[0];
             Assert.Equal(new[] { "3", "5.00", "20.00", "1.50" }, row.ItemArray.Select(v => v.ToString()));
         }
+
+        [Fact]
+        public void RefillAssessmentIsSavedAndListedInTheHistory()
+        {
+            long patient = NewPatient("ASSESS, TEST");
+            string drug = Scalar("insert into RX_Drug (Drug_Name, NDC_ProductID) values ('ATORVASTATIN 10MG', '12345678901'); select scope_identity()");
+            string rx = Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, Status) values ('900004', " + patient + ", " + drug + ", 1); select scope_identity()");
+            // The assessment screens keep the user's RX_User.RecordID as CreatedBy.
+            GlobalData.GlobalVariables.LoggedInUserID = "1";
+            using (PatientRefillAssessment f = new PatientRefillAssessment { RxID = rx })
+            {
+                Assert.Empty(Popups(f.Show));
+                Get<ComboBox>(f, "cmbMissedDose").SelectedIndex = 1;
+                Assert.Equal(new[] { "INVALID, HOW MANY DOSES WERE MISSED." }, Popups(() => Call(f, "btnSave_Click")));
+                Get<TextBox>(f, "txtMissedDose").Text = "2";
+                Get<TextBox>(f, "txtReasonForMissed").Text = "travel";
+                Get<TextBox>(f, "txtPersonSpokenTo").Text = "Jane";
+                Assert.Equal(new[] { "PATIENT REFILL ASSESSMENT SAVED SUCCESSFULLY." }, Popups(() => Call(f, "btnSave_Click")));
+            }
+            Assert.Equal("2", Scalar("select MissedDoseStr from Rx_PatientRefillAssessment where RxID = '" + rx + "'"));
+            using (PatientAssessmentHistory f = new PatientAssessmentHistory { RxID = rx, HistoryType = 1 })
+            {
+                Assert.Empty(Popups(f.Show));
+                Assert.Equal(1, Get<DataGridView>(f, "dgvPatientWise").Rows.Count);
+            }
+        }
     }
 }
