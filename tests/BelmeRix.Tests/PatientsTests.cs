@@ -78,7 +78,12 @@ namespace BelmeRix.Tests
                 Get<TextBox>(f, "txtCSMSLogin").Text = "login";
                 Get<TextBox>(f, "txtCSMSPassword").Text = "secret";
                 Get<CheckBox>(f, "chkActive").Checked = true;
+                // Saving also posts the group to the portal's web service: under Mono that call puts the
+                // web configuration in place of the program's, which the later tests would read.
+                FieldInfo config = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+                object programConfig = config.GetValue(null);
                 Popups(() => Call(f, "btnPSave_Click"));
+                config.SetValue(null, programConfig);
                 Assert.Equal("1", Scalar("select Active from Rx_LTCGroupMaster where GroupName = '" + name + "'"));
                 Get<TextBox>(f, "txtSearchpatient").Text = name;
                 Assert.Empty(Popups(() => Call(f, "btnSearch_Click")));
@@ -276,6 +281,23 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(f.Show));
                 Assert.Equal(1, Get<DataGridView>(f, "dgvPatientWise").Rows.Count);
             }
+        }
+
+        [Fact]
+        public void LtcPriceStructureIsAppliedToEveryNursingHome()
+        {
+            string home = Scalar("insert into RX_NursingHome (Nursing_HomeName, Status) values ('Maple Court', '1'); select scope_identity()");
+            using (DefaultPriceStructure f = new DefaultPriceStructure())
+            {
+                Assert.Empty(Popups(f.Show));
+                foreach (TextBox box in Get<TabPage>(f, "tabNonControled").Controls.OfType<TextBox>())
+                    box.Text = "1.00";
+                Get<TextBox>(f, "txt1Pst").Text = "3.00";
+                Get<TextBox>(f, "txtComayAmt").Text = "10";
+                Assert.Equal(new[] { "LTC PRICE STRUCTURE FOR NON-CONTROL DRUG SAVED SUCCESSFULLY" }, Popups(() => Call(f, "btnApplyToAll_Click")));
+            }
+            Assert.Equal("3.00", Scalar("select [1GenericPrice] from DefaultPriceStructure where ItemType = 'NonControl'"));
+            Assert.Equal("3.00", Scalar("select Price from NaursingPriceStructure where NaursingID = " + home + " and PriceRange = '1' and DrugType = 'Generic' and ItemType = 'NonControl'"));
         }
     }
 }
