@@ -409,8 +409,8 @@ create or replace function FormatNDC(ndc text) returns text language sql immutab
   select case when coalesce(ndc, '') ~ '^\d{11}$' then substr(ndc, 1, 5) || '-' || substr(ndc, 6, 4) || '-' || substr(ndc, 10, 2) else ndc end $$;
 
 -- dbo.getRefillRemainingDisplay: the refills left on an Rx (each fill carries the refills that remain after it).
-create or replace function getRefillRemainingDisplay(rxid bigint) returns decimal language sql stable as $$
-  select refills from rx_process where recordid = rxid $$;
+create or replace function getRefillRemainingDisplay(rxid bigint) returns decimal language plpgsql stable as $$
+begin return (select refills from rx_process where recordid = rxid); end $$;
 
 -- ChangeRxStatus: the Rx takes the status the pharmacist chose with the amounts entered (ChangeRxStatusPopUp,
 -- an unbilled Rx set to transmission accepted).
