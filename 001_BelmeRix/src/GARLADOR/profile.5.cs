@@ -13,18 +13,12 @@ using GARLADOR.ClaimProcess;
 using System.Xml.Serialization;
 
 using GARLADOR.Utils.Printing;
-using Add_Tables;
-using BelmeRix.SecurityAndLogin.BLL;
-using static BelmeRix.SecurityAndLogin.BLL.SecurityAndLogin_Static;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using BelmeRix.Inventory;
 using System.Web;
 using RestSharp;
 using BelmeRix.Reports;
-using BelmeRix.WindowsInterfaces;
-using BelmeRix.Administration.ErrorLog;
-using BelmeRix.DashBoard.BLL;
 using CysaRen;
 using BelmeRix.TransferIn;
 using System.Runtime.InteropServices;

@@ -15,8 +15,6 @@ using BelmeRix.UserSecurityMgmt;
 using BelmeRix.Administration;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using GARLADOR.HLSeven.BSOCollection;
-using AdvancedPOS.BLL;
 using Spire.Pdf;
 using Spire.Pdf.Graphics;
 
