@@ -280,6 +280,148 @@ returns table(errorcode text) language plpgsql as $$ begin
   return query select 'Success'::text;
 end $$;
 
+create or replace function Printing_Add(recordid bigint default null, defaultprinter text default null,
+  phorderseatprinter text default null, compoundprinter text default null, phorderseattray text default null,
+  compoundprintertray text default null, rxlabelprinter text default null, rxsthlabelprinter text default null,
+  rxmarprinter text default null, faxmachine text default null, defaultprintertray text default null,
+  labelprintertray text default null, sthlabelprintertray text default null, marprintertray text default null,
+  loglabelprinter text default null, nhprinter text default null, loglabeltray text default null,
+  nhtray text default null, mtsprinter text default null, mtstray text default null, scanner text default null,
+  scannertype text default null, scannervr text default null, scannerhr text default null,
+  scannerve text default null, scannerhe text default null, cassetprinter text default null,
+  cassetethermallabel text default null, carepointpdrprinter text default null,
+  carepointpdrprintertray text default null, mtssquarelblprinter text default null,
+  mtssquarelbltray text default null, mtsfrontlblprinter text default null, mtsfrontlbltray text default null,
+  thermalsquarelblprinter text default null, thermalfrontlblprinter text default null,
+  thermaldatelblprinter text default null, shippinglblprinter text default null,
+  shipqreceiptprinter text default null, rtslabelprinter text default null, retaillabeltype text default null,
+  activetransmission text default null, clicktocallextensionno text default null, cassettray text default null,
+  labelpagesize text default null, sthlabelpagesize text default null, printingid text default null,
+  ismsgprint text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  insert into rx_printing (defaultprinter, phorderseatprinter, compoundprinter, phorderseattray, compoundprintertray,
+  rxlabelprinter, rxsthlabelprinter, rxmarprinter, faxmachine, defaultprintertray, labelprintertray,
+  sthlabelprintertray, marprintertray, loglabelprinter, nhprinter, loglabeltray, nhtray, mtsprinter, mtstray,
+  scanner, scannertype, scannervr, scannerhr, scannerve, scannerhe, cassetprinter, cassetethermallabel,
+  carepointpdrprinter, carepointpdrprintertray, mtssquarelblprinter, mtssquarelbltray, mtsfrontlblprinter,
+  mtsfrontlbltray, thermalsquarelblprinter, thermalfrontlblprinter, thermaldatelblprinter, shippinglblprinter,
+  shipqreceiptprinter, rtslabelprinter, retaillabeltype, activetransmission, clicktocallextensionno, cassettray,
+  labelpagesize, sthlabelpagesize, printingid, ismsgprint)
+    values (printing_add.defaultprinter, printing_add.phorderseatprinter, printing_add.compoundprinter,
+  printing_add.phorderseattray, printing_add.compoundprintertray, printing_add.rxlabelprinter,
+  printing_add.rxsthlabelprinter, printing_add.rxmarprinter, printing_add.faxmachine,
+  printing_add.defaultprintertray, printing_add.labelprintertray, printing_add.sthlabelprintertray,
+  printing_add.marprintertray, printing_add.loglabelprinter, printing_add.nhprinter, printing_add.loglabeltray,
+  printing_add.nhtray, printing_add.mtsprinter, printing_add.mtstray, printing_add.scanner, printing_add.scannertype,
+  printing_add.scannervr, printing_add.scannerhr, printing_add.scannerve, printing_add.scannerhe,
+  printing_add.cassetprinter, printing_add.cassetethermallabel, printing_add.carepointpdrprinter,
+  printing_add.carepointpdrprintertray, printing_add.mtssquarelblprinter, printing_add.mtssquarelbltray,
+  printing_add.mtsfrontlblprinter, printing_add.mtsfrontlbltray, printing_add.thermalsquarelblprinter,
+  printing_add.thermalfrontlblprinter, printing_add.thermaldatelblprinter, printing_add.shippinglblprinter,
+  printing_add.shipqreceiptprinter, printing_add.rtslabelprinter, printing_add.retaillabeltype,
+  printing_add.activetransmission, printing_add.clicktocallextensionno, printing_add.cassettray,
+  printing_add.labelpagesize, printing_add.sthlabelpagesize, printing_add.printingid, printing_add.ismsgprint);
+  return query select 'Success'::text;
+end $$;
+
+create or replace function Printing_Update(recordid bigint default null, defaultprinter text default null,
+  phorderseatprinter text default null, compoundprinter text default null, phorderseattray text default null,
+  compoundprintertray text default null, rxlabelprinter text default null, rxsthlabelprinter text default null,
+  rxmarprinter text default null, faxmachine text default null, defaultprintertray text default null,
+  labelprintertray text default null, sthlabelprintertray text default null, marprintertray text default null,
+  loglabelprinter text default null, nhprinter text default null, loglabeltray text default null,
+  nhtray text default null, mtsprinter text default null, mtstray text default null, scanner text default null,
+  scannertype text default null, scannervr text default null, scannerhr text default null,
+  scannerve text default null, scannerhe text default null, cassetprinter text default null,
+  cassetethermallabel text default null, carepointpdrprinter text default null,
+  carepointpdrprintertray text default null, mtssquarelblprinter text default null,
+  mtssquarelbltray text default null, mtsfrontlblprinter text default null, mtsfrontlbltray text default null,
+  thermalsquarelblprinter text default null, thermalfrontlblprinter text default null,
+  thermaldatelblprinter text default null, shippinglblprinter text default null,
+  shipqreceiptprinter text default null, rtslabelprinter text default null, retaillabeltype text default null,
+  activetransmission text default null, clicktocallextensionno text default null, cassettray text default null,
+  labelpagesize text default null, sthlabelpagesize text default null, printingid text default null,
+  ismsgprint text default null)
+returns table(errorcode text) language plpgsql as $$ begin
+  update rx_printing set defaultprinter = printing_update.defaultprinter,
+  phorderseatprinter = printing_update.phorderseatprinter, compoundprinter = printing_update.compoundprinter,
+  phorderseattray = printing_update.phorderseattray, compoundprintertray = printing_update.compoundprintertray,
+  rxlabelprinter = printing_update.rxlabelprinter, rxsthlabelprinter = printing_update.rxsthlabelprinter,
+  rxmarprinter = printing_update.rxmarprinter, faxmachine = printing_update.faxmachine,
+  defaultprintertray = printing_update.defaultprintertray, labelprintertray = printing_update.labelprintertray,
+  sthlabelprintertray = printing_update.sthlabelprintertray, marprintertray = printing_update.marprintertray,
+  loglabelprinter = printing_update.loglabelprinter, nhprinter = printing_update.nhprinter,
+  loglabeltray = printing_update.loglabeltray, nhtray = printing_update.nhtray,
+  mtsprinter = printing_update.mtsprinter, mtstray = printing_update.mtstray, scanner = printing_update.scanner,
+  scannertype = printing_update.scannertype, scannervr = printing_update.scannervr,
+  scannerhr = printing_update.scannerhr, scannerve = printing_update.scannerve,
+  scannerhe = printing_update.scannerhe, cassetprinter = printing_update.cassetprinter,
+  cassetethermallabel = printing_update.cassetethermallabel,
+  carepointpdrprinter = printing_update.carepointpdrprinter,
+  carepointpdrprintertray = printing_update.carepointpdrprintertray,
+  mtssquarelblprinter = printing_update.mtssquarelblprinter, mtssquarelbltray = printing_update.mtssquarelbltray,
+  mtsfrontlblprinter = printing_update.mtsfrontlblprinter, mtsfrontlbltray = printing_update.mtsfrontlbltray,
+  thermalsquarelblprinter = printing_update.thermalsquarelblprinter,
+  thermalfrontlblprinter = printing_update.thermalfrontlblprinter,
+  thermaldatelblprinter = printing_update.thermaldatelblprinter,
+  shippinglblprinter = printing_update.shippinglblprinter, shipqreceiptprinter = printing_update.shipqreceiptprinter,
+  rtslabelprinter = printing_update.rtslabelprinter, retaillabeltype = printing_update.retaillabeltype,
+  activetransmission = printing_update.activetransmission,
+  clicktocallextensionno = printing_update.clicktocallextensionno, cassettray = printing_update.cassettray,
+  labelpagesize = printing_update.labelpagesize, sthlabelpagesize = printing_update.sthlabelpagesize,
+  printingid = printing_update.printingid, ismsgprint = printing_update.ismsgprint
+    where rx_printing.recordid = printing_update.recordid;
+  return query select 'Success'::text;
+end $$;
+
+create or replace function Prescriber_Add(fname text default null, lname text default null, mname text default null,
+  prescribername text default null, address text default null, addressline2 text default null,
+  asspresciber text default null, asspresciberid text default null, city text default null, state text default null,
+  zip text default null, office_phone text default null, fax_phone text default null, alt_phone text default null,
+  dea_number text default null, dea_number_x text default null, npi text default null,
+  state_license text default null, profession_code text default null, ipi text default null,
+  emailid text default null, remark text default null, medifriend text default null,
+  autorefillrequestinemail text default null, erxqwarning text default null, active_presciber text default null,
+  sure_scripts_spi text default null, clinic_name text default null, verbalauthby text default null,
+  ama_speciality_code text default null, status text default null, service_level_new text default null,
+  service_level_ref text default null, service_level_cng text default null, service_level_rxf text default null)
+returns table(errorcode text) language plpgsql as $$ declare newid bigint; begin
+  insert into rx_prescriber (fname, lname, mname, prescribername, address, addressline2, asspresciber,
+  asspresciberid, city, "state", zip, office_phone, fax_phone, alt_phone, dea_number, dea_number_x, npi,
+  state_license, profession_code, ipi, emailid, remark, medifriend, autorefillrequestinemail, erxqwarning,
+  active_presciber, sure_scripts_spi, clinic_name, verbalauthby, ama_speciality_code, "status", service_level_new,
+  service_level_ref, service_level_cng, service_level_rxf)
+    values (prescriber_add.fname, prescriber_add.lname, prescriber_add.mname, prescriber_add.prescribername,
+  prescriber_add.address, prescriber_add.addressline2, prescriber_add.asspresciber, prescriber_add.asspresciberid,
+  prescriber_add.city, prescriber_add.state, prescriber_add.zip, prescriber_add.office_phone,
+  prescriber_add.fax_phone, prescriber_add.alt_phone, prescriber_add.dea_number, prescriber_add.dea_number_x,
+  prescriber_add.npi, prescriber_add.state_license, prescriber_add.profession_code, prescriber_add.ipi,
+  prescriber_add.emailid, prescriber_add.remark, prescriber_add.medifriend, prescriber_add.autorefillrequestinemail,
+  prescriber_add.erxqwarning, prescriber_add.active_presciber, prescriber_add.sure_scripts_spi,
+  prescriber_add.clinic_name, prescriber_add.verbalauthby, prescriber_add.ama_speciality_code,
+  nullif(prescriber_add.status, '')::int, prescriber_add.service_level_new, prescriber_add.service_level_ref,
+  prescriber_add.service_level_cng, prescriber_add.service_level_rxf) returning recordid into newid;
+  return query select newid::text;
+end $$;
+
+-- dbo.FormatNDC: an eleven-digit NDC as 99999-9999-99 (as ClsGeneral.FromatDrugNDC shows it); anything else as it is.
+create or replace function FormatNDC(ndc text) returns text language sql immutable as $$
+  select case when coalesce(ndc, '') ~ '^\d{11}$' then substr(ndc, 1, 5) || '-' || substr(ndc, 6, 4) || '-' || substr(ndc, 10, 2) else ndc end $$;
+
+-- dbo.getRefillRemainingDisplay: the refills left on an Rx (each fill carries the refills that remain after it).
+create or replace function getRefillRemainingDisplay(rxid bigint) returns decimal language plpgsql stable as $$
+begin return (select refills from rx_process where recordid = rxid); end $$;
+
+-- ChangeRxStatus: the Rx takes the status the pharmacist chose with the amounts entered (ChangeRxStatusPopUp,
+-- an unbilled Rx set to transmission accepted).
+create or replace function ChangeRxStatus(rphid text, rxid text, status text, copay text, insamount text, dispensefee text, ingredientcost text,
+  userid text) returns setof integer language plpgsql as $$
+begin
+  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = ChangeRxStatus.copay::numeric, approvedbyins = ChangeRxStatus.insamount::numeric,
+    dispensefees = ChangeRxStatus.dispensefee::numeric, ingredientcost = ChangeRxStatus.ingredientcost::numeric, modifieddate = localtimestamp
+    where recordid = ChangeRxStatus.rxid::bigint;
+end $$;
+
 create or replace function Pharmacy_Add(recordid bigint default null, address text default null,
   city text default null, shortnameofpharmacy text default null, emailid text default null, dea text default null,
   fax text default null, medicaid_pin text default null, medicaid_provider text default null,
@@ -358,138 +500,6 @@ returns table(errorcode text) language plpgsql as $$ begin
   return query select 'Success'::text;
 end $$;
 
-create or replace function Printing_Add(recordid bigint default null, defaultprinter text default null,
-  phorderseatprinter text default null, compoundprinter text default null, phorderseattray text default null,
-  compoundprintertray text default null, rxlabelprinter text default null, rxsthlabelprinter text default null,
-  rxmarprinter text default null, faxmachine text default null, defaultprintertray text default null,
-  labelprintertray text default null, sthlabelprintertray text default null, marprintertray text default null,
-  loglabelprinter text default null, nhprinter text default null, loglabeltray text default null,
-  nhtray text default null, mtsprinter text default null, mtstray text default null, scanner text default null,
-  scannertype text default null, scannervr text default null, scannerhr text default null,
-  scannerve text default null, scannerhe text default null, cassetprinter text default null,
-  cassetethermallabel text default null, carepointpdrprinter text default null,
-  carepointpdrprintertray text default null, mtssquarelblprinter text default null,
-  mtssquarelbltray text default null, mtsfrontlblprinter text default null, mtsfrontlbltray text default null,
-  thermalsquarelblprinter text default null, thermalfrontlblprinter text default null,
-  thermaldatelblprinter text default null, shippinglblprinter text default null,
-  shipqreceiptprinter text default null, rtslabelprinter text default null, retaillabeltype text default null,
-  activetransmission text default null, clicktocallextensionno text default null, cassettray text default null,
-  labelpagesize text default null, sthlabelpagesize text default null, printingid text default null,
-  ismsgprint text default null)
-returns table(errorcode text) language plpgsql as $$ begin
-  insert into rx_printing (defaultprinter, phorderseatprinter, compoundprinter, phorderseattray, compoundprintertray,
-  rxlabelprinter, rxsthlabelprinter, rxmarprinter, faxmachine, defaultprintertray, labelprintertray,
-  sthlabelprintertray, marprintertray, loglabelprinter, nhprinter, loglabeltray, nhtray, mtsprinter, mtstray,
-  scanner, scannertype, scannervr, scannerhr, scannerve, scannerhe, cassetprinter, cassetethermallabel,
-  carepointpdrprinter, carepointpdrprintertray, mtssquarelblprinter, mtssquarelbltray, mtsfrontlblprinter,
-  mtsfrontlbltray, thermalsquarelblprinter, thermalfrontlblprinter, thermaldatelblprinter, shippinglblprinter,
-  shipqreceiptprinter, rtslabelprinter, retaillabeltype, activetransmission, clicktocallextensionno, cassettray,
-  labelpagesize, sthlabelpagesize, printingid, ismsgprint)
-    values (printing_add.defaultprinter, printing_add.phorderseatprinter, printing_add.compoundprinter,
-  printing_add.phorderseattray, printing_add.compoundprintertray, printing_add.rxlabelprinter,
-  printing_add.rxsthlabelprinter, printing_add.rxmarprinter, printing_add.faxmachine,
-  printing_add.defaultprintertray, printing_add.labelprintertray, printing_add.sthlabelprintertray,
-  printing_add.marprintertray, printing_add.loglabelprinter, printing_add.nhprinter, printing_add.loglabeltray,
-  printing_add.nhtray, printing_add.mtsprinter, printing_add.mtstray, printing_add.scanner, printing_add.scannertype,
-  printing_add.scannervr, printing_add.scannerhr, printing_add.scannerve, printing_add.scannerhe,
-  printing_add.cassetprinter, printing_add.cassetethermallabel, printing_add.carepointpdrprinter,
-  printing_add.carepointpdrprintertray, printing_add.mtssquarelblprinter, printing_add.mtssquarelbltray,
-  printing_add.mtsfrontlblprinter, printing_add.mtsfrontlbltray, printing_add.thermalsquarelblprinter,
-  printing_add.thermalfrontlblprinter, printing_add.thermaldatelblprinter, printing_add.shippinglblprinter,
-  printing_add.shipqreceiptprinter, printing_add.rtslabelprinter, printing_add.retaillabeltype,
-  printing_add.activetransmission, printing_add.clicktocallextensionno, printing_add.cassettray,
-  printing_add.labelpagesize, printing_add.sthlabelpagesize, printing_add.printingid, printing_add.ismsgprint);
-  return query select 'success'::text;
-end $$;
-
-create or replace function Printing_Update(recordid bigint default null, defaultprinter text default null,
-  phorderseatprinter text default null, compoundprinter text default null, phorderseattray text default null,
-  compoundprintertray text default null, rxlabelprinter text default null, rxsthlabelprinter text default null,
-  rxmarprinter text default null, faxmachine text default null, defaultprintertray text default null,
-  labelprintertray text default null, sthlabelprintertray text default null, marprintertray text default null,
-  loglabelprinter text default null, nhprinter text default null, loglabeltray text default null,
-  nhtray text default null, mtsprinter text default null, mtstray text default null, scanner text default null,
-  scannertype text default null, scannervr text default null, scannerhr text default null,
-  scannerve text default null, scannerhe text default null, cassetprinter text default null,
-  cassetethermallabel text default null, carepointpdrprinter text default null,
-  carepointpdrprintertray text default null, mtssquarelblprinter text default null,
-  mtssquarelbltray text default null, mtsfrontlblprinter text default null, mtsfrontlbltray text default null,
-  thermalsquarelblprinter text default null, thermalfrontlblprinter text default null,
-  thermaldatelblprinter text default null, shippinglblprinter text default null,
-  shipqreceiptprinter text default null, rtslabelprinter text default null, retaillabeltype text default null,
-  activetransmission text default null, clicktocallextensionno text default null, cassettray text default null,
-  labelpagesize text default null, sthlabelpagesize text default null, printingid text default null,
-  ismsgprint text default null)
-returns table(errorcode text) language plpgsql as $$ begin
-  update rx_printing set defaultprinter = printing_update.defaultprinter,
-  phorderseatprinter = printing_update.phorderseatprinter, compoundprinter = printing_update.compoundprinter,
-  phorderseattray = printing_update.phorderseattray, compoundprintertray = printing_update.compoundprintertray,
-  rxlabelprinter = printing_update.rxlabelprinter, rxsthlabelprinter = printing_update.rxsthlabelprinter,
-  rxmarprinter = printing_update.rxmarprinter, faxmachine = printing_update.faxmachine,
-  defaultprintertray = printing_update.defaultprintertray, labelprintertray = printing_update.labelprintertray,
-  sthlabelprintertray = printing_update.sthlabelprintertray, marprintertray = printing_update.marprintertray,
-  loglabelprinter = printing_update.loglabelprinter, nhprinter = printing_update.nhprinter,
-  loglabeltray = printing_update.loglabeltray, nhtray = printing_update.nhtray,
-  mtsprinter = printing_update.mtsprinter, mtstray = printing_update.mtstray, scanner = printing_update.scanner,
-  scannertype = printing_update.scannertype, scannervr = printing_update.scannervr,
-  scannerhr = printing_update.scannerhr, scannerve = printing_update.scannerve,
-  scannerhe = printing_update.scannerhe, cassetprinter = printing_update.cassetprinter,
-  cassetethermallabel = printing_update.cassetethermallabel,
-  carepointpdrprinter = printing_update.carepointpdrprinter,
-  carepointpdrprintertray = printing_update.carepointpdrprintertray,
-  mtssquarelblprinter = printing_update.mtssquarelblprinter, mtssquarelbltray = printing_update.mtssquarelbltray,
-  mtsfrontlblprinter = printing_update.mtsfrontlblprinter, mtsfrontlbltray = printing_update.mtsfrontlbltray,
-  thermalsquarelblprinter = printing_update.thermalsquarelblprinter,
-  thermalfrontlblprinter = printing_update.thermalfrontlblprinter,
-  thermaldatelblprinter = printing_update.thermaldatelblprinter,
-  shippinglblprinter = printing_update.shippinglblprinter, shipqreceiptprinter = printing_update.shipqreceiptprinter,
-  rtslabelprinter = printing_update.rtslabelprinter, retaillabeltype = printing_update.retaillabeltype,
-  activetransmission = printing_update.activetransmission,
-  clicktocallextensionno = printing_update.clicktocallextensionno, cassettray = printing_update.cassettray,
-  labelpagesize = printing_update.labelpagesize, sthlabelpagesize = printing_update.sthlabelpagesize,
-  printingid = printing_update.printingid, ismsgprint = printing_update.ismsgprint
-    where rx_printing.recordid = printing_update.recordid;
-  return query select 'success'::text;
-end $$;
-
-create or replace function Prescriber_Add(fname text default null, lname text default null, mname text default null,
-  prescribername text default null, address text default null, addressline2 text default null,
-  asspresciber text default null, asspresciberid text default null, city text default null, state text default null,
-  zip text default null, office_phone text default null, fax_phone text default null, alt_phone text default null,
-  dea_number text default null, dea_number_x text default null, npi text default null,
-  state_license text default null, profession_code text default null, ipi text default null,
-  emailid text default null, remark text default null, medifriend text default null,
-  autorefillrequestinemail text default null, erxqwarning text default null, active_presciber text default null,
-  sure_scripts_spi text default null, clinic_name text default null, verbalauthby text default null,
-  ama_speciality_code text default null, status text default null, service_level_new text default null,
-  service_level_ref text default null, service_level_cng text default null, service_level_rxf text default null)
-returns table(errorcode text) language plpgsql as $$ declare newid bigint; begin
-  insert into rx_prescriber (fname, lname, mname, prescribername, address, addressline2, asspresciber,
-  asspresciberid, city, "state", zip, office_phone, fax_phone, alt_phone, dea_number, dea_number_x, npi,
-  state_license, profession_code, ipi, emailid, remark, medifriend, autorefillrequestinemail, erxqwarning,
-  active_presciber, sure_scripts_spi, clinic_name, verbalauthby, ama_speciality_code, "status", service_level_new,
-  service_level_ref, service_level_cng, service_level_rxf)
-    values (prescriber_add.fname, prescriber_add.lname, prescriber_add.mname, prescriber_add.prescribername,
-  prescriber_add.address, prescriber_add.addressline2, prescriber_add.asspresciber, prescriber_add.asspresciberid,
-  prescriber_add.city, prescriber_add.state, prescriber_add.zip, prescriber_add.office_phone,
-  prescriber_add.fax_phone, prescriber_add.alt_phone, prescriber_add.dea_number, prescriber_add.dea_number_x,
-  prescriber_add.npi, prescriber_add.state_license, prescriber_add.profession_code, prescriber_add.ipi,
-  prescriber_add.emailid, prescriber_add.remark, prescriber_add.medifriend, prescriber_add.autorefillrequestinemail,
-  prescriber_add.erxqwarning, prescriber_add.active_presciber, prescriber_add.sure_scripts_spi,
-  prescriber_add.clinic_name, prescriber_add.verbalauthby, prescriber_add.ama_speciality_code,
-  nullif(prescriber_add.status, '')::int, prescriber_add.service_level_new, prescriber_add.service_level_ref,
-  prescriber_add.service_level_cng, prescriber_add.service_level_rxf) returning recordid into newid;
-  return query select newid::text;
-end $$;
-
--- dbo.FormatNDC: an eleven-digit NDC as 99999-9999-99 (as ClsGeneral.FromatDrugNDC shows it); anything else as it is.
-create or replace function FormatNDC(ndc text) returns text language sql immutable as $$
-  select case when coalesce(ndc, '') ~ '^\d{11}$' then substr(ndc, 1, 5) || '-' || substr(ndc, 6, 4) || '-' || substr(ndc, 10, 2) else ndc end $$;
-
--- dbo.getRefillRemainingDisplay: the refills left on an Rx (each fill carries the refills that remain after it).
-create or replace function getRefillRemainingDisplay(rxid bigint) returns decimal language sql stable as $$
-  select refills from rx_process where recordid = rxid $$;
-
 -- UpdateMergePatient: the from-patient's Rxs and profile go to the to-patient; the from-patient is deleted (Status 2).
 create or replace function UpdateMergePatient(frompatientid text default null, topatientid text default null, patientname text default null,
   address text default null, userid text default null, rphid text default null)
@@ -526,15 +536,6 @@ $$;
 create or replace function DeliveryLogByRxID(rxno text) returns setof rx_deliverytransaction language sql as $$
   select d.* from rx_deliverytransaction d join rx_process p on p.recordid = d.rxno where p.rxprintid = DeliveryLogByRxID.rxno order by d.id;
 $$;
-
--- ChangeRxStatus: the Rx's status set by hand with the copay and the plan's paid amount (RX_Process holds no
--- dispensing fee or ingredient cost columns yet).
-create or replace function ChangeRxStatus(rphid text, rxid text, status text, copay text, insamount text, dispensefee text,
-  ingredientcost text, userid text) returns setof integer language plpgsql as $$ begin
-  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = nullif(ChangeRxStatus.copay, '')::numeric,
-    approvedbyins = nullif(insamount, '')::numeric, rphid = ChangeRxStatus.rphid, modifieddate = localtimestamp
-   where recordid = ChangeRxStatus.rxid::bigint;
-end $$;
 
 -- src/BelmeRix/Administration
 -- Rxp_GetDailyTemperatureLog: every day of the given month of this year with its readings (RecordID

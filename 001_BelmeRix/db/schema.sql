@@ -171,22 +171,23 @@ CREATE TABLE Rx_ChangeOfDrugApproval (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   Qty decimal(18,3) NULL, SigInfo varchar(500) NULL, RxTested int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL,
   ModifiedBy varchar(50) NULL, ModifiedDate datetime NULL);
 
--- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write.
+-- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write. RX_Patient's
+-- ModifiedDate is text: the change history shows it or '' in one column, which SQL Server converts and PostgreSQL refuses.
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272, 1, 0), ('1', 413, 1, 0), ('1', 415, 1, 0),
   ('1', 551, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1', 600, 1, 0);
 CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varchar(200) NULL, FName varchar(100) NULL,
   LName varchar(100) NULL, [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL,
   Phone varchar(50) NULL, Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL,
   Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
-  SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
-  RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
-  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+  SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, SuspendedReason varchar(200) NULL,
+  Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
   PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL, SocialSecNo varchar(50) NULL, NursingID bigint NULL,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
-  CreatedDate datetime NULL, ModifiedDate datetime NULL);
+  CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
@@ -221,18 +222,18 @@ CREATE TABLE Rx_PatientInitialAssessment (RecordID bigint IDENTITY(1,1) PRIMARY 
   DrugInteraction varchar(200) NULL, DrugInteractionStr varchar(200) NULL,
   AbleToSelfAdminister varchar(200) NULL, AbleToSelfAdministerStr varchar(200) NULL,
   ContactPharmacyStaff varchar(200) NULL, ContactPharmacyStaffStr varchar(200) NULL,
-  PharmacistComments varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL, RPHApproved varchar(200) NULL,
+  PharmacistComments varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL, RPHApproved int NULL,
   ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL, AnnualAssessmentDate datetime NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL, CreatedByRPH varchar(200) NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL, CreatedByRPH varchar(200) NULL);
 CREATE TABLE Rx_PatientRefillAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PersonSpokenTo varchar(200) NULL, RelationshipToPatient varchar(200) NULL,
   InventoryExistingMedication varchar(200) NULL, MissedDose varchar(200) NULL, MissedDoseStr varchar(200) NULL,
   ReasonForMissed varchar(200) NULL, StartedNewMed varchar(200) NULL, NewMedication varchar(200) NULL,
   SideEffect varchar(200) NULL, SideEffectStr varchar(200) NULL, SideEffectDiscuss varchar(200) NULL,
   CopayDiscuss varchar(200) NULL, CopayComment varchar(200) NULL, QuestionForPharmacist varchar(200) NULL,
-  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved varchar(200) NULL,
+  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved int NULL,
   ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL);
 CREATE TABLE Rx_PatientAnnualReassessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PrimaryDiagnosis varchar(200) NULL, InitialAssessmentDone varchar(200) NULL,
   DocumentReviewed varchar(200) NULL, MedicationReconcile varchar(200) NULL, SideEffect varchar(200) NULL,
@@ -240,8 +241,8 @@ CREATE TABLE Rx_PatientAnnualReassessment (RecordID bigint IDENTITY(1,1) PRIMARY
   Appropriateness varchar(200) NULL, HighRsk varchar(200) NULL, TheraputicBenifits varchar(200) NULL,
   FutureMonitoring varchar(200) NULL, CarePlan varchar(200) NULL, ContactPhysician varchar(200) NULL,
   QualityOfLife varchar(200) NULL, PersonSpokenTo varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL,
-  RPHApproved varchar(200) NULL, ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+  RPHApproved int NULL, ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL);
 CREATE TABLE DefaultPriceStructure (ApplyToAllNewLTC varchar(200) NULL, RecordID bigint NULL,
   ItemType varchar(200) NULL, [50GenericPrice] varchar(200) NULL, [50GenericType] varchar(200) NULL,
   [100GenericPrice] varchar(200) NULL, [100GenericType] varchar(200) NULL, [150GenericPrice] varchar(200) NULL,
@@ -302,11 +303,16 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   QtyRem decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL, Dispense_Status int NULL, [Status] int NULL,
   IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
   ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
-  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+  RxSearchID varchar(50) NULL, DispenseFees decimal(18,2) NULL, IngredientCost decimal(18,2) NULL, Barcode varchar(50) NULL,
+  UniqueKey varchar(50) NULL, Tech varchar(50) NULL, Written_Date datetime NULL, Rx_Origin bigint NULL,
+  DAW bigint NULL, Remarks varchar(500) NULL, IsVerified int NULL, VerifiedDate datetime NULL, VerifiedBy bigint NULL,
+  VerifiedByRPH bigint NULL, Consultation int NULL, ConsultationNotes varchar(500) NULL, PreCheckQ int NULL,
+  PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
+  ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, CreatedBy varchar(50) NULL,
+  RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
-CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
+CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Status] varchar(50) NULL, [Description] varchar(100) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
 CREATE VIEW Rxv_Process AS SELECT * FROM RX_Process;
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
@@ -347,3 +353,20 @@ CREATE TABLE Rx_EzScriptPatientCoverage (RecordID bigint IDENTITY(1,1) PRIMARY K
   air varchar(20) NULL, cog varchar(20) NULL, is_aberrant varchar(20) NULL, error varchar(200) NULL, copay_card varchar(200) NULL,
   rejection varchar(500) NULL, Additional_Information varchar(1000) NULL, StatusDescription varchar(200) NULL, PatientID bigint NULL,
   InsuranceID bigint NULL, PrescriberID bigint NULL, CreatedDate datetime NULL, CreatedBy varchar(50) NULL);
+CREATE TABLE SS_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SS_Live int NULL, Production_Directory_UserName varchar(100) NULL,
+  Production_Directory_Password varchar(100) NULL, Stagging_Directory_UserName varchar(100) NULL, Stagging_Directory_Password varchar(100) NULL);
+CREATE TABLE SS_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(50) NULL, [Description] varchar(200) NULL, [Type] varchar(50) NULL);
+CREATE TABLE RX_PrescriberSPI (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PrescriberID bigint NULL, Sure_Scripts_SPI varchar(50) NULL,
+  [Address] varchar(200) NULL, City varchar(100) NULL, [State] varchar(50) NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
+  Fax varchar(50) NULL, Email varchar(200) NULL, DEA varchar(50) NULL, NPI varchar(50) NULL, StateLic varchar(50) NULL,
+  SS_ServiceLevel varchar(200) NULL, SS_ActiveStartTime varchar(50) NULL, SS_ActiveEndTime varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_AcceptedClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ClaimTransmitID bigint NULL,
+  AmtApprovedByIns decimal(18,2) NULL, CopayAmt decimal(18,2) NULL, FeesAmt decimal(18,2) NULL, CostAmt decimal(18,2) NULL,
+  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0);
+CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID varchar(50) NULL, TransID int NULL, RefID bigint NULL,
+  ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
+ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
+ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
