@@ -89,6 +89,8 @@ create or replace function UpdateDeliveryStatus(patientid text, userid text, rph
 begin
   update rx_process set dispense_status = '3', modifieddate = localtimestamp
    where rx_process.patientid = UpdateDeliveryStatus.patientid::bigint and dispense_status::text = '9';
+end $$;
+
 -- The business layer's saves (GARLADOR.BLL): each takes every property of its object and answers @ErrorCode.
 
 create or replace function Insurance_Add(plancode text default null, recordid bigint default null,
@@ -401,3 +403,8 @@ end $$;
 create or replace function FormatPhoneNumber(phone text) returns text language sql immutable as $$
   select case when regexp_replace(coalesce(phone, ''), '\D', '', 'g') ~ '^\d{10}$'
     then regexp_replace(regexp_replace(phone, '\D', '', 'g'), '^(\d{3})(\d{3})(\d{4})$', '(\1) \2-\3') else phone end $$;
+
+-- An NDC as the screens show it: 11 digits as 5-4-2 (12345-6789-01); anything else as it is.
+create or replace function formatndc(ndc text) returns text language sql immutable as $$
+  select case when length(ndc) = 11 then substr(ndc, 1, 5) || '-' || substr(ndc, 6, 4) || '-' || substr(ndc, 10, 2) else ndc end
+$$;

@@ -42,7 +42,6 @@ CREATE TABLE Rx_Deliverytransaction (ID bigint IDENTITY(1,1) PRIMARY KEY, RxNo b
   PaymentMode varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
-ALTER TABLE RX_Master ADD Status int NULL DEFAULT 1;
 ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
 ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
@@ -128,3 +127,29 @@ CREATE TABLE Rx_InventoryAudit (RecordID bigint IDENTITY(1,1) PRIMARY KEY, audit
   UserName varchar(200) NULL, UserId varchar(200) NULL, DrudName varchar(200) NULL, QtyinHand decimal(18,4) NULL,
   NewQtyInHand decimal(18,4) NULL, Remarks varchar(200) NULL, editRecordID varchar(200) NULL,
   InventoryType varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- src/BelmeRix/RxProcess, RxBilling, SureScript, TransferIn: the Rx and what the backend queue, batch scan,
+-- destruction, PA request and benefit screens read and write.
+CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varchar(200) NULL, FName varchar(100) NULL,
+  LName varchar(100) NULL, Gender bigint NULL, DOB datetime NULL, Zip varchar(10) NULL, SocialSecNo varchar(20) NULL);
+CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL);
+CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID varchar(50) NULL, RxSearchID bigint NULL,
+  RxGroupID varchar(50) NULL, Barcode varchar(100) NULL, PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
+  InsurancePlanId bigint NULL, QtyFilled decimal(18,3) NULL, Days int NULL, Refills varchar(20) NULL, Refills_Display varchar(20) NULL,
+  Fill_Date datetime NULL, AutoRefill int NULL, RxS varchar(20) NULL, ScanRx varchar(max) NULL, DetructionRx int NULL,
+  DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL, AutoBilledID varchar(50) NULL);
+CREATE VIEW rxv_process AS SELECT p.*, p.RecordID RxID, pat.PName, d.Drug_Name, d.NDC_ProductID, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pat ON pat.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
+CREATE VIEW Rxv_Process_New AS SELECT * FROM rxv_process;
+CREATE TABLE Rx_BackendReason (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Reason varchar(200) NULL, Active int NULL, DeletedReason int NULL);
+CREATE TABLE Rx_BackendQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ReasonID bigint NULL, Reason varchar(500) NULL,
+  IsDeleted int NULL, DeletedReasonID bigint NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_BatchScanQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxNo varchar(50) NULL, RxID varchar(50) NULL, RxBarcode varchar(100) NULL,
+  DocumentName varchar(200) NULL, DocPath varchar(500) NULL, ViewImage varchar(500) NULL, ComputerID varchar(100) NULL);
+CREATE TABLE Rx_CMMPARequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ClaimID varchar(50) NULL, FaxSent int NULL,
+  Event_Key varchar(100) NULL, Message varchar(max) NULL, Request_ID varchar(100) NULL, AuthNo varchar(100) NULL, IsPARequestSent int NULL,
+  PAResponse varchar(max) NULL, IsResponse int NULL, rx_number varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, CarrierName varchar(200) NULL,
+  CarrierAddress varchar(500) NULL, Policy varchar(100) NULL, Employer varchar(200) NULL, Relation varchar(50) NULL, Person varchar(50) NULL,
+  GroupNo varchar(100) NULL, FedID varchar(50) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
