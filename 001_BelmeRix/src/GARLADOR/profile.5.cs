@@ -6,8 +6,6 @@ using System.Diagnostics;
 using GARLADOR.BLL;
 using BelmeRix.Administration;
 using BelmeRix;
-using BelmeRix.Claims;
-using BelmeRix.CCD;
 using GARLADOR;
 using GlobalData;
 using GARLADOR.ClaimProcess;
@@ -15,22 +13,18 @@ using GARLADOR.ClaimProcess;
 using System.Xml.Serialization;
 
 using GARLADOR.Utils.Printing;
-using Add_Tables;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using BelmeRix.Inventory;
 using System.Web;
 using RestSharp;
 using BelmeRix.Reports;
-using BelmeRix.WindowsInterfaces;
-using BelmeRix.Administration.ErrorLog;
 using CysaRen;
 using BelmeRix.TransferIn;
 using System.Runtime.InteropServices;
 
 using System.Linq;
 using static BelmeRix.ElectronicPrescribe.ActionClasses.StaticEPS;
-using BelmeRix.Dispense;
 
 using OnBarcode.Barcode;
 
@@ -39,7 +33,6 @@ using RestSharp;
 
 using BelmeRix.Reports;
 using BelmeRix.AI;
-using BelmeRix.AI.TrainingData;
 
 namespace GARLADOR
 {
