@@ -196,11 +196,11 @@ namespace BelmeRix.RxProcess
                 dgvHistory.Columns["Prescriber"].Width = 100;
                 dgvHistory.Columns["Drug"].Width = 120;
                 dgvHistory.Columns["FaxSent"].Width = 50;
-                dgvHistory.Columns["event_key"].Width = 160;
-                dgvHistory.Columns["event_key"].HeaderText = "Status";
-                dgvHistory.Columns["message"].Width = 350;
-                dgvHistory.Columns["request_id"].Width = 80;
-                dgvHistory.Columns["request_id"].HeaderText = "PA_Key";
+                dgvHistory.Columns["Event_Key"].Width = 160;
+                dgvHistory.Columns["Event_Key"].HeaderText = "Status";
+                dgvHistory.Columns["Message"].Width = 350;
+                dgvHistory.Columns["Request_ID"].Width = 80;
+                dgvHistory.Columns["Request_ID"].HeaderText = "PA_Key";
                 dgvHistory.Columns["AuthNo"].Width = 80;
                 dgvHistory.Columns["PAResponse"].Width = 50;
                 dgvHistory.Columns["CreatedDate"].Width = 110;
