@@ -307,3 +307,11 @@ CREATE TABLE Rx_CMMPARequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bi
 CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, CarrierName varchar(200) NULL,
   CarrierAddress varchar(500) NULL, Policy varchar(100) NULL, Employer varchar(200) NULL, Relation varchar(50) NULL, Person varchar(50) NULL,
   GroupNo varchar(100) NULL, FedID varchar(50) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- 003_IVR: the phone refill requests as they came and went, and the fixed-width classes the requests are cut into.
+CREATE TABLE IVRIncomingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingMessage varchar(max) NULL, MessageType varchar(10) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingID bigint NULL, MessageType varchar(10) NULL,
+  OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
+CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
