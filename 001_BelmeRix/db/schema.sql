@@ -294,9 +294,9 @@ CREATE TABLE RetailDefaultPriceStructure (RecordID bigint NULL, ItemType varchar
 CREATE TABLE Rx_LTCGroupMaster (RecordId bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, Active int NULL,
   CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
-CREATE TABLE Rx_BackendQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReasonID varchar(50) NULL,
-  RxID varchar(50) NULL, Reason varchar(200) NULL, CreatedBy varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), IsDeleted int NULL);
+CREATE TABLE Rx_BackendQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReasonID bigint NULL,
+  RxID bigint NULL, Reason varchar(200) NULL, CreatedBy bigint NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), IsDeleted int NULL, DeletedReasonID bigint NULL);
 CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID varchar(50) NULL, RxGroupID bigint NULL,
   ParentRxID bigint NULL, RxRefillID int NULL, PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
   InsurancePlanID bigint NULL, Fill_Date datetime NULL, Due_Date datetime NULL, Days int NULL, QtyFilled decimal(18,4) NULL,
@@ -310,15 +310,23 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, CreatedBy varchar(50) NULL,
   RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, RxSearchID bigint NULL, ScanRx varchar(max) NULL,
+  DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
+  AutoBilledID varchar(50) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Status] varchar(50) NULL, [Description] varchar(100) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
 CREATE VIEW Rxv_Process AS SELECT * FROM RX_Process;
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
 
@@ -370,3 +378,22 @@ CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Rx
   CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
 ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
 ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
+  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+
+-- src/BelmeRix/RxProcess, RxBilling, TransferIn: what the batch scan, PA request and auto-billed invoice screens read and write
+-- (the Rx's search number, scan, destruction and invoice are columns of RX_Process above).
+CREATE TABLE Rx_BatchScanQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxNo varchar(50) NULL, RxID varchar(50) NULL, RxBarcode varchar(100) NULL,
+  DocumentName varchar(200) NULL, DocPath varchar(500) NULL, ViewImage varchar(500) NULL, ComputerID varchar(100) NULL);
+CREATE TABLE Rx_CMMPARequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ClaimID varchar(50) NULL, FaxSent int NULL,
+  Event_Key varchar(100) NULL, Message varchar(max) NULL, Request_ID varchar(100) NULL, AuthNo varchar(100) NULL, IsPARequestSent int NULL,
+  PAResponse varchar(max) NULL, IsResponse int NULL, rx_number varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, CarrierName varchar(200) NULL,
+  CarrierAddress varchar(500) NULL, Policy varchar(100) NULL, Employer varchar(200) NULL, Relation varchar(50) NULL, Person varchar(50) NULL,
+  GroupNo varchar(100) NULL, FedID varchar(50) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- 003_IVR: the phone refill requests as they came and went, and the fixed-width classes the requests are cut into.
+CREATE TABLE IVRIncomingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingMessage varchar(max) NULL, MessageType varchar(10) NULL,
+CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingID bigint NULL, MessageType varchar(10) NULL,
+  OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
+CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
