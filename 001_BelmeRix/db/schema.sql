@@ -292,3 +292,18 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
+
+-- Drug, Inventory, DispenceDelivery, VendorFile, Supplier, Reports, AccountReceivables (src/BelmeRix): the vendors and
+-- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
+CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
+  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] varchar(10) NULL DEFAULT '1');
+CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
+CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
+CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+CREATE TABLE RX_PurchaseOrder (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+ALTER TABLE RX_Process ADD DeliveryDriverID bigint NULL;
+ALTER TABLE RX_Process ADD SendToMobile int NULL;
+ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
+ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;

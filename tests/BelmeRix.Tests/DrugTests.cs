@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BelmeRix.PopUp;
+using GARLADOR.BLL;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    /// <summary>The drug, inventory, delivery and vendor screens as the user works them.</summary>
+    public class DrugTests
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        static T Get<T>(Form form, string name)
+        {
+            return (T)form.GetType().GetField(name, Any).GetValue(form);
+        }
+
+        static void Click(Form form, string handler)
+        {
+            form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>Runs the action, closing each message shown meanwhile; gives back the messages.</summary>
+        static List<string> Answering(Action action)
+        {
+            List<string> shown = new List<string>();
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (f is BelmeRixOkPopup ok) { shown.Add(ok.txt______Msg.Text.Trim()); ok.Close(); }
+                    else if (f is AdvrxErrorPopup err) { shown.Add(err.txtMsg.Text.Trim()); err.Close(); }
+                    else if (f.Modal) { shown.Add(f.GetType().Name); f.Close(); }
+                }
+            };
+            answer.Start();
+            try { action(); }
+            finally { answer.Stop(); }
+            return shown;
+        }
+
+        static string Vendor(string name)
+        {
+            DB.ExecuteQuery("insert into RX_Vendor (VendorName, Address, City, State, Zip, Phone, Status) values ('" + name + "', '1 Road', 'Albany', 1, '12207', '5185550111', '1')");
+            return DB.GetDataField("select max(RecordID) RecordID from RX_Vendor", "RecordID", 0);
+        }
+
+        static void Choose(ComboBox combo, string value)
+        {
+            combo.SelectedIndex = combo.Items.Cast<DataRowView>().ToList().FindIndex(r => r["RecordID"].ToString() == value);
+        }
+
+        [Fact]
+        public void MergeVendorMovesTheItemsAndDeletesTheMergedVendor()
+        {
+            string from = Vendor("OLD SUPPLY CO"), to = Vendor("NEW SUPPLY CO");
+            DB.ExecuteQuery("insert into RX_VendorItem (VendorID, DrugID) values ('" + from + "', 7)");
+            DB.ExecuteQuery("insert into RX_PurchaseOrder (VendorID) values ('" + from + "')");
+            using (VendorFile.MergeVendor form = new VendorFile.MergeVendor())
+            {
+                Answering(form.Show);
+                Choose(Get<ComboBox>(form, "cmbVendorFrom"), from);
+                Choose(Get<ComboBox>(form, "cmbVendorTo"), from);
+                Assert.Contains("MERGE VENDOR FROM AND TO MUST BE DIFFERENT", Answering(() => Click(form, "btnMerge_Click")).Single().ToUpper());
+                Choose(Get<ComboBox>(form, "cmbVendorTo"), to);
+                Assert.Contains("VENDOR MERGED SUCCESSFULLY", Answering(() => Click(form, "btnMerge_Click")).Single().ToUpper());
+            }
+            Assert.Equal(to, DB.GetDataField("select VendorID from RX_VendorItem where DrugID = 7", "VendorID", 0));
+            Assert.Equal("0", DB.GetDataField("select count(*) n from RX_PurchaseOrder where VendorID = '" + from + "'", "n", 0));
+            Assert.Equal("0", DB.GetDataField("select count(*) n from RX_Vendor where RecordID = " + from, "n", 0));
+        }
+
+        [Fact]
+        public void QtyOnHandUpdateWritesTheAuditAndRefusesANonNumber()
+        {
+            using (Drug.ViewAndUpdateQOH form = new Drug.ViewAndUpdateQOH { DrugID = "4242" })
+            {
+                Answering(form.Show);
+                TextBox qoh = Get<TextBox>(form, "txtQOH");
+                qoh.Text = "abc";
+                Assert.Equal("INVALID QOH.", Answering(() => Click(form, "btnUpdateQtyOnHand_Click")).Single());
+                qoh.Text = "12";
+                Answering(() => Click(form, "btnUpdateQtyOnHand_Click"));
+            }
+            Assert.Equal("12.0000", DB.GetDataField("select NewQtyInHand from Rx_InventoryAudit where DrudName = '4242'", "NewQtyInHand", 0));
+        }
+
+        [Fact]
+        public void OutForDeliveryQueueListsTheRxSentToTheDevice()
+        {
+            DB.ExecuteQuery("insert into RX_DeliveryDriver (DriverName, Status) values ('SAM DRIVER', 1)");
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, Dispense_Status, Fill_Date, InsurancePlanID, Total, DeliveryDriverID, SendToMobile, SendToMobileDate, DeliveryDeviceName) "
+                + "select '81001', 9, getdate(), 0, 12.5, max(RecordID), 1, getdate(), 'TABLET 1' from RX_DeliveryDriver");
+            using (DispenceDelivery.OFDDeliveryQ form = new DispenceDelivery.OFDDeliveryQ())
+            {
+                Answering(form.Show);
+                Assert.Empty(Answering(() => Click(form, "btnShow_Click")));
+                DataGridViewRow row = Get<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Rx#"].Value.ToString() == "81001");
+                Assert.Equal("SAM DRIVER", row.Cells["Driver"].Value);
+                Assert.Equal("Y", row.Cells["InDeliveyDevice"].Value);
+                Assert.Equal(12.5m, Convert.ToDecimal(row.Cells["RxTotal"].Value));
+            }
+        }
+    }
+}
