@@ -307,3 +307,9 @@ ALTER TABLE RX_Process ADD DeliveryDriverID bigint NULL;
 ALTER TABLE RX_Process ADD SendToMobile int NULL;
 ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
 ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
+CREATE TABLE Rx_DeliveryReconcile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, PatientID bigint NULL, DriverID bigint NULL,
+  PayMode int NULL, PayAmount decimal(18,2) NULL, Remark varchar(500) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');

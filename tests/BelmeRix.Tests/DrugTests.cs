@@ -36,7 +36,6 @@ namespace BelmeRix.Tests
                 {
                     if (f is BelmeRixOkPopup ok) { shown.Add(ok.txt______Msg.Text.Trim()); ok.Close(); }
                     else if (f is AdvrxErrorPopup err) { shown.Add(err.txtMsg.Text.Trim()); err.Close(); }
-                    else if (f.Modal) { shown.Add(f.GetType().Name); f.Close(); }
                 }
             };
             answer.Start();
@@ -105,6 +104,44 @@ namespace BelmeRix.Tests
                 Assert.Equal("SAM DRIVER", row.Cells["Driver"].Value);
                 Assert.Equal("Y", row.Cells["InDeliveyDevice"].Value);
                 Assert.Equal(12.5m, Convert.ToDecimal(row.Cells["RxTotal"].Value));
+            }
+        }
+
+        [Fact]
+        public void DeliveryReconcileAddsAPaymentThroughItsPopupAndListsIt()
+        {
+            DB.ExecuteQuery("insert into RX_Patient (PName, Status) values ('ROE, RITA', '1')");
+            DB.ExecuteQuery("insert into RX_DeliveryDriver (DriverName, Status) values ('DAN DRIVER', 1)");
+            string patient = DB.GetDataField("select max(RecordID) RecordID from RX_Patient", "RecordID", 0);
+            string driver = DB.GetDataField("select max(RecordID) RecordID from RX_DeliveryDriver", "RecordID", 0);
+            DB.ExecuteQuery("insert into UserRights (UserId, AppId, FullAccess, [ReadOnly]) values ('" + GlobalData.GlobalVariables.UserRID + "', 500, 1, 0)");
+            using (DispenceDelivery.DeliveryReconcile form = new DispenceDelivery.DeliveryReconcile())
+            {
+                Answering(form.Show);
+                Timer fill = new Timer { Interval = 200 };
+                fill.Tick += (s, e) =>
+                {
+                    DispenceDelivery.DeliveryReconcilePopup popup = Application.OpenForms.OfType<DispenceDelivery.DeliveryReconcilePopup>().FirstOrDefault();
+                    if (popup == null) return;
+                    fill.Stop();
+                    popup.txtPatient.Tag = patient;
+                    popup.cmbDeliveryDeriver.SelectedValue = Convert.ToInt64(driver);
+                    popup.cmbPayMode.SelectedValue = 2;
+                    popup.txtPayAmount.Text = "abc";
+                    popup.btnSave.PerformClick();
+                    popup.txtPayAmount.Text = "25.50";
+                    popup.txtRemarks.Text = "PAID AT DOOR";
+                    popup.btnSave.PerformClick();
+                };
+                fill.Start();
+                List<string> shown = Answering(() => Click(form, "btnReconcile_Click"));
+                fill.Stop();
+                Assert.Equal(new[] { "INVALID AMOUNT." }, shown);
+                DataGridViewRow row = Get<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Remark"].Value.ToString() == "PAID AT DOOR");
+                Assert.Equal("ROE, RITA", row.Cells["Patient"].Value);
+                Assert.Equal("DAN DRIVER", row.Cells["Driver"].Value);
+                Assert.Equal("CHECK", row.Cells["Mode"].Value);
+                Assert.Equal(25.50m, Convert.ToDecimal(row.Cells["PayAmount"].Value));
             }
         }
     }
