@@ -19,7 +19,7 @@ using GARLADOR.BLL;
 
 namespace BelmeRix
 {
-    class ProcessFaxQue
+    partial class ProcessFaxQue
     {
 
         FAXCOMEXLib.FaxDocument objFaxDocument = null;
