@@ -121,6 +121,8 @@ CREATE TABLE RX_Prescriber (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FName var
   Service_Level_Rxf varchar(200) NULL);
 CREATE TABLE RX_DeliveryDriver (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DriverName varchar(100) NULL,
   [Status] int NULL);
+CREATE TABLE Rx_DeliveryReconcile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DriverID bigint NULL, PayMode bigint NULL,
+  PayAmount money NULL, Remark varchar(500) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_NHSigMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NHID bigint NULL, SigCode varchar(50) NULL,
   SigInfo varchar(500) NULL,
   Days varchar(50) NULL, IsPrn varchar(10) NULL, Timings varchar(200) NULL);
@@ -307,8 +309,7 @@ ALTER TABLE RX_Process ADD DeliveryDriverID bigint NULL;
 ALTER TABLE RX_Process ADD SendToMobile int NULL;
 ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
 ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
-CREATE TABLE Rx_DeliveryReconcile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, PatientID bigint NULL, DriverID bigint NULL,
-  PayMode int NULL, PayAmount decimal(18,2) NULL, Remark varchar(500) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
+ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
 CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
