@@ -310,6 +310,9 @@ ALTER TABLE RX_Process ADD SendToMobile int NULL;
 ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
 ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
 ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
+-- The payments list joins CreatedBy to RX_User.RecordID: a number.
+ALTER TABLE Rx_DeliveryReconcile DROP COLUMN CreatedBy;
+ALTER TABLE Rx_DeliveryReconcile ADD CreatedBy bigint NULL;
 CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');

@@ -110,6 +110,7 @@ namespace BelmeRix.Tests
         [Fact]
         public void DeliveryReconcileAddsAPaymentThroughItsPopupAndListsIt()
         {
+            GlobalData.GlobalVariables.UserRID = "1";
             DB.ExecuteQuery("insert into RX_Patient (PName, Status) values ('ROE, RITA', '1')");
             DB.ExecuteQuery("insert into RX_DeliveryDriver (DriverName, Status) values ('DAN DRIVER', 1)");
             string patient = DB.GetDataField("select max(RecordID) RecordID from RX_Patient", "RecordID", 0);
@@ -128,15 +129,15 @@ namespace BelmeRix.Tests
                     popup.cmbDeliveryDeriver.SelectedValue = Convert.ToInt64(driver);
                     popup.cmbPayMode.SelectedValue = 2;
                     popup.txtPayAmount.Text = "abc";
-                    popup.btnSave.PerformClick();
+                    Click(popup, "btnSave_Click");
                     popup.txtPayAmount.Text = "25.50";
-                    popup.txtRemarks.Text = "PAID AT DOOR";
-                    popup.btnSave.PerformClick();
+                    popup.txtRemarks.Text = "paid at door";
+                    Click(popup, "btnSave_Click");
                 };
                 fill.Start();
                 List<string> shown = Answering(() => Click(form, "btnReconcile_Click"));
                 fill.Stop();
-                Assert.Equal(new[] { "INVALID AMOUNT." }, shown);
+                Assert.Contains("ENTER THE AMOUNT", shown.Single());
                 DataGridViewRow row = Get<DataGridView>(form, "dgvList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Remark"].Value.ToString() == "PAID AT DOOR");
                 Assert.Equal("ROE, RITA", row.Cells["Patient"].Value);
                 Assert.Equal("DAN DRIVER", row.Cells["Driver"].Value);

@@ -59,7 +59,7 @@ namespace BelmeRix.DispenceDelivery
                 cmd.Parameters.Add("@PayMode", SqlDbType.BigInt).Value = Convert.ToInt64(cmbPayMode.SelectedValue);
                 cmd.Parameters.Add("@PayAmount", SqlDbType.Decimal).Value = Convert.ToDecimal(txtPayAmount.Text.Trim());
                 cmd.Parameters.Add("@Remark", SqlDbType.VarChar).Value = txtRemarks.Text.Trim().ToUpper();
-                cmd.Parameters.Add("@UserID", SqlDbType.VarChar).Value = GlobalVariables.UserRID;
+                cmd.Parameters.Add("@UserID", SqlDbType.BigInt).Value = Convert.ToInt64(GlobalVariables.UserRID);
                 if (RecordID != "")
                 {
                     cmd.Parameters.Add("@RecordID", SqlDbType.BigInt).Value = Convert.ToInt64(RecordID);
