@@ -317,3 +317,4 @@ CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
+ALTER TABLE RX_Process ADD PickupDate datetime NULL;

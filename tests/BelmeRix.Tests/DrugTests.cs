@@ -145,5 +145,24 @@ namespace BelmeRix.Tests
                 Assert.Equal(25.50m, Convert.ToDecimal(row.Cells["PayAmount"].Value));
             }
         }
+
+        [Fact]
+        public void PickupDateEditSetsTheChosenDateOnTheTickedRx()
+        {
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, Dispense_Status, Fill_Date) values ('82001', 3, getdate())");
+            using (Reports.PickupDateEdit form = new Reports.PickupDateEdit())
+            {
+                Answering(form.Show);
+                Get<TextBox>(form, "txtRx").Text = "82001";
+                Assert.Empty(Answering(() => Click(form, "btnGenReport_Click")));
+                DataGridView grid = Get<DataGridView>(form, "dgvSummary");
+                Assert.Contains("NO RECORD SELECTED", Answering(() => Click(form, "btnChangePickupDate_Click")).Single());
+                grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxPrintID"].Value.ToString() == "82001").Cells["Select"].Value = true;
+                Get<CheckBox>(form, "chkOtherDate").Checked = true;
+                Get<DateTimePicker>(form, "dtpLabelFillDate").Value = new DateTime(2026, 1, 2);
+                Assert.Contains("PICKEDUP DATE EDITED SUCCESSFULLY", Answering(() => Click(form, "btnChangePickupDate_Click")).Single());
+            }
+            Assert.Equal(new DateTime(2026, 1, 2), Convert.ToDateTime(DB.GetDataField("select PickupDate from RX_Process where RxPrintID = '82001'", "PickupDate", 0)).Date);
+        }
     }
 }
