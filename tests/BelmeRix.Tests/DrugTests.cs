@@ -164,5 +164,20 @@ namespace BelmeRix.Tests
             }
             Assert.Equal(new DateTime(2026, 1, 2), Convert.ToDateTime(DB.GetDataField("select PickupDate from RX_Process where RxPrintID = '82001'", "PickupDate", 0)).Date);
         }
+
+        [Fact]
+        public void UpsCallsStopOnAMissingSettingAndReadTheValidatedAddress()
+        {
+            GlobalData.GlobalVariables.UPSAccessLicenseNumber = "LIC";
+            GlobalData.GlobalVariables.UPSUserID = "";
+            string error;
+            Assert.Null(new UPS.UPSApiCall().AddressValidationRequest(new ShippingAPI.Address(), out error));
+            Assert.Equal("UPS User ID Not Found in RxSetting's.", error);
+            ShippingAPI.Address address = UPS.UPSManager.AddressValidationResponseXML("<AddressValidationResponse><Response><ResponseStatusCode>1</ResponseStatusCode></Response>"
+                + "<AddressKeyFormat><AddressLine>1 MAIN ST</AddressLine><PoliticalDivision2>ALBANY</PoliticalDivision2><PoliticalDivision1>NY</PoliticalDivision1>"
+                + "<PostcodePrimaryLow>12207</PostcodePrimaryLow><CountryCode>US</CountryCode></AddressKeyFormat></AddressValidationResponse>");
+            Assert.Equal("1", address.ResponseStatusCode);
+            Assert.Equal(new[] { "1 MAIN ST", "ALBANY", "NY", "12207", "US" }, new[] { address.AddressLine1, address.City, address.StateProvinceCode, address.PostalCode, address.CountryCode });
+        }
     }
 }

@@ -5,6 +5,7 @@ using System.Security;
 using System.Xml;
 using GARLADOR;
 using GlobalData;
+using ShippingAPI;
 
 namespace UPS
 {
