@@ -397,3 +397,26 @@ CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Inco
   OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
 CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
+-- Drug, Inventory, DispenceDelivery, VendorFile, Supplier, Reports, AccountReceivables (src/BelmeRix): the vendors and
+-- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
+CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
+  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] varchar(10) NULL DEFAULT '1');
+CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
+CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
+CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+CREATE TABLE RX_PurchaseOrder (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+ALTER TABLE RX_Process ADD DeliveryDriverID bigint NULL;
+ALTER TABLE RX_Process ADD SendToMobile int NULL;
+ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
+ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
+ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
+-- The payments list joins CreatedBy to RX_User.RecordID: a number.
+ALTER TABLE Rx_DeliveryReconcile DROP COLUMN CreatedBy;
+ALTER TABLE Rx_DeliveryReconcile ADD CreatedBy bigint NULL;
+CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
+ALTER TABLE RX_Process ADD PickupDate datetime NULL;
