@@ -36,7 +36,7 @@ namespace GARLADOR
         private ComboBox cmbLabelType;
         private Label label12;
 
-        Reports objReports = new Reports();
+        BLL.Reports objReports = new BLL.Reports();
         public string Flag = "";
         DataTable dt = new DataTable();
 

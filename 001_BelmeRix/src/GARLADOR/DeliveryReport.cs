@@ -7,7 +7,7 @@ namespace GARLADOR
 {
     public partial class DeliveryReport : Form
     {
-        private Reports objReports = new Reports();
+        private BLL.Reports objReports = new BLL.Reports();
         private Control[] Allctrls;
         public string Flag = "";
         private DataTable dt = new DataTable();

@@ -19,16 +19,6 @@ namespace GARLADOR.DispenceDelivery
 {
     public partial class DeliveryLog : Form
     {
-        ReportDocument crReportDocument = new ReportDocument();
-        Date dtpTo;
-        Date dtpFrom;
-        public ComboBox cmbDeliveryDeriver;
-        CheckBox chkCentrallyStored;
-        DeliveryDriver objDriver = new DeliveryDriver();
-        RetailDeliveryNew objNew = new RetailDeliveryNew();
-        Reportview objReportview=new Reportview();
-        string PatientId;
-        public bool isPreview = true;
 
         /// <summary>
         /// Turns a comma-separated Rx id list into a canonical list of whole numbers, so the result

@@ -14,7 +14,6 @@ using System.Net;
 
 using BelmeRix.Reports;
 using GlobalData;
-using GARLADOR.UserPermissions;
 using BelmeRix.TransferIn;
 
 namespace GARLADOR.DispenceDelivery

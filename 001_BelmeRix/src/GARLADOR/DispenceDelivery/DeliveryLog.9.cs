@@ -3,9 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Newtonsoft.Json.Linq;
-using ePrescribe;
-using ePrescribe.MainMasters;
-using HLSBLL;
 
 namespace GARLADOR.DispenceDelivery
 {
