@@ -231,7 +231,7 @@ namespace GARLADOR
                 {
                     dataTable.DefaultView.RowFilter = "";
                     dgvReport.DataSource = dataTable;
-                    ClsGeneral.DgvSetting(dgvReport, Visible: false, "", "SNo");
+                    ClsGeneral.DgvSetting(dgvReport, addSelect: false, "", "SNo");
                     dgvReport.DefaultCellStyle.Font = new Font(dgvReport.DefaultCellStyle.Font.FontFamily, 8f);
                     // These width lines index columns by the SQL aliases, including 'Bin#' and
                     // 'Proc Ctrl#', so renaming an alias in the query breaks them.

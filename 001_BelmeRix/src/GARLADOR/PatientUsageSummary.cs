@@ -11,7 +11,7 @@ namespace GARLADOR
     {
         BLL.Prescriber objPrescriber = new BLL.Prescriber();
         Insurance objInsurance = new Insurance();
-        Reports objReport = new Reports();
+        BLL.Reports objReport = new BLL.Reports();
         Control[] Allctrls;
         Control[] ctrltxt;
         TextBox txt;

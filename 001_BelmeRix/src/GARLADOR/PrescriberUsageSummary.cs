@@ -13,7 +13,7 @@ namespace GARLADOR
     {
         #region Variable(s)
         Prescriber objPrescriber = new Prescriber();
-        Reports objReport = new Reports();
+        BLL.Reports objReport = new BLL.Reports();
         /// <summary>
         /// Holds the rights string read in CheckUserRights.
         /// </summary>
