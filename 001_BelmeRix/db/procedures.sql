@@ -535,3 +535,14 @@ create or replace function ChangeRxStatus(rphid text, rxid text, status text, co
     approvedbyins = nullif(insamount, '')::numeric, rphid = ChangeRxStatus.rphid, modifieddate = localtimestamp
    where recordid = ChangeRxStatus.rxid::bigint;
 end $$;
+
+-- GetRXPrintProfile: the Rxs whose number starts with the text typed, with their patient's address (Rx_Display).
+create or replace function GetRXPrintProfile(rxno text) returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint, "Rx#" text,
+  "FillDate" text, "Drug" text, "Patient" text, "Address" text, "Dob" text, "Phone#" text, "Zip" text, "State" text, "City" text)
+language sql as $$
+  select row_number() over (order by p.rxprintid), false, p.recordid, p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'),
+    d.drug_name::text, pt.pname::text, concat_ws(', ', pt.address, pt.city, m.code, pt.zip), to_char(pt.dob, 'MM/DD/YYYY'),
+    pt.phone::text, pt.zip::text, m.code::text, pt.city::text
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_master m on m.recordid = pt.state
+  where p.rxprintid like rxno || '%' $$;

@@ -294,3 +294,10 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
+
+-- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings.
+CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL, SigInfo varchar(500) NULL, Days varchar(50) NULL,
+  IsPRN varchar(10) NULL, Timings varchar(200) NULL);
+CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
+  SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
+  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL);

@@ -89,7 +89,7 @@ namespace GARLADOR
             try
             {
                 System.Diagnostics.Process myProcess = System.Diagnostics.Process.Start(@"C:\BelmeRix\BelmerixQuickSupport\TeamViewer.exe");
-                System.Collections.Generic.List<string> versions = new string[] { "4", "5", "5.1", "6", "7", "8", "9" }.Reverse().ToList();
+                System.Collections.Generic.List<string> versions = Enumerable.Reverse(new string[] { "4", "5", "5.1", "6", "7", "8", "9" }).ToList();
                 string[] array = new string[] { "SOFTWARE\\TeamViewer", "SOFTWARE\\Wow6432Node\\TeamViewer" };
                 foreach (string path in array)
                 {
@@ -112,7 +112,7 @@ namespace GARLADOR
             }
             catch
             {
-                System.Collections.Generic.List<string> versions = new string[] { "4", "5", "5.1", "6", "7", "8", "9" }.Reverse().ToList();
+                System.Collections.Generic.List<string> versions = Enumerable.Reverse(new string[] { "4", "5", "5.1", "6", "7", "8", "9" }).ToList();
                 string[] array = new string[] { "SOFTWARE\\TeamViewer", "SOFTWARE\\Wow6432Node\\TeamViewer" };
                 foreach (string path in array)
                 {
