@@ -420,3 +420,9 @@ INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
 ALTER TABLE RX_Process ADD PickupDate datetime NULL;
+-- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings.
+CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL, SigInfo varchar(500) NULL, Days varchar(50) NULL,
+  IsPRN varchar(10) NULL, Timings varchar(200) NULL);
+CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
+  SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
+  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL);
