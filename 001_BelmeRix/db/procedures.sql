@@ -548,15 +548,6 @@ create or replace function Rxp_GetDailyTemperatureLog(month text) returns table 
   from generate_series(make_date(extract(year from localtimestamp)::int, month::int, 1)::timestamp,
     make_date(extract(year from localtimestamp)::int, month::int, 1) + interval '1 month' - interval '1 day', interval '1 day') d
   left join RX_DailyTemperatureLog t on t.LogDate::date = d::date order by d $$;
--- ChangeRxStatus: the Rx's status set by hand with the copay and the plan's paid amount (RX_Process holds no
--- dispensing fee or ingredient cost columns yet).
-create or replace function ChangeRxStatus(rphid text, rxid text, status text, copay text, insamount text, dispensefee text,
-  ingredientcost text, userid text) returns setof integer language plpgsql as $$ begin
-  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = nullif(ChangeRxStatus.copay, '')::numeric,
-    approvedbyins = nullif(insamount, '')::numeric, rphid = ChangeRxStatus.rphid, modifieddate = localtimestamp
-   where recordid = ChangeRxStatus.rxid::bigint;
-end $$;
-
 -- GetRXPrintProfile: the Rxs whose number starts with the text typed, with their patient's address (Rx_Display).
 create or replace function GetRXPrintProfile(rxno text) returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint, "Rx#" text,
   "FillDate" text, "Drug" text, "Patient" text, "Address" text, "Dob" text, "Phone#" text, "Zip" text, "State" text, "City" text)
