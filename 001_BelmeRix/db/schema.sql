@@ -17,35 +17,6 @@ CREATE TABLE Rx_UserActivityLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, User
   Remarks varchar(max) NULL, ComputerName varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_RefillRequestLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RefReqType int NULL, SentVia varchar(50) NULL,
   Note varchar(max) NULL, ResponseStatus int NULL, UserID varchar(50) NULL, TechID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-
-INSERT INTO RX_Master (Code, Description, [Type], TransmitCode) VALUES ('NY', 'NEW YORK', 'State', 'NY');
-INSERT INTO RX_Pharmacy ([Name], Address, City, State, Zip, Phone, Fax, NCPDP, NPI, DEA, EzMarFacilityID)
-  VALUES ('BelmeRix Pharmacy', '1 Main Street', 'Albany', 1, '12207', '5185550100', '5185550101', '0000000', '0000000000', 'AB0000000', '1');
-INSERT INTO RX_User (UserID, UserName, FirstName, LastName, Rph_Initials, UserType, Status, AdminUser, PharmacyManager)
-  VALUES ('admin', 'admin', 'Admin', 'User', 'AU', 1, 1, 1, 1);
-INSERT INTO RX_ApplicationModule (ApplicationId, ModuleName, GroupModule) VALUES ('WinRx', 'Drug', 'Save Drug');
--- The start's user (UserRID 1) has full access to every screen that checks its rights.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 12, 1, 0), ('1', 14, 1, 0), ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 22, 1, 0), ('1', 23, 1, 0), ('1',
-  29, 1, 0), ('1', 172, 1, 0), ('1', 173, 1, 0), ('1', 174, 1, 0), ('1', 178, 1, 0), ('1', 184, 1, 0), ('1',
-  188, 1, 0), ('1', 189, 1, 0), ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 211, 1, 0), ('1',
-  212, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 222, 1, 0), ('1', 227, 1, 0), ('1', 228, 1, 0), ('1',
-  229, 1, 0), ('1', 232, 1, 0), ('1', 234, 1, 0), ('1', 235, 1, 0), ('1', 237, 1, 0), ('1', 240, 1, 0), ('1',
-  241, 1, 0), ('1', 242, 1, 0), ('1', 244, 1, 0), ('1', 248, 1, 0), ('1', 253, 1, 0), ('1', 258, 1, 0), ('1',
-  259, 1, 0), ('1', 265, 1, 0), ('1', 268, 1, 0), ('1', 271, 1, 0), ('1', 272, 1, 0), ('1', 273, 1, 0), ('1',
-  277, 1, 0), ('1', 278, 1, 0), ('1', 279, 1, 0), ('1', 280, 1, 0), ('1', 290, 1, 0), ('1', 295, 1, 0), ('1',
-  297, 1, 0), ('1', 303, 1, 0), ('1', 304, 1, 0), ('1', 305, 1, 0), ('1', 306, 1, 0), ('1', 307, 1, 0), ('1',
-  413, 1, 0), ('1', 414, 1, 0), ('1', 415, 1, 0), ('1', 417, 1, 0), ('1', 418, 1, 0), ('1', 419, 1, 0), ('1',
-  424, 1, 0), ('1', 430, 1, 0), ('1', 434, 1, 0), ('1', 438, 1, 0), ('1', 439, 1, 0), ('1', 440, 1, 0), ('1',
-  443, 1, 0), ('1', 445, 1, 0), ('1', 449, 1, 0), ('1', 450, 1, 0), ('1', 451, 1, 0), ('1', 452, 1, 0), ('1',
-  453, 1, 0), ('1', 454, 1, 0), ('1', 457, 1, 0), ('1', 458, 1, 0), ('1', 460, 1, 0), ('1', 462, 1, 0), ('1',
-  463, 1, 0), ('1', 467, 1, 0), ('1', 472, 1, 0), ('1', 473, 1, 0), ('1', 474, 1, 0), ('1', 476, 1, 0), ('1',
-  477, 1, 0), ('1', 478, 1, 0), ('1', 480, 1, 0), ('1', 486, 1, 0), ('1', 487, 1, 0), ('1', 488, 1, 0), ('1',
-  489, 1, 0), ('1', 490, 1, 0), ('1', 491, 1, 0), ('1', 493, 1, 0), ('1', 494, 1, 0), ('1', 497, 1, 0), ('1',
-  500, 1, 0), ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 503, 1, 0), ('1', 504, 1, 0), ('1', 509, 1, 0), ('1',
-  511, 1, 0), ('1', 512, 1, 0), ('1', 513, 1, 0), ('1', 520, 1, 0), ('1', 521, 1, 0), ('1', 522, 1, 0), ('1',
-  523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 531, 1, 0), ('1', 533, 1, 0), ('1',
-  534, 1, 0), ('1', 546, 1, 0), ('1', 551, 1, 0), ('1', 597, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1',
-  600, 1, 0);
 CREATE TABLE Rx_ClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ActiveTransmission varchar(50) NULL, IsCOB int NULL,
   TransactionType varchar(10) NULL, PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL,
   Request varchar(max) NULL, FullRequest varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, IsClaimAccepted int NULL,
@@ -58,31 +29,6 @@ CREATE TABLE Rx_EligibilityTransmission (RecordID bigint IDENTITY(1,1) PRIMARY K
 CREATE TABLE Rx_Deliverytransaction (ID bigint IDENTITY(1,1) PRIMARY KEY, RxNo bigint NULL, PatientID bigint NULL, DeliveredBy varchar(50) NULL,
   DeliveryDate datetime NULL, Status varchar(10) NULL, IsPayMade varchar(1) NULL, PaymentAmt money NULL, Paymode varchar(50) NULL,
   PaymentMode varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-
--- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
-ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
-ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
-ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
-ALTER TABLE RX_Pharmacy ADD NickName varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD EmailId varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD Medicaid_Pin varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD Medicaid_Provider varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD GLNNumber varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD CliaCert varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD Last_Price_Update datetime NULL;
-ALTER TABLE RX_Pharmacy ADD [Status] int NULL;
-ALTER TABLE RX_Pharmacy ADD Next_Ny_Medicaid_Invoice varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Serial varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Supplier varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD Remark varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD State_License_DPS varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD SoftwareVenderId varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD IsAcceptsAssignment varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD TelePharmacy varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD StoreNo varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD SSActiveStrtTime datetime NULL;
-ALTER TABLE RX_Pharmacy ADD SSactiveEndTime datetime NULL;
-ALTER TABLE RX_Pharmacy ADD SpecialityID varchar(200) NULL;
 CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode varchar(200) NULL,
   PlanName varchar(200) NULL, Alt_Phone_1 varchar(200) NULL, [340B_Plan_Type] varchar(200) NULL,
   Plan_Bin varchar(200) NULL, [Status] int NULL, UsualandCustomaryChargeforBrand varchar(200) NULL,
@@ -170,24 +116,19 @@ CREATE TABLE Rx_InventoryAudit (RecordID bigint IDENTITY(1,1) PRIMARY KEY, audit
 CREATE TABLE Rx_ChangeOfDrugApproval (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
   Qty decimal(18,3) NULL, SigInfo varchar(500) NULL, RxTested int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL,
   ModifiedBy varchar(50) NULL, ModifiedDate datetime NULL);
-
--- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write. RX_Patient's
--- ModifiedDate is text: the change history shows it or '' in one column, which SQL Server converts and PostgreSQL refuses.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272, 1, 0), ('1', 413, 1, 0), ('1', 415, 1, 0),
-  ('1', 551, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1', 600, 1, 0);
 CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varchar(200) NULL, FName varchar(100) NULL,
   LName varchar(100) NULL, [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL,
   Phone varchar(50) NULL, Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL,
   Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
-  SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, SuspendedReason varchar(200) NULL,
-  Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
-  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL);
+  SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
+  RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, SuspendedReason varchar(200) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
   PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL, SocialSecNo varchar(50) NULL, NursingID bigint NULL,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
-  CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
+  CreatedDate datetime NULL, ModifiedDate datetime NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
@@ -222,18 +163,18 @@ CREATE TABLE Rx_PatientInitialAssessment (RecordID bigint IDENTITY(1,1) PRIMARY 
   DrugInteraction varchar(200) NULL, DrugInteractionStr varchar(200) NULL,
   AbleToSelfAdminister varchar(200) NULL, AbleToSelfAdministerStr varchar(200) NULL,
   ContactPharmacyStaff varchar(200) NULL, ContactPharmacyStaffStr varchar(200) NULL,
-  PharmacistComments varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL, RPHApproved int NULL,
+  PharmacistComments varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL, RPHApproved varchar(200) NULL,
   ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL, AnnualAssessmentDate datetime NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL, CreatedByRPH varchar(200) NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL, CreatedByRPH varchar(200) NULL);
 CREATE TABLE Rx_PatientRefillAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PersonSpokenTo varchar(200) NULL, RelationshipToPatient varchar(200) NULL,
   InventoryExistingMedication varchar(200) NULL, MissedDose varchar(200) NULL, MissedDoseStr varchar(200) NULL,
   ReasonForMissed varchar(200) NULL, StartedNewMed varchar(200) NULL, NewMedication varchar(200) NULL,
   SideEffect varchar(200) NULL, SideEffectStr varchar(200) NULL, SideEffectDiscuss varchar(200) NULL,
   CopayDiscuss varchar(200) NULL, CopayComment varchar(200) NULL, QuestionForPharmacist varchar(200) NULL,
-  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved int NULL,
+  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved varchar(200) NULL,
   ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_PatientAnnualReassessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PrimaryDiagnosis varchar(200) NULL, InitialAssessmentDone varchar(200) NULL,
   DocumentReviewed varchar(200) NULL, MedicationReconcile varchar(200) NULL, SideEffect varchar(200) NULL,
@@ -241,8 +182,8 @@ CREATE TABLE Rx_PatientAnnualReassessment (RecordID bigint IDENTITY(1,1) PRIMARY
   Appropriateness varchar(200) NULL, HighRsk varchar(200) NULL, TheraputicBenifits varchar(200) NULL,
   FutureMonitoring varchar(200) NULL, CarePlan varchar(200) NULL, ContactPhysician varchar(200) NULL,
   QualityOfLife varchar(200) NULL, PersonSpokenTo varchar(200) NULL, TimeSpentWithPatient varchar(200) NULL,
-  RPHApproved int NULL, ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL);
+  RPHApproved varchar(200) NULL, ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE DefaultPriceStructure (ApplyToAllNewLTC varchar(200) NULL, RecordID bigint NULL,
   ItemType varchar(200) NULL, [50GenericPrice] varchar(200) NULL, [50GenericType] varchar(200) NULL,
   [100GenericPrice] varchar(200) NULL, [100GenericType] varchar(200) NULL, [150GenericPrice] varchar(200) NULL,
@@ -294,8 +235,8 @@ CREATE TABLE RetailDefaultPriceStructure (RecordID bigint NULL, ItemType varchar
 CREATE TABLE Rx_LTCGroupMaster (RecordId bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, Active int NULL,
   CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
-CREATE TABLE Rx_BackendQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReasonID bigint NULL,
-  RxID bigint NULL, Reason varchar(200) NULL, CreatedBy bigint NULL,
+CREATE TABLE Rx_BackendQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReasonID varchar(50) NULL,
+  RxID varchar(50) NULL, Reason varchar(200) NULL, CreatedBy varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate(), IsDeleted int NULL, DeletedReasonID bigint NULL);
 CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID varchar(50) NULL, RxGroupID bigint NULL,
   ParentRxID bigint NULL, RxRefillID int NULL, PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
@@ -303,37 +244,19 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   QtyRem decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL, Dispense_Status int NULL, [Status] int NULL,
   IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
   ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
-  RxSearchID varchar(50) NULL, DispenseFees decimal(18,2) NULL, IngredientCost decimal(18,2) NULL, Barcode varchar(50) NULL,
-  UniqueKey varchar(50) NULL, Tech varchar(50) NULL, Written_Date datetime NULL, Rx_Origin bigint NULL,
+  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL,
+  RxSearchID varchar(50) NULL, DispenseFees decimal(18,2) NULL, IngredientCost decimal(18,2) NULL, Written_Date datetime NULL, Rx_Origin bigint NULL,
   DAW bigint NULL, Remarks varchar(500) NULL, IsVerified int NULL, VerifiedDate datetime NULL, VerifiedBy bigint NULL,
   VerifiedByRPH bigint NULL, Consultation int NULL, ConsultationNotes varchar(500) NULL, PreCheckQ int NULL,
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
-  ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, CreatedBy varchar(50) NULL,
-  RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
-  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, RxSearchID bigint NULL, ScanRx varchar(max) NULL,
+  ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
-CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Status] varchar(50) NULL, [Description] varchar(100) NULL);
+CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
-CREATE VIEW Rxv_Process AS SELECT * FROM RX_Process;
-CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
-CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
-  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
-CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
-  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
-  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
-  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
-
--- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
--- vaccination requests and EZScript coverage history the administration screens read and write.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
-  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
 CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
   RefrigeratorTemperatureOpening varchar(20) NULL, RefrigeratorTemperatureClosing varchar(20) NULL,
   AmbientRoomTemperatureOpening varchar(20) NULL, AmbientRoomTemperatureClosing varchar(20) NULL,
@@ -376,9 +299,6 @@ CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID var
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
   CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
-ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
-ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
-  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
 
 -- src/BelmeRix/RxProcess, RxBilling, TransferIn: what the batch scan, PA request and auto-billed invoice screens read and write
 -- (the Rx's search number, scan, destruction and invoice are columns of RX_Process above).
@@ -393,10 +313,12 @@ CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID
 
 -- 003_IVR: the phone refill requests as they came and went, and the fixed-width classes the requests are cut into.
 CREATE TABLE IVRIncomingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingMessage varchar(max) NULL, MessageType varchar(10) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingID bigint NULL, MessageType varchar(10) NULL,
   OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
 CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
+
 -- Drug, Inventory, DispenceDelivery, VendorFile, Supplier, Reports, AccountReceivables (src/BelmeRix): the vendors and
 -- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
@@ -407,22 +329,98 @@ CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Ven
 CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE RX_PurchaseOrder (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
-ALTER TABLE RX_Process ADD DeliveryDriverID bigint NULL;
-ALTER TABLE RX_Process ADD SendToMobile int NULL;
-ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
-ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
-ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
--- The payments list joins CreatedBy to RX_User.RecordID: a number.
-ALTER TABLE Rx_DeliveryReconcile DROP COLUMN CreatedBy;
-ALTER TABLE Rx_DeliveryReconcile ADD CreatedBy bigint NULL;
 CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
-ALTER TABLE RX_Process ADD PickupDate datetime NULL;
+
 -- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings.
 CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL, SigInfo varchar(500) NULL, Days varchar(50) NULL,
   IsPRN varchar(10) NULL, Timings varchar(200) NULL);
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL);
+
+-- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
+ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
+ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
+ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
+ALTER TABLE RX_Pharmacy ADD NickName varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD EmailId varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Medicaid_Pin varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Medicaid_Provider varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD GLNNumber varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD CliaCert varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Last_Price_Update datetime NULL;
+ALTER TABLE RX_Pharmacy ADD [Status] int NULL;
+ALTER TABLE RX_Pharmacy ADD Next_Ny_Medicaid_Invoice varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Serial varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Supplier varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Remark varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD State_License_DPS varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD SoftwareVenderId varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD IsAcceptsAssignment varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD TelePharmacy varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD StoreNo varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD SSActiveStrtTime datetime NULL;
+ALTER TABLE RX_Pharmacy ADD SSactiveEndTime datetime NULL;
+ALTER TABLE RX_Pharmacy ADD SpecialityID varchar(200) NULL;
+ALTER TABLE RX_InsurancePlan ADD CardID varchar(50) NULL;
+ALTER TABLE RX_InsurancePlan ADD GroupNo varchar(50) NULL;
+ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
+ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
+ALTER TABLE RX_Process ADD DeliveryDriverID bigint NULL;
+ALTER TABLE RX_Process ADD SendToMobile int NULL;
+ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
+ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
+ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
+ALTER TABLE RX_Process ADD PickupDate datetime NULL;
+CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
+  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
+  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
+  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+
+INSERT INTO RX_Master (Code, Description, [Type], TransmitCode) VALUES ('NY', 'NEW YORK', 'State', 'NY');
+INSERT INTO RX_Pharmacy ([Name], Address, City, State, Zip, Phone, Fax, NCPDP, NPI, DEA, EzMarFacilityID)
+  VALUES ('BelmeRix Pharmacy', '1 Main Street', 'Albany', 1, '12207', '5185550100', '5185550101', '0000000', '0000000000', 'AB0000000', '1');
+INSERT INTO RX_User (UserID, UserName, FirstName, LastName, Rph_Initials, UserType, Status, AdminUser, PharmacyManager)
+  VALUES ('admin', 'admin', 'Admin', 'User', 'AU', 1, 1, 1, 1);
+INSERT INTO RX_ApplicationModule (ApplicationId, ModuleName, GroupModule) VALUES ('WinRx', 'Drug', 'Save Drug');
+-- The start's user (UserRID 1) has full access to every screen that checks its rights.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 12, 1, 0), ('1', 14, 1, 0), ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 22, 1, 0), ('1', 23, 1, 0), ('1',
+  29, 1, 0), ('1', 172, 1, 0), ('1', 173, 1, 0), ('1', 174, 1, 0), ('1', 178, 1, 0), ('1', 184, 1, 0), ('1',
+  188, 1, 0), ('1', 189, 1, 0), ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 211, 1, 0), ('1',
+  212, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 222, 1, 0), ('1', 227, 1, 0), ('1', 228, 1, 0), ('1',
+  229, 1, 0), ('1', 232, 1, 0), ('1', 234, 1, 0), ('1', 235, 1, 0), ('1', 237, 1, 0), ('1', 240, 1, 0), ('1',
+  241, 1, 0), ('1', 242, 1, 0), ('1', 244, 1, 0), ('1', 248, 1, 0), ('1', 253, 1, 0), ('1', 258, 1, 0), ('1',
+  259, 1, 0), ('1', 265, 1, 0), ('1', 268, 1, 0), ('1', 271, 1, 0), ('1', 272, 1, 0), ('1', 273, 1, 0), ('1',
+  277, 1, 0), ('1', 278, 1, 0), ('1', 279, 1, 0), ('1', 280, 1, 0), ('1', 290, 1, 0), ('1', 295, 1, 0), ('1',
+  297, 1, 0), ('1', 303, 1, 0), ('1', 304, 1, 0), ('1', 305, 1, 0), ('1', 306, 1, 0), ('1', 307, 1, 0), ('1',
+  413, 1, 0), ('1', 414, 1, 0), ('1', 415, 1, 0), ('1', 417, 1, 0), ('1', 418, 1, 0), ('1', 419, 1, 0), ('1',
+  424, 1, 0), ('1', 430, 1, 0), ('1', 434, 1, 0), ('1', 438, 1, 0), ('1', 439, 1, 0), ('1', 440, 1, 0), ('1',
+  443, 1, 0), ('1', 445, 1, 0), ('1', 449, 1, 0), ('1', 450, 1, 0), ('1', 451, 1, 0), ('1', 452, 1, 0), ('1',
+  453, 1, 0), ('1', 454, 1, 0), ('1', 457, 1, 0), ('1', 458, 1, 0), ('1', 460, 1, 0), ('1', 462, 1, 0), ('1',
+  463, 1, 0), ('1', 467, 1, 0), ('1', 472, 1, 0), ('1', 473, 1, 0), ('1', 474, 1, 0), ('1', 476, 1, 0), ('1',
+  477, 1, 0), ('1', 478, 1, 0), ('1', 480, 1, 0), ('1', 486, 1, 0), ('1', 487, 1, 0), ('1', 488, 1, 0), ('1',
+  489, 1, 0), ('1', 490, 1, 0), ('1', 491, 1, 0), ('1', 493, 1, 0), ('1', 494, 1, 0), ('1', 497, 1, 0), ('1',
+  500, 1, 0), ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 503, 1, 0), ('1', 504, 1, 0), ('1', 509, 1, 0), ('1',
+  511, 1, 0), ('1', 512, 1, 0), ('1', 513, 1, 0), ('1', 520, 1, 0), ('1', 521, 1, 0), ('1', 522, 1, 0), ('1',
+  523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 531, 1, 0), ('1', 533, 1, 0), ('1',
+  534, 1, 0), ('1', 546, 1, 0), ('1', 551, 1, 0), ('1', 597, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1',
+  600, 1, 0);
+
+-- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272, 1, 0), ('1', 413, 1, 0), ('1', 415, 1, 0),
+  ('1', 551, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1', 600, 1, 0);
+
+-- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
+-- vaccination requests and EZScript coverage history the administration screens read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
+  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
+-- The payments list joins CreatedBy to RX_User.RecordID: a number.
+ALTER TABLE Rx_DeliveryReconcile DROP COLUMN CreatedBy;
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
