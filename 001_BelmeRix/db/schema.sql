@@ -299,6 +299,8 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
 -- vaccination requests and EZScript coverage history the administration screens read and write.
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
   ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
+ALTER TABLE RX_InsurancePlan ADD CardID varchar(50) NULL;
+ALTER TABLE RX_InsurancePlan ADD GroupNo varchar(50) NULL;
 CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
   RefrigeratorTemperatureOpening varchar(20) NULL, RefrigeratorTemperatureClosing varchar(20) NULL,
   AmbientRoomTemperatureOpening varchar(20) NULL, AmbientRoomTemperatureClosing varchar(20) NULL,

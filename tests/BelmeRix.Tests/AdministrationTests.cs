@@ -176,5 +176,25 @@ namespace BelmeRix.Tests
             }
             Assert.Equal("1", DB.GetDataField("select VaccineStatus from Rx_VaccEasy where LName = 'SHOT'", "VaccineStatus", 0));
         }
+
+        [Fact]
+        public void EZScriptEligibilityAsksForAPatientAndListsThePatientsCoverageHistory()
+        {
+            DB.ExecuteQuery("insert into RX_Patient (PName) values ('COVER, CAL')");
+            string patient = DB.GetDataField("select max(RecordID) R from RX_Patient", "R", 0);
+            DB.ExecuteQuery("insert into Rx_EzScriptPatientCoverage (NDC, Qty, Days, amount_of_copay, PatientID, CreatedDate) values ('00093001001', '30', '30', '5.00', " + patient + ", getdate())");
+            using (EZScriptEligibiliy form = new EZScriptEligibiliy())
+            {
+                Answering(form.Show);
+                Assert.Equal(new[] { "INVALID PATIENT." }, Answering(() => Click(form, "btnCheckEligibility_Click")));
+                GARLADOR.Controls.SearchCombo name = Get<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                name.Tag = patient;
+                name.TextBox1.Text = "COVER, CAL";
+                Assert.Empty(Answering(() => Click(form, "btnCheckHistory_Click")));
+                DataGridViewRow row = Get<DataGridView>(form, "dgvCoverageResult").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("00093001001", row.Cells["NDC"].Value);
+                Assert.Equal("COVER, CAL", row.Cells["Patient"].Value);
+            }
+        }
     }
 }
