@@ -328,3 +328,40 @@ CREATE TABLE Rx_EzScriptPatientCoverage (RecordID bigint IDENTITY(1,1) PRIMARY K
   air varchar(20) NULL, cog varchar(20) NULL, is_aberrant varchar(20) NULL, error varchar(200) NULL, copay_card varchar(200) NULL,
   rejection varchar(500) NULL, Additional_Information varchar(1000) NULL, StatusDescription varchar(200) NULL, PatientID bigint NULL,
   InsuranceID bigint NULL, PrescriberID bigint NULL, CreatedDate datetime NULL, CreatedBy varchar(50) NULL);
+-- The multi dose label settings (MTSFrontAndBackLabel): one row an item of the label, each kind saved and default.
+CREATE TABLE Rx_MultiDoseLabelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseLabelSetting350 (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseLabelDefaultSetting350 (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseRegularLabelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseRegularLabelDefaultSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDosePerforatedLabelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDosePerforatedLabelDefaultSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseMonthlyLabelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseMonthlyLabelDefaultSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);

@@ -196,5 +196,30 @@ namespace BelmeRix.Tests
                 Assert.Equal("COVER, CAL", row.Cells["Patient"].Value);
             }
         }
+
+        [Fact]
+        public void MultiDoseLabelTakesTheDefaultLayoutAndSavesItWithItsFormats()
+        {
+            DB.ExecuteQuery("insert into Rx_MultiDoseRegularLabelDefaultSetting (ItemID, ItemName, LeftPosition, TopPosition, FontSize, IsVisible, IsBold, FontFamily, "
+                + "DateFormatOfLabel, TimingFormatOFLabel, NoOfDrugPerBlock, VerticalSpaceBetweenBlock, DrugLength, StrengthLength, PatientNameLength) values "
+                + "('Patient1', 'Patient Name', '10', '5', '8', '1', '1', 'x', '40', '1', '4', '2', '20', '10', '25'), ('Time', 'Time', '12', '30', '7', '1', '0', 'x', '40', '1', '4', '2', '20', '10', '25')");
+            using (MTSFrontAndBackLabel form = new MTSFrontAndBackLabel())
+            {
+                Assert.Empty(Answering(form.Show));
+                Click(form, "BtnDefaultSettingR_Click");
+                Assert.Equal(2, Get<DataGridView>(form, "dgvRegular").Rows.Count);
+                Assert.Equal("4", Get<TextBox>(form, "txtNoOfDrugR").Text);
+                // The font family must be one of the list.
+                Assert.Equal(new[] { "INVALID FONT FAIMLY" }, Answering(() => Click(form, "BtnSaveR_Click")));
+                Get<ComboBox>(form, "cmbFontFamilyR").SelectedIndex = 0;
+                Assert.Equal(new[] { "UPDATED SUCCESSFULLY" }, Answering(() => Click(form, "BtnSaveR_Click")));
+            }
+            DataTable saved = DB.GetData("select ItemID, IsBold, NoOfDrugPerBlock, TimingFormatOFLabel from Rx_MultiDoseRegularLabelSetting order by ItemID");
+            Assert.Equal(new[] { "Patient1", "Time" }, saved.Rows.Cast<DataRow>().Select(r => r["ItemID"].ToString()));
+            Assert.Equal("1", saved.Rows[0]["IsBold"].ToString());
+            Assert.Equal("0", saved.Rows[1]["IsBold"].ToString());
+            Assert.Equal("4", saved.Rows[0]["NoOfDrugPerBlock"].ToString());
+            Assert.Equal("1", saved.Rows[0]["TimingFormatOFLabel"].ToString());
+        }
     }
 }
