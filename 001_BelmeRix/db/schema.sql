@@ -251,12 +251,30 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   VerifiedByRPH bigint NULL, Consultation int NULL, ConsultationNotes varchar(500) NULL, PreCheckQ int NULL,
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
+  ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, CreatedBy varchar(50) NULL,
+  RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
+CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
+  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
+  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
+  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+
+-- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
+-- vaccination requests and EZScript coverage history the administration screens read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
+  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
+ALTER TABLE RX_InsurancePlan ADD CardID varchar(50) NULL;
+ALTER TABLE RX_InsurancePlan ADD GroupNo varchar(50) NULL;
 CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
   RefrigeratorTemperatureOpening varchar(20) NULL, RefrigeratorTemperatureClosing varchar(20) NULL,
   AmbientRoomTemperatureOpening varchar(20) NULL, AmbientRoomTemperatureClosing varchar(20) NULL,
@@ -284,6 +302,43 @@ CREATE TABLE Rx_EzScriptPatientCoverage (RecordID bigint IDENTITY(1,1) PRIMARY K
   air varchar(20) NULL, cog varchar(20) NULL, is_aberrant varchar(20) NULL, error varchar(200) NULL, copay_card varchar(200) NULL,
   rejection varchar(500) NULL, Additional_Information varchar(1000) NULL, StatusDescription varchar(200) NULL, PatientID bigint NULL,
   InsuranceID bigint NULL, PrescriberID bigint NULL, CreatedDate datetime NULL, CreatedBy varchar(50) NULL);
+-- The multi dose label settings (MTSFrontAndBackLabel): one row an item of the label, each kind saved and default.
+CREATE TABLE Rx_MultiDoseLabelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseLabelSetting350 (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseLabelDefaultSetting350 (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseRegularLabelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseRegularLabelDefaultSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDosePerforatedLabelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDosePerforatedLabelDefaultSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseMonthlyLabelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
+CREATE TABLE Rx_MultiDoseMonthlyLabelDefaultSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ItemID varchar(50) NULL, ItemName varchar(100) NULL, LeftPosition varchar(20) NULL,
+  TopPosition varchar(20) NULL, FontSize varchar(20) NULL, IsVisible varchar(10) NULL, IsBold varchar(10) NULL, FontFamily varchar(100) NULL,
+  DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
+  DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
 CREATE TABLE SS_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SS_Live int NULL, Production_Directory_UserName varchar(100) NULL,
   Production_Directory_Password varchar(100) NULL, Stagging_Directory_UserName varchar(100) NULL, Stagging_Directory_Password varchar(100) NULL);
 CREATE TABLE SS_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(50) NULL, [Description] varchar(200) NULL, [Type] varchar(50) NULL);
@@ -299,6 +354,8 @@ CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID var
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
   CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
+ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
+ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
 
 -- src/BelmeRix/RxProcess, RxBilling, TransferIn: what the batch scan, PA request and auto-billed invoice screens read and write
 -- (the Rx's search number, scan, destruction and invoice are columns of RX_Process above).
@@ -362,19 +419,12 @@ ALTER TABLE RX_Pharmacy ADD StoreNo varchar(200) NULL;
 ALTER TABLE RX_Pharmacy ADD SSActiveStrtTime datetime NULL;
 ALTER TABLE RX_Pharmacy ADD SSactiveEndTime datetime NULL;
 ALTER TABLE RX_Pharmacy ADD SpecialityID varchar(200) NULL;
-ALTER TABLE RX_InsurancePlan ADD CardID varchar(50) NULL;
-ALTER TABLE RX_InsurancePlan ADD GroupNo varchar(50) NULL;
-ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
-ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
 ALTER TABLE RX_Process ADD DeliveryDriverID bigint NULL;
 ALTER TABLE RX_Process ADD SendToMobile int NULL;
 ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
 ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
 ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
 ALTER TABLE RX_Process ADD PickupDate datetime NULL;
-CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
-  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,

@@ -176,5 +176,50 @@ namespace BelmeRix.Tests
             }
             Assert.Equal("1", DB.GetDataField("select VaccineStatus from Rx_VaccEasy where LName = 'SHOT'", "VaccineStatus", 0));
         }
+
+        [Fact]
+        public void EZScriptEligibilityAsksForAPatientAndListsThePatientsCoverageHistory()
+        {
+            DB.ExecuteQuery("insert into RX_Patient (PName) values ('COVER, CAL')");
+            string patient = DB.GetDataField("select max(RecordID) R from RX_Patient", "R", 0);
+            DB.ExecuteQuery("insert into Rx_EzScriptPatientCoverage (NDC, Qty, Days, amount_of_copay, PatientID, CreatedDate) values ('00093001001', '30', '30', '5.00', " + patient + ", getdate())");
+            using (EZScriptEligibiliy form = new EZScriptEligibiliy())
+            {
+                Answering(form.Show);
+                Assert.Equal(new[] { "INVALID PATIENT." }, Answering(() => Click(form, "btnCheckEligibility_Click")));
+                GARLADOR.Controls.SearchCombo name = Get<GARLADOR.Controls.SearchCombo>(form, "txtPName");
+                name.Tag = patient;
+                name.TextBox1.Text = "COVER, CAL";
+                Assert.Empty(Answering(() => Click(form, "btnCheckHistory_Click")));
+                DataGridViewRow row = Get<DataGridView>(form, "dgvCoverageResult").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal("00093001001", row.Cells["NDC"].Value);
+                Assert.Equal("COVER, CAL", row.Cells["Patient"].Value);
+            }
+        }
+
+        [Fact]
+        public void MultiDoseLabelTakesTheDefaultLayoutAndSavesItWithItsFormats()
+        {
+            DB.ExecuteQuery("insert into Rx_MultiDoseRegularLabelDefaultSetting (ItemID, ItemName, LeftPosition, TopPosition, FontSize, IsVisible, IsBold, FontFamily, "
+                + "DateFormatOfLabel, TimingFormatOFLabel, NoOfDrugPerBlock, VerticalSpaceBetweenBlock, DrugLength, StrengthLength, PatientNameLength) values "
+                + "('Patient1', 'Patient Name', '10', '5', '8', '1', '1', 'x', '40', '1', '4', '2', '20', '10', '25'), ('Time', 'Time', '12', '30', '7', '1', '0', 'x', '40', '1', '4', '2', '20', '10', '25')");
+            using (MTSFrontAndBackLabel form = new MTSFrontAndBackLabel())
+            {
+                Assert.Empty(Answering(form.Show));
+                Click(form, "BtnDefaultSettingR_Click");
+                Assert.Equal(2, Get<DataGridView>(form, "dgvRegular").Rows.Count);
+                Assert.Equal("4", Get<TextBox>(form, "txtNoOfDrugR").Text);
+                // The font family must be one of the list.
+                Assert.Equal(new[] { "INVALID FONT FAIMLY" }, Answering(() => Click(form, "BtnSaveR_Click")));
+                Get<ComboBox>(form, "cmbFontFamilyR").SelectedIndex = 0;
+                Assert.Equal(new[] { "UPDATED SUCCESSFULLY" }, Answering(() => Click(form, "BtnSaveR_Click")));
+            }
+            DataTable saved = DB.GetData("select ItemID, IsBold, NoOfDrugPerBlock, TimingFormatOFLabel from Rx_MultiDoseRegularLabelSetting order by ItemID");
+            Assert.Equal(new[] { "Patient1", "Time" }, saved.Rows.Cast<DataRow>().Select(r => r["ItemID"].ToString()));
+            Assert.Equal("1", saved.Rows[0]["IsBold"].ToString());
+            Assert.Equal("0", saved.Rows[1]["IsBold"].ToString());
+            Assert.Equal("4", saved.Rows[0]["NoOfDrugPerBlock"].ToString());
+            Assert.Equal("1", saved.Rows[0]["TimingFormatOFLabel"].ToString());
+        }
     }
 }
