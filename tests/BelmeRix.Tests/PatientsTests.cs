@@ -40,6 +40,14 @@ namespace BelmeRix.Tests
             return shown;
         }
 
+        /// <summary>Creates the form as act does, closing any popup its constructor shows (a rights check); fails on one.</summary>
+        static T Make<T>(Func<T> make)
+        {
+            T form = default(T);
+            Assert.Empty(Popups(() => form = make()));
+            return form;
+        }
+
         static string Texts(Control c)
         {
             return c.Controls.Cast<Control>().Aggregate(c is Label || c is TextBoxBase ? c.Text + " " : "", (a, x) => a + Texts(x));
@@ -71,7 +79,7 @@ namespace BelmeRix.Tests
         public void LtcGroupIsAddedAndFound()
         {
             string name = "Group " + Guid.NewGuid().ToString("N").Substring(0, 8);
-            using (LTCGroupMaster f = new LTCGroupMaster())
+            using (LTCGroupMaster f = Make(() => new LTCGroupMaster()))
             {
                 Assert.Empty(Popups(f.Show));
                 Get<TextBox>(f, "txtName").Text = name;
@@ -94,9 +102,9 @@ namespace BelmeRix.Tests
         [Fact]
         public void LtcGroupNeedsNameLoginAndPassword()
         {
-            using (LTCGroupMaster f = new LTCGroupMaster())
+            using (LTCGroupMaster f = Make(() => new LTCGroupMaster()))
             {
-                f.Show();
+                Popups(f.Show);
                 string before = Scalar("select count(*) from Rx_LTCGroupMaster");
                 Assert.Equal(new[] { "INVALID LTC GROUP NAME." }, Popups(() => Call(f, "btnPSave_Click")));
                 Get<TextBox>(f, "txtName").Text = "G";
@@ -110,7 +118,7 @@ namespace BelmeRix.Tests
         [Fact]
         public void RetailPriceStructureIsSaved()
         {
-            using (DefaultRetailPriceStructure f = new DefaultRetailPriceStructure())
+            using (DefaultRetailPriceStructure f = Make(() => new DefaultRetailPriceStructure()))
             {
                 Assert.Empty(Popups(f.Show));
                 Get<TextBox>(f, "txt1Pst").Text = "2.50";
@@ -125,9 +133,9 @@ namespace BelmeRix.Tests
         [Fact]
         public void RetailPriceStructureRejectsATextPrice()
         {
-            using (DefaultRetailPriceStructure f = new DefaultRetailPriceStructure())
+            using (DefaultRetailPriceStructure f = Make(() => new DefaultRetailPriceStructure()))
             {
-                f.Show();
+                Popups(f.Show);
                 Get<TextBox>(f, "txt2Pst").Text = "abc";
                 Assert.Equal(new[] { "PLEASE ENTER VALID PRICE OF 1 - 2 SLAB IN NON-CONTROL GENERIC." }, Popups(() => Call(f, "btnSave_Click")));
                 Assert.False(f.IsDisposed);
@@ -139,15 +147,15 @@ namespace BelmeRix.Tests
         {
             long patient = NewPatient("ALLERGY, TEST" + Guid.NewGuid().ToString("N").Substring(0, 4));
             DB.GetData("insert into Rx_PatientAlergyMaster (PatientID, AlergyID, AlergyType, AlergyText) values (" + patient + ", 0, 3, 'PEANUTS')");
-            using (PatientAllergyMaster f = new PatientAllergyMaster())
+            using (PatientAllergyMaster f = Make(() => new PatientAllergyMaster()))
             {
                 Assert.Empty(Popups(f.Show));
                 Assert.Empty(Popups(() => Call(f, "btnGenerate_Click_1")));
                 Assert.Contains(Get<DataGridView>(f, "dgvSearch").Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["Allergies"].Value) == "PEANUTS");
             }
-            using (PatientAllergy f = new PatientAllergy { PatientID = patient.ToString() })
+            using (PatientAllergy f = Make(() => new PatientAllergy { PatientID = patient.ToString() }))
             {
-                f.Show();
+                Popups(f.Show);
                 f.txtAllergy.Text = "LATEX";
                 f.btnAdd.PerformClick();
                 Assert.Equal(new[] { "PEANUTS", "LATEX" }, f.dgvAllergy.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Allergy"].Value.ToString()));
@@ -162,17 +170,17 @@ namespace BelmeRix.Tests
         {
             long patient = NewPatient("HISTORY, TEST");
             DB.GetData("insert into RX_Patient_History (RecordID, PName, City, Phone, Status, ModifiedDate) values (" + patient + ", 'HISTORY, TEST', 'Troy', '5550001111', 1, getdate())");
-            using (PatientChangeHistory f = new PatientChangeHistory { PatientId = patient.ToString() })
+            using (PatientChangeHistory f = Make(() => new PatientChangeHistory { PatientId = patient.ToString() }))
             {
                 Assert.Empty(Popups(f.Show));
                 DataGridView grid = Get<DataGridView>(f, "dgvSearch");
                 Assert.Equal(new[] { "Albany", "Troy" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["City"].Value.ToString()));
             }
-            using (PatientChangeHistoryPopup popup = new PatientChangeHistoryPopup())
+            using (PatientChangeHistoryPopup popup = Make(() => new PatientChangeHistoryPopup()))
             {
                 popup.selectedrecord = "99999999," + Scalar("select EditPatientID from RX_Patient_History where RecordID = " + patient);
                 popup.recid = patient + "," + patient;
-                popup.Show();
+                Popups(popup.Show);
                 DataGridViewRow city = popup.dgvHistory.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Field"].Value.ToString() == "City");
                 Assert.Equal("Albany", city.Cells[1].Value);
                 Assert.Equal("Troy", city.Cells[2].Value);
@@ -183,7 +191,7 @@ namespace BelmeRix.Tests
         public void MedSyncEnrollsAndRemovesThePatient()
         {
             long patient = NewPatient("SYNC, TEST");
-            using (BelmeRix.MedSync.MedSyncEnrollment f = new BelmeRix.MedSync.MedSyncEnrollment { PatientID = patient.ToString() })
+            using (BelmeRix.MedSync.MedSyncEnrollment f = Make(() => new BelmeRix.MedSync.MedSyncEnrollment { PatientID = patient.ToString() }))
             {
                 Assert.Empty(Popups(f.Show));
                 Assert.Equal(new[] { "PATIENT ENROLLED FOR MED SYNC SUCCESSFULLY" }, Popups(() => Call(f, "button1_Click")));
@@ -199,7 +207,7 @@ namespace BelmeRix.Tests
         {
             string rx = Scalar("insert into RX_Process (RxPrintID, Status) values ('900001', 1); select scope_identity()");
             DB.GetData("insert into Rx_BackendReason (Reason, Active, DeletedReason) values ('Waiting on prescriber', 1, 0)");
-            using (BelmeRix.PopUp.BackendQueueReasonPopup f = new BelmeRix.PopUp.BackendQueueReasonPopup { RxID = rx })
+            using (BelmeRix.PopUp.BackendQueueReasonPopup f = Make(() => new BelmeRix.PopUp.BackendQueueReasonPopup { RxID = rx }))
             {
                 Assert.Empty(Popups(f.Show));
                 Assert.Equal(new[] { "INVALID REASON" }, Popups(() => Call(f, "btnOk_Click")));
@@ -220,7 +228,7 @@ namespace BelmeRix.Tests
                 + patient + ", '2024-01-05', 30, 30, 1, " + rph + ", " + tech + ", getdate()); select scope_identity()");
             try
             {
-                using (BelmeRix.PopUp.RxVerifiedPopup f = new BelmeRix.PopUp.RxVerifiedPopup { RxID = rx })
+                using (BelmeRix.PopUp.RxVerifiedPopup f = Make(() => new BelmeRix.PopUp.RxVerifiedPopup { RxID = rx }))
                 {
                     Assert.Empty(Popups(f.Show));
                     Assert.Equal("900002", Get<Label>(f, "lbl____RxNo").Text);
@@ -241,7 +249,7 @@ namespace BelmeRix.Tests
             DB.GetData("delete from MRxStatus where ID in (3, 7); insert into MRxStatus (ID, ShortDesc, Status) values (3, 'TA', 'Transmission Accepted'), (7, 'UB', 'Unbilled')");
             string rxNo = new Random().Next(100000, 999999).ToString();
             string rx = Scalar("insert into RX_Process (RxPrintID, RxSearchID, RxStatus, DispenseFees) values ('" + rxNo + "', '" + rxNo + "', 7, 1.50); select scope_identity()");
-            using (BelmeRix.PopUp.ChangeRxStatusPopUp f = new BelmeRix.PopUp.ChangeRxStatusPopUp { RxID = rxNo })
+            using (BelmeRix.PopUp.ChangeRxStatusPopUp f = Make(() => new BelmeRix.PopUp.ChangeRxStatusPopUp { RxID = rxNo }))
             {
                 Assert.Empty(Popups(f.Show));
                 Assert.Equal("Unbilled", Get<Label>(f, "lbl__Status").Text);
@@ -265,7 +273,7 @@ namespace BelmeRix.Tests
             string rx = Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, Status) values ('900004', " + patient + ", " + drug + ", 1); select scope_identity()");
             // The assessment screens keep the user's RX_User.RecordID as CreatedBy.
             GlobalData.GlobalVariables.LoggedInUserID = "1";
-            using (PatientRefillAssessment f = new PatientRefillAssessment { RxID = rx })
+            using (PatientRefillAssessment f = Make(() => new PatientRefillAssessment { RxID = rx }))
             {
                 Assert.Empty(Popups(f.Show));
                 Get<ComboBox>(f, "cmbMissedDose").SelectedIndex = 1;
@@ -276,7 +284,7 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { "PATIENT REFILL ASSESSMENT SAVED SUCCESSFULLY." }, Popups(() => Call(f, "btnSave_Click")));
             }
             Assert.Equal("2", Scalar("select MissedDoseStr from Rx_PatientRefillAssessment where RxID = '" + rx + "'"));
-            using (PatientAssessmentHistory f = new PatientAssessmentHistory { RxID = rx, HistoryType = 1 })
+            using (PatientAssessmentHistory f = Make(() => new PatientAssessmentHistory { RxID = rx, HistoryType = 1 }))
             {
                 Assert.Empty(Popups(f.Show));
                 Assert.Equal(1, Get<DataGridView>(f, "dgvPatientWise").Rows.Count);
@@ -287,7 +295,7 @@ namespace BelmeRix.Tests
         public void LtcPriceStructureIsAppliedToEveryNursingHome()
         {
             string home = Scalar("insert into RX_NursingHome (Nursing_HomeName, Status) values ('Maple Court', '1'); select scope_identity()");
-            using (DefaultPriceStructure f = new DefaultPriceStructure())
+            using (DefaultPriceStructure f = Make(() => new DefaultPriceStructure()))
             {
                 Assert.Empty(Popups(f.Show));
                 foreach (TextBox box in Get<TabPage>(f, "tabNonControled").Controls.OfType<TextBox>())
