@@ -179,5 +179,15 @@ namespace BelmeRix.Tests
             Assert.Equal("1", address.ResponseStatusCode);
             Assert.Equal(new[] { "1 MAIN ST", "ALBANY", "NY", "12207", "US" }, new[] { address.AddressLine1, address.City, address.StateProvinceCode, address.PostalCode, address.CountryCode });
         }
+
+        [Fact]
+        public void CopyPillInfoOpensWithItsDrugSearch()
+        {
+            using (Drug.CopyPillInfoFromOtherDrug form = new Drug.CopyPillInfoFromOtherDrug())
+            {
+                Assert.Empty(Answering(form.Show));
+                Assert.StartsWith("select RecordId, Drug_Name as Drug", form.txtSearch.Query);
+            }
+        }
     }
 }
