@@ -396,7 +396,7 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 -- Drug, Inventory, DispenceDelivery, VendorFile, Supplier, Reports, AccountReceivables (src/BelmeRix): the vendors and
 -- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
-  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] varchar(10) NULL DEFAULT '1');
+  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
 CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
@@ -416,6 +416,12 @@ INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
 ALTER TABLE RX_Process ADD PickupDate datetime NULL;
+-- The screens compare a nursing home's Status with numbers (Status = 1) as with quoted ones: a number.
+ALTER TABLE RX_NursingHome DROP COLUMN [Status];
+ALTER TABLE RX_NursingHome ADD [Status] int NULL;
+CREATE TABLE Rx_PatientReferialMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
+CREATE TABLE DrugPriceUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug varchar(50) NULL, NDC varchar(20) NULL, AWP decimal(18,4) NULL,
+  AcqCost decimal(18,4) NULL, IsUpdate int NULL, CreatedDate datetime NULL);
 -- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings.
 CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL, SigInfo varchar(500) NULL, Days varchar(50) NULL,
   IsPRN varchar(10) NULL, Timings varchar(200) NULL);
