@@ -189,5 +189,22 @@ namespace BelmeRix.Tests
                 Assert.StartsWith("select RecordId, Drug_Name as Drug", form.txtSearch.Query);
             }
         }
+
+        [Fact]
+        public void DrugPriceImportListsThePricesNotYetApplied()
+        {
+            GlobalData.GlobalVariables.UserRID = "1";
+            DB.ExecuteQuery("insert into DrugPriceUpdate (Drug, NDC, AWP, AcqCost, IsUpdate) values ('501', '00093315005', 12.5, 9.75, 0)");
+            DB.ExecuteQuery("insert into DrugPriceUpdate (Drug, NDC, AWP, AcqCost, IsUpdate) values ('502', '00093315006', 20, 15, 1)");
+            using (Inventory.ImportDrugPriceUpdate form = new Inventory.ImportDrugPriceUpdate())
+            {
+                Assert.Empty(Answering(form.Show));
+                List<DataGridViewRow> rows = Get<DataGridView>(form, "dgvInvoice").Rows.Cast<DataGridViewRow>().ToList();
+                DataGridViewRow row = rows.Single(r => r.Cells["Drug"].Value.ToString() == "501");
+                Assert.Equal("00093-3150-05", row.Cells["NDC"].Value);
+                Assert.Equal(9.75m, Convert.ToDecimal(row.Cells["AcqCost"].Value));
+                Assert.DoesNotContain(rows, r => r.Cells["Drug"].Value.ToString() == "502");
+            }
+        }
     }
 }
