@@ -379,7 +379,7 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 -- Drug, Inventory, DispenceDelivery, VendorFile, Supplier, Reports, AccountReceivables (src/BelmeRix): the vendors and
 -- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
-  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] varchar(10) NULL DEFAULT '1');
+  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
 CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
@@ -388,6 +388,16 @@ CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID 
 CREATE TABLE RX_PurchaseOrder (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
 
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
+ALTER TABLE RX_Process ADD PickupDate datetime NULL;
+-- The screens compare a nursing home's Status with numbers (Status = 1) as with quoted ones: a number.
+ALTER TABLE RX_NursingHome DROP COLUMN [Status];
+ALTER TABLE RX_NursingHome ADD [Status] int NULL;
+CREATE TABLE Rx_PatientReferialMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
+CREATE TABLE DrugPriceUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug varchar(50) NULL, NDC varchar(20) NULL, AWP decimal(18,4) NULL,
+  AcqCost decimal(18,4) NULL, IsUpdate int NULL, CreatedDate datetime NULL);
 -- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings.
 CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL, SigInfo varchar(500) NULL, Days varchar(50) NULL,
   IsPRN varchar(10) NULL, Timings varchar(200) NULL);
@@ -424,7 +434,6 @@ ALTER TABLE RX_Process ADD SendToMobile int NULL;
 ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
 ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
 ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
-ALTER TABLE RX_Process ADD PickupDate datetime NULL;
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
@@ -471,6 +480,3 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295,
   ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
 -- The payments list joins CreatedBy to RX_User.RecordID: a number.
 ALTER TABLE Rx_DeliveryReconcile DROP COLUMN CreatedBy;
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
