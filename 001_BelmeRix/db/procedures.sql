@@ -535,3 +535,19 @@ create or replace function ChangeRxStatus(rphid text, rxid text, status text, co
     approvedbyins = nullif(insamount, '')::numeric, rphid = ChangeRxStatus.rphid, modifieddate = localtimestamp
    where recordid = ChangeRxStatus.rxid::bigint;
 end $$;
+
+-- GARLADOR screens E to P. EzMAR deliveries: a facility's (FacilityCode nhid) active patients; the MAR
+-- medications of its patients, by timing for cassettes and by drug for bingo cards.
+create or replace function EzMar_WeekDaysList(nhid text) returns table (RecordID bigint, PName varchar) language sql as $$
+  select p.RecordID, p.PName from RX_Patient p join RX_NursingHome n on n.RecordID = p.NursingID
+  where n.FacilityCode = nhid and coalesce(p.Status, 1) = 1 order by p.PName $$;
+create or replace function EzMar_CassettesList(nhid text) returns table (PatientID bigint, Name varchar, Generic varchar, "Time" varchar)
+language sql as $$
+  select p.RecordID, p.PName, d.Drug_Name, r.Timings from RX_Process r join RX_Patient p on p.RecordID = r.PatientID
+  join RX_NursingHome n on n.RecordID = p.NursingID left join RX_Drug d on d.RecordID = r.DrugID
+  where n.FacilityCode = nhid and r.PrintOnMAR = '1' order by p.PName, r.Timings $$;
+create or replace function EzMar_BingoPacksList(nhid text) returns table (PatientID bigint, Name varchar, Generic varchar) language sql as $$
+  select distinct p.RecordID, p.PName, d.Drug_Name from RX_Process r join RX_Patient p on p.RecordID = r.PatientID
+  join RX_NursingHome n on n.RecordID = p.NursingID left join RX_Drug d on d.RecordID = r.DrugID
+  where n.FacilityCode = nhid and r.PrintOnMAR = '1' order by p.PName, d.Drug_Name $$;
+

@@ -164,7 +164,8 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL, SocialSecNo varchar(50) NULL, NursingID bigint NULL,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
   CreatedDate datetime NULL, ModifiedDate datetime NULL);
-CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL);
+CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
+  FacilityCode varchar(50) NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
@@ -280,7 +281,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
   ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
   Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, Timings varchar(200) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
@@ -292,3 +293,12 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
+
+-- GARLADOR screens E to P: the configured user's rights to them, and the EzMAR weekly deliveries (EzmarDelivery).
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 172, 1, 0), ('1', 189, 1, 0),
+  ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
+  ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
+CREATE TABLE EzMar_Delivery (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryID varchar(50) NULL, PharmacyID varchar(50) NULL,
+  LTCID varchar(50) NULL, PatientID bigint NULL, CycleType varchar(10) NULL, SStatus varchar(10) NULL, RStatus varchar(10) NULL,
+  DeliveryDate varchar(20) NULL, CreatedDate datetime NULL, ReceivingDate varchar(20) NULL, ReceivedBy varchar(50) NULL,
+  DeliveredBy bigint NULL, NoOfPacks int NULL, MedsName varchar(500) NULL, Timing varchar(200) NULL);

@@ -15,7 +15,6 @@ using GARLADOR.Controls;
 using System.Diagnostics;
 using BelmeRix.RxProcess;
 using System.Net.NetworkInformation;
-using DataBase;
 
 namespace GARLADOR
 {

@@ -1216,5 +1216,7 @@ namespace GARLADOR
         }
 
         #endregion
+
+        private System.ComponentModel.IContainer components;
     }
 }
