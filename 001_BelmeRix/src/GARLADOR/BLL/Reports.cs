@@ -108,11 +108,11 @@ namespace GARLADOR.BLL
         public DataSet PatientSummary()
         {
             DataSet ds = new DataSet();
-            ds.Tables.Add(DB.GetData("select ROW_NUMBER() over (order by PName) SNo, PName [Patient Name], Address, City, State, Zip, Phone, Mobile, Type, " +
-                "sum(case when isnull(IsRefill,0)=1 then 1 else 0 end) Refills, sum(case when isnull(IsRefill,0)=1 then 0 else 1 end) NewRefills, count(*) Total, sum(isnull(Copay,0)) Copay " +
+            ds.Tables.Add(DB.GetData("select ROW_NUMBER() over (order by PName) [SNo], PName [Patient Name], Address [Address], City [City], State [State], Zip [Zip], Phone [Phone], Mobile [Mobile], Type [Type], " +
+                "sum(case when isnull(IsRefill,0)=1 then 1 else 0 end) [Refills], sum(case when isnull(IsRefill,0)=1 then 0 else 1 end) [NewRefills], count(*) [Total], sum(isnull(Copay,0)) [Copay] " +
                 "from (select p.Fill_Date, p.PatientID, p.InsurancePlanID PlanID, p.IsRefill, p.Copay, pt.PName, pt.Address, pt.City, pt.State, pt.Zip, pt.Phone, pt.Cell_Phone Mobile, " +
                 "pt.PatientType, pt.NursingID, case isnull(pt.PatientType,233) when 234 then 'LTC' else 'Retail' end Type from RX_Process p join RX_Patient pt on pt.RecordID=p.PatientID) s " +
-                DynamicQuery + " group by PatientID, PName, Address, City, State, Zip, Phone, Mobile, Type"));
+                DynamicQuery + " group by PatientID, PName, Address, City, State, Zip, Phone, Mobile, Type").Copy());
             return ds;
         }
 
@@ -120,10 +120,10 @@ namespace GARLADOR.BLL
         public DataSet PrescriberSummary()
         {
             DataSet ds = new DataSet();
-            ds.Tables.Add(DB.GetData("select ROW_NUMBER() over (order by PrescriberName) SNo, PrescriberName, Address, City, State, Zip, Phone, " +
-                "sum(case when isnull(IsRefill,0)=1 then 1 else 0 end) Refills, sum(case when isnull(IsRefill,0)=1 then 0 else 1 end) NewRefills, count(*) Total " +
+            ds.Tables.Add(DB.GetData("select ROW_NUMBER() over (order by PrescriberName) [SNo], PrescriberName [PrescriberName], Address [Address], City [City], State [State], Zip [Zip], Phone [Phone], " +
+                "sum(case when isnull(IsRefill,0)=1 then 1 else 0 end) [Refills], sum(case when isnull(IsRefill,0)=1 then 0 else 1 end) [NewRefills], count(*) [Total] " +
                 "from (select p.Fill_Date, p.PrescriberID, p.InsurancePlanID PlanID, p.IsRefill, pr.PrescriberName, pr.Address, pr.City, pr.State, pr.Zip, pr.Office_Phone Phone " +
-                "from RX_Process p join RX_Prescriber pr on pr.RecordID=p.PrescriberID) s " + DynamicQuery + " group by PrescriberID, PrescriberName, Address, City, State, Zip, Phone"));
+                "from RX_Process p join RX_Prescriber pr on pr.RecordID=p.PrescriberID) s " + DynamicQuery + " group by PrescriberID, PrescriberName, Address, City, State, Zip, Phone").Copy());
             return ds;
         }
     }

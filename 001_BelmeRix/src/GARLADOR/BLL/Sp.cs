@@ -37,7 +37,7 @@ namespace GARLADOR.BLL
         public static DataSet Set(string name, params object[] nameValues)
         {
             DataSet ds = new DataSet();
-            ds.Tables.Add(Table(name, nameValues));
+            ds.Tables.Add(Table(name, nameValues).Copy());
             return ds;
         }
 
