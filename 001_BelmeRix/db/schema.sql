@@ -129,7 +129,8 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL, SocialSecNo varchar(50) NULL, NursingID bigint NULL,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
   CreatedDate datetime NULL, ModifiedDate datetime NULL);
-CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL);
+CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
+  FacilityCode varchar(50) NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
@@ -251,10 +252,8 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   VerifiedByRPH bigint NULL, Consultation int NULL, ConsultationNotes varchar(500) NULL, PreCheckQ int NULL,
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
-  ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, CreatedBy varchar(50) NULL,
-  RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL);
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -434,12 +433,6 @@ ALTER TABLE RX_Process ADD SendToMobile int NULL;
 ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
 ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
 ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
-CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
-  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
-  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
-  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
 
 INSERT INTO RX_Master (Code, Description, [Type], TransmitCode) VALUES ('NY', 'NEW YORK', 'State', 'NY');
 INSERT INTO RX_Pharmacy ([Name], Address, City, State, Zip, Phone, Fax, NCPDP, NPI, DEA, EzMarFacilityID)
@@ -480,3 +473,14 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295,
   ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
 -- The payments list joins CreatedBy to RX_User.RecordID: a number.
 ALTER TABLE Rx_DeliveryReconcile DROP COLUMN CreatedBy;
+
+-- GARLADOR screens E to P: the configured user's rights to them, and the EzMAR weekly deliveries (EzmarDelivery).
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 172, 1, 0), ('1', 189, 1, 0),
+  ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
+  ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
+CREATE TABLE EzMar_Delivery (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryID varchar(50) NULL, PharmacyID varchar(50) NULL,
+  LTCID varchar(50) NULL, PatientID bigint NULL, CycleType varchar(10) NULL, SStatus varchar(10) NULL, RStatus varchar(10) NULL,
+  DeliveryDate varchar(20) NULL, CreatedDate datetime NULL, ReceivingDate varchar(20) NULL, ReceivedBy varchar(50) NULL,
+  DeliveredBy bigint NULL, NoOfPacks int NULL, MedsName varchar(500) NULL, Timing varchar(200) NULL);
+-- The commands kept to send again when the EzMAR service can't be reached (SerializeIT.Save).
+CREATE TABLE InternetQueries (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ModuleID varchar(50) NULL, Query varchar(max) NULL);
