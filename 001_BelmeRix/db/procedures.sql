@@ -535,3 +535,20 @@ create or replace function ChangeRxStatus(rphid text, rxid text, status text, co
     approvedbyins = nullif(insamount, '')::numeric, rphid = ChangeRxStatus.rphid, modifieddate = localtimestamp
    where recordid = ChangeRxStatus.rxid::bigint;
 end $$;
+
+-- GARLADOR (A to D), DispenceDelivery: GetRxAmount, what the patient pays for an Rx (the copay when a plan
+-- pays, else the Rx's total; 0 for no Rx).
+create or replace function GetRxAmount(rxid text) returns table (amount numeric) language sql as $$
+  select coalesce((select cast(case coalesce(InsurancePlanID, 0) when 0 then coalesce(Total, 0) else coalesce(Copay, 0) end as numeric(18,2))
+    from RX_Process where RecordID = nullif(GetRxAmount.rxid, '')::bigint), 0) $$;
+
+-- AutoRefillQueue: the auto-refill Rxs with refills left that fall due by DueDate, as the queue's grid shows them.
+create or replace function AutoRefillQueue(duedate text) returns table ("RecordId" bigint, "SNo" bigint, "Rx#" text, "Patient Name" text,
+  "FillDate" text, "DrugName" text, "Qty" numeric, "Ref" numeric, "Plan" text, "Days" int, "Total" numeric, "Copay" numeric, "RxS" text,
+  "Dis" text, "Prescriber" text) language sql as $$
+  select p.RecordID, row_number() over (order by p.Due_Date, p.RecordID), p.RxPrintID, pt.PName, to_char(p.Fill_Date, 'MM/DD/YYYY'),
+    d.Drug_Name, p.QtyFilled, p.QtyRem, v.plan, p.Days, p.Total, p.Copay, s.ShortDesc, ds.ShortDesc, trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, ''))
+  from RX_Process p join Rxv_Process_New v on v.RxID = p.RecordID left join RX_Patient pt on pt.RecordID = p.PatientID
+    left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
+    left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
+  where coalesce(p.AutoRefill, 0) = 1 and coalesce(p.QtyRem, 0) > 0 and p.Due_Date < AutoRefillQueue.duedate::timestamp + interval '1 day' $$;

@@ -284,7 +284,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
-CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
+CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(100) NULL);
 CREATE VIEW Rxv_Process AS SELECT * FROM RX_Process;
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
@@ -292,3 +292,15 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
+
+-- GARLADOR (A to D), Account_Receivables and DispenceDelivery screens: their rights and the tables they read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 174, 1, 0), ('1', 227, 1, 0), ('1', 237, 1, 0),
+  ('1', 244, 1, 0), ('1', 460, 1, 0), ('1', 478, 1, 0);
+CREATE TABLE RX_ChargeAccTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
+  PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
+  Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
+  PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
+  Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);

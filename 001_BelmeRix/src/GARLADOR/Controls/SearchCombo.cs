@@ -41,6 +41,7 @@ namespace GARLADOR.Controls
 
         public SearchCombo()
         {
+            textBox1.Name = "textBox1";
             textBox1.Dock = DockStyle.Fill;
             textBox1.BorderStyle = BorderStyle.FixedSingle;
             textBox1.TextChanged += TextBox1_TextChanged;
