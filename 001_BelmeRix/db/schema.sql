@@ -192,7 +192,9 @@ CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
-CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL);
+CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
+  Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
+  GCN_SEQNO varchar(50) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);

@@ -73,6 +73,7 @@ namespace BelmeRix.Tests
         [InlineData(typeof(CustomLogFilterData))]
         [InlineData(typeof(ChargeAccountPayHistory))]
         [InlineData(typeof(CompoundRxReport))]
+        [InlineData(typeof(DrugCompoundMaster))]
         public void ScreenOpensWithoutError(Type screen)
         {
             Form f = null;
@@ -113,6 +114,19 @@ namespace BelmeRix.Tests
                 Assert.False(f.IsSaved);
             }
             Assert.Null(Scalar("select RecordID from RX_ChargeAccTransaction where BillingID = " + billing));
+        }
+
+        [Fact]
+        public void CompoundScreenListsSuppliesAndControlClasses()
+        {
+            using (DrugCompoundMaster f = new DrugCompoundMaster())
+            {
+                Assert.Empty(Popups(f.Show));
+                DataTable supply = (DataTable)Get<ComboBox>(f, "cmbDrugSupply").DataSource;
+                Assert.Equal(new[] { "Select", "Regular", "IDP", "340 B" }, supply.Rows.Cast<DataRow>().Select(r => r["MISC"].ToString()));
+                Assert.Equal("3", supply.Rows[3]["ID"].ToString());
+                Assert.Equal(7, Get<ComboBox>(f, "cmbDIControlClass").Items.Count);
+            }
         }
     }
 }

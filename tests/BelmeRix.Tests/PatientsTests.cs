@@ -197,6 +197,7 @@ namespace BelmeRix.Tests
         [Fact]
         public void BackendQueueTakesTheRxWithAReasonOnly()
         {
+            GlobalData.GlobalVariables.RPH_RecordID = "42";
             string rx = Scalar("insert into RX_Process (RxPrintID, Status) values ('900001', 1); select scope_identity()");
             DB.GetData("insert into Rx_BackendReason (Reason, Active, DeletedReason) values ('Waiting on prescriber', 1, 0)");
             using (BelmeRix.PopUp.BackendQueueReasonPopup f = new BelmeRix.PopUp.BackendQueueReasonPopup { RxID = rx })

@@ -47,6 +47,8 @@ namespace BelmeRix
                     GlobalVariables.PharmacyName = pharmacy.Rows[0]["Name"].ToString().Trim();
                     GlobalVariables.PharmacyCode = pharmacy.Rows[0]["PharmacyCode"].ToString().Trim();
                 }
+                // The master codes (RX_Master) the screens fill their lists from, read once.
+                GlobalVariables.DTRxMaster = DB.GetData("select * from RX_Master");
             }
             catch (Exception ex)
             {

@@ -20,8 +20,8 @@ namespace GARLADOR
             // Cleared first so the flag is true only after an import from a temporary drug row
             // finishes below.
             GlobalData.GlobalVariables.IsDrugImported = false;
-            Drug objDrugDrg = new GARLADOR.BLL.Drug();
-            Drug objInsDrug = new GARLADOR.BLL.Drug();
+            BLL.Drug objDrugDrg = new GARLADOR.BLL.Drug();
+            BLL.Drug objInsDrug = new GARLADOR.BLL.Drug();
             string strExt = "", strConSign = "";
             try
             {

@@ -59,6 +59,11 @@ namespace BelmeRix
     public class DeliverySlip : ReportClass
     {
     }
+
+    /// <summary>A compound drug's ingredients (CompundDrug.rpt).</summary>
+    public class CompundDrug : ReportClass
+    {
+    }
 }
 
 namespace BelmeRix.Drug
