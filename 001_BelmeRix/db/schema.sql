@@ -134,7 +134,9 @@ CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
-CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL);
+CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
+  Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
+  GCN_SEQNO varchar(50) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -252,12 +254,14 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   VerifiedByRPH bigint NULL, Consultation int NULL, ConsultationNotes varchar(500) NULL, PreCheckQ int NULL,
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
+  ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, CreatedBy varchar(50) NULL,
+  RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
-CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
+CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(100) NULL);
 CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
@@ -484,3 +488,12 @@ CREATE TABLE EzMar_Delivery (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Delivery
   DeliveredBy bigint NULL, NoOfPacks int NULL, MedsName varchar(500) NULL, Timing varchar(200) NULL);
 -- The commands kept to send again when the EzMAR service can't be reached (SerializeIT.Save).
 CREATE TABLE InternetQueries (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ModuleID varchar(50) NULL, Query varchar(max) NULL);
+-- GARLADOR (A to D), Account_Receivables and DispenceDelivery screens: the tables they read and write.
+CREATE TABLE RX_ChargeAccTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
+  PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
+  Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
+  PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
+  Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
