@@ -80,7 +80,11 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   MedicaidSubrogationInternalControlNo varchar(200) NULL, GenericFee varchar(200) NULL, BrandFee varchar(200) NULL,
   Provider_Id varchar(50) NULL);
 CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, Plan_ID bigint NULL,
-  PrimaryPlan int NULL);
+  PrimaryPlan int NULL, BIN varchar(100) NULL, Cardholder_Name varchar(100) NULL, CardID varchar(50) NULL, Copay_Per_Brand varchar(20) NULL,
+  Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
+  ProcessWithPrimaryNCPDP varchar(10) NULL, Status varchar(10) NULL, OP_ID varchar(50) NULL, OP_ID_quali varchar(20) NULL, PCH varchar(50) NULL,
+  PersonCode varchar(20) NULL, Relation varchar(20) NULL, MediGapId varchar(50) NULL, CouponType varchar(20) NULL, CouponNumber varchar(50) NULL,
+  CouponvalueAmount varchar(20) NULL);
 CREATE TABLE RX_ChargeAccountGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   Address varchar(200) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
   Phone varchar(200) NULL, DispenseFee varchar(200) NULL, CvvNo varchar(200) NULL, CreditCard varchar(200) NULL,
@@ -125,7 +129,7 @@ CREATE TABLE Rx_DeliveryReconcile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Pa
   PayAmount money NULL, Remark varchar(500) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_NHSigMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NHID bigint NULL, SigCode varchar(50) NULL,
   SigInfo varchar(500) NULL,
-  Days varchar(50) NULL, IsPrn varchar(10) NULL, Timings varchar(200) NULL);
+  Days varchar(50) NULL, IsPrn int NULL, Timings varchar(200) NULL);
 CREATE TABLE RX_ProcessDurCodes (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
   [Status] varchar(200) NULL, CreatedDate varchar(200) NULL, Reason_For_Service_Code varchar(200) NULL,
   Reason_For_Profession_Code varchar(200) NULL, Result_For_Service_Code varchar(200) NULL,
@@ -166,7 +170,7 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL, SocialSecNo varchar(50) NULL, NursingID bigint NULL,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
   CreatedDate datetime NULL, ModifiedDate datetime NULL);
-CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL);
+CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] int NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
@@ -295,9 +299,17 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
 
--- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings.
+-- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings, transfer-to pharmacies, the fax queue.
+-- The start's user may open these screens (Rx lookup, transfer out, mass mail, sig codes).
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 188, 1, 0), ('1', 240, 1, 0), ('1', 417, 1, 0), ('1', 430, 1, 0);
 CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL, SigInfo varchar(500) NULL, Days varchar(50) NULL,
-  IsPRN varchar(10) NULL, Timings varchar(200) NULL);
+  IsPRN int NULL, Timings varchar(200) NULL);
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL);
+CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
+  State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
+  DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
+CREATE TABLE Rx_FaxSentDetails (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RXID varchar(50) NULL, Batch varchar(50) NULL, IsMultiple int NULL,
+  [Type] varchar(50) NULL, Status int NULL, FileName varchar(500) NULL, PrFax varchar(50) NULL, PrName varchar(200) NULL,
+  CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL);

@@ -222,7 +222,7 @@ namespace GARLADOR
         /// comma-separated columns in rightColumns are right-aligned (amounts), those in
         /// centerColumns centred. Only the Select column can be edited.
         /// </summary>
-        public static void DgvSetting(DataGridView dgv, bool addSelect = false, string rightColumns = "", string centerColumns = "")
+        public static void DgvSetting(DataGridView dgv, bool addSelect = true, string rightColumns = "", string centerColumns = "")
         {
             dgv.AllowUserToAddRows = false;
             dgv.AllowUserToDeleteRows = false;
