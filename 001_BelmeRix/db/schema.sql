@@ -313,26 +313,22 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   VerifiedByRPH bigint NULL, Consultation int NULL, ConsultationNotes varchar(500) NULL, PreCheckQ int NULL,
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, CreatedBy varchar(50) NULL,
-  RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
-  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, RxSearchID bigint NULL, ScanRx varchar(max) NULL,
+  RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Status] varchar(50) NULL, [Description] varchar(100) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL);
-CREATE VIEW Rxv_Process AS SELECT * FROM RX_Process;
-CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
 CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
-CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
   p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
-  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID;
+  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
 
 -- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
 -- vaccination requests and EZScript coverage history the administration screens read and write.
@@ -382,7 +378,6 @@ CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Rx
   CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
 ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
 ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
-  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
 
 -- src/BelmeRix/RxProcess, RxBilling, TransferIn: what the batch scan, PA request and auto-billed invoice screens read and write
 -- (the Rx's search number, scan, destruction and invoice are columns of RX_Process above).
@@ -397,6 +392,7 @@ CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID
 
 -- 003_IVR: the phone refill requests as they came and went, and the fixed-width classes the requests are cut into.
 CREATE TABLE IVRIncomingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingMessage varchar(max) NULL, MessageType varchar(10) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingID bigint NULL, MessageType varchar(10) NULL,
   OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
