@@ -93,7 +93,7 @@ CREATE TABLE RX_Prescriber (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FName var
 CREATE TABLE RX_DeliveryDriver (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DriverName varchar(100) NULL,
   [Status] int NULL);
 CREATE TABLE Rx_DeliveryReconcile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DriverID bigint NULL, PayMode bigint NULL,
-  PayAmount money NULL, Remark varchar(500) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  PayAmount money NULL, Remark varchar(500) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_NHSigMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NHID bigint NULL, SigCode varchar(50) NULL,
   SigInfo varchar(500) NULL,
   Days varchar(50) NULL, IsPrn int NULL, Timings varchar(200) NULL);
@@ -126,13 +126,13 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
-  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL, SuspendedReason varchar(200) NULL);
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
   PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL, SocialSecNo varchar(50) NULL, NursingID bigint NULL,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
-  CreatedDate datetime NULL, ModifiedDate datetime NULL);
+  CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
   FacilityCode varchar(50) NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
@@ -179,9 +179,9 @@ CREATE TABLE Rx_PatientRefillAssessment (RecordID bigint IDENTITY(1,1) PRIMARY K
   ReasonForMissed varchar(200) NULL, StartedNewMed varchar(200) NULL, NewMedication varchar(200) NULL,
   SideEffect varchar(200) NULL, SideEffectStr varchar(200) NULL, SideEffectDiscuss varchar(200) NULL,
   CopayDiscuss varchar(200) NULL, CopayComment varchar(200) NULL, QuestionForPharmacist varchar(200) NULL,
-  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved varchar(200) NULL,
+  QuestionComment varchar(200) NULL, Comment varchar(200) NULL, RPHApproved int NULL,
   ApprovedByRPH varchar(50) NULL, ElectronicallySigned varchar(200) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy bigint NULL);
 CREATE TABLE Rx_PatientAnnualReassessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PrimaryDiagnosis varchar(200) NULL, InitialAssessmentDone varchar(200) NULL,
   DocumentReviewed varchar(200) NULL, MedicationReconcile varchar(200) NULL, SideEffect varchar(200) NULL,
@@ -242,8 +242,8 @@ CREATE TABLE RetailDefaultPriceStructure (RecordID bigint NULL, ItemType varchar
 CREATE TABLE Rx_LTCGroupMaster (RecordId bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, Active int NULL,
   CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
-CREATE TABLE Rx_BackendQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReasonID varchar(50) NULL,
-  RxID varchar(50) NULL, Reason varchar(200) NULL, CreatedBy varchar(50) NULL,
+CREATE TABLE Rx_BackendQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReasonID bigint NULL,
+  RxID bigint NULL, Reason varchar(200) NULL, CreatedBy bigint NULL,
   CreatedDate datetime NULL DEFAULT getdate(), IsDeleted int NULL, DeletedReasonID bigint NULL);
 CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID varchar(50) NULL, RxGroupID bigint NULL,
   ParentRxID bigint NULL, RxRefillID int NULL, PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
@@ -483,8 +483,6 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272,
 -- vaccination requests and EZScript coverage history the administration screens read and write.
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
   ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
--- The payments list joins CreatedBy to RX_User.RecordID: a number.
-ALTER TABLE Rx_DeliveryReconcile DROP COLUMN CreatedBy;
 
 -- GARLADOR screens E to P: the configured user's rights to them, and the EzMAR weekly deliveries (EzmarDelivery).
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 172, 1, 0), ('1', 189, 1, 0),
