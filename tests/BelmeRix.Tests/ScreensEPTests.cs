@@ -10,56 +10,8 @@ using Xunit;
 namespace BelmeRix.Tests
 {
     /// <summary>The GARLADOR screens E to P (reports, merges, print and inventory screens), opened as the program opens them.</summary>
-    public class ScreensEPTests
+    public class ScreensEPTests : ScreenTest
     {
-        public ScreensEPTests()
-        {
-            Program.LoadSettings();
-        }
-
-        /// <summary>Runs act, closing each modal popup it shows; gives back the popups' texts.</summary>
-        static List<string> Popups(Action act)
-        {
-            List<string> shown = new List<string>();
-            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).ToList())
-                    {
-                        shown.Add(Texts(f).Trim());
-                        f.Close();
-                    }
-                };
-                timer.Start();
-                act();
-            }
-            return shown;
-        }
-
-        static string Texts(Control c)
-        {
-            return c.Controls.Cast<Control>().Aggregate(c is Label || c is TextBoxBase ? c.Text + " " : "", (a, x) => a + Texts(x));
-        }
-
-        static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
-        }
-
-        static void Call(object form, string method, params object[] args)
-        {
-            MethodInfo m = form.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            m.Invoke(form, args.Length == 0 && m.GetParameters().Length == 2 ? new object[] { null, EventArgs.Empty } : args);
-        }
-
-        static string Scalar(string sql)
-        {
-            DataTable dt = DB.GetData(sql);
-            return dt.Rows.Count == 0 ? null : dt.Rows[0][0].ToString();
-        }
-
         [Theory]
         [InlineData("GARLADOR.InActivePatientReport")]
         [InlineData("GARLADOR.MergePrescriber.MergePrescriber")]
