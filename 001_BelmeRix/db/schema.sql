@@ -51,7 +51,7 @@ CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Patien
   Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
   ProcessWithPrimaryNCPDP varchar(10) NULL, Status varchar(10) NULL, OP_ID varchar(50) NULL, OP_ID_quali varchar(20) NULL, PCH varchar(50) NULL,
   PersonCode varchar(20) NULL, Relation varchar(20) NULL, MediGapId varchar(50) NULL, CouponType varchar(20) NULL, CouponNumber varchar(50) NULL,
-  CouponvalueAmount varchar(20) NULL);
+  CouponvalueAmount varchar(20) NULL, CreatedDate datetime NULL);
 CREATE TABLE RX_ChargeAccountGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   Address varchar(200) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
   Phone varchar(200) NULL, DispenseFee varchar(200) NULL, CvvNo varchar(200) NULL, CreditCard varchar(200) NULL,
@@ -408,7 +408,8 @@ CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL
   IsPRN int NULL, Timings varchar(200) NULL);
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
-  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL);
+  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
+  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
@@ -503,3 +504,12 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+
+-- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the
+-- pharmacy's Rx processing settings (default fees, delivery slip layout) and the delivery log's settings.
+CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
+  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
+CREATE TABLE Rx_InsuranceGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(100) NULL, Active int NULL);
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL,
+  DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL);
+CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);

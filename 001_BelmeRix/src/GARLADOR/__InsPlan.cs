@@ -13,7 +13,7 @@ namespace GARLADOR
         GARLADOR.Utils.Verify objverify = new GARLADOR.Utils.Verify();
         Master objMaster = new Master();
         Validation objValidation = new Validation();
-        InsurancePlan objInsuranceplan = new InsurancePlan();
+        GARLADOR.BLL.InsurancePlan objInsuranceplan = new GARLADOR.BLL.InsurancePlan();
         Insurance objInsurance = new Insurance();
         NumericTextBox objNumericTextBox = new NumericTextBox();
 

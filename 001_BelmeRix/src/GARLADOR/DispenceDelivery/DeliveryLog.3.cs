@@ -280,7 +280,7 @@ namespace GARLADOR.DispenceDelivery
                 crReportDocument.SetParameterValue("TotalField", "");
                 try
                 {
-                    crReportDocument.PrintOptions.PaperSize = PaperSize.PaperLetter;
+                    crReportDocument.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.PaperLetter;
                 }
                 catch
                 {
@@ -309,7 +309,7 @@ namespace GARLADOR.DispenceDelivery
 
                                 try
                                 {
-                                    crReportDocument.PrintOptions.PaperSize = PaperSize.PaperLetter;
+                                    crReportDocument.PrintOptions.PaperSize = CrystalDecisions.Shared.PaperSize.PaperLetter;
                                 }
                                 catch
                                 {
