@@ -259,7 +259,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL);
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -513,3 +513,6 @@ CREATE TABLE Rx_InsuranceGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Group
 CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL,
   DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL);
 CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+-- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
+CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
+  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);

@@ -57,5 +57,43 @@ namespace BelmeRix.Tests
             Assert.Contains("NO OTHER INSURANCE PLAN", Popups(f.ProcessCOBClaim).Single().ToUpper());
             f.Dispose();
         }
+
+        [Fact]
+        public void MarTimingsAreShownAndSaved()
+        {
+            string[] ids = RxWithPlan(Unique());
+            DB.ExecuteQuery("update RX_Process set Timings = '08:00,,20:30', DispillQty = '1,,2' where RecordID = " + ids[0]);
+            DB.ExecuteQuery("insert into rx_dispilltiming (RxID, days3, IntakeDay3) values (" + ids[0] + ", '8', '1,5')");
+            using (Rx_AddInfo f = new Rx_AddInfo { isMARTimingChange = true, Rxid = ids[0] })
+            {
+                Assert.Equal(new string[0], Popups(f.Show));
+                Assert.Equal("8:00", Get<ComboBox>(f, "cmbTime1").Text);
+                Assert.Equal("PM", Get<ComboBox>(f, "cmbShift3").Text);
+                Assert.Equal("2", Get<TextBox>(f, "txtQty3").Text);
+                Assert.Equal(8, Get<ComboBox>(f, "cmbDaily3").SelectedIndex);
+                Assert.True(Get<CheckBox>(f, "ChkMonday3").Checked && Get<CheckBox>(f, "Chkfriday3").Checked);
+                Get<ComboBox>(f, "cmbTime2").Text = "12:00";
+                Get<ComboBox>(f, "cmbShift2").SelectedIndex = 1;
+                Get<TextBox>(f, "txtQty2").Text = "3";
+                Assert.Equal(new[] { "MAR TIMING SAVED SUCCESSFULLY." }, Popups(() => Call(f, "button4_Click")).Select(s => s.ToUpper()));
+            }
+            Assert.Equal("08:00,12:00,20:30|1,3,2", Scalar("select Timings + '|' + DispillQty from RX_Process where RecordID = " + ids[0]));
+            Assert.Equal("8|1,5", Scalar("select days3 + '|' + IntakeDay3 from rx_dispilltiming where RxID = " + ids[0]));
+        }
+
+        [Fact]
+        public void MarTimingNeedsATimeAndItsDays()
+        {
+            string[] ids = RxWithPlan(Unique());
+            using (Rx_AddInfo f = new Rx_AddInfo { isMARTimingChange = true, Rxid = ids[0] })
+            {
+                Popups(f.Show);
+                Assert.Equal(new[] { "SELECT AT LEAST ONE MAR TIMING." }, Popups(() => Call(f, "button4_Click")).Select(s => s.ToUpper()));
+                Get<ComboBox>(f, "cmbTime1").SelectedIndex = 3;
+                Get<ComboBox>(f, "cmbDaily1").SelectedIndex = 2;
+                Assert.Equal(new[] { "ENTER THE NUMBER OF DAYS OF MAR TIMING 1." }, Popups(() => Call(f, "button4_Click")).Select(s => s.ToUpper()));
+            }
+            Assert.Equal("0", Scalar("select count(*) from rx_dispilltiming where RxID = " + ids[0]));
+        }
     }
 }
