@@ -140,7 +140,9 @@ CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, 
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
 CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
-  GCN_SEQNO varchar(50) NULL);
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
+  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -503,3 +505,6 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+-- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
+CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);

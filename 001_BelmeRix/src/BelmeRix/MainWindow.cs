@@ -6,10 +6,10 @@ using GlobalData;
 namespace BelmeRix
 {
     /// <summary>
-    /// The program's MDI parent: a menu of the screens in the build, one submenu per namespace.
-    /// Screens opened through ClsGeneral.MDIFormSetting become its children.
+    /// The program's MDI parent: the Rx entry window (GARLADOR.ProcessRx) with a menu of the screens
+    /// in the build, one submenu per namespace. Screens open as its children through LoadForm.
     /// </summary>
-    public class MainWindow : Form
+    public class MainWindow : GARLADOR.ProcessRx
     {
         public MenuStrip ScreenMenu = new MenuStrip();
 
@@ -43,10 +43,14 @@ namespace BelmeRix
             Type screen = typeof(MainWindow).Assembly.GetTypes()
                 .FirstOrDefault(t => typeof(Form).IsAssignableFrom(t) && (t.FullName == name || t.Name == name));
             if (screen == null) return null;
+            if (screen.IsInstanceOfType(this))
+            {
+                // The Rx entry is this window itself.
+                panel__1.BringToFront();
+                return this;
+            }
             Form form = (Form)Activator.CreateInstance(screen);
-            form.MdiParent = this;
-            GARLADOR.ClsGeneral.MDIFormSetting(form);
-            form.Show();
+            LoadForm(form);
             return form;
         }
     }

@@ -56,4 +56,51 @@ namespace BelmeRix
     public class NewBusinessAddeddReport : ReportClass
     {
     }
+
+    /// <summary>The patients of a nursing home (NHPatientListingReport.rpt), printed automatically.</summary>
+    public class NHPatientListingReport : ReportClass
+    {
+    }
+
+    public class DSDailyLogReport : DataSet
+    {
+    }
+
+    /// <summary>The pharmacist's daily log (RPHDailyLogAutoPrint.rpt), printed automatically.</summary>
+    public class RPHDailyLogAutoPrint : ReportClass
+    {
+    }
+
+    /// <summary>The Rx due to refill that have no refills left (DueToRefillAndHasNoRefillsReport.rpt).</summary>
+    public class DueToRefillAndHasNoRefillsReport : ReportClass
+    {
+    }
+
+    public class DueToRefillandHasNoRefillDS : DataSet
+    {
+    }
+
+    /// <summary>The Rx sold at a loss (LossmakingRxReport.rpt).</summary>
+    public class LossmakingRxReport : ReportClass
+    {
+    }
+
+    public class DSLossmakingRxReport : DataSet
+    {
+    }
+}
+
+namespace BelmeRix.NursingHome
+{
+    /// <summary>The nursing home patients by copay (rptNursingHomePatientByCopay.rpt).</summary>
+    public class rptNursingHomePatientByCopay : ReportClass
+    {
+    }
+}
+
+namespace AdvancedPOS.POS.POSReports
+{
+    public class NurshingPatientCopayxsd : DataSet
+    {
+    }
 }

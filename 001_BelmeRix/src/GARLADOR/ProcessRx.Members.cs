@@ -1,0 +1,162 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using GARLADOR.BLL;
+
+namespace GARLADOR
+{
+    /// <summary>
+    /// The main window's state that its pieces and the screens it hosts share: the Rx being entered
+    /// (its prices, fees and plan settings), the Rx the screens hand over for editing, and LoadForm,
+    /// through which every screen opens inside it.
+    /// </summary>
+    public partial class ProcessRx : Form
+    {
+        // How the Rx entry was opened (2 = edit an existing Rx; 3 and 4 may reuse its old price),
+        // and from where (1 = a screen handed the Rx over).
+        public int OpenMode;
+        public int FromProfile;
+        // The Rx handed over for editing: the first, the one the changes are compared with, and all.
+        public string RxRecordIDForEdit;
+        public string RxRecordIDForCompare;
+        public string DeletedRestoreRxID;
+        public RefillAction[] ArrRxIDs;
+
+        // Scratch table of the last drug price lookup.
+        public DataTable TemDt;
+        // The pharmacy's default Rx settings (fees), read once when the window opens.
+        public DataTable DtDefaultRxSettings;
+
+        // Fees: the default, generic and group fee, and whether the user typed the fee.
+        public string DispensingFees = "0";
+        public string GenericFees = "0";
+        public string GroupFee = "0";
+        public bool IsGroupFee;
+        public bool IsFeeChangedManually;
+        // The cost box holds a unit price to multiply by the quantity filled.
+        public bool CalculateTotal = true;
+
+        // The selected plan's settings, as SetFees reads them from RX_Insurance.
+        public string OverrideAWP = "0";
+        public string OverrideAWPAmount = "";
+        public string ProcessPlanAsCash = "0";
+        public string MaxAllowedAmountWithInHousePlan = "0";
+        public string AutoGenerateClaimResponse = "0";
+        public string TotalType = "0";
+        public string PriceType = "0";
+
+        // The drug's flags and the OTC fee added to a cash sale's cost.
+        public string drugIsOTC = "";
+        public string drugIsGeneric = "";
+        public string drugIsCompound = "";
+        public string OTCFee = "0";
+
+        // The other amounts claimed and the incentive, added to the total.
+        public string OTHER_AMOUNT_CLAIMED_SUBMITTED1 = "0";
+        public string OTHER_AMOUNT_CLAIMED_SUBMITTED2 = "0";
+        public string OTHER_AMOUNT_CLAIMED_SUBMITTED3 = "0";
+        public string INCENTIVE_AMOUNT_SUBMITTED = "0";
+
+        // Usual and customary charges: the one added last, and the plan's brand and generic percentages.
+        public decimal UsualAndCustomryCharges;
+        public decimal UsualandCustomaryChargeforBrand;
+        public decimal UsualandCustomaryChargeforGeneric;
+
+        // The values the Rx was loaded with, to tell whether its old price may be kept.
+        public string OldTotal = "0";
+        public string OldqtyFilled = "0";
+        public string oldDrug = "0";
+        public string oldplan = "0";
+        public string oldpatient = "0";
+
+        public ProcessRx()
+        {
+            InitializeComponent();
+            DtDefaultRxSettings = DB.GetData("select * from RX_PhrmRxProsessing");
+        }
+
+        private string GetDataField(DataTable dt, string column, int row)
+        {
+            return ClsGeneral.GetDataField(dt, column, row);
+        }
+
+        /// <summary>Opens a screen inside the main window, as a child in front of the others.</summary>
+        public void LoadForm(Form frm)
+        {
+            frm.MdiParent = this;
+            ClsGeneral.MDIFormSetting(frm);
+            frm.Show();
+            frm.BringToFront();
+        }
+
+        /// <summary>
+        /// Loads the Rx a screen handed over (RxRecordIDForEdit, or the deleted Rx to restore) into
+        /// the Rx entry, and keeps its values as the ones changes are compared with.
+        /// </summary>
+        public void LoadRxForm()
+        {
+            panel__1.BringToFront();
+            SqlCommand cmd = new SqlCommand("select p.PatientID, pt.PName, p.DrugID, d.Drug_Name, p.InsurancePlanID, p.QtyFilled, p.IngredientCost, p.DispenseFees, p.Total from RX_Process p left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Drug d on d.RecordID = p.DrugID where p.RecordID = @id");
+            cmd.Parameters.AddWithValue("@id", Convert.ToInt64(RxRecordIDForEdit ?? DeletedRestoreRxID));
+            DataTable dt = DB.GetData(cmd);
+            if (dt.Rows.Count == 0)
+                return;
+            DataRow rx = dt.Rows[0];
+            txtPatient.TextBox1.Text = rx["PName"].ToString();
+            txtPatient.Tag = rx["PatientID"].ToString();
+            txtDrug.TextBox1.Text = rx["Drug_Name"].ToString();
+            txtDrug.Tag = rx["DrugID"].ToString();
+            LoadPlans(rx["PatientID"].ToString());
+            cmbInsPlan.SelectedValue = rx["InsurancePlanID"] == DBNull.Value ? "0" : rx["InsurancePlanID"].ToString();
+            txtQtyFilled.Text = string.Format("{0:0.##}", rx["QtyFilled"]);
+            txtCost.textBox1.Text = string.Format("{0:0.00}", rx["IngredientCost"]);
+            txtFees.Text = string.Format("{0:0.00}", rx["DispenseFees"]);
+            txtTotal.textBox1.Text = string.Format("{0:0.00}", rx["Total"]);
+            OldTotal = txtTotal.textBox1.Text;
+            OldqtyFilled = txtQtyFilled.Text;
+            oldDrug = txtDrug.Tag.ToString();
+            oldpatient = txtPatient.Tag.ToString();
+            oldplan = cmbInsPlan.SelectedValue == null ? "0" : cmbInsPlan.SelectedValue.ToString();
+        }
+
+        /// <summary>The patient's plans in the plan box, after the "CASH" entry (value "0") at index 0.</summary>
+        private void LoadPlans(string patientID)
+        {
+            SqlCommand cmd = new SqlCommand("select cast(ip.RecordID as varchar(20)) RecordID, i.PlanCode from RX_InsurancePlan ip inner join RX_Insurance i on i.RecordID = ip.Plan_ID where ip.PatientID = @patient order by ip.PrimaryPlan");
+            cmd.Parameters.AddWithValue("@patient", ClsGeneral.IsNumeric(patientID) ? Convert.ToInt64(patientID) : 0);
+            DataTable plans = DB.GetData(cmd);
+            DataRow cash = plans.NewRow();
+            cash["RecordID"] = "0";
+            cash["PlanCode"] = "CASH";
+            plans.Rows.InsertAt(cash, 0);
+            cmbInsPlan.DisplayMember = "PlanCode";
+            cmbInsPlan.ValueMember = "RecordID";
+            cmbInsPlan.DataSource = plans;
+        }
+
+        /// <summary>Puts the arrow cursor back once a screen has handed an Rx over and gives the Rx entry the focus.</summary>
+        public void SetCursor(bool CallerStaysOpen)
+        {
+            Cursor.Current = Cursors.Arrow;
+            if (!CallerStaysOpen)
+                txtQtyFilled.Focus();
+        }
+
+        /// <summary>
+        /// Fetches the eRefill requests waiting on the pharmacy's web portal into the incoming
+        /// queue. No file holds the portal's client, so there is nothing to fetch here.
+        /// </summary>
+        public void GeteRefillRequestData()
+        {
+        }
+
+        /// <summary>
+        /// Fetches the patients' online registrations waiting on the pharmacy's web portal. No file
+        /// holds the portal's client, so there is nothing to fetch here.
+        /// </summary>
+        public void GetPatientOnlineRegistrationData()
+        {
+        }
+    }
+}
