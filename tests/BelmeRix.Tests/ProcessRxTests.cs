@@ -1,0 +1,141 @@
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using GARLADOR;
+using GARLADOR.BLL;
+using GlobalData;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    /// <summary>The main window's Rx entry (GARLADOR.ProcessRx): an Rx handed over, its price, fee and total, screens opened inside it.</summary>
+    public class ProcessRxTests : ScreenTest
+    {
+        /// <summary>A patient with one plan (brand fee 2.00, generic fee 1.00), a brand drug and an Rx of 30 of it; gives back the Rx id.</summary>
+        static string NewRx(string planAsCash = "0")
+        {
+            string u = Unique();
+            DB.ExecuteQuery("insert into RX_Patient (PName) values ('P" + u + "'); insert into RX_Drug (Drug_Name, Drug_Type, Generic_drug) values ('D" + u + "', 2, 0)");
+            DB.ExecuteQuery("insert into RX_Insurance (PlanCode, GenericFee, BrandFee, ProcessPlanAsCash) values ('I" + u + "', '1.00', '2.00', '" + planAsCash + "')");
+            string patient = Scalar("select RecordID from RX_Patient where PName = 'P" + u + "'");
+            string drug = Scalar("select RecordID from RX_Drug where Drug_Name = 'D" + u + "'");
+            DB.ExecuteQuery("insert into RX_InsurancePlan (PatientID, Plan_ID, PrimaryPlan) select " + patient + ", RecordID, 1 from RX_Insurance where PlanCode = 'I" + u + "'");
+            string plan = Scalar("select max(RecordID) from RX_InsurancePlan where PatientID = " + patient);
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, PatientID, DrugID, InsurancePlanID, QtyFilled, IngredientCost, DispenseFees, Total) values ('R" + u + "', " + patient + ", " + drug + ", " + plan + ", 30, 15, 2, 17)");
+            return Scalar("select RecordID from RX_Process where RxPrintID = 'R" + u + "'");
+        }
+
+        static MainWindow Opened(string rxID)
+        {
+            MainWindow main = new MainWindow();
+            main.Show();
+            main.OpenMode = 2;
+            main.FromProfile = 1;
+            main.RxRecordIDForEdit = rxID;
+            main.LoadRxForm();
+            main.SetCursor(false);
+            return main;
+        }
+
+        /// <summary>ProcessRx's own price, fee and total calculation, as its entry fields run it.</summary>
+        static void Calculate(ProcessRx rx)
+        {
+            typeof(ProcessRx).GetMethod("CostCalculate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rx, new object[] { "0" });
+        }
+
+        [Fact]
+        public void RxHandedOverLoadsIntoTheEntry()
+        {
+            using (MainWindow main = Opened(NewRx()))
+            {
+                Assert.StartsWith("P", main.txtPatient.TextBox1.Text);
+                Assert.StartsWith("D", main.txtDrug.TextBox1.Text);
+                Assert.Equal(1, main.cmbInsPlan.SelectedIndex);
+                Assert.Equal("CASH", ((DataRowView)main.cmbInsPlan.Items[0])["PlanCode"]);
+                Assert.Equal("30", main.txtQtyFilled.Text);
+                Assert.Equal("17.00", main.txtTotal.textBox1.Text);
+            }
+        }
+
+        [Fact]
+        public void InsuredTotalIsQuantityTimesUnitCostPlusThePlansFee()
+        {
+            using (MainWindow main = Opened(NewRx()))
+            {
+                main.txtCost.textBox1.Text = "0.50";
+                main.txtQtyFilled.Text = "40";
+                Assert.Empty(Popups(() => Calculate(main)));
+                Assert.Equal("2.00", main.txtFees.Text);
+                Assert.Equal("20.00", main.txtCost.textBox1.Text);
+                Assert.Equal("22.00", main.txtTotal.textBox1.Text);
+
+                // A negative quantity is cleared: the Rx costs nothing but its fee.
+                main.txtQtyFilled.Text = "-5";
+                Calculate(main);
+                Assert.Equal("", main.txtQtyFilled.Text);
+                Assert.Equal("2.00", main.txtTotal.textBox1.Text);
+            }
+        }
+
+        [Fact]
+        public void CashSaleAddsTheUsualAndCustomarySurchargeAndTheDefaultOrTypedFee()
+        {
+            using (MainWindow main = Opened(NewRx()))
+            {
+                GlobalVariables.UsualandCustomaryChargeforCash = "10";
+                GlobalVariables.UsualandCustomaryChargeforCashType = "0";
+                main.DtDefaultRxSettings.Rows.Add();
+                main.DtDefaultRxSettings.Rows[0]["DispenseingFees"] = "2.00";
+                main.cmbInsPlan.SelectedIndex = 0;
+                main.txtCost.textBox1.Text = "0.50";
+                Calculate(main);
+                // 30 x 0.50 = 15.00, plus 10% = 16.50, plus the default fee 2.00.
+                Assert.Equal("2.00", main.txtFees.Text);
+                Assert.Equal("16.50", main.txtCost.textBox1.Text);
+                Assert.Equal("18.50", main.txtTotal.textBox1.Text);
+
+                // A fee typed by hand takes the default's place.
+                main.IsFeeChangedManually = true;
+                main.txtFees.Text = "3.00";
+                main.txtCost.textBox1.Text = "0.50";
+                Calculate(main);
+                Assert.Equal("19.50", main.txtTotal.textBox1.Text);
+                GlobalVariables.UsualandCustomaryChargeforCash = "";
+            }
+        }
+
+        [Fact]
+        public void UnchangedCashRxKeepsItsOldPriceWhenSetTo()
+        {
+            using (MainWindow main = Opened(NewRx("1")))
+            {
+                GlobalVariables.PickOldPrice = true;
+                main.OpenMode = 3;
+                main.txtCost.textBox1.Text = "0.90";
+                Calculate(main);
+                Assert.Equal("17.00", main.txtTotal.textBox1.Text);
+
+                // Another quantity is a changed Rx: its price is worked out again (10 x 0.90 + 2.00).
+                main.txtQtyFilled.Text = "10";
+                main.txtCost.textBox1.Text = "0.90";
+                Calculate(main);
+                Assert.Equal("11.00", main.txtTotal.textBox1.Text);
+                GlobalVariables.PickOldPrice = false;
+            }
+        }
+
+        [Fact]
+        public void ScreensOpenInsideTheMainWindow()
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Form screen = new Form();
+                ((ProcessRx)main).LoadForm(screen);
+                Assert.Same(main, screen.MdiParent);
+                Assert.Contains(screen, main.MdiChildren);
+                Assert.Same(main, main.OpenScreen("ProcessRx"));
+            }
+        }
+    }
+}
