@@ -140,7 +140,9 @@ CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, 
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
 CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
-  GCN_SEQNO varchar(50) NULL);
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
+  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -516,3 +518,5 @@ CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPrev
 -- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
 CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
   Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
+-- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
+CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
