@@ -116,6 +116,9 @@ create or replace function Insurance_Add(plancode text default null, recordid bi
   medicaidagencyno text default null, medicaidsubrogationinternalcontrolno text default null,
   genericfee text default null, brandfee text default null)
 returns table(errorcode text) language plpgsql as $$ begin
+  if exists (select 1 from rx_insurance r where upper(r.plancode) = upper(insurance_add.plancode) and coalesce(r."status", 1) <> 2) then
+    return query select 'AlreadyExists'::text; return;
+  end if;
   insert into rx_insurance (plancode, planname, alt_phone_1, "340b_plan_type", plan_bin, "status",
   usualandcustomarychargeforbrand, usualandcustomarychargeforgeneric, dirfeeforbrand, dirfeeforgeneric, applywithltc,
   totaltype, pricetype, maxallowedamountwithinhouseplan, overrideawp, overrideawpamount, autogenerateclaimresponse,

@@ -37,7 +37,7 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   PriceType varchar(200) NULL, MaxAllowedAmountWithInHousePlan varchar(200) NULL, OverrideAWP varchar(200) NULL,
   OverrideAWPAmount varchar(200) NULL, AutoGenerateClaimResponse varchar(200) NULL,
   ProcessPlanAsCash varchar(200) NULL, OverrideCopayToRetailPrice varchar(200) NULL,
-  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL,
+  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL, IsEVP int NULL,
   ApplyRPHStateLic varchar(200) NULL, SendPatientIDinClaim varchar(200) NULL, Apply10digitFormat int NULL,
   ResidanceCode int NULL, EmailID varchar(200) NULL, Fax varchar(200) NULL, Phone varchar(200) NULL,
   Processor_Control varchar(200) NULL, CardID varchar(200) NULL, GroupNo varchar(200) NULL, Remark varchar(200) NULL,
@@ -108,7 +108,7 @@ CREATE TABLE Rx_Cob (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200
   OP_Id_Qualifier varchar(200) NULL, OP_Id varchar(200) NULL, [Status] varchar(200) NULL,
   IsClaimAcceptedUpdated varchar(200) NULL, IsCob varchar(200) NULL, CreatedBy varchar(200) NULL,
   AuthorizationNo varchar(200) NULL, Fees varchar(200) NULL, Cost varchar(200) NULL, Copay varchar(200) NULL,
-  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL);
+  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_CobDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
   AmtPaidQualifier varchar(200) NULL, OPAmountPaid varchar(200) NULL, OPResponsibilityAmtQuali varchar(200) NULL,
   OPResponsibilityAmt varchar(200) NULL, BenifitStageQualifier varchar(200) NULL, BenifitStageAmt varchar(200) NULL,

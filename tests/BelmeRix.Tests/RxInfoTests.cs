@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
+using GlobalData;
 using Xunit;
 
 namespace BelmeRix.Tests
@@ -88,12 +89,109 @@ namespace BelmeRix.Tests
             using (Rx_AddInfo f = new Rx_AddInfo { isMARTimingChange = true, Rxid = ids[0] })
             {
                 Popups(f.Show);
-                Assert.Equal(new[] { "SELECT AT LEAST ONE MAR TIMING." }, Popups(() => Call(f, "button4_Click")).Select(s => s.ToUpper()));
+                Assert.Equal(new[] { "SELECT AT LEAST ONE MAR TIMING." }, Popups(() => Call(f, "validatemar")).Select(s => s.ToUpper()));
                 Get<ComboBox>(f, "cmbTime1").SelectedIndex = 3;
                 Get<ComboBox>(f, "cmbDaily1").SelectedIndex = 2;
                 Assert.Equal(new[] { "ENTER THE NUMBER OF DAYS OF MAR TIMING 1." }, Popups(() => Call(f, "button4_Click")).Select(s => s.ToUpper()));
             }
             Assert.Equal("0", Scalar("select count(*) from rx_dispilltiming where RxID = " + ids[0]));
+        }
+
+        [Fact]
+        public void InsurancePlanIsAddedListedAndOpened()
+        {
+            string code = "I" + Unique();
+            using (GARLADOR.InsurancePlan f = new GARLADOR.InsurancePlan())
+            {
+                Assert.Equal(new string[0], Popups(f.Show));
+                Get<TextBox>(f, "txtInsPlanCode").Text = code;
+                Get<TextBox>(f, "txtPlanName").Text = "Plan " + code;
+                Get<TextBox>(f, "txtInsPlanBin").Text = "610014";
+                Assert.Equal(new string[0], Popups(() => Call(f, "btnInsPlanSave_Click")));
+                Assert.Equal("Plan " + code + "|610014", Scalar("select PlanName + '|' + Plan_Bin from rx_insurance where PlanCode = '" + code + "'"));
+
+                DataGridView grid = Get<DataGridView>(f, "dgvSearch");
+                int row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["PlanCode"].Value.ToString() == code).Index;
+                Assert.Equal((row + 1).ToString(), grid.Rows[row].Cells["SNo"].Value.ToString());
+                Popups(() => Call(f, "dgvSearch_CellClick", null, new DataGridViewCellEventArgs(grid.Columns["PlanName"].Index, row)));
+                Assert.Equal("Plan " + code, Get<TextBox>(f, "txtPlanName").Text);
+                Assert.True(Get<RadioButton>(f, "rdbInsPlanEdit").Checked);
+            }
+        }
+
+        [Fact]
+        public void InsurancePlanNeedsCodeAndNameAndAnUnusedCode()
+        {
+            string code = "I" + Unique();
+            using (GARLADOR.InsurancePlan f = new GARLADOR.InsurancePlan())
+            {
+                Popups(f.Show);
+                Assert.Equal(new[] { "INVAILD PLAN CODE" }, Popups(() => Call(f, "btnInsPlanSave_Click")).Select(s => s.ToUpper()));
+                Get<TextBox>(f, "txtInsPlanCode").Text = code;
+                Assert.Equal(new[] { "INVAILD PLAN NAME" }, Popups(() => Call(f, "btnInsPlanSave_Click")).Select(s => s.ToUpper()));
+                Get<TextBox>(f, "txtPlanName").Text = "First";
+                Popups(() => Call(f, "btnInsPlanSave_Click"));
+                Call(f, "btnAdd_Click");
+                Get<TextBox>(f, "txtInsPlanCode").Text = code;
+                Get<TextBox>(f, "txtPlanName").Text = "Second";
+                Assert.Equal(new[] { "INSURANCE PLAN ALREADY EXISTS." }, Popups(() => Call(f, "btnInsPlanSave_Click")).Select(s => s.ToUpper()));
+            }
+            Assert.Equal("First", Scalar("select string_agg(PlanName, ',') from rx_insurance where PlanCode = '" + code + "'"));
+        }
+
+        [Fact]
+        public void DeliveryLogListsScansAndMarksRxOutForDelivery()
+        {
+            string code = Unique();
+            string[] ids = RxWithPlan(code);
+            DB.ExecuteQuery("update RX_Process set RxStatus = 3, Status = 1 where RecordID = " + ids[0]);
+            using (GARLADOR.DispenceDelivery.DeliveryLog f = new GARLADOR.DispenceDelivery.DeliveryLog())
+            {
+                Assert.Equal(new string[0], Popups(f.Show));
+                Assert.Equal(new string[0], Popups(() => Call(f, "btnShow_Click")));
+                DataGridView grid = Get<DataGridView>(f, "dgvList");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["Rx#"].Value.ToString() == code);
+
+                Get<TextBox>(f, "txtRx").Text = code;
+                Assert.Equal(new string[0], Popups(() => Call(f, "btnSearch_Click")));
+                Assert.Equal(ids[0], grid.Rows.Cast<DataGridViewRow>().Single().Cells["Recordid"].Value.ToString());
+                Get<TextBox>(f, "txtRx").Text = "X" + code;
+                Assert.Equal(new[] { "NO RECORD FOUND" }, Popups(() => Call(f, "btnSearch_Click")).Select(s => s.ToUpper()));
+
+                Call(f, "ChangeRxDeliveryStatus", ids[0], "9");
+            }
+            Assert.Equal("9", Scalar("select Dispense_Status from RX_Process where RecordID = " + ids[0]));
+            Assert.Equal(code, Scalar("select RxPrintId from RX_Process p where RecordID = " + ids[0]));
+            Assert.Equal(code, new DeliveryDriver().GetRetailReport(DateTime.Today.ToString("MM/dd/yyyy"), DateTime.Today.ToString("MM/dd/yyyy"), ids[0] + ",").Rows[0]["RxPrintId"].ToString());
+        }
+
+        [Fact]
+        public void InsuranceBillingListsThePaidClaimsOfTheDatesWithTheirTotals()
+        {
+            string code = (DateTime.Now.Ticks % 1000000000).ToString();
+            string[] ids = RxWithPlan(code);
+            DB.ExecuteQuery("update RX_Process set Total = 30 where RecordID = " + ids[0]);
+            DB.ExecuteQuery("insert into Rx_Cob (RxID, InsurancePlanId, IsRejected, IsReversed, Cost, Fees, ApprovedByInsAmt, Copay) values ('" + ids[0] + "', '" + ids[2] + "', '0', '0', '20.00', '2.00', '22.00', '5.00')");
+            using (InsuranceBillingReport f = new InsuranceBillingReport())
+            {
+                Assert.Equal(new string[0], Popups(f.Show));
+                Get<TextBox>(f, "txtRxNo").Text = code;
+                DB.ExecuteQuery("update RX_Process set RxSearchID = '" + code + "' where RecordID = " + ids[0]);
+                Assert.Equal(new string[0], Popups(() => Call(f, "btnGenReport_Click")));
+                DataGridViewRow row = Get<DataGridView>(f, "dgvSearch").Rows.Cast<DataGridViewRow>().Single();
+                Assert.Equal(code, row.Cells["Rx#"].Value.ToString());
+                Assert.Equal("3.00", Get<Label>(f, "lblBalanceValue").Text);
+                Assert.Equal("22.00", Get<Label>(f, "lblTotalValue").Text);
+            }
+        }
+
+        [Fact]
+        public void EligibilityCheckNeedsTheClaimSettings()
+        {
+            GlobalVariables.ActiveTransmission = "EMDEON";
+            using (EligibilityVarification f = new EligibilityVarification())
+                Assert.Contains("SETTING FOR CLAIM TRANSMISSION ARE FOUND INVALID", Popups(f.Show).Single().ToUpper());
+            GlobalVariables.ActiveTransmission = "";
         }
     }
 }

@@ -430,7 +430,7 @@ namespace GARLADOR
                 {
                     // The selected plan's id is held in a shared global, which GetDatabyBlank and
                     // GetID read. It has to be set before those calls run.
-                    GlobalVariables.InsuranceRID = dgvSearch["RecordId", e.RowIndex].Value.ToString();
+                    GlobalVariables.InsuranceRID = dgvSearch["RecordID", e.RowIndex].Value.ToString();
 
                     GetDatabyBlank();
                     btnEdit.Enabled = true;

@@ -75,7 +75,7 @@ namespace GARLADOR.BLL
         /// <summary>The plan the search box picked, as the list's columns.</summary>
         public DataTable Search(string recordID)
         {
-            return Sp.Query("select RecordID, PlanCode, PlanName, Plan_Bin, Processor_Control, Phone, 1 as SNo from rx_insurance where RecordID = @RecordID", "@RecordID", Sp.Id(recordID));
+            return Sp.Query("select RecordID as [RecordID], PlanCode as [PlanCode], PlanName as [PlanName], Plan_Bin as [Plan_Bin], Processor_Control as [Processor_Control], Phone as [Phone], 1 as [SNo] from rx_insurance where RecordID = @RecordID", "@RecordID", Sp.Id(recordID));
         }
 
         /// <summary>Saves a new plan; "Success" or the error.</summary>
@@ -92,7 +92,7 @@ namespace GARLADOR.BLL
         /// <summary>Plans not deleted: RecordID, PlanCode, PlanName ..., and their serial number (SNo) last.</summary>
         public DataTable List()
         {
-            return Sp.Query("select RecordID, PlanCode, PlanName, Plan_Bin, Processor_Control, Phone, row_number() over (order by PlanCode) as SNo from rx_insurance where isnull(Status, '1') <> '2' order by PlanCode");
+            return Sp.Query("select RecordID as [RecordID], PlanCode as [PlanCode], PlanName as [PlanName], Plan_Bin as [Plan_Bin], Processor_Control as [Processor_Control], Phone as [Phone], row_number() over (order by PlanCode) as [SNo] from rx_insurance where isnull(Status, '1') <> '2' order by PlanCode");
         }
 
         /// <summary>Plans to send eligibility requests to (RecordID, PlanCode).</summary>

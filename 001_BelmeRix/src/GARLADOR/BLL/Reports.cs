@@ -44,9 +44,30 @@ namespace GARLADOR.BLL
         }
 
         /// <summary>The claims billed between the dates through the given switch.</summary>
+        /// <remarks>
+        /// The screen hands its filters (dates, plan, nursing home, switch, Rx#) over as DynamicQuery, the where
+        /// clause over the other payer rows (B, Rx_Cob) of the Rx. Tables[0]: the claims, Tables[1]: their totals.
+        /// </remarks>
         public DataSet InsuranceBilling(DateTime fromDate, DateTime toDate, string claimSwitch)
         {
-            return Sp.Set("InsuranceBilling", "@FromDate", fromDate, "@ToDate", toDate, "@Switch", claimSwitch);
+            string from = " from Rx_Cob B join RX_Process p on convert(varchar(20), p.RecordID) = B.RxID left join RX_Patient pt on pt.RecordID = p.PatientID "
+                + "left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID "
+                + "left join RX_InsurancePlan ip on convert(varchar(20), ip.RecordID) = B.InsurancePlanId left join RX_Insurance i on i.RecordID = ip.Plan_ID "
+                + "left join (select RecordID ClaimID, ActiveTransmission Switch, CreatedDate TransmittedOn from Rx_ClaimTransmission) c on convert(varchar(20), c.ClaimID) = B.ClaimTransmitID "
+                + "where isnull(B.IsReversed, '0') <> '1' and isnull(B.IsRejected, '0') <> '1' and " + DynamicQuery;
+            string amounts = "convert(money, isnull(nullif(B.Cost, ''), '0')) [Cost], convert(money, isnull(nullif(B.Fees, ''), '0')) [Fee], "
+                + "convert(money, isnull(nullif(B.ApprovedByInsAmt, ''), '0')) [Total], convert(money, isnull(nullif(B.Copay, ''), '0')) [Copay]";
+            DataSet ds = new DataSet();
+            ds.Tables.Add(Sp.Query("select row_number() over (order by B.RecordID) [SNo], p.RecordID [RxID], p.RxPrintID [Rx#], p.RxRefillID [Ref#], "
+                + "convert(varchar(10), p.Fill_Date, 101) [Fill Date], pt.PName [PatientName], pt.LName [Family Name], convert(varchar(10), pt.DOB, 101) [DOB], "
+                + "pt.Gender [Sex], d.Drug_Name [Drug], d.NDC_ProductID [NDC], p.QtyFilled [Qty], p.Days [Days], pr.PrescriberName [PrescriberName], i.PlanCode [Plan], ip.CardID [CardID], " + amounts
+                + ", convert(money, isnull(p.Total, 0)) - convert(money, isnull(nullif(B.ApprovedByInsAmt, ''), '0')) - convert(money, isnull(nullif(B.Copay, ''), '0')) [Balance], "
+                + "p.Total [BilledAmt], case when B.IsCob = '1' then 'Y' else 'N' end [COB], case when B.IsRejected = '1' then 'Rejected' else 'Paid' end [ClaimStatus], "
+                + "B.ReimbBasis [ReimbBasis], isnull(Switch, 'EMDEON') [Switch], TransmittedOn [TransmittedOn]" + from + " order by B.RecordID").Copy());
+            ds.Tables[0].TableName = "Billing";
+            ds.Tables.Add(Sp.Query("select sum([Cost]) [Cost], sum([Fee]) [Fee], sum([Total]) [Total], sum([Copay]) [Copay], sum([Balance]) [Balance] from (select " + amounts
+                + ", convert(money, isnull(p.Total, 0)) - convert(money, isnull(nullif(B.ApprovedByInsAmt, ''), '0')) - convert(money, isnull(nullif(B.Copay, ''), '0')) [Balance]" + from + ") t").Copy());
+            return ds;
         }
 
         /// <summary>The rejected verifications between the dates.</summary>

@@ -266,7 +266,7 @@ namespace GARLADOR.DispenceDelivery
                             // AddDeliveryrecord reads the driver from the combo box, so a driver
                             // must be selected before this runs.
                             AddDeliveryrecord(PatientId, rxno);
-                            new BelmeRix.AlbenorAPI().UpdateRxDispenseStatusToBellavanPortal(rxno);
+                            new BelmeRix.AlbenorAPI().UpdateRxDispenseStatusToKarePortal(rxno);
                         }
                         dt.Clear();
                     }
@@ -281,7 +281,7 @@ namespace GARLADOR.DispenceDelivery
                         if (s.Trim() == "")
                         { continue; }
                         ChangeRxDeliveryStatus(s, "9");
-                        new BelmeRix.AlbenorAPI().UpdateRxDispenseStatusToBellavanPortal(s);
+                        new BelmeRix.AlbenorAPI().UpdateRxDispenseStatusToKarePortal(s);
                     }
                 }
             }

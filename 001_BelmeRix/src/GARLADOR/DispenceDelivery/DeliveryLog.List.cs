@@ -28,9 +28,9 @@ namespace GARLADOR.DispenceDelivery
                     if (ccbRxStatus.GetItemChecked(i))
                         statuses += GetRxStatusValue(((CCBoxItem)ccbRxStatus.Items[i]).Value.ToString()) + ",";
                 }
-                SqlCommand cmd = new SqlCommand("select row_number() over (order by pt.PName, p.Fill_Date) as SNo, p.RecordID as Recordid, p.PatientID, p.RxPrintID as [Rx#], " +
-                    "convert(varchar(10), p.Fill_Date, 101) as [Fill Date], pt.PName as Patient, pt.Address, d.Drug_Name as Drug, p.QtyFilled as Qty, p.Copay, ms.ShortDesc as RxS, " +
-                    "md.ShortDesc as DelS, case when p.VerifiedDate is null then 'N' else 'Y' end as RxV, case when p.ProductVerifiedDate is null then 'N' else 'Y' end as PV " +
+                SqlCommand cmd = new SqlCommand("select row_number() over (order by pt.PName, p.Fill_Date) as [SNo], p.Recordid as [Recordid], p.PatientID as [PatientID], p.RxPrintID as [Rx#], " +
+                    "convert(varchar(10), p.Fill_Date, 101) as [Fill Date], pt.PName as [Patient], pt.Address as [Address], d.Drug_Name as [Drug], p.QtyFilled as [Qty], p.Copay as [Copay], ms.ShortDesc as [RxS], " +
+                    "md.ShortDesc as [DelS], case when p.VerifiedDate is null then 'N' else 'Y' end as [RxV], case when p.ProductVerifiedDate is null then 'N' else 'Y' end as [PV] " +
                     "from RX_Process p left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Drug d on d.RecordID = p.DrugID " +
                     "left join MRxStatus ms on ms.ID = p.RxStatus left join MRxDeliveryStatus md on md.ID = p.Dispense_Status " +
                     "where isnull(p.Status, 1) = 1 and (@RxNo <> '' and p.RxPrintID = @RxNo or @RxNo = '' and p.Fill_Date >= @From and p.Fill_Date < @To " +
