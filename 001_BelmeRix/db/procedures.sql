@@ -600,3 +600,339 @@ create or replace function AutoRefillQueue(duedate text) returns table ("RecordI
     left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
   where coalesce(p.AutoRefill, 0) = 1 and coalesce(p.QtyRem, 0) > 0 and p.Due_Date < AutoRefillQueue.duedate::timestamp + interval '1 day' $$;
+
+-- Database gaps of the code in the build (issues 6 and 7).
+
+-- A number the screens hand over as text; null when it is none ('', 'calculate', ...).
+create or replace function tonum(value text) returns numeric language sql immutable as $$
+  select case when isnumeric(value) = 1 then trim(value)::numeric end $$;
+
+-- AddDrugCompound / UpdateDrugCompound (BLL.Drug): a compound formula is an rx_drug row (its name the formula's
+-- name, Compound_Drug 1) with its compound fields in Rx_DrugCmdDtl. Add answers the new drug's id, Update "Success".
+create or replace function drug_compound_save(d jsonb) returns bigint language plpgsql as $$
+declare id bigint := nullif(tonum(d->>'recordid'), 0);
+begin
+  if id is null then
+    insert into rx_drug (created_date, createdby) values (localtimestamp, d->>'createdby') returning recordid into id;
+  end if;
+  update rx_drug set drug_name = coalesce(nullif(d->>'formulaname', ''), d->>'drugdescruption'), ndc_productid = d->>'ndcproductid',
+    productidqualifier = tonum(d->>'productidqualifier'), manufacturer = d->>'manufacturer', drug_awp = tonum(d->>'drugawp'),
+    acquisition_cost = tonum(d->>'acquisitioncost'), drug_type = tonum(d->>'drugtype'), generic_drug = tonum(d->>'genericdrug'),
+    active_drug = tonum(d->>'activedrug'), upc = d->>'upc', barcode = d->>'barcode', pkg_size = d->>'pkgsize', unit_of_measure = d->>'unitofmeasure',
+    control_class = tonum(d->>'controlclass'), qty_in_hand = tonum(d->>'currentqtyonhand'), min_qty_on_hand = tonum(d->>'minimumqtyonhand'),
+    max_qty_on_hand = tonum(d->>'maxqtyonhand'), compound_drug = coalesce(tonum(d->>'compounddrug'), 1), parentdrugid = tonum(d->>'parentdrugid'),
+    lexi_drug_id = d->>'lexidrugid', lexi_genproduct_id = d->>'lexigenproductid', drugimage = d->>'drugimage', lot = d->>'lot',
+    lot_exp_date = d->>'lotexpdate', drug_description = d->>'drugdescruption', status = coalesce(tonum(d->>'status'), 1), modified_date = localtimestamp
+  where recordid = id;
+  delete from rx_drugcmddtl where refrecordid = id;
+  insert into rx_drugcmddtl (refrecordid, dos_fr_des_code, dis_unit_form, route_admin, compoundtype)
+  values (id, tonum(d->>'dosagedesriptioncode'), tonum(d->>'dispenseunit'), tonum(d->>'routofadmin'), tonum(d->>'compoundtype'));
+  return id;
+end $$;
+create or replace function AddDrugCompound(drugimage text default null, createdby text default null, drugdescruption text default null, ndcproductid text default null, productidqualifier text default null, abbreviatedingredient text default null,
+  isformuladrug text default null, compoundtype text default null, dosagedesriptioncode text default null, dispenseunit text default null, routofadmin text default null, formulaname text default null,
+  parentdrugid text default null, pkgsize text default null, medicareno text default null, medicaidno text default null, upc text default null, siginfo text default null,
+  unitofmeasure text default null, drugawp text default null, directprice text default null, fedmecprice text default null, acquisitioncost text default null, retailcashprice text default null,
+  retailcashprice30 text default null, retailcashprice60 text default null, retailcashprice90 text default null, retailcashprice120 text default null, pricecode text default null, lexidrugid text default null,
+  lexigenproductid text default null, currentqtyonhand text default null, minimumqtyonhand text default null, maxqtyonhand text default null, drugtype text default null, drugsupply text default null,
+  fsatype text default null, controlclass text default null, manufacturer text default null, refillsexpirein text default null, barcode text default null, lotexpdate text default null,
+  lot text default null, therapeuticclass text default null, genericdrug text default null, compounddrug text default null, nydvscode text default null, activedrug text default null,
+  printeducmsg text default null, b_drug text default null, remark text default null, sideeffect text default null, drugdosageform text default null, drugstrength text default null,
+  drugroute text default null, potunitcode text default null, drugshape text default null, drugcolour text default null, drugbcolour text default null, drugimprint text default null,
+  drugbackid text default null, status text default null, recordid text default null, searchdrugname text default null) returns table (errorcode text) language sql as $$
+  select drug_compound_save((jsonb_build_object('drugimage', AddDrugCompound.drugimage, 'createdby', AddDrugCompound.createdby, 'drugdescruption', AddDrugCompound.drugdescruption, 'ndcproductid', AddDrugCompound.ndcproductid, 'productidqualifier', AddDrugCompound.productidqualifier, 'abbreviatedingredient', AddDrugCompound.abbreviatedingredient, 'isformuladrug', AddDrugCompound.isformuladrug, 'compoundtype', AddDrugCompound.compoundtype, 'dosagedesriptioncode', AddDrugCompound.dosagedesriptioncode, 'dispenseunit', AddDrugCompound.dispenseunit, 'routofadmin', AddDrugCompound.routofadmin, 'formulaname', AddDrugCompound.formulaname, 'parentdrugid', AddDrugCompound.parentdrugid, 'pkgsize', AddDrugCompound.pkgsize, 'medicareno', AddDrugCompound.medicareno, 'medicaidno', AddDrugCompound.medicaidno, 'upc', AddDrugCompound.upc, 'siginfo', AddDrugCompound.siginfo, 'unitofmeasure', AddDrugCompound.unitofmeasure, 'drugawp', AddDrugCompound.drugawp, 'directprice', AddDrugCompound.directprice, 'fedmecprice', AddDrugCompound.fedmecprice, 'acquisitioncost', AddDrugCompound.acquisitioncost, 'retailcashprice', AddDrugCompound.retailcashprice, 'retailcashprice30', AddDrugCompound.retailcashprice30, 'retailcashprice60', AddDrugCompound.retailcashprice60, 'retailcashprice90', AddDrugCompound.retailcashprice90, 'retailcashprice120', AddDrugCompound.retailcashprice120, 'pricecode', AddDrugCompound.pricecode, 'lexidrugid', AddDrugCompound.lexidrugid, 'lexigenproductid', AddDrugCompound.lexigenproductid, 'currentqtyonhand', AddDrugCompound.currentqtyonhand, 'minimumqtyonhand', AddDrugCompound.minimumqtyonhand, 'maxqtyonhand', AddDrugCompound.maxqtyonhand, 'drugtype', AddDrugCompound.drugtype, 'drugsupply', AddDrugCompound.drugsupply, 'fsatype', AddDrugCompound.fsatype, 'controlclass', AddDrugCompound.controlclass, 'manufacturer', AddDrugCompound.manufacturer, 'refillsexpirein', AddDrugCompound.refillsexpirein)
+    || jsonb_build_object('barcode', AddDrugCompound.barcode, 'lotexpdate', AddDrugCompound.lotexpdate, 'lot', AddDrugCompound.lot, 'therapeuticclass', AddDrugCompound.therapeuticclass, 'genericdrug', AddDrugCompound.genericdrug, 'compounddrug', AddDrugCompound.compounddrug, 'nydvscode', AddDrugCompound.nydvscode, 'activedrug', AddDrugCompound.activedrug, 'printeducmsg', AddDrugCompound.printeducmsg, 'b_drug', AddDrugCompound.b_drug, 'remark', AddDrugCompound.remark, 'sideeffect', AddDrugCompound.sideeffect, 'drugdosageform', AddDrugCompound.drugdosageform, 'drugstrength', AddDrugCompound.drugstrength, 'drugroute', AddDrugCompound.drugroute, 'potunitcode', AddDrugCompound.potunitcode, 'drugshape', AddDrugCompound.drugshape, 'drugcolour', AddDrugCompound.drugcolour, 'drugbcolour', AddDrugCompound.drugbcolour, 'drugimprint', AddDrugCompound.drugimprint, 'drugbackid', AddDrugCompound.drugbackid, 'status', AddDrugCompound.status, 'recordid', AddDrugCompound.recordid, 'searchdrugname', AddDrugCompound.searchdrugname)) - 'recordid')::text $$;
+create or replace function UpdateDrugCompound(drugimage text default null, createdby text default null, drugdescruption text default null, ndcproductid text default null, productidqualifier text default null, abbreviatedingredient text default null,
+  isformuladrug text default null, compoundtype text default null, dosagedesriptioncode text default null, dispenseunit text default null, routofadmin text default null, formulaname text default null,
+  parentdrugid text default null, pkgsize text default null, medicareno text default null, medicaidno text default null, upc text default null, siginfo text default null,
+  unitofmeasure text default null, drugawp text default null, directprice text default null, fedmecprice text default null, acquisitioncost text default null, retailcashprice text default null,
+  retailcashprice30 text default null, retailcashprice60 text default null, retailcashprice90 text default null, retailcashprice120 text default null, pricecode text default null, lexidrugid text default null,
+  lexigenproductid text default null, currentqtyonhand text default null, minimumqtyonhand text default null, maxqtyonhand text default null, drugtype text default null, drugsupply text default null,
+  fsatype text default null, controlclass text default null, manufacturer text default null, refillsexpirein text default null, barcode text default null, lotexpdate text default null,
+  lot text default null, therapeuticclass text default null, genericdrug text default null, compounddrug text default null, nydvscode text default null, activedrug text default null,
+  printeducmsg text default null, b_drug text default null, remark text default null, sideeffect text default null, drugdosageform text default null, drugstrength text default null,
+  drugroute text default null, potunitcode text default null, drugshape text default null, drugcolour text default null, drugbcolour text default null, drugimprint text default null,
+  drugbackid text default null, status text default null, recordid text default null, searchdrugname text default null) returns table (errorcode text) language sql as $$
+  select 'Success' from (select drug_compound_save(jsonb_build_object('drugimage', UpdateDrugCompound.drugimage, 'createdby', UpdateDrugCompound.createdby, 'drugdescruption', UpdateDrugCompound.drugdescruption, 'ndcproductid', UpdateDrugCompound.ndcproductid, 'productidqualifier', UpdateDrugCompound.productidqualifier, 'abbreviatedingredient', UpdateDrugCompound.abbreviatedingredient, 'isformuladrug', UpdateDrugCompound.isformuladrug, 'compoundtype', UpdateDrugCompound.compoundtype, 'dosagedesriptioncode', UpdateDrugCompound.dosagedesriptioncode, 'dispenseunit', UpdateDrugCompound.dispenseunit, 'routofadmin', UpdateDrugCompound.routofadmin, 'formulaname', UpdateDrugCompound.formulaname, 'parentdrugid', UpdateDrugCompound.parentdrugid, 'pkgsize', UpdateDrugCompound.pkgsize, 'medicareno', UpdateDrugCompound.medicareno, 'medicaidno', UpdateDrugCompound.medicaidno, 'upc', UpdateDrugCompound.upc, 'siginfo', UpdateDrugCompound.siginfo, 'unitofmeasure', UpdateDrugCompound.unitofmeasure, 'drugawp', UpdateDrugCompound.drugawp, 'directprice', UpdateDrugCompound.directprice, 'fedmecprice', UpdateDrugCompound.fedmecprice, 'acquisitioncost', UpdateDrugCompound.acquisitioncost, 'retailcashprice', UpdateDrugCompound.retailcashprice, 'retailcashprice30', UpdateDrugCompound.retailcashprice30, 'retailcashprice60', UpdateDrugCompound.retailcashprice60, 'retailcashprice90', UpdateDrugCompound.retailcashprice90, 'retailcashprice120', UpdateDrugCompound.retailcashprice120, 'pricecode', UpdateDrugCompound.pricecode, 'lexidrugid', UpdateDrugCompound.lexidrugid, 'lexigenproductid', UpdateDrugCompound.lexigenproductid, 'currentqtyonhand', UpdateDrugCompound.currentqtyonhand, 'minimumqtyonhand', UpdateDrugCompound.minimumqtyonhand, 'maxqtyonhand', UpdateDrugCompound.maxqtyonhand, 'drugtype', UpdateDrugCompound.drugtype, 'drugsupply', UpdateDrugCompound.drugsupply, 'fsatype', UpdateDrugCompound.fsatype, 'controlclass', UpdateDrugCompound.controlclass, 'manufacturer', UpdateDrugCompound.manufacturer, 'refillsexpirein', UpdateDrugCompound.refillsexpirein)
+    || jsonb_build_object('barcode', UpdateDrugCompound.barcode, 'lotexpdate', UpdateDrugCompound.lotexpdate, 'lot', UpdateDrugCompound.lot, 'therapeuticclass', UpdateDrugCompound.therapeuticclass, 'genericdrug', UpdateDrugCompound.genericdrug, 'compounddrug', UpdateDrugCompound.compounddrug, 'nydvscode', UpdateDrugCompound.nydvscode, 'activedrug', UpdateDrugCompound.activedrug, 'printeducmsg', UpdateDrugCompound.printeducmsg, 'b_drug', UpdateDrugCompound.b_drug, 'remark', UpdateDrugCompound.remark, 'sideeffect', UpdateDrugCompound.sideeffect, 'drugdosageform', UpdateDrugCompound.drugdosageform, 'drugstrength', UpdateDrugCompound.drugstrength, 'drugroute', UpdateDrugCompound.drugroute, 'potunitcode', UpdateDrugCompound.potunitcode, 'drugshape', UpdateDrugCompound.drugshape, 'drugcolour', UpdateDrugCompound.drugcolour, 'drugbcolour', UpdateDrugCompound.drugbcolour, 'drugimprint', UpdateDrugCompound.drugimprint, 'drugbackid', UpdateDrugCompound.drugbackid, 'status', UpdateDrugCompound.status, 'recordid', UpdateDrugCompound.recordid, 'searchdrugname', UpdateDrugCompound.searchdrugname))) s $$;
+
+-- DeleteDrugCompoundDetail / AddDrugCompoundIngredient: a formula's ingredient rows are replaced on each save.
+create or replace function DeleteDrugCompoundDetail(drugid text) returns setof integer language plpgsql as $$
+begin delete from rx_drugcmddtlcost where refrecordid = tonum(drugid); end $$;
+create or replace function AddDrugCompoundIngredient(drugid text, ingredientdrugid text, drugname text default null, awp text default null,
+  acqcost text default null, lotno text default null, lotexpdate text default null, dpqualifierid text default null, qty text default null,
+  cmpbasiccost text default null, modifiercode text default null) returns setof integer language plpgsql as $$
+begin
+  insert into rx_drugcmddtlcost (refrecordid, drugid, cost, acqcost, lotno, lotexpdate, productidqualif, quantity, basisofcost, modifiercode)
+  values (tonum(drugid), tonum(ingredientdrugid), tonum(awp), tonum(acqcost), lotno, lotexpdate, tonum(dpqualifierid), qty, tonum(cmpbasiccost), modifiercode);
+end $$;
+
+-- SearchDrugCompDetail: the compound fields of a formula (ids of RX_Master rows, as the combos' values).
+create or replace function SearchDrugCompDetail(drugid text) returns table ("CompoundType" text, "Dos_fr_des_code" text, "Dis_unit_form" text,
+  "Route_admin" text) language sql as $$
+  select c.compoundtype::text, c.dos_fr_des_code::text, c.dis_unit_form::text, c.route_admin::text
+  from rx_drugcmddtl c where c.refrecordid = tonum(SearchDrugCompDetail.drugid) order by c.recordid desc limit 1 $$;
+
+-- SearchDrugCompDetailCost: the ingredient grid of a formula (the save reads DrugID, AWP, AcqCost, LotNo, LotExpDate,
+-- DPQualifierId, Qty, ModifierCode and CmpBasisCost back from it).
+create or replace function SearchDrugCompDetailCost(drugid text) returns table ("RecordID" bigint, "DrugID" bigint, "Drug Name" text, "NDC" text,
+  "Qty" text, "AWP" numeric, "AcqCost" numeric, "LotNo" text, "LotExpDate" text, "DPQualifierId" text, "CmpBasisCost" text, "ModifierCode" text)
+language sql as $$
+  select c.recordid, c.drugid, d.drug_name::text, FormatNDC(d.ndc_productid), coalesce(c.quantity, '0')::text, coalesce(c.cost, 0)::numeric,
+    coalesce(c.acqcost, 0)::numeric, coalesce(c.lotno, '')::text, coalesce(c.lotexpdate, '')::text, coalesce(c.productidqualif::text, ''),
+    coalesce(c.basisofcost::text, '0'), coalesce(c.modifiercode, '')::text
+  from rx_drugcmddtlcost c left join rx_drug d on d.recordid = c.drugid
+  where c.refrecordid = tonum(SearchDrugCompDetailCost.drugid) order by c.recordid $$;
+
+-- The compound formulas' list (the screen's grid); condition is the screen's "and ..." filter on D (rx_drug),
+-- possibly followed by its order by.
+create or replace function drug_compound_list(condition text) returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint, "Drug Name" text,
+  "ParrentDrug" text, "NDC" text, "Product ID Qualifier" text, "Manufacturer" text, "DrugType" text, "Generic" text, "Pkg Size" numeric,
+  "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text) language plpgsql as $$
+begin
+  return query execute 'select row_number() over (), false, D.RecordID, D.Drug_Name::text, P.Drug_Name::text, FormatNDC(D.NDC_ProductID),
+    m.Code::text, D.Manufacturer::text, case coalesce(D.Drug_Type, 0) when 1 then ''Rx'' when 2 then ''OTC'' else '''' end,
+    case coalesce(D.Generic_Drug, 0) when 1 then ''Y'' else ''N'' end, tonum(D.Pkg_Size), D.Drug_AWP::numeric, D.Acquisition_Cost::numeric,
+    D.Qty_In_Hand::numeric, case coalesce(D.Active_Drug, 0) when 1 then ''Y'' else ''N'' end, case coalesce(D.Active_Drug, 0) when 1 then ''0'' else ''1'' end
+    from rx_drug D left join rx_drug P on P.RecordID = D.ParentDrugID left join rx_master m on m.RecordID = D.ProductIDQualifier
+    where coalesce(D.Compound_Drug, 0) = 1 and coalesce(D.Status, 1) <> 2 ' || replace(replace(coalesce(condition, ''), '[', '"'), ']', '"');
+end $$;
+create or replace function ListAddedCompoundFilter(condition text) returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint,
+  "Drug Name" text, "ParrentDrug" text, "NDC" text, "Product ID Qualifier" text, "Manufacturer" text, "DrugType" text, "Generic" text,
+  "Pkg Size" numeric, "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text) language sql as $$
+  select * from drug_compound_list(ListAddedCompoundFilter.condition) $$;
+-- SearchDrugByCompoundFilters: the formulas the search text and the screen's filter find (the text is in the filter).
+create or replace function SearchDrugByCompoundFilters(searchtext text, condition text) returns table ("SNo" bigint, "Select" boolean,
+  "RecordId" bigint, "Drug Name" text, "ParrentDrug" text, "NDC" text, "Product ID Qualifier" text, "Manufacturer" text, "DrugType" text,
+  "Generic" text, "Pkg Size" numeric, "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text)
+language sql as $$ select * from drug_compound_list(SearchDrugByCompoundFilters.condition) $$;
+-- SearchDrugCompoundFilter: the formula the search box picked (its id is in the filter).
+create or replace function SearchDrugCompoundFilter(drugid text, condition text) returns table ("SNo" bigint, "Select" boolean,
+  "RecordId" bigint, "Drug Name" text, "ParrentDrug" text, "NDC" text, "Product ID Qualifier" text, "Manufacturer" text, "DrugType" text,
+  "Generic" text, "Pkg Size" numeric, "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text)
+language sql as $$ select * from drug_compound_list(SearchDrugCompoundFilter.condition) $$;
+
+-- GetTempDrug: a drug as the formula screen copies it.
+create or replace function GetTempDrug(drugid text) returns table ("Drug_Name" text, "NDC_ProductID" text, "Lexi_Drug_ID" text,
+  "Lexi_Genproduct_ID" text, "DrugImage" text) language sql as $$
+  select drug_name, ndc_productid, lexi_drug_id, lexi_genproduct_id, drugimage from rx_drug where recordid = tonum(GetTempDrug.drugid) $$;
+
+-- RXP_DrugActiveHistory: records who made the drugs (ids, comma separated) active or inactive and from where.
+create or replace function RXP_DrugActiveHistory(drugid text, active_drug text, createdby text default null, createdfrom text default null)
+  returns setof integer language plpgsql as $$
+begin
+  insert into rx_drugactivehistory (drugid, active_drug, createdby, createdfrom)
+  select tonum(x), tonum(active_drug), createdby, createdfrom from unnest(string_to_array(drugid, ',')) x where tonum(x) is not null;
+end $$;
+
+-- Returns of stock to vendors (GARLADOR.Inventory.ReturnInventory): SearchInventory lists a drug's purchases (or, with
+-- Kind "Returned", its returns), GetIDInventory one of them with what was already returned of it, ReturnInventory
+-- saves, edits or deletes a return and moves the drug's quantity on hand.
+create or replace function SearchInventory(drugid text, kind text default '') returns table ("SNo" bigint, "RecordID" bigint, "Drug Name" text,
+  "NDC #" text, "Invoice No." text, "Dated" text, "QTY" numeric, "QOH" numeric, "Type" text, "InvType" bigint, "InventoryType" text)
+language sql as $$
+  select row_number() over (order by u.createddate desc, u.recordid desc), u.recordid, d.drug_name::text, d.ndc_productid::text, u.invoiceno::text,
+    to_char(coalesce(u.purchasedate, u.createddate), 'MM/DD/YYYY'), case u.type when 'Returned' then u.qtydebited else u.qtycredited end,
+    d.qty_in_hand, u.type::text, u.invtype, t.invtype::text
+  from rx_inventoryupdate u left join rx_drug d on d.recordid = u.drugid left join rx_inventorytype t on t.recordid = u.invtype
+  where u.drugid = tonum(SearchInventory.drugid) and u.type = case SearchInventory.kind when 'Returned' then 'Returned' else 'Purchased' end $$;
+create or replace function GetIDInventory(recordid text) returns table ("Recordid" bigint, "DrugID" bigint, "DrugName" text, "NDC_ProductID" text,
+  "InvoiceNo" text, "VendorID" text, "VendorName" text, "AcqCost" numeric, "QTYCredited" numeric, "QTYDebited" numeric, "ReturnedQty" numeric,
+  "Perticular" text, "Qty_In_Hand" numeric) language sql as $$
+  select u.recordid, u.drugid, d.drug_name::text, d.ndc_productid::text, u.invoiceno::text, u.vendorid::text, v.vendorname::text, u.acqcost,
+    coalesce(p.qtycredited, u.qtycredited), u.qtydebited,
+    (select coalesce(sum(r.qtydebited), 0) from rx_inventoryupdate r where r.type = 'Returned' and r.refrecordid = coalesce(p.recordid, u.recordid)),
+    u.perticular::text, d.qty_in_hand
+  from rx_inventoryupdate u left join rx_inventoryupdate p on p.recordid = u.refrecordid left join rx_drug d on d.recordid = u.drugid
+    left join rx_vendor v on v.recordid = tonum(u.vendorid)
+  where u.recordid = tonum(GetIDInventory.recordid) $$;
+create or replace function ReturnInventory(vendorid text default null, drugname text default null, drugndc text default null, perticular text default null,
+  invoiceno text default null, qtydebited text default null, recordid text default null, acqcost text default null, createdby text default null,
+  iseditmode text default '0', isdelete text default '0', inventorytype text default '0') returns table (errorcode text) language plpgsql as $$
+declare old numeric := 0; qty numeric := coalesce(tonum(qtydebited), 0); id bigint := tonum(recordid);
+begin
+  if iseditmode = '1' then
+    select coalesce(u.qtydebited, 0) into old from rx_inventoryupdate u where u.recordid = id;
+    if isdelete = '1' then
+      delete from rx_inventoryupdate u where u.recordid = id;
+      qty := 0;
+    else
+      update rx_inventoryupdate u set qtydebited = qty, perticular = ReturnInventory.perticular, acqcost = tonum(ReturnInventory.acqcost) where u.recordid = id;
+    end if;
+  else
+    insert into rx_inventoryupdate (type, drugid, vendorid, invoiceno, qtydebited, acqcost, perticular, refrecordid, invtype, createdby)
+    values ('Returned', tonum(drugndc), ReturnInventory.vendorid, ReturnInventory.invoiceno, qty, tonum(ReturnInventory.acqcost), ReturnInventory.perticular,
+      id, tonum(inventorytype), ReturnInventory.createdby);
+  end if;
+  update rx_drug set qty_in_hand = coalesce(qty_in_hand, 0) + coalesce(old, 0) - qty where rx_drug.recordid = tonum(drugndc);
+  return query select 'Success'::text;
+end $$;
+
+-- rxp_InventoryUpDateMaster: renames an inventory type (ColName) and sets its description and status (Check "True"/"False");
+-- answers the message the screen shows.
+create or replace function rxp_InventoryUpDateMaster(colname text, colid text, "desc" text, "check" text) returns table (result text)
+language plpgsql as $$
+begin
+  if exists (select 1 from rx_inventorytype t where upper(t.invtype) = upper(colname) and t.recordid <> tonum(colid)) then
+    return query select 'InventoryType does not update: ' || colname || ' already exists..!!';
+    return;
+  end if;
+  update rx_inventorytype set invtype = colname, invdesc = rxp_InventoryUpDateMaster."desc",
+    status = case lower(rxp_InventoryUpDateMaster."check") when 'true' then '1' when '1' then '1' else '0' end
+  where recordid = tonum(colid);
+  return query select 'InventoryType updated successfully..!!'::text;
+end $$;
+
+-- The refills left of an Rx (ParentRxID: its first fill): its latest fill's quantity and what remains after it.
+create or replace function rx_lastfill(parentrxid text) returns setof rx_process language sql stable as $$
+  select * from rx_process where coalesce(parentrxid, recordid) = tonum(rx_lastfill.parentrxid) order by rxrefillid desc nulls last, recordid desc limit 1 $$;
+-- RXP_RefillQtyAllowed: the latest fill's quantity (QTYFilled), the quantity left to fill (TotalQTYRem) and the refills left.
+create or replace function RXP_RefillQtyAllowed(parentrxid text) returns table ("QTYFilled" numeric, "TotalQTYRem" numeric, "RefillReM" numeric)
+language sql as $$ select qtyfilled, coalesce(qtyrem, 0), coalesce(refills, 0) from rx_lastfill(RXP_RefillQtyAllowed.parentrxid) $$;
+-- RXP_RefillCalculate: the next fill: the quantity left (qtyReM), the refills left after it (RefillReM) and whether it is the
+-- last one (LastRefillStaus 1: the quantity left is no more than a fill, or no refill follows).
+create or replace function RXP_RefillCalculate(parentrxid text) returns table ("qtyReM" numeric, "RefillReM" numeric, "LastRefillStaus" int)
+language sql as $$
+  select coalesce(qtyrem, 0), greatest(coalesce(refills, 0) - 1, 0),
+    case when coalesce(qtyrem, 0) <= coalesce(qtyfilled, 0) or coalesce(refills, 0) <= 1 then 1 else 0 end
+  from rx_lastfill(RXP_RefillCalculate.parentrxid) $$;
+
+-- ManageMarRx: an Rx (or the fills of a parent Rx) that changed is sent again to the facility's eMAR: as inactive
+-- (RxSentStatus 3) when it was made inactive, else as changed (2).
+create or replace function ManageMarRx(rxid text) returns setof integer language plpgsql as $$
+begin
+  update rx_eldermarrx e set rxsentstatus = case coalesce(p.status, 1) when 0 then 3 else 2 end, issent = 0
+  from rx_process p where p.recordid = e.rxrecordid and (p.recordid = tonum(rxid) or p.parentrxid = tonum(rxid));
+end $$;
+
+-- rxp_setRxHistory (type, Rx id or parent Rx id, user, pharmacist): keeps the Rx's fills as they stand before a change.
+create or replace function rxp_setRxHistory(htransid text, hrxid text, huserid text default null, hrphid text default null) returns setof integer
+language plpgsql as $$
+begin
+  insert into rx_history (recordid, rxprintid, parentrxid, patientid, drugid, prescriberid, qtyfilled, refills, rxstatus, status, fill_date, transid, createdby, rphid)
+  select recordid, rxprintid, parentrxid, patientid, drugid, prescriberid, qtyfilled, refills, rxstatus, status, fill_date, tonum(htransid), huserid, hrphid
+  from rx_process where recordid = tonum(hrxid) or parentrxid = tonum(hrxid);
+end $$;
+
+-- GetRxHistory: what was done to an Rx (its TTransactions), oldest first.
+create or replace function GetRxHistory(rxid text) returns table ("Description" text, "Details" text, "CreatedDate" timestamp) language sql as $$
+  select t."desc"::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), t.createddate
+  from ttransactions t left join rx_user u on u.recordid::text = t.createdby
+  where t.refid = tonum(GetRxHistory.rxid) order by t.createddate, t.recordid $$;
+
+-- dbo.fn_IsNonZeroNumeric: 1 when the value is a number other than 0.
+create or replace function fn_IsNonZeroNumeric(value anyelement) returns integer language sql immutable as $$
+  select case when tonum(value::text) is not null and tonum(value::text) <> 0 then 1 else 0 end $$;
+
+-- Charge accounts (RX_ChargeAccTransaction: AmtDebited charges, AmtCredited payments). ChargeAccOverdueBalance: each
+-- patient's balance before the month (Due), what was paid in it and what stays overdue; of a nursing home's patients
+-- (0 all) and a billing type (0 all). The business class splits off the month's payments (its second table).
+create or replace function ChargeAccOverdueBalance(month text, year text, nursinghomeid text default '0', patienttype text default '0')
+  returns table ("Patientid" bigint, "PatientName" text, "Due" numeric, "AmountPaidThisMonth" numeric, "TotalOverdue" numeric) language sql as $$
+  with m as (select make_date(tonum(ChargeAccOverdueBalance.year)::int, tonum(ChargeAccOverdueBalance.month)::int, 1)::timestamp s),
+  t as (select c.patientid, sum(case when c.transactiondate < m.s then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric due,
+      sum(case when c.transactiondate >= m.s and c.transactiondate < m.s + interval '1 month' then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c cross join m left join rx_billing b on b.recordid = c.billingid
+    where coalesce(c.status, '1') = '1' and (coalesce(ChargeAccOverdueBalance.patienttype, '0') in ('0', '') or b.billingtype = ChargeAccOverdueBalance.patienttype)
+    group by c.patientid)
+  select t.patientid, p.pname::text, round(t.due, 2), round(t.paid, 2), round(t.due - t.paid, 2)
+  from t left join rx_patient p on p.recordid = t.patientid
+  where coalesce(ChargeAccOverdueBalance.nursinghomeid, '0') in ('0', '') or p.nursingid = tonum(ChargeAccOverdueBalance.nursinghomeid)
+  order by p.pname $$;
+-- Rxp_GetPatientoverdueBalance: one patient's balance before the month that ends on TillLastMonthDate, the month's
+-- payments and what stays due.
+create or replace function Rxp_GetPatientoverdueBalance(patientid text, tilllastmonthdate timestamp, billingid text default '0')
+  returns table (pname text, "LastMonthBalance" numeric, "ThisMonthPayment" numeric, "Due" numeric) language sql as $$
+  with m as (select date_trunc('month', Rxp_GetPatientoverdueBalance.tilllastmonthdate) s),
+  t as (select sum(case when c.transactiondate < m.s then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric bal,
+      sum(case when c.transactiondate >= m.s and c.transactiondate < m.s + interval '1 month' then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c cross join m left join rx_billing b on b.recordid = c.billingid
+    where c.patientid = tonum(Rxp_GetPatientoverdueBalance.patientid) and coalesce(c.status, '1') = '1'
+      and (coalesce(Rxp_GetPatientoverdueBalance.billingid, '0') in ('0', '') or b.billingtype = Rxp_GetPatientoverdueBalance.billingid))
+  select p.pname::text, round(coalesce(t.bal, 0), 2), round(coalesce(t.paid, 0), 2), round(coalesce(t.bal, 0) - coalesce(t.paid, 0), 2)
+  from rx_patient p cross join t where p.recordid = tonum(Rxp_GetPatientoverdueBalance.patientid) $$;
+
+-- ChargeAccountStatement: each charge account of the patients (ids, comma separated; all when empty or 0), of a nursing
+-- home and a patient type (0 all): the balance before FromDate, the charges and payments to ToDate and the balance.
+create or replace function ChargeAccountStatement(patientids text, ltcid text, patienttype text, fromdate text, todate text, creditcardonfile text default '0')
+  returns table ("SNo" bigint, "select" boolean, "PatientID" bigint, "Patient Name" text, "BillingID" bigint, "BillingType" text, "EmailID" text,
+  "SendBillingInfoAsMail" boolean, "LastStatementBalance" numeric, "Charges" numeric, "Payment" numeric, "Balance" numeric, "Remark" text,
+  "StatementDate" text, "BillNo" text) language sql as $$
+  with t as (select c.patientid, c.billingid,
+      sum(case when c.transactiondate < ChargeAccountStatement.fromdate::timestamp then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric prev,
+      sum(case when c.transactiondate >= ChargeAccountStatement.fromdate::timestamp then coalesce(c.amtdebited, 0) else 0 end)::numeric charges,
+      sum(case when c.transactiondate >= ChargeAccountStatement.fromdate::timestamp then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c
+    where coalesce(c.status, '1') = '1' and c.transactiondate < ChargeAccountStatement.todate::timestamp + interval '1 day'
+      and (coalesce(ChargeAccountStatement.patientids, '') in ('', '0') or c.patientid::text = any (string_to_array(replace(ChargeAccountStatement.patientids, ' ', ''), ',')))
+    group by c.patientid, c.billingid)
+  select row_number() over (order by p.pname), false, t.patientid, p.pname::text, t.billingid, b.billingtype::text, coalesce(b.emailid, p.emailid)::text,
+    coalesce(b.sendbillinginfoasmail, 0) = 1, round(t.prev, 2), round(t.charges, 2), round(t.paid, 2), round(t.prev + t.charges - t.paid, 2), b.remark::text,
+    to_char(ChargeAccountStatement.todate::timestamp, 'MM/DD/YYYY'), t.billingid::text
+  from t left join rx_patient p on p.recordid = t.patientid left join rx_billing b on b.recordid = t.billingid
+  where (coalesce(ChargeAccountStatement.ltcid, '0') in ('0', '') or p.nursingid = tonum(ChargeAccountStatement.ltcid))
+    and (coalesce(ChargeAccountStatement.patienttype, '0') in ('0', '') or p.patienttype = tonum(ChargeAccountStatement.patienttype)) $$;
+-- ChargeAccountGroupStatementForPayment: the balance (TotalDue) to the date of each account of a charge account group,
+-- with the amount to pay entered on the grid.
+create or replace function ChargeAccountGroupStatementForPayment(tilldate text, groupid text) returns table ("SNo" bigint, "Select" boolean,
+  "recordid" bigint, "PatientID" bigint, "Patient Name" text, "BillingID" bigint, "Billing Type" text, "TotalDue" numeric, "Amount Paid" numeric,
+  "Balance" numeric, "Remark" text) language sql as $$
+  select row_number() over (order by p.pname), false, b.recordid, b.patientid, p.pname::text, b.recordid, b.billingtype::text, round(coalesce(t.due, 0), 2), 0::numeric,
+    round(coalesce(t.due, 0), 2), ''::text
+  from rx_billing b left join rx_patient p on p.recordid = b.patientid
+    left join lateral (select sum(coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0))::numeric due from rx_chargeacctransaction c
+      where c.billingid = b.recordid and coalesce(c.status, '1') = '1' and c.transactiondate < ChargeAccountGroupStatementForPayment.tilldate::timestamp + interval '1 day') t on true
+  where b.groupid = tonum(ChargeAccountGroupStatementForPayment.groupid) $$;
+
+-- RXP_GetPayments / RXP_GetGroupPayments: the payments made to a charge account (group), newest first.
+create or replace function RXP_GetPayments(billingid text) returns table ("SNo" bigint, "RecordID" bigint, "Dated" text, "Particular" text,
+  "transtype" text, "Amount" numeric, "Remark" text, "RoutID" text) language sql as $$
+  select row_number() over (order by c.transactiondate desc, c.recordid desc), c.recordid, to_char(c.transactiondate, 'MM/DD/YYYY'), c.perticular::text,
+    c.transtype::text, c.amtcredited::numeric, c.remark::text, c.ccrouteid::text
+  from rx_chargeacctransaction c where c.billingid = tonum(RXP_GetPayments.billingid) and coalesce(c.amtcredited, 0) <> 0 and coalesce(c.status, '1') = '1' $$;
+create or replace function RXP_GetGroupPayments(billingid text) returns table ("SNo" bigint, "RecordID" bigint, "Dated" text, "Particular" text,
+  "transtype" text, "Amount" numeric, "Remark" text, "RoutID" text) language sql as $$
+  select row_number() over (order by c.transactiondate desc, c.recordid desc), c.recordid, to_char(c.transactiondate, 'MM/DD/YYYY'), c.perticular::text,
+    c.transtype::text, c.amtcredited::numeric, c.remark::text, ''::text
+  from rx_chargeaccgrouptransaction c where c.billingid = tonum(RXP_GetGroupPayments.billingid) and coalesce(c.amtcredited, 0) <> 0 and coalesce(c.status, '1') = '1' $$;
+
+-- Patientpayment (BLL.AccReceivable): credits a payment to the patient's charge account, against the given Rxs.
+create or replace function Patientpayment(rxid_adjusted text default null, rxidstotaladustedamt text default null, amountunadjusted text default null,
+  amountcredited text default null, perticular text default null, patientid text default null, payremark text default null, paydate text default null,
+  paymode text default null, billingid text default null, createdby text default null, creditcardtransinfo text default null, ccrouteid text default null,
+  rxids text default null, rphid text default null) returns table (errorcode text) language sql as $$
+  insert into rx_chargeacctransaction (billingid, patientid, perticular, transactiondate, amtcredited, remark, status, transtype, createdby, ispayment,
+    ccrouteid, rxidsadjusted)
+  values (tonum(Patientpayment.billingid), tonum(Patientpayment.patientid), coalesce(nullif(Patientpayment.perticular, ''), 'Payment'),
+    coalesce(nullif(Patientpayment.paydate, '')::timestamp, localtimestamp), tonum(Patientpayment.amountcredited), Patientpayment.payremark, '1',
+    Patientpayment.paymode, Patientpayment.createdby, 1, Patientpayment.ccrouteid, coalesce(nullif(Patientpayment.rxids, ''), Patientpayment.rxid_adjusted))
+  returning 'Success'::text $$;
+
+-- SetCopaytoChargeAccount: a charge-account patient's Rx (whose claim was reversed by hand) is charged to the account at
+-- its copay, once.
+create or replace function SetCopaytoChargeAccount(rxid text, currentdate text) returns setof integer language plpgsql as $$
+begin
+  delete from rx_chargeacctransaction c where c.rxid = tonum(SetCopaytoChargeAccount.rxid) and coalesce(c.ispayment, 0) = 0;
+  insert into rx_chargeacctransaction (rxid, billingid, patientid, perticular, transactiondate, amtdebited, status, ispayment)
+  select p.recordid, (select b.recordid from rx_billing b where b.patientid = p.patientid order by b.recordid limit 1), p.patientid,
+    'New Rx# ' || coalesce(p.rxprintid, ''), currentdate::timestamp, coalesce(p.copay, 0), '1', 0
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid
+  where p.recordid = tonum(SetCopaytoChargeAccount.rxid) and coalesce(pt.chargeaccount, '0') in ('1', 'Y', 'True');
+end $$;
+
+-- POS_ReturnRx: the Rx's POS sale is returned: the Rx is unpaid again and, when it was charged to the patient's
+-- account, the amount is credited back there; the return is recorded with its reason.
+create or replace function POS_ReturnRx(rxid text, transactionid text, userid text, amount text, reason text, isreturntochargeaccount text,
+  remarks text default null, rphid text default null, businessdate timestamp default localtimestamp) returns setof integer language plpgsql as $$
+begin
+  update rx_process set paymentstatus = '0', modifieddate = localtimestamp where recordid = tonum(POS_ReturnRx.rxid);
+  if isreturntochargeaccount = '1' then
+    insert into rx_chargeacctransaction (rxid, billingid, patientid, perticular, transactiondate, amtcredited, remark, status, ispayment, createdby)
+    select p.recordid, (select c.billingid from rx_chargeacctransaction c where c.rxid = p.recordid order by c.recordid limit 1), p.patientid,
+      'Return Rx# ' || coalesce(p.rxprintid, ''), businessdate, tonum(amount), reason, '1', 1, userid
+    from rx_process p where p.recordid = tonum(POS_ReturnRx.rxid);
+  end if;
+  insert into ttransactions (rphid, transid, refid, claimid, "desc", createddate, createdby)
+  values (POS_ReturnRx.rphid, 0, tonum(POS_ReturnRx.rxid), transactionid, 'Returned from POS: ' || coalesce(reason, '') || coalesce(' ' || nullif(remarks, ''), ''),
+    businessdate, userid);
+end $$;

@@ -135,12 +135,36 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
   FacilityCode varchar(50) NULL);
-CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
+CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL,
+  ParentRxProfileID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
 CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
-  GCN_SEQNO varchar(50) NULL);
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_Drug int NULL, Active_Drug int NULL, [Status] int NULL, UPC varchar(50) NULL,
+  Barcode varchar(50) NULL, Pkg_Size varchar(20) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL, Qty_In_Hand decimal(18,2) NULL,
+  Min_Qty_On_Hand decimal(18,2) NULL, Max_Qty_On_Hand decimal(18,2) NULL, Compound_Drug int NULL, ParentDrugID bigint NULL,
+  ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(500) NULL,
+  DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
+  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL);
+-- A compound formula (an rx_drug row) and its ingredients with their costs.
+CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
+  Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
+  TimeToMake varchar(50) NULL, PricingCalculation varchar(200) NULL, TallMan varchar(200) NULL, Flavor varchar(100) NULL,
+  FlavorDescription varchar(200) NULL, QuantityMade varchar(20) NULL, BatchYield varchar(20) NULL, QtyRemaining varchar(20) NULL,
+  PCCAID varchar(50) NULL, FormulaID varchar(50) NULL, LogID varchar(50) NULL, Packaging varchar(200) NULL, Equipment varchar(200) NULL,
+  Labeling varchar(200) NULL, StabilityInformation varchar(500) NULL, BeyondUseDate varchar(20) NULL, BeyondUseDateDescription varchar(200) NULL,
+  Instructions varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
+  ProductIDQualif bigint NULL, Cost money NULL, AcqCost money NULL, Quantity varchar(20) NULL, BasisOfCost bigint NULL, DosagesForm bigint NULL,
+  LotNo varchar(50) NULL, LotExpDate varchar(20) NULL, ModifierCode varchar(50) NULL, ModifierCodeCount int NULL, IngredienProp varchar(20) NULL,
+  ChemicalCode varchar(50) NULL, Volume varchar(20) NULL, Potency varchar(20) NULL, QS int NULL, QSAmount varchar(20) NULL,
+  QSBalance varchar(20) NULL, Wholesaler varchar(100) NULL, BarcodeChecked int NULL, Purity varchar(20) NULL, Balance varchar(20) NULL,
+  ChemInvID varchar(50) NULL, ChemicalDescription varchar(200) NULL, [Status] int NULL DEFAULT 1, CreatedDate datetime NULL DEFAULT getdate(),
+  ModifiedDate datetime NULL);
+-- Who turned a drug active or inactive, from which screen.
+CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
+  CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -259,7 +283,9 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL);
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
+  IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -384,7 +410,15 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
-CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
+-- A drug's stock movement: [Type] Purchased (QtyCredited) or Returned (QtyDebited, RefRecordID: the purchase), InvType its inventory.
+CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL,
+  [Type] varchar(50) NULL, InvType bigint NULL, InvoiceNo varchar(50) NULL, PurchaseDate datetime NULL, QtyCredited decimal(18,2) NULL,
+  QtyDebited decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Perticular varchar(200) NULL, RefRecordID bigint NULL,
+  Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
+  [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
+-- A drug's stock in each inventory (a column inv_<id> per Rx_InventoryType, added when the type is saved).
+CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
@@ -498,8 +532,19 @@ CREATE TABLE InternetQueries (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ModuleI
 CREATE TABLE RX_ChargeAccTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
-  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL, IsPayment int NULL, CCRouteID varchar(50) NULL,
+  RxIDsAdjusted varchar(max) NULL);
 CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+-- A patient's charge account (billing address) and the group it belongs to.
+CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
+  City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
+  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- The Rxs sent to an EzMAR (eMAR) facility: RxSentStatus 1 new, 2 changed, 3 inactive; IsSent once sent.
+CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordID bigint NULL, RxSentStatus int NULL, IsSent int NULL DEFAULT 0);
+-- An Rx as it stood before a change (RecordID: the Rx's id), by whom.
+CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, RxPrintID varchar(50) NULL, ParentRxID bigint NULL,
+  PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL, QtyFilled decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL,
+  [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());

@@ -50,7 +50,7 @@ namespace GARLADOR.BLL
 
         /// <summary>
         /// Runs a save procedure with every public property of the object as "@Property" and the
-        /// given pairs; returns its @ErrorCode output (the name of the Result, "Success" when the row was saved).
+        /// given pairs (a pair takes the place of the property of its name); returns its @ErrorCode output (the name of the Result, "Success" when the row was saved).
         /// </summary>
         public static string Save(string name, object values, params object[] nameValues)
         {
@@ -58,7 +58,7 @@ namespace GARLADOR.BLL
             cmd.CommandType = CommandType.StoredProcedure;
             foreach (PropertyInfo p in values.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (!IsValue(p))
+                if (!IsValue(p) || Array.Exists(nameValues, n => string.Equals(n as string, "@" + p.Name, StringComparison.OrdinalIgnoreCase)))
                     continue;
                 cmd.Parameters.AddWithValue("@" + p.Name, p.GetValue(values, null) ?? DBNull.Value);
             }
