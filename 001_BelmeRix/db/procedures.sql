@@ -658,7 +658,7 @@ create or replace function UpdateDrugCompound(drugimage text default null, creat
 
 -- DeleteDrugCompoundDetail / AddDrugCompoundIngredient: a formula's ingredient rows are replaced on each save.
 create or replace function DeleteDrugCompoundDetail(drugid text) returns setof integer language plpgsql as $$
-begin delete from rx_drugcmddtlcost where refrecordid = tonum(drugid); end $$;
+begin delete from rx_drugcmddtlcost where refrecordid = tonum(DeleteDrugCompoundDetail.drugid); end $$;
 create or replace function AddDrugCompoundIngredient(drugid text, ingredientdrugid text, drugname text default null, awp text default null,
   acqcost text default null, lotno text default null, lotexpdate text default null, dpqualifierid text default null, qty text default null,
   cmpbasiccost text default null, modifiercode text default null) returns setof integer language plpgsql as $$
@@ -929,7 +929,8 @@ begin
   if isreturntochargeaccount = '1' then
     insert into rx_chargeacctransaction (rxid, billingid, patientid, perticular, transactiondate, amtcredited, remark, status, ispayment, createdby)
     select p.recordid, (select c.billingid from rx_chargeacctransaction c where c.rxid = p.recordid order by c.recordid limit 1), p.patientid,
-      'Return Rx# ' || coalesce(p.rxprintid, ''), businessdate, tonum(amount), reason, '1', 1, userid
+      'Return Rx# ' || coalesce(p.rxprintid, ''), POS_ReturnRx.businessdate, tonum(POS_ReturnRx.amount), POS_ReturnRx.reason, '1', 1,
+      POS_ReturnRx.userid
     from rx_process p where p.recordid = tonum(POS_ReturnRx.rxid);
   end if;
   insert into ttransactions (rphid, transid, refid, claimid, "desc", createddate, createdby)

@@ -1,0 +1,117 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using GARLADOR.BLL;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    /// <summary>The stored procedures (procedures.sql) through the business classes and calls that use them.</summary>
+    public class ProcedureTests
+    {
+        /// <summary>Runs SQL text with "@name", value pairs and returns the first cell.</summary>
+        private static string Scalar(string sql, params object[] nameValues)
+        {
+            SqlCommand cmd = new SqlCommand(sql);
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue(nameValues[i].ToString(), nameValues[i + 1]);
+            DataTable dt = DB.GetData(cmd);
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
+        }
+
+        private static string[] Column(int count, string value)
+        {
+            string[] values = new string[count];
+            for (int i = 0; i < count; i++)
+                values[i] = value;
+            return values;
+        }
+
+        [Fact]
+        public void CompoundFormulaIsSavedWithItsIngredientsAndListed()
+        {
+            string name = "Formula " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string ingredient = Scalar("insert into rx_drug (Drug_Name, NDC_ProductID) values ('Base', '00000000001') returning RecordID");
+            GARLADOR.BLL.Drug drug = new GARLADOR.BLL.Drug { FormulaName = name, NDCProductID = "99999000001", CompoundDrug = "1", ActiveDrug = "1", CreatedBy = "1" };
+            GARLADOR.BLL.Drug fields = new GARLADOR.BLL.Drug { CompoundType = "4", DosageDesriptionCode = "1", DispenseUnit = "2", RoutOfAdmin = "3" };
+            string[] ids = { ingredient, ingredient };
+            string id;
+            Assert.Equal("Success", drug.AddDrugCompoundDetail(drug, fields, ids, Column(2, ""), new[] { "1.5", "2" }, Column(2, "1"), Column(2, "L1"),
+                Column(2, ""), Column(2, "1"), new[] { "10", "5" }, Column(2, "1"), Column(2, ""), out id));
+
+            DataRow detail = drug.SearchDrugCompDetail(Convert.ToInt64(id)).Rows[0];
+            Assert.Equal("4", detail["CompoundType"]);
+            Assert.Equal("3", detail["Route_admin"]);
+            Assert.Equal(2, drug.SearchDrugCompDetailCost(Convert.ToInt64(id)).Rows.Count);
+            Assert.Single(drug.ListAddedCompoundFilter(" and D.Drug_Name = '" + name + "' order by D.Drug_Name").Rows);
+
+            drug.RecordId = Convert.ToInt64(id);
+            Assert.Equal("Success", drug.UpdateDrugCompoundDescription(drug, fields, new[] { ingredient }, Column(1, ""), Column(1, "3"), Column(1, "1"),
+                Column(1, ""), Column(1, ""), Column(1, "1"), Column(1, "7"), Column(1, "1"), Column(1, "")));
+            DataTable cost = drug.SearchDrugCompDetailCost(Convert.ToInt64(id));
+            Assert.Equal("7", Assert.Single(cost.Select())["Qty"]);
+        }
+
+        [Fact]
+        public void StockReturnedToTheVendorIsEditedAndDeletedWithTheQuantityOnHand()
+        {
+            string drug = Scalar("insert into rx_drug (Drug_Name, Qty_In_Hand) values ('Returnable', 100) returning RecordID");
+            string purchase = Scalar("insert into rx_inventoryupdate ([Type], DrugID, VendorID, InvoiceNo, QtyCredited, AcqCost) values ('Purchased', @DrugID, '1', 'INV1', 50, 2) returning RecordID",
+                "@DrugID", Convert.ToInt64(drug));
+            GARLADOR.BLL.Drug drugs = new GARLADOR.BLL.Drug();
+            Assert.Single(drugs.SearchInventory(drug).Rows);
+
+            InventoryUpdate item = new InventoryUpdate();
+            DataRow row = item.GetIDInventory(Convert.ToInt64(purchase)).Rows[0];
+            Assert.Equal(50m, row["QTYCredited"]);
+            InventoryUpdate ret = new InventoryUpdate { VendorID = "1", DrugNDC = drug, Perticular = "Damaged", InvoiceNO = "INV1", QtyDebited = "10",
+                RecordID = Convert.ToInt64(purchase), AcqCost = "2", CreatedBy = "1", IsEditMode = "0", IsDelete = "0", InventoryType = "0" };
+            item.ReturnInventory(ret);
+            Assert.Equal("90.00", Scalar("select Qty_In_Hand from rx_drug where RecordID = @ID", "@ID", Convert.ToInt64(drug)));
+            Assert.Equal(10m, item.GetIDInventory(Convert.ToInt64(purchase)).Rows[0]["ReturnedQty"]);
+
+            ret.RecordID = Convert.ToInt64(drugs.SearchInventory(drug, "Returned").Rows[0]["RecordID"]);
+            ret.IsEditMode = "1";
+            ret.QtyDebited = "4";
+            item.ReturnInventory(ret);
+            Assert.Equal("96.00", Scalar("select Qty_In_Hand from rx_drug where RecordID = @ID", "@ID", Convert.ToInt64(drug)));
+            ret.IsDelete = "1";
+            item.ReturnInventory(ret);
+            Assert.Equal("100.00", Scalar("select Qty_In_Hand from rx_drug where RecordID = @ID", "@ID", Convert.ToInt64(drug)));
+            Assert.Empty(drugs.SearchInventory(drug, "Returned").Rows);
+        }
+
+        [Fact]
+        public void RefillQuantitiesComeFromTheRxsLatestFill()
+        {
+            string parent = Scalar("insert into rx_process (RxRefillID, QtyFilled, QtyRem, Refills) values (0, 30, 90, 3) returning RecordID");
+            Scalar("insert into rx_process (ParentRxID, RxRefillID, QtyFilled, QtyRem, Refills) values (@P, 1, 30, 20, 1) returning RecordID", "@P", Convert.ToInt64(parent));
+
+            DataRow allowed = DB.GetData("RXP_RefillQtyAllowed", "@ParentRxID", parent).Rows[0];
+            Assert.Equal(20m, allowed["TotalQTYRem"]);
+            Assert.Equal(30m, Convert.ToDecimal(allowed["QTYFilled"]));
+            DataRow next = DB.GetData("RXP_RefillCalculate", "@ParentRxID", parent).Rows[0];
+            Assert.Equal(20m, next["qtyReM"]);
+            Assert.Equal(0m, next["RefillReM"]);
+            Assert.Equal(1, next["LastRefillStaus"]);
+        }
+
+        [Fact]
+        public void ChargeAccountDuesAndPayments()
+        {
+            string patient = Scalar("insert into rx_patient (PName) values ('Charge, Pat') returning RecordID");
+            string billing = Scalar("insert into rx_billing (PatientID) values (@P) returning RecordID", "@P", Convert.ToInt64(patient));
+            Scalar("insert into rx_chargeacctransaction (PatientID, BillingID, AmtDebited, TransactionDate, Status) values (@P, @B, 80, '2030-01-10', '1') returning RecordID",
+                "@P", Convert.ToInt64(patient), "@B", Convert.ToInt64(billing));
+            AccReceivable acc = new AccReceivable { PatientId = patient, BillingID = billing, AmountCredited = "30", PayDate = "02/05/2030", Paymode = "CASH", CreatedBy = "1" };
+            acc.Patientpayment(acc, "", "1");
+
+            DataSet ds = acc.ChargeAccOverdueBalance(2, 2030, "0");
+            DataRow due = ds.Tables[0].Select("Patientid = " + patient)[0];
+            Assert.Equal(80m, due["Due"]);
+            Assert.Equal(50m, due["TotalOverdue"]);
+            Assert.Equal(30m, ds.Tables[1].Select("Patientid = " + patient)[0]["AmountPaidThisMonth"]);
+            Assert.Equal(30m, DB.GetData("RXP_GetPayments", "@BillingID", billing).Rows[0]["Amount"]);
+        }
+    }
+}
