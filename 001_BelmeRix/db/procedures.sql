@@ -826,19 +826,28 @@ create or replace function fn_IsNonZeroNumeric(value anyelement) returns integer
 
 -- Charge accounts (RX_ChargeAccTransaction: AmtDebited charges, AmtCredited payments). ChargeAccOverdueBalance: each
 -- patient's balance before the month (Due), what was paid in it and what stays overdue; of a nursing home's patients
--- (0 all) and a billing type (0 all). The business class splits off the month's payments (its second table).
-create or replace function ChargeAccOverdueBalance(month text, year text, nursinghomeid text default '0', patienttype text default '0')
+-- (0 all) and a billing type (0 all); the second result holds each patient's payments of the month.
+create or replace function chargeacc_overdue(month text, year text, nursinghomeid text default '0', patienttype text default '0')
   returns table ("Patientid" bigint, "PatientName" text, "Due" numeric, "AmountPaidThisMonth" numeric, "TotalOverdue" numeric) language sql as $$
-  with m as (select make_date(tonum(ChargeAccOverdueBalance.year)::int, tonum(ChargeAccOverdueBalance.month)::int, 1)::timestamp s),
+  with m as (select make_date(tonum(chargeacc_overdue.year)::int, tonum(chargeacc_overdue.month)::int, 1)::timestamp s),
   t as (select c.patientid, sum(case when c.transactiondate < m.s then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric due,
       sum(case when c.transactiondate >= m.s and c.transactiondate < m.s + interval '1 month' then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
     from rx_chargeacctransaction c cross join m left join rx_billing b on b.recordid = c.billingid
-    where coalesce(c.status, '1') = '1' and (coalesce(ChargeAccOverdueBalance.patienttype, '0') in ('0', '') or b.billingtype = ChargeAccOverdueBalance.patienttype)
+    where coalesce(c.status, '1') = '1' and (coalesce(chargeacc_overdue.patienttype, '0') in ('0', '') or b.billingtype = chargeacc_overdue.patienttype)
     group by c.patientid)
   select t.patientid, p.pname::text, round(t.due, 2), round(t.paid, 2), round(t.due - t.paid, 2)
   from t left join rx_patient p on p.recordid = t.patientid
-  where coalesce(ChargeAccOverdueBalance.nursinghomeid, '0') in ('0', '') or p.nursingid = tonum(ChargeAccOverdueBalance.nursinghomeid)
+  where coalesce(chargeacc_overdue.nursinghomeid, '0') in ('0', '') or p.nursingid = tonum(chargeacc_overdue.nursinghomeid)
   order by p.pname $$;
+create or replace function ChargeAccOverdueBalance(month text, year text, nursinghomeid text default '0', patienttype text default '0')
+  returns setof refcursor language plpgsql as $$
+declare due refcursor; paid refcursor;
+begin
+  open due for select * from chargeacc_overdue(month, year, nursinghomeid, patienttype);
+  return next due;
+  open paid for select "Patientid", "AmountPaidThisMonth" from chargeacc_overdue(month, year, nursinghomeid, patienttype);
+  return next paid;
+end $$;
 -- Rxp_GetPatientoverdueBalance: one patient's balance before the month that ends on TillLastMonthDate, the month's
 -- payments and what stays due.
 create or replace function Rxp_GetPatientoverdueBalance(patientid text, tilllastmonthdate timestamp, billingid text default '0')

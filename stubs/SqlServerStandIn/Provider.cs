@@ -169,21 +169,54 @@ namespace SqlServerStandIn
             return System.Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// Runs the command. A stored procedure's results are read whole, in a transaction of its own when none is open:
+        /// a procedure that returns several result sets (as SQL Server's can) returns their cursors (setof refcursor),
+        /// and each cursor is fetched as one result. Output parameters take the first row's values of the columns of
+        /// their names.
+        /// </summary>
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             NpgsqlCommand cmd = Build();
-            if (holder.Parameters.All(p => p.Direction == ParameterDirection.Input)) return cmd.ExecuteReader(behavior);
-            // Output parameters take the first row's values of the columns of their names.
+            bool procedure = CommandType == CommandType.StoredProcedure;
+            if (!procedure && holder.Parameters.All(p => p.Direction == ParameterDirection.Input)) return cmd.ExecuteReader(behavior);
+            NpgsqlTransaction own = procedure && cmd.Transaction == null ? connection.Inner.BeginTransaction() : null;
             List<DataTable> tables = new List<DataTable>();
-            using (NpgsqlDataReader reader = cmd.ExecuteReader())
+            try
             {
-                do
+                List<string> cursors = new List<string>();
+                using (NpgsqlDataReader reader = cmd.ExecuteReader())
                 {
-                    DataTable table = new DataTable();
-                    table.Load(reader);
-                    tables.Add(table);
+                    bool more = true;
+                    while (more && !reader.IsClosed)
+                    {
+                        if (reader.FieldCount == 1 && reader.GetDataTypeName(0) == "refcursor")
+                        {
+                            while (reader.Read()) cursors.Add(reader.GetString(0));
+                            more = reader.NextResult();
+                            continue;
+                        }
+                        DataTable table = new DataTable();
+                        table.Load(reader);
+                        tables.Add(table);
+                    }
                 }
-                while (!reader.IsClosed);
+                foreach (string cursor in cursors)
+                {
+                    using (NpgsqlCommand fetch = new NpgsqlCommand("fetch all from \"" + cursor.Replace("\"", "\"\"") + "\"", connection.Inner, own ?? cmd.Transaction))
+                    using (NpgsqlDataReader reader = fetch.ExecuteReader())
+                    {
+                        DataTable table = new DataTable();
+                        table.Load(reader);
+                        tables.Add(table);
+                    }
+                }
+                if (own != null) own.Commit();
+            }
+            catch
+            {
+                if (own != null) own.Rollback();
+                throw;
             }
             foreach (NpgsqlParameter p in holder.Parameters.Where(p => p.Direction != ParameterDirection.Input))
             {

@@ -21,15 +21,10 @@ namespace GARLADOR.BLL
         public string CreditCardTransInfo { get; set; }
         public string CCRouteID { get; set; }
 
-        /// <summary>
-        /// The patients' charge-account dues of a month, of a nursing home's patients (or all) of a patient type; the
-        /// second table holds each patient's payments of the month.
-        /// </summary>
+        /// <summary>The patients' charge-account dues of a month, of a nursing home's patients (or all) of a patient type.</summary>
         public DataSet ChargeAccOverdueBalance(int month, int year, string nursingHomeID, string patientType)
         {
-            DataSet ds = Sp.Set("ChargeAccOverdueBalance", "@Month", month, "@Year", year, "@NursingHomeID", nursingHomeID, "@PatientType", patientType);
-            ds.Tables.Add(ds.Tables[0].DefaultView.ToTable("ThisMonth", false, "Patientid", "AmountPaidThisMonth"));
-            return ds;
+            return Sp.Set("ChargeAccOverdueBalance", "@Month", month, "@Year", year, "@NursingHomeID", nursingHomeID, "@PatientType", patientType);
         }
 
         public DataSet ChargeAccOverdueBalance(int month, int year, string patientType)

@@ -128,6 +128,12 @@ namespace GARLADOR.BLL
             return FirstTable(Run(cmd, connectionString));
         }
 
+        /// <summary>Runs a command (a stored procedure with its parameters) and returns all its result sets.</summary>
+        public static DataSet GetDataSet(SqlCommand cmd)
+        {
+            return Run(cmd, "");
+        }
+
         /// <summary>Runs SQL text and returns all its result sets.</summary>
         public static DataSet GetDataSet(string sql, string connectionString)
         {

@@ -33,12 +33,14 @@ namespace GARLADOR.BLL
             return DB.GetData(cmd);
         }
 
-        /// <summary>The procedure's rows as the one table of a DataSet (the stand-in's procedures return one result).</summary>
+        /// <summary>Every result set of the procedure.</summary>
         public static DataSet Set(string name, params object[] nameValues)
         {
-            DataSet ds = new DataSet();
-            ds.Tables.Add(Table(name, nameValues).Copy());
-            return ds;
+            SqlCommand cmd = new SqlCommand(name);
+            cmd.CommandType = CommandType.StoredProcedure;
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue(nameValues[i].ToString(), nameValues[i + 1] ?? DBNull.Value);
+            return DB.GetDataSet(cmd);
         }
 
         /// <summary>The first field of the procedure's first row, "" when there is none.</summary>
