@@ -695,7 +695,7 @@ begin
     case coalesce(D.Generic_Drug, 0) when 1 then ''Y'' else ''N'' end, tonum(D.Pkg_Size), D.Drug_AWP::numeric, D.Acquisition_Cost::numeric,
     D.Qty_In_Hand::numeric, case coalesce(D.Active_Drug, 0) when 1 then ''Y'' else ''N'' end, case coalesce(D.Active_Drug, 0) when 1 then ''0'' else ''1'' end
     from rx_drug D left join rx_drug P on P.RecordID = D.ParentDrugID left join rx_master m on m.RecordID = D.ProductIDQualifier
-    where coalesce(D.Compound_Drug, 0) = 1 and coalesce(D.Status, 1) <> 2 ' || replace(replace(coalesce(condition, ''), '[', '"'), ']', '"');
+    where coalesce(D.Compound_Drug, 0) = 1 and coalesce(D.Status, 1) <> 2 ' || coalesce(condition, '');
 end $$;
 create or replace function ListAddedCompoundFilter(condition text) returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint,
   "Drug Name" text, "ParrentDrug" text, "NDC" text, "Product ID Qualifier" text, "Manufacturer" text, "DrugType" text, "Generic" text,
@@ -946,3 +946,87 @@ begin
   values (POS_ReturnRx.rphid, 0, tonum(POS_ReturnRx.rxid), transactionid, 'Returned from POS: ' || coalesce(reason, '') || coalesce(' ' || nullif(remarks, ''), ''),
     businessdate, userid);
 end $$;
+
+-- PaidPrescriptionLogDetail: the Rxs of the given statuses (1,3,5 ...) filled between the dates, of a plan (0 all): the
+-- rows, their totals and each plan's summary.
+create or replace function rx_paidrows(insuranceplanid text, fromdate timestamp, todate timestamp, rxstatus text)
+  returns table ("SNo" bigint, "Rx#" text, "Fill Date" text, "Dated" text, "Patient Name" text, "Drug Name" text, "Qty" numeric, "Plan" text,
+  "InsPaid" numeric, "PatPaid" numeric, "Fee" numeric, "AcqCost" numeric, "Total" numeric, "NetProfit" numeric, "RxStatus" text, "Iscob" text)
+language sql as $$
+  select row_number() over (order by p.fill_date, p.recordid), p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), to_char(p.createddate, 'MM/DD/YYYY'),
+    pt.pname::text, d.drug_name::text, p.qtyfilled, coalesce(i.plancode, 'CASH')::text, coalesce(p.approvedbyins, 0), coalesce(p.copay, 0),
+    coalesce(p.dispensefees, 0), round(coalesce(p.ingredientcost, d.acquisition_cost * p.qtyfilled, 0), 2), coalesce(p.total, 0),
+    round(coalesce(p.total, 0) - coalesce(p.ingredientcost, d.acquisition_cost * p.qtyfilled, 0), 2), s.shortdesc::text,
+    case when exists (select 1 from rx_claimtransmission c where c.rxid = p.recordid and coalesce(c.iscob, 0) = 1) then 'Y' else 'N' end
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+    left join mrxstatus s on s.id = p.rxstatus
+  where p.fill_date >= rx_paidrows.fromdate::date and p.fill_date < rx_paidrows.todate::date + 1
+    and p.rxstatus::text = any (string_to_array(replace(rx_paidrows.rxstatus, ' ', ''), ','))
+    and (coalesce(tonum(rx_paidrows.insuranceplanid), 0) = 0 or ip.plan_id = tonum(rx_paidrows.insuranceplanid)) $$;
+create or replace function PaidPrescriptionLogDetail(insuranceplanid text, fromdate timestamp, todate timestamp, rxstatus text)
+  returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor; plans refcursor;
+begin
+  open rows for select * from rx_paidrows(insuranceplanid, fromdate, todate, rxstatus);
+  return next rows;
+  open total for select count(*) "Rx #", sum("InsPaid") "InsPaid", sum("PatPaid") "PatPaid", sum("Total") "Total", sum("AcqCost") "AcqCost",
+    sum("NetProfit") "NetProfit", sum("Fee") "Fee" from rx_paidrows(insuranceplanid, fromdate, todate, rxstatus);
+  return next total;
+  open plans for select "Plan", count(*) "Rx #", sum("InsPaid") "InsPaid", sum("PatPaid") "PatPaid", sum("Total") "Total", sum("NetProfit") "NetProfit"
+    from rx_paidrows(insuranceplanid, fromdate, todate, rxstatus) group by "Plan" order by "Plan";
+  return next plans;
+end $$;
+
+-- InactivePatient: the active patients with no Rx filled between the dates.
+create or replace function InactivePatient(fromdate timestamp, todate timestamp) returns table ("SNo" bigint, "RecordId" bigint, "Patient" text,
+  "Address" text, "City" text, "State" text, "Zip" text, "Phone" text, "DOB" text, "Gender" text, "EmailID" text) language sql as $$
+  select row_number() over (order by pt.pname), pt.recordid, pt.pname::text, pt.address::text, pt.city::text, st.code::text, pt.zip::text, pt.phone::text,
+    to_char(pt.dob, 'MM/DD/YYYY'), g.code::text, pt.emailid::text
+  from rx_patient pt left join rx_master st on st.recordid = pt.state left join rx_master g on g.recordid = pt.gender
+  where coalesce(pt.status, 1) = 1 and not exists (select 1 from rx_process p where p.patientid = pt.recordid
+    and p.fill_date >= InactivePatient.fromdate::date and p.fill_date < InactivePatient.todate::date + 1) $$;
+
+-- PaymentRecon: the accepted claims not reversed between the dates (DynamicQuery: the screen's where clause over them):
+-- those still to reconcile, their totals, and those reconciled (ReconcileStatus 1 paid, 2 over paid, 3 under paid).
+create or replace function PaymentRecon(fromdate timestamp, todate timestamp, dynamicquery text) returns setof refcursor language plpgsql as $$
+declare claims text := 'select a.RecordID, a.RxID, p.RxPrintID, p.Fill_Date, c.CreatedDate, pt.PName, coalesce(i.PlanCode, ''CASH'') PlanCode, ip.Plan_ID,
+    a.ClaimTransmitID, coalesce(p.IngredientCost, 0) AcqCost, coalesce(a.CopayAmt, 0) CopayAmt, coalesce(a.AmtApprovedByIns, 0) AmtApprovedByIns,
+    coalesce(a.TotalClaimAmt, 0) TotalClaimAmt, coalesce(c.IsCOB, 0) IsCOB, p.RxGroupID::text RxGroupID, p.RxSearchID, a.IsReversed,
+    coalesce(a.ReconcileStatus, ''0'') ReconcileStatus
+  from Rx_AcceptedClaimTransmission a join RX_Process p on p.RecordID = a.RxID left join Rx_ClaimTransmission c on c.RecordID = a.ClaimTransmitID
+    left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID
+    left join RX_Insurance i on i.RecordID = ip.Plan_ID';
+  cols text := 'false "Select", row_number() over (order by Fill_Date, RecordID) "SNo", RxID "RxID", RecordID "RecordID", RxPrintID "Rx#",
+    to_char(Fill_Date, ''MM/DD/YYYY'') "Fill_Date", to_char(CreatedDate, ''MM/DD/YYYY'') "Date", PName "PatientName", PlanCode "Plan",
+    ClaimTransmitID::text "Ref#", AcqCost "Acq.Cost", CopayAmt "Copay", AmtApprovedByIns "PaidByIns", TotalClaimAmt "Total", IsCOB "IsCOB"';
+  q text := 'from (' || claims || ') s ' || coalesce(dynamicquery, '');
+  pending refcursor; total refcursor; done refcursor;
+begin
+  open pending for execute 'select ' || cols || ' ' || q || ' and ReconcileStatus in (''0'', '''')';
+  return next pending;
+  open total for execute 'select sum(CopayAmt) "Copay", sum(AmtApprovedByIns) "PaidByIns", sum(TotalClaimAmt) "Total", sum(AcqCost) "Acq.Cost" '
+    || q || ' and ReconcileStatus in (''0'', '''')';
+  return next total;
+  open done for execute 'select ' || cols || ' ' || q || ' and ReconcileStatus not in (''0'', '''')';
+  return next done;
+end $$;
+-- PaymentReconChangeStatus: the claim is reconciled as over (2) or under (3) paid.
+create or replace function PaymentReconChangeStatus(recordid text, status text, rxno text) returns setof integer language plpgsql as $$
+begin
+  update rx_acceptedclaimtransmission a set reconcilestatus = PaymentReconChangeStatus.status where a.recordid = tonum(PaymentReconChangeStatus.recordid);
+end $$;
+
+-- PMPSendedReport: the PDMP files sent between the dates (or those holding one Rx): their Rxs' fill dates, when sent,
+-- how many Rxs, the kind of report and whether the state accepted it.
+create or replace function PMPSendedReport(fromdate timestamp, todate timestamp, rxid text default '') returns table ("SNo" bigint,
+  "Transaction Control No." text, "From Date" text, "To Date" text, "Sent Date" text, "Total Rx" bigint, "TransType" text, "IsAccepted" text,
+  "AllRxId" text) language sql as $$
+  select row_number() over (order by max(m.createddate) desc), m.transcontrolno::text, to_char(min(p.fill_date), 'MM/DD/YYYY'),
+    to_char(max(p.fill_date), 'MM/DD/YYYY'), to_char(max(m.createddate), 'MM/DD/YYYY HH12:MI AM'), count(distinct m.rxid),
+    case max(m.type) when '04' then 'Void' when '05' then 'Revised' else 'New' end, case max(coalesce(m.isaccepted, 0)) when 1 then 'Yes' else 'No' end,
+    string_agg(distinct m.rxid::text, ',')
+  from rx_pmpprocess m left join rx_process p on p.recordid = m.rxid
+  where coalesce(m.issent, 0) = 1 and m.createddate >= PMPSendedReport.fromdate::date and m.createddate < PMPSendedReport.todate::date + 1
+    and (coalesce(PMPSendedReport.rxid, '') = '' or m.transcontrolno in (select x.transcontrolno from rx_pmpprocess x where x.rxid = tonum(PMPSendedReport.rxid)))
+  group by m.transcontrolno $$;

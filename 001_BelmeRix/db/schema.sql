@@ -369,7 +369,8 @@ CREATE TABLE Rx_MultiDoseMonthlyLabelDefaultSetting (RecordID bigint IDENTITY(1,
   DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
   DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
 CREATE TABLE SS_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SS_Live int NULL, Production_Directory_UserName varchar(100) NULL,
-  Production_Directory_Password varchar(100) NULL, Stagging_Directory_UserName varchar(100) NULL, Stagging_Directory_Password varchar(100) NULL);
+  Production_Directory_Password varchar(100) NULL, Stagging_Directory_UserName varchar(100) NULL, Stagging_Directory_Password varchar(100) NULL,
+  Production_UserName varchar(100) NULL, Production_Password varchar(100) NULL);
 CREATE TABLE SS_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(50) NULL, [Description] varchar(200) NULL, [Type] varchar(50) NULL);
 CREATE TABLE RX_PrescriberSPI (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PrescriberID bigint NULL, Sure_Scripts_SPI varchar(50) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] varchar(50) NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
@@ -378,7 +379,7 @@ CREATE TABLE RX_PrescriberSPI (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Prescr
   CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_AcceptedClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ClaimTransmitID bigint NULL,
   AmtApprovedByIns decimal(18,2) NULL, CopayAmt decimal(18,2) NULL, FeesAmt decimal(18,2) NULL, CostAmt decimal(18,2) NULL,
-  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0);
+  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0, ReconcileStatus varchar(10) NULL);
 CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID varchar(50) NULL, TransID int NULL, RefID bigint NULL,
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
@@ -442,7 +443,8 @@ CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL
   IsPRN int NULL, Timings varchar(200) NULL);
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
-  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL);
+  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
+  BCCTo varchar(200) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
@@ -548,3 +550,37 @@ CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordI
 CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, RxPrintID varchar(50) NULL, ParentRxID bigint NULL,
   PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL, QtyFilled decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL,
   [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- PDMP (prescription monitoring) reports sent, one row per Rx of each file (TransControlNo), and the pharmacy's
+-- SureScripts, PDMP upload and scanned-Rx settings.
+CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
+  CompleteRequest varchar(max) NULL, [Type] varchar(10) NULL, IsSent int NULL, IsReveresed int NULL DEFAULT 0, Active int NULL DEFAULT 1,
+  IsAccepted int NULL, Response varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
+  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
+  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
+  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
+  PMPEmail varchar(200) NULL);
+-- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
+CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
+  CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE NetRx_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataTypeName varchar(100) NULL, Code varchar(50) NULL,
+  ShortDesc varchar(500) NULL, Active int NULL DEFAULT 1);
+CREATE TABLE NetRx_VendorFileList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(100) NULL, VendorFileName varchar(500) NULL,
+  VendorFileContent varchar(max) NULL, IsReadResponse int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE NetRx_FileContent (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataNode varchar(200) NULL, DataValue varchar(max) NULL, FileRecordID bigint NULL);
+CREATE TABLE NetRx_ClaimData (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
+  FileRecordID bigint NULL, Monetary_Amount varchar(100) NULL, Credit_or_Debit_Flag_Code varchar(100) NULL,
+  EFT_Trace_Number varchar(100) NULL, Payer_Identifier varchar(100) NULL, ID_Qualifier_Receiver varchar(100) NULL,
+  ID_Number_Receiver varchar(100) NULL, Production_Date varchar(100) NULL, Entity_Identifier_Code_Payer varchar(100) NULL,
+  Payer_Name_Payer varchar(100) NULL, Entity_Identifier_Code_Payee varchar(100) NULL, Payer_Name_Payee varchar(100) NULL,
+  ID_Qualifier_Payer varchar(100) NULL, Payer_Identifier_Payer varchar(100) NULL, ID_Qualifier_Payee varchar(100) NULL,
+  ID_Number_Payee varchar(100) NULL, ID_Qualifier_Federal_TaxpayerID varchar(100) NULL, ID_Number_Federal_TaxpayerID varchar(100) NULL,
+  Provider_Identifier varchar(100) NULL, Facility_Type_Code varchar(100) NULL, Fiscal_Period_Date varchar(100) NULL,
+  Total_Claim_Count varchar(100) NULL, Total_Claim_Amount varchar(100) NULL, Patient_Control_Number bigint NULL,
+  Claim_Status_Code varchar(100) NULL, Total_Claim_Charge_Amount varchar(100) NULL, Claim_Payment_Amount varchar(100) NULL,
+  Claim_Filing_Indicator_Code varchar(100) NULL, Payer_Claim_Control_Number varchar(100) NULL, Claim_Adjustment_Group_Code varchar(100) NULL,
+  Adjustment_Reason_Code1 varchar(100) NULL, Adjustment_Amount1 varchar(100) NULL, Adjustment_Reason_Code2 varchar(100) NULL,
+  Adjustment_Amount2 varchar(100) NULL, Entity_Identifier_Code varchar(100) NULL, Entity_Type_Qualifier varchar(100) NULL,
+  Last_Name varchar(100) NULL, First_Name varchar(100) NULL, ID_Qualifier_Medicaid_Recipient varchar(100) NULL,
+  Identifier_Medicaid_Recipient varchar(100) NULL, Date_Time_Qualifier varchar(100) NULL, Claim_Date varchar(100) NULL,
+  IsSentToClient int NULL, CreatedDate datetime NULL DEFAULT getdate());

@@ -141,6 +141,9 @@ namespace SqlServerStandIn
             return p.ParameterName.Trim().TrimStart('@', ':').ToLowerInvariant();
         }
 
+        // Parameters that hand a procedure T-SQL to run in its query (a where clause, an order by): rewritten as command text is.
+        private static readonly HashSet<string> SqlParameters = new HashSet<string> { "condition", "dynamicquery", "filteringcondition", "filter", "sortby", "amountquery" };
+
         /// <summary>
         /// The Npgsql command: the rewritten text (a stored procedure becomes "select * from name(p => @p, ...)")
         /// and the input values sent untyped, as text, so PostgreSQL converts them where they are used
@@ -157,6 +160,8 @@ namespace SqlServerStandIn
             {
                 object value = p.Value ?? DBNull.Value;
                 if (value is byte[]) cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Bytea) { Value = value });
+                else if (CommandType == CommandType.StoredProcedure && value is string && SqlParameters.Contains(Name(p)))
+                    cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Unknown) { Value = TSql.Rewrite("select 1 " + value).Substring("select 1 ".Length) });
                 else cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Unknown) { Value = value is DBNull ? value : Text(value) });
             }
             return cmd;

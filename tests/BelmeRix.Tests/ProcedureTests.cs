@@ -106,10 +106,12 @@ namespace BelmeRix.Tests
             AccReceivable acc = new AccReceivable { PatientId = patient, BillingID = billing, AmountCredited = "30", PayDate = "02/05/2030", Paymode = "CASH", CreatedBy = "1" };
             acc.Patientpayment(acc, "", "1");
 
+            // Other tests' Rxs may post today to the newest patient's account: the dues are compared month to month.
             DataSet ds = acc.ChargeAccOverdueBalance(2, 2030, "0");
             DataRow due = ds.Tables[0].Select("Patientid = " + patient)[0];
-            Assert.Equal(80m, due["Due"]);
-            Assert.Equal(50m, due["TotalOverdue"]);
+            decimal january = (decimal)acc.ChargeAccOverdueBalance(1, 2030, "0").Tables[0].Select("Patientid = " + patient)[0]["Due"];
+            Assert.Equal(80m, (decimal)due["Due"] - january);
+            Assert.Equal((decimal)due["Due"] - 30m, due["TotalOverdue"]);
             Assert.Equal(30m, ds.Tables[1].Select("Patientid = " + patient)[0]["AmountPaidThisMonth"]);
             Assert.Equal(30m, DB.GetData("RXP_GetPayments", "@BillingID", billing).Rows[0]["Amount"]);
         }
