@@ -67,7 +67,16 @@ namespace SqlServerStandIn
         public StandInConnection() { }
         public StandInConnection(string connectionString) { ConnectionString = connectionString; }
 
-        public override string ConnectionString { get { return Inner.ConnectionString; } set { Inner.ConnectionString = value; } }
+        /// <summary>The environment's STANDIN_PORT, when set, takes the place of the string's port (a test run's own server).</summary>
+        public override string ConnectionString
+        {
+            get { return Inner.ConnectionString; }
+            set
+            {
+                string port = Environment.GetEnvironmentVariable("STANDIN_PORT");
+                Inner.ConnectionString = string.IsNullOrEmpty(port) ? value : new NpgsqlConnectionStringBuilder(value) { Port = int.Parse(port) }.ConnectionString;
+            }
+        }
         public override string Database { get { return Inner.Database; } }
         public override string DataSource { get { return Inner.DataSource; } }
         public override string ServerVersion { get { return Inner.ServerVersion; } }
