@@ -165,6 +165,9 @@ CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRe
 -- Who turned a drug active or inactive, from which screen.
 CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
   CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
+  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -559,7 +562,7 @@ CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [St
   SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
   PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
   PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL);
+  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
 -- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
 CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
   CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -584,3 +587,4 @@ CREATE TABLE NetRx_ClaimData (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   Last_Name varchar(100) NULL, First_Name varchar(100) NULL, ID_Qualifier_Medicaid_Recipient varchar(100) NULL,
   Identifier_Medicaid_Recipient varchar(100) NULL, Date_Time_Qualifier varchar(100) NULL, Claim_Date varchar(100) NULL,
   IsSentToClient int NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
