@@ -142,11 +142,13 @@ CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, 
 CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
   GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_Drug int NULL, Active_Drug int NULL, [Status] int NULL, UPC varchar(50) NULL,
-  Barcode varchar(50) NULL, Pkg_Size varchar(20) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL, Qty_In_Hand decimal(18,2) NULL,
+  Barcode varchar(50) NULL, Pkg_Size varchar(20) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL, Qty_In_Hand decimal(18,4) NULL,
   Min_Qty_On_Hand decimal(18,2) NULL, Max_Qty_On_Hand decimal(18,2) NULL, Compound_Drug int NULL, ParentDrugID bigint NULL,
   ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(500) NULL,
   DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
-  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL);
+  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
+  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL);
 -- A compound formula (an rx_drug row) and its ingredients with their costs.
 CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
   Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
@@ -165,9 +167,6 @@ CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRe
 -- Who turned a drug active or inactive, from which screen.
 CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
   CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
-  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
-  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -554,7 +553,7 @@ CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bi
   PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL, QtyFilled decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL,
   [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 -- PDMP (prescription monitoring) reports sent, one row per Rx of each file (TransControlNo), and the pharmacy's
--- SureScripts, PDMP upload and scanned-Rx settings.
+-- SureScripts, PDMP upload and scanned-Rx settings and default fees.
 CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
   CompleteRequest varchar(max) NULL, [Type] varchar(10) NULL, IsSent int NULL, IsReveresed int NULL DEFAULT 0, Active int NULL DEFAULT 1,
   IsAccepted int NULL, Response varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
@@ -587,4 +586,3 @@ CREATE TABLE NetRx_ClaimData (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   Last_Name varchar(100) NULL, First_Name varchar(100) NULL, ID_Qualifier_Medicaid_Recipient varchar(100) NULL,
   Identifier_Medicaid_Recipient varchar(100) NULL, Date_Time_Qualifier varchar(100) NULL, Claim_Date varchar(100) NULL,
   IsSentToClient int NULL, CreatedDate datetime NULL DEFAULT getdate());
--- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.

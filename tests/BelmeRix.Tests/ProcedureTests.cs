@@ -19,6 +19,11 @@ namespace BelmeRix.Tests
             return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "";
         }
 
+        private static decimal OnHand(string drug)
+        {
+            return Convert.ToDecimal(Scalar("select Qty_In_Hand from rx_drug where RecordID = @ID", "@ID", Convert.ToInt64(drug)));
+        }
+
         private static string[] Column(int count, string value)
         {
             string[] values = new string[count];
@@ -67,17 +72,17 @@ namespace BelmeRix.Tests
             InventoryUpdate ret = new InventoryUpdate { VendorID = "1", DrugNDC = drug, Perticular = "Damaged", InvoiceNO = "INV1", QtyDebited = "10",
                 RecordID = Convert.ToInt64(purchase), AcqCost = "2", CreatedBy = "1", IsEditMode = "0", IsDelete = "0", InventoryType = "0" };
             item.ReturnInventory(ret);
-            Assert.Equal("90.00", Scalar("select Qty_In_Hand from rx_drug where RecordID = @ID", "@ID", Convert.ToInt64(drug)));
+            Assert.Equal(90m, OnHand(drug));
             Assert.Equal(10m, item.GetIDInventory(Convert.ToInt64(purchase)).Rows[0]["ReturnedQty"]);
 
             ret.RecordID = Convert.ToInt64(drugs.SearchInventory(drug, "Returned").Rows[0]["RecordID"]);
             ret.IsEditMode = "1";
             ret.QtyDebited = "4";
             item.ReturnInventory(ret);
-            Assert.Equal("96.00", Scalar("select Qty_In_Hand from rx_drug where RecordID = @ID", "@ID", Convert.ToInt64(drug)));
+            Assert.Equal(96m, OnHand(drug));
             ret.IsDelete = "1";
             item.ReturnInventory(ret);
-            Assert.Equal("100.00", Scalar("select Qty_In_Hand from rx_drug where RecordID = @ID", "@ID", Convert.ToInt64(drug)));
+            Assert.Equal(100m, OnHand(drug));
             Assert.Empty(drugs.SearchInventory(drug, "Returned").Rows);
         }
 
