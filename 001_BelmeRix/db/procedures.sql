@@ -1030,3 +1030,126 @@ create or replace function PMPSendedReport(fromdate timestamp, todate timestamp,
   where coalesce(m.issent, 0) = 1 and m.createddate >= PMPSendedReport.fromdate::date and m.createddate < PMPSendedReport.todate::date + 1
     and (coalesce(PMPSendedReport.rxid, '') = '' or m.transcontrolno in (select x.transcontrolno from rx_pmpprocess x where x.rxid = tonum(PMPSendedReport.rxid)))
   group by m.transcontrolno $$;
+
+-- GetRetailTempReport: the retail delivery slip of the Rxs (ids, comma separated; else those filled between the dates):
+-- the patient's address and what to collect.
+create or replace function GetRetailTempReport(fromdate text, todate text, rxids text default '') returns table ("RxID" bigint, "Rx#" text,
+  "Fill_Date" text, "PatientID" bigint, "PName" text, "Address" text, "City" text, "State" text, "Zip" text, "Phone" text, "Drug_Name" text,
+  "QtyFilled" numeric, "Copay" numeric) language sql as $$
+  select p.recordid, p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), p.patientid, pt.pname::text, pt.address::text, pt.city::text, st.code::text,
+    pt.zip::text, pt.phone::text, d.drug_name::text, p.qtyfilled, (select amount from GetRxAmount(p.recordid::text))
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_master st on st.recordid = pt.state
+    left join rx_drug d on d.recordid = p.drugid
+  where case when coalesce(GetRetailTempReport.rxids, '') <> '' then p.recordid::text = any (string_to_array(replace(GetRetailTempReport.rxids, ' ', ''), ','))
+    else p.fill_date >= GetRetailTempReport.fromdate::date and p.fill_date < GetRetailTempReport.todate::date + 1 end
+  order by pt.pname, p.rxprintid $$;
+
+-- A drug's class as the screens show it (Control_Class 1 regular, 2 to 7 C1 to C6).
+create or replace function drug_class(controlclass int) returns text language sql immutable as $$
+  select case controlclass when 2 then 'C1' when 3 then 'C2' when 4 then 'C3' when 5 then 'C4' when 6 then 'C5' when 7 then 'C6' else 'Regular' end $$;
+-- The drugs of the inventory reports' filters: one drug (its id) or all, the classes' ids (comma separated, all when
+-- empty), on hand (0 all, 1 more than zero, 2 less, 3 zero), type (0 all, 1 brand, 2 generic, 3 OTC) and status (0 all,
+-- 1 active, 2 inactive).
+create or replace function drug_filtered(drugid text, drugclasses text, quantity text, drugtype text default '0', drugstatus text default '0')
+  returns setof rx_drug language sql stable as $$
+  select * from rx_drug d
+  where coalesce(d.status, 1) <> 2 and (coalesce(drugid, '') = '' or d.recordid = tonum(drugid))
+    and (coalesce(trim(drugclasses), '') = '' or coalesce(d.control_class, 1)::text = any (string_to_array(replace(drugclasses, ' ', ''), ',')))
+    and case coalesce(quantity, '0') when '1' then coalesce(d.qty_in_hand, 0) > 0 when '2' then coalesce(d.qty_in_hand, 0) < 0
+      when '3' then coalesce(d.qty_in_hand, 0) = 0 else true end
+    and case coalesce(drugtype, '0') when '1' then coalesce(d.generic_drug, 0) = 0 when '2' then coalesce(d.generic_drug, 0) = 1
+      when '3' then coalesce(d.drug_type, 0) = 2 else true end
+    and case coalesce(drugstatus, '0') when '1' then coalesce(d.active_drug, 1) = 1 when '2' then coalesce(d.active_drug, 1) = 0 else true end $$;
+
+-- NonMovingInvendoryReport: the drugs of the filters not dispensed in the last Days days, with their stock's value.
+create or replace function NonMovingInvendoryReport(drugid text, drugclasses text, quantity text, drugtype text, drugstatus text, days text)
+  returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint, "Drug Name" text, "NDC" text, "Manufacturer" text, "DoseForm" text,
+  "Class" text, "Pkg" text, "QOH" numeric, "AcqCost" numeric, "Total" numeric, "LastPurchase" text) language sql as $$
+  select row_number() over (order by d.drug_name), false, d.recordid, d.drug_name::text, FormatNDC(d.ndc_productid), d.manufacturer::text,
+    d.unit_of_measure::text, drug_class(d.control_class), d.pkg_size::text, coalesce(d.qty_in_hand, 0), coalesce(d.acquisition_cost, 0),
+    round(coalesce(d.qty_in_hand, 0) * coalesce(d.acquisition_cost, 0), 2),
+    (select to_char(max(coalesce(u.purchasedate, u.createddate)), 'MM/DD/YYYY') from rx_inventoryupdate u where u.drugid = d.recordid and u.type = 'Purchased')
+  from drug_filtered(NonMovingInvendoryReport.drugid, NonMovingInvendoryReport.drugclasses, NonMovingInvendoryReport.quantity,
+    NonMovingInvendoryReport.drugtype, NonMovingInvendoryReport.drugstatus) d
+  where not exists (select 1 from rx_process p where p.drugid = d.recordid and p.fill_date >= current_date - coalesce(tonum(NonMovingInvendoryReport.days), 0)::int) $$;
+
+-- A drug's stock as it stood at the start of a day: today's on hand less what came in since, plus what went out
+-- (returns and fills).
+create or replace function drug_stock_at(drugid bigint, day timestamp) returns numeric language sql stable as $$
+  select coalesce((select qty_in_hand from rx_drug where recordid = drug_stock_at.drugid), 0)
+    - coalesce((select sum(coalesce(qtycredited, 0) - coalesce(qtydebited, 0)) from rx_inventoryupdate u
+      where u.drugid = drug_stock_at.drugid and u.createddate >= drug_stock_at.day), 0)
+    + coalesce((select sum(coalesce(qtyfilled, 0)) from rx_process p where p.drugid = drug_stock_at.drugid and p.fill_date >= drug_stock_at.day), 0) $$;
+-- StockInHandReportByDateRange: each drug's quantity and value at the start of FromDate and at the end of ToDate.
+create or replace function StockInHandReportByDateRange(drugid text, quantity text, drugclasses text, fromdate text, todate text)
+  returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint, "Drug Name" text, "NDC" text, "Manufacturer" text, "DoseForm" text,
+  "Class" text, "Pkg" text, "AWP" numeric, "AcqCost" numeric, "QtyOpening" numeric, "OpeningTotal" numeric, "QtyClosing" numeric,
+  "ClosingTotal" numeric, "QOH" numeric, "Total" numeric) language sql as $$
+  select row_number() over (order by d.drug_name), false, d.recordid, d.drug_name::text, FormatNDC(d.ndc_productid), d.manufacturer::text,
+    d.unit_of_measure::text, drug_class(d.control_class), d.pkg_size::text, coalesce(d.drug_awp, 0), coalesce(d.acquisition_cost, 0),
+    o.qty, round(o.qty * coalesce(d.acquisition_cost, 0), 2), c.qty, round(c.qty * coalesce(d.acquisition_cost, 0), 2),
+    coalesce(d.qty_in_hand, 0), round(coalesce(d.qty_in_hand, 0) * coalesce(d.acquisition_cost, 0), 2)
+  from drug_filtered(StockInHandReportByDateRange.drugid, StockInHandReportByDateRange.drugclasses, StockInHandReportByDateRange.quantity) d
+    cross join lateral (select drug_stock_at(d.recordid, StockInHandReportByDateRange.fromdate::date) qty) o
+    cross join lateral (select drug_stock_at(d.recordid, StockInHandReportByDateRange.todate::date + 1) qty) c $$;
+
+-- DrugBiennialReport: the controlled drugs (ids, comma separated) with their stock at the start and end of the period.
+create or replace function DrugBiennialReport(rxids text, startdate text, enddate text) returns table ("SNo" bigint, "DrugID" bigint,
+  "DrugName" text, "NDC" text, "Manufacturer" text, "Class" text, "Pkg" text, "StartDate" text, "EndDate" text, "QtyOpening" numeric,
+  "QtyClosing" numeric, "QOH" numeric) language sql as $$
+  select row_number() over (order by d.drug_name), d.recordid, d.drug_name::text, FormatNDC(d.ndc_productid), d.manufacturer::text,
+    drug_class(d.control_class), d.pkg_size::text, to_char(DrugBiennialReport.startdate::date, 'MM/DD/YYYY'), to_char(DrugBiennialReport.enddate::date, 'MM/DD/YYYY'),
+    drug_stock_at(d.recordid, DrugBiennialReport.startdate::date), drug_stock_at(d.recordid, DrugBiennialReport.enddate::date + 1), coalesce(d.qty_in_hand, 0)
+  from rx_drug d where d.recordid::text = any (string_to_array(replace(DrugBiennialReport.rxids, ' ', ''), ',')) $$;
+
+-- ReOrderInventoryReport: the drugs dispensed between the dates (with how much), those below their reorder level, and
+-- the order queue; of the given drugs (ids, comma separated) or all.
+create or replace function ReOrderInventoryReport(fromdate text, todate text, vendorid text default '') returns setof refcursor language plpgsql as $$
+declare sale refcursor; rol refcursor; orderq refcursor;
+  ids text[] := string_to_array(nullif(replace(coalesce(vendorid, ''), ' ', ''), ''), ',');
+begin
+  open sale for select row_number() over (order by d.drug_name) "SNo", d.recordid "drugid", d.drug_name::text "Drug Name", FormatNDC(d.ndc_productid) "NDC",
+      d.gcn_seqno::text "GCN_SEQNO", case coalesce(d.generic_drug, 0) when 1 then 'Y' else 'N' end "Generic", drug_class(d.control_class) "Class",
+      d.pkg_size::text "Pkg Size", coalesce(d.drug_awp, 0) "AWP", coalesce(d.qty_in_hand, 0) "QOH", u.qty "QtyUsed", ''::text "McKItemNo"
+    from rx_drug d join (select p.drugid, sum(coalesce(p.qtyfilled, 0)) qty from rx_process p
+      where p.fill_date >= fromdate::date and p.fill_date < todate::date + 1 group by p.drugid) u on u.drugid = d.recordid
+    where ids is null or d.recordid::text = any (ids);
+  return next sale;
+  open rol for select row_number() over (order by d.drug_name) "SNo", d.recordid "drugid", d.drug_name::text "Drug Name", FormatNDC(d.ndc_productid) "NDC",
+      d.gcn_seqno::text "GCN_SEQNO", case coalesce(d.generic_drug, 0) when 1 then 'Y' else 'N' end "Generic", drug_class(d.control_class) "Class",
+      d.pkg_size::text "Pkg Size", coalesce(d.drug_awp, 0) "AWP", coalesce(d.qty_in_hand, 0) "QOH", d.min_qty_on_hand "MinQty", d.max_qty_on_hand "MaxQty",
+      ''::text "McKItemNo"
+    from rx_drug d where coalesce(d.status, 1) <> 2 and d.min_qty_on_hand is not null and coalesce(d.qty_in_hand, 0) < d.min_qty_on_hand
+      and (ids is null or d.recordid::text = any (ids));
+  return next rol;
+  open orderq for select false "Select", row_number() over (order by q.recordid) "SNo", q.recordid "Recordid", q.drugid "drugid", q.ndc::text "NDC",
+      q.gcn_seqno::text "GCN_SEQNO", q.drugname::text "DrugName", q.pkgsize "PkgSize", q.orderqty "OrderQty", q.acqcost "AcqCost", q.supplier::text "Supplier",
+      to_char(q.createddate, 'MM/DD/YYYY') "CreatedDate", u.username::text "CreatedBy"
+    from rx_orderq q left join rx_user u on u.recordid::text = q.createdby;
+  return next orderq;
+end $$;
+
+-- TransferOutRx: the Rx's remaining quantity (all, or the quantity given) goes to another pharmacy: the transfer is
+-- recorded (Rx_TransferIn, type out) and taken off the Rx's latest fill; Result 1 with the transfer's id.
+create or replace function TransferOutRx(rxid text, transferqty text, isallrefills text, userid text, pharmacyid text, userremarks text, rph text,
+  lastpharmacyqtyfilled text default '0', rphid text default null) returns table ("Result" text, "NewRecordID" text) language plpgsql as $$
+declare rx rx_process; last rx_process; qty numeric; id bigint;
+begin
+  select * into rx from rx_process p where p.recordid = tonum(TransferOutRx.rxid);
+  if rx.recordid is null then
+    return query select '0'::text, '0'::text;
+    return;
+  end if;
+  select * into last from rx_lastfill(coalesce(rx.parentrxid, rx.recordid)::text);
+  qty := case when isallrefills = '1' then coalesce(last.qtyrem, 0) else least(coalesce(tonum(transferqty), 0), coalesce(last.qtyrem, 0)) end;
+  insert into rx_transferin (rxid, parentrxid, pharmacyid, type, dateoftransfer, qtytransfered, qtyrem, userremarks, rph, createdby, rphid)
+  values (rx.recordid, coalesce(rx.parentrxid, rx.recordid), tonum(pharmacyid), 'out', localtimestamp, qty, coalesce(last.qtyrem, 0) - qty, userremarks,
+    TransferOutRx.rph, userid, TransferOutRx.rphid)
+  returning recordid into id;
+  update rx_process p set qtyrem = coalesce(p.qtyrem, 0) - qty, refills = case when isallrefills = '1' then 0 else p.refills end,
+    istransferout = case when coalesce(p.qtyrem, 0) - qty <= 0 then 1 else p.istransferout end, modifieddate = localtimestamp
+  where p.recordid = last.recordid;
+  insert into ttransactions (rphid, transid, refid, "desc", createdby) values (TransferOutRx.rphid, 0, rx.recordid,
+    'Transferred out ' || qty || ' to pharmacy ' || coalesce(pharmacyid, '') || coalesce(' - ' || nullif(userremarks, ''), ''), userid);
+  return query select '1'::text, id::text;
+end $$;

@@ -287,7 +287,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL);
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -586,3 +586,13 @@ CREATE TABLE NetRx_ClaimData (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   Last_Name varchar(100) NULL, First_Name varchar(100) NULL, ID_Qualifier_Medicaid_Recipient varchar(100) NULL,
   Identifier_Medicaid_Recipient varchar(100) NULL, Date_Time_Qualifier varchar(100) NULL, Claim_Date varchar(100) NULL,
   IsSentToClient int NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- Rxs transferred in from and out to other pharmacies ([Type] In / out), with the quantity transferred and what remains.
+CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ParentRxID bigint NULL, PharmacyID bigint NULL,
+  [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
+  UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- The drugs queued to order from a supplier.
+CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
+  DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
+  CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
