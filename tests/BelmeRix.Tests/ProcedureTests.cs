@@ -120,5 +120,38 @@ namespace BelmeRix.Tests
             Assert.Equal(30m, ds.Tables[1].Select("Patientid = " + patient)[0]["AmountPaidThisMonth"]);
             Assert.Equal(30m, DB.GetData("RXP_GetPayments", "@BillingID", billing).Rows[0]["Amount"]);
         }
+
+        [Fact]
+        public void ClaimPaymentsToReconcileAreFilteredByTheScreensQueryAndMarkedOverPaid()
+        {
+            string rx = Scalar("insert into rx_process (RxPrintID, RxGroupID, Fill_Date, IngredientCost) values ('R1', 4242, getdate(), 3) returning RecordID");
+            string claim = Scalar("insert into Rx_ClaimTransmission (RxID, IsCOB) values (@Rx, 0) returning RecordID", "@Rx", Convert.ToInt64(rx));
+            string accepted = Scalar("insert into Rx_AcceptedClaimTransmission (RxID, ClaimTransmitID, AmtApprovedByIns, CopayAmt, TotalClaimAmt) values (@Rx, @C, 8, 2, 10) returning RecordID",
+                "@Rx", Convert.ToInt64(rx), "@C", Convert.ToInt64(claim));
+            GARLADOR.BLL.Reports report = new GARLADOR.BLL.Reports { FromDate = DateTime.Today, ToDate = DateTime.Today };
+            // The screen's T-SQL where clause.
+            report.DynamicQuery = " Where convert(datetime,convert(varchar(15),CreatedDate,101)) >=convert(datetime,convert(varchar(15),'" + DateTime.Today.ToString("MM/dd/yyyy") +
+                "',101)) and  (RxGroupID = '4242' or  RxSearchID='4242' )   and isnull(isreversed,0) !=1";
+            DataSet ds = report.PaymentRecon();
+            Assert.Equal("R1", Assert.Single(ds.Tables[0].Select())["Rx#"]);
+            Assert.Equal(10m, ds.Tables[1].Rows[0]["Total"]);
+
+            report.RecordId = Convert.ToInt64(accepted);
+            report.Status = "2";
+            report.ChangeStatus(report);
+            ds = report.PaymentRecon();
+            Assert.Empty(ds.Tables[0].Rows);
+            Assert.Single(ds.Tables[2].Rows);
+        }
+
+        [Fact]
+        public void TransferOutTakesTheQuantityOffTheRx()
+        {
+            string rx = Scalar("insert into rx_process (RxRefillID, QtyFilled, QtyRem, Refills) values (0, 30, 60, 2) returning RecordID");
+            string transfer;
+            Assert.Equal("1", new RxTransfer().TransferOutRx(rx, "20", "0", "1", "3", "moved", "RPH", "0", "1", out transfer));
+            Assert.Equal(40m, DB.GetData("RXP_RefillQtyAllowed", "@ParentRxID", rx).Rows[0]["TotalQTYRem"]);
+            Assert.Equal("out", Scalar("select [Type] from Rx_TransferIn where RecordID = @ID", "@ID", Convert.ToInt64(transfer)));
+        }
     }
 }
