@@ -1153,3 +1153,186 @@ begin
     'Transferred out ' || qty || ' to pharmacy ' || coalesce(pharmacyid, '') || coalesce(' - ' || nullif(userremarks, ''), ''), userid);
   return query select '1'::text, id::text;
 end $$;
+
+-- rxp_IVR_LT (reply class, Rx number, store, pickup store, PIN, reserved, request code, incoming message id): the IVR's
+-- phone lookup of an Rx: the request's fields are kept on its message; the reply's class and the Rx's reply fields.
+create or replace function rxp_IVR_LT(classcode text, rxnumber text, storeno text, pickupstoreno text, pin text, reserved text, reqcode text,
+  incomingid text) returns setof refcursor language plpgsql as $$
+declare cls refcursor; reply refcursor;
+begin
+  update ivrincomingmessage m set messagetype = reqcode, rxnumber = rxp_IVR_LT.rxnumber, storeid = storeno, pickupstoreid = pickupstoreno,
+    pin = rxp_IVR_LT.pin, reserved = rxp_IVR_LT.reserved where m.recordid = tonum(incomingid);
+  open cls for select c.recordid "recordID", c.classname "ClassName", c.totalsize "TotalSize" from ivrtransactionclass c where c.code = classcode;
+  return next cls;
+  open reply for
+  with rx as (select * from rx_process p where p.rxgroupid = tonum(rxp_IVR_LT.rxnumber) order by p.recordid desc limit 1),
+  first as (select f.* from rx_process f join rx rx on f.recordid = coalesce(rx.parentrxid, rx.recordid))
+  select case when rx.recordid is null then 'R' else 'A' end "Status", rxp_IVR_LT.rxnumber "RxNumber", ''::text "ReassignRxNumber",
+    coalesce(rx.refills, 0)::int::text "RefillRemaining", coalesce(rx.qtyrem, 0)::int::text "QtyRemaining",
+    coalesce(to_char(coalesce(first.written_date, first.fill_date) + interval '1 year', 'YYYYMMDD'), '0') "ExpireDate",
+    coalesce(to_char(rx.fill_date, 'YYYYMMDD'), '0') "LastFillDate", coalesce(rx.days, 0)::text "LastFillDaySupply",
+    coalesce(rx.qtyfilled, 0)::int::text "LastFillQty", coalesce(rx.total, 0)::text "LastFillPrice", coalesce(first.qtyfilled, 0)::int::text "FirstFillQty",
+    coalesce(to_char(first.fill_date, 'YYYYMMDD'), '0') "FirstFillDate", coalesce(first.refills, 0)::int::text "OriginalRefillsAuthorized",
+    coalesce(s.shortdesc, '')::text "LastFillstatus", ''::text "StatusInQueue", ''::text "NoneSafetyCaps", coalesce(i.plancode, '')::text "ThirdPartyProvider1",
+    ''::text "ThirdPartyProvider2", ''::text "Directions", coalesce(pt.socialsecurityno, '')::text "SSN", coalesce(pt.pname, '')::text "CustomerName",
+    coalesce(to_char(pt.dob, 'YYYYMMDD'), '0') "CustomerBirthDate", coalesce(nullif(regexp_replace(pt.phone, '\D', '', 'g'), ''), '0') "CustomerPhone1",
+    coalesce(nullif(regexp_replace(pt.work_phone, '\D', '', 'g'), ''), '0') "CustomerPhone2", coalesce(pt.address, '')::text "CustomerStreetAddress",
+    coalesce(pt.city, '')::text "CustomerCity", coalesce(st.code, '')::text "CustomerState", coalesce(nullif(regexp_replace(pt.zip, '\D', '', 'g'), ''), '0') "CustomerZip",
+    coalesce(pt.chargeaccount, '')::text "CustomerStoreChargeAcc", coalesce(d.drug_name, '')::text "DrugName", coalesce(d.ndc_productid, '')::text "DrugNDC",
+    coalesce(greatest(d.control_class - 1, 0), 0)::text "DrugSchedule", coalesce(d.manufacturer, '')::text "DrugManufacture",
+    coalesce(d.qty_in_hand, 0)::int::text "DrugQtyInHand", ''::text "DrugSubstitutedForNDC", coalesce(pr.prescribername, '')::text "DoctorName",
+    coalesce(nullif(regexp_replace(pr.office_phone, '\D', '', 'g'), ''), '0') "DoctorPhone", coalesce(nullif(regexp_replace(pr.fax_phone, '\D', '', 'g'), ''), '0') "DoctorFaxNo",
+    coalesce(pr.address, '')::text "DoctorStreetAddress", coalesce(pr.city, '')::text "DoctorCity", coalesce(pr.state, '')::text "DoctorState",
+    coalesce(nullif(regexp_replace(pr.zip, '\D', '', 'g'), ''), '0') "DoctorZip", coalesce(pt.emailid, '')::text "CustomerEmail",
+    coalesce(nullif(regexp_replace(pt.cell_phone, '\D', '', 'g'), ''), '0') "CustomerCellNo", ''::text "CustomerCellSVCProvider",
+    coalesce(g.code, '')::text "CustomerGender", ''::text "CustomerRxCallAutoNotifyProfileSetting", '0'::text "CustomerRxCallAutoNotifyProfileDate",
+    ''::text "DoctorPreferredContactMethod", ''::text "RefillInQueue", ''::text "DrugOfferGenericSub", 'Y'::text "DrugTransferAllowIndicator", ''::text "DrugReserved"
+  from (select 1) one left join rx on true left join first on true left join rx_patient pt on pt.recordid = rx.patientid
+    left join rx_master st on st.recordid = pt.state left join rx_master g on g.recordid = pt.gender left join rx_drug d on d.recordid = rx.drugid
+    left join rx_prescriber pr on pr.recordid = rx.prescriberid left join mrxstatus s on s.id = rx.rxstatus
+    left join rx_insuranceplan ip on ip.recordid = rx.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id;
+  return next reply;
+end $$;
+
+-- GetDrugInteraction: the interactions of two drugs (Lexi ids, either way round) of the given severity or worse.
+create or replace function GetDrugInteraction(lexi_drug_id_1 text, lexi_drug_id_2 text, servity text default '3') returns table
+  ("SEVERITY_DESCRIPTION" text, "INTERACTION_DESCRIPTION" text) language sql as $$
+  select x.severity_description::text, x.interaction_description::text from lexi_druginteraction x
+  where ((x.lexi_drug_id_1 = GetDrugInteraction.lexi_drug_id_1 and x.lexi_drug_id_2 = GetDrugInteraction.lexi_drug_id_2)
+    or (x.lexi_drug_id_1 = GetDrugInteraction.lexi_drug_id_2 and x.lexi_drug_id_2 = GetDrugInteraction.lexi_drug_id_1))
+    and coalesce(x.severity, 0) <= coalesce(tonum(GetDrugInteraction.servity), 3) order by x.severity $$;
+-- rxp_GetFDBLabelWarning (GCN_SEQNO): the drug's label warnings, most important first.
+create or replace function rxp_GetFDBLabelWarning(gcnseqno text) returns table ("ENGLISH_SHORT_TEXT" text) language sql as $$
+  select w.english_short_text::text from fdb_labelwarning w where w.gcn_seqno = rxp_GetFDBLabelWarning.gcnseqno order by w.priority $$;
+
+-- RXP_Alert (func): Alert.Send and MissedRx.Send send an alert; Alert.DeleteAlert sets the status of the alerts (ids in
+-- value); Alert.ReadAlert reads one alert and sets its status; Alert.ReadNewAlert lists a receiver's alerts of a status.
+create or replace function RXP_Alert(func text, recordid text default null, receiverid text default null, senderid text default null,
+  subject text default null, alertcontent text default null, status text default null, createddate timestamp default null, value text default null)
+  returns table (errorcode text, "RecordID" bigint, "SenderID" text, "ReceiverID" text, "Subject" text, "AlertContent" text, "Status" text,
+  "CreatedDate" timestamp) language plpgsql as $$
+begin
+  if func in ('Alert.Send', 'MissedRx.Send') then
+    insert into rx_alert (senderid, receiverid, subject, alertcontent, alerttype, status, createddate)
+    values (RXP_Alert.senderid, RXP_Alert.receiverid, RXP_Alert.subject, RXP_Alert.alertcontent, split_part(func, '.', 1), RXP_Alert.status,
+      coalesce(RXP_Alert.createddate, localtimestamp));
+  elsif func = 'Alert.DeleteAlert' then
+    update rx_alert a set status = RXP_Alert.status where a.recordid::text = any (string_to_array(replace(value, ' ', ''), ','));
+  elsif func = 'Alert.ReadAlert' then
+    update rx_alert a set status = RXP_Alert.status where a.recordid = tonum(RXP_Alert.recordid);
+    return query select 'Success'::text, a.recordid, a.senderid::text, a.receiverid::text, a.subject::text, a.alertcontent::text, a.status::text, a.createddate
+      from rx_alert a where a.recordid = tonum(RXP_Alert.recordid);
+    return;
+  elsif func = 'Alert.ReadNewAlert' then
+    return query select 'Success'::text, a.recordid, a.senderid::text, a.receiverid::text, a.subject::text, a.alertcontent::text, a.status::text, a.createddate
+      from rx_alert a where a.receiverid = RXP_Alert.receiverid and a.status = RXP_Alert.status order by a.createddate desc;
+    return;
+  end if;
+  return query select 'Success'::text, null::bigint, null::text, null::text, null::text, null::text, null::text, null::timestamp;
+end $$;
+
+-- RXP_DrugRefill (func): DrugRefill.NewRequest records a facility's refill request; DrugRefill.RequestResponce the
+-- pharmacy's reply to it (status, comment, date).
+create or replace function RXP_DrugRefill(func text, recordid text default null, drug_name text default null, ltccode text default null,
+  pharmacycode text default null, requestedon timestamp default null, refilledon timestamp default null, comment text default null,
+  status text default null) returns table (errorcode text) language plpgsql as $$
+begin
+  if func = 'DrugRefill.NewRequest' then
+    insert into rx_drugrefill (drug_name, ltccode, pharmacycode, requestedon, comment, status)
+    values (RXP_DrugRefill.drug_name, RXP_DrugRefill.ltccode, RXP_DrugRefill.pharmacycode, coalesce(RXP_DrugRefill.requestedon, localtimestamp),
+      RXP_DrugRefill.comment, coalesce(RXP_DrugRefill.status, '0'));
+  elsif func = 'DrugRefill.RequestResponce' then
+    update rx_drugrefill r set refilledon = coalesce(RXP_DrugRefill.refilledon, localtimestamp), comment = RXP_DrugRefill.comment,
+      status = RXP_DrugRefill.status where r.recordid = tonum(RXP_DrugRefill.recordid);
+  end if;
+  return query select 'Success'::text;
+end $$;
+
+-- RXP_Drug (func): Drug.Add and Drug.Update save a drug of the facilities' list.
+create or replace function RXP_Drug(func text, recordid text default null, generic_drug text default null, drug_name text default null,
+  mono text default null, drug_description text default null, created_date timestamp default null, modified_date timestamp default null,
+  createdby text default null, modifiedby text default null, status text default null) returns table (errorcode text) language plpgsql as $$
+begin
+  if func = 'Drug.Add' then
+    insert into ezmar_drug (generic_drug, drug_name, mono, drug_description, created_date, createdby, status)
+    values (RXP_Drug.generic_drug, RXP_Drug.drug_name, RXP_Drug.mono, RXP_Drug.drug_description, coalesce(RXP_Drug.created_date, localtimestamp),
+      RXP_Drug.createdby, RXP_Drug.status);
+  elsif func = 'Drug.Update' then
+    update ezmar_drug d set generic_drug = RXP_Drug.generic_drug, drug_name = RXP_Drug.drug_name, mono = RXP_Drug.mono,
+      drug_description = RXP_Drug.drug_description, modified_date = coalesce(RXP_Drug.modified_date, localtimestamp), modifiedby = RXP_Drug.modifiedby,
+      status = RXP_Drug.status where d.recordid = tonum(RXP_Drug.recordid);
+  end if;
+  return query select 'Success'::text;
+end $$;
+
+-- RXP_GetData (func, argument1 to 3; the refill screen hands them as value to value3): the EzMAR lookups of alerts, refill
+-- requests and the facilities' drug list.
+create or replace function RXP_GetData(func text, argument1 text default null, argument2 text default null, argument3 text default null,
+  value text default null, value1 text default null, value2 text default null, value3 text default null, pname text default null, fcode text default null)
+  returns setof refcursor language plpgsql as $$
+declare c refcursor; a1 text := coalesce(argument1, value); a2 text := coalesce(argument2, value1); a3 text := coalesce(argument3, nullif(value2, ''));
+begin
+  case func
+  when 'Alert.CountAlert' then open c for select count(*) "Count" from rx_alert a where a.receiverid = a1 and a.status = '1';
+  when 'Alert.GetTopOne' then open c for select * from rx_alert a where a.receiverid = a1 and a.status = '1' order by a.createddate desc limit 1;
+  when 'Alert.AlertInbox' then open c for select row_number() over (order by a.createddate desc) "SNo", a.recordid "RecordID", a.senderid "From",
+      a.subject "Subject", a.alertcontent "AlertContent", a.status "Status", a.createddate "CreatedDate" from rx_alert a where a.receiverid = a1;
+  when 'Alert.ReadAlert' then open c for select * from rx_alert a where a.recordid = tonum(a1);
+  when 'DrugRefill.getAllMyLTCRequest' then open c for select r.recordid "EzMarID", r.* from rx_drugrefill r
+      where r.ltccode = a1 and (coalesce(a2, '') in ('', '-1') or r.status = a2) and (a3 is null or r.requestedon >= a3::timestamp) order by r.requestedon desc;
+  when 'DrugRefill.getDrugName' then open c for select r.drug_name "Drug_Name", r.* from rx_drugrefill r where r.recordid = tonum(a1);
+  when 'DrugRefill.getAllMyPHRequest' then open c for select r.recordid "EzMarID", r.drug_name "Drug_Name", r.requestedon "RequestedOn",
+      case r.status when '1' then 'Refilled' else 'Pending' end "Status", r.comment "Comment", r.refilledon "RefilledOn", r.ltccode "LTCCode"
+      from rx_drugrefill r where r.pharmacycode = a1 and (coalesce(a2, '') in ('', '-1') or r.status = a2)
+        and (coalesce(a3, '') = '' or r.ltccode = a3) order by r.requestedon desc;
+  when 'DrugRefill.CountPendingRequest' then open c for select count(*) "Count" from rx_drugrefill r where r.ltccode = a1 and coalesce(r.status, '0') = '0';
+  when 'DrugRefill.GetTopOne' then open c for select * from rx_drugrefill r where r.ltccode = a1 and coalesce(r.status, '0') = '0' order by r.requestedon desc limit 1;
+  when 'Drugs.SearchByName' then open c for select * from ezmar_drug d where d.drug_name ilike '%' || a1 || '%' order by d.drug_name;
+  when 'Drugs.SearchByRecordID' then open c for select * from ezmar_drug d where d.recordid = tonum(a1);
+  when 'Drugs.GetMedlists' then open c for select d.recordid "RecordID", d.drug_name "Drug_Name" from ezmar_drug d where d.drug_name ilike '%' || a1 || '%' order by 2;
+  when 'Drugs.GetMedlistsStartingWith' then open c for select d.recordid "RecordID", d.drug_name "Drug_Name" from ezmar_drug d where d.drug_name ilike a1 || '%' order by 2;
+  else open c for select d.recordid "RecordID", d.drug_name "Drug_Name", d.generic_drug "Generic_Drug" from ezmar_drug d order by 2;
+  end case;
+  return next c;
+end $$;
+
+-- The central EzMAR server's mail and alert boxes (WinRx_*, run through its web service): a pharmacy's or facility's
+-- inbox (ReceiverID) and sent box (SenderID), all or those not deleted (status 2), and the unread count.
+create or replace function ezmar_mail(code text, sent boolean, everything boolean) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "ParentID" bigint, "From" text, "SenderID" text, "To" text, "ReceiverID" text, "Subject" text, "sub" text, "MailContent" text, "RStatus" text,
+  "SStatus" text, "IsDownloaded" int, "CreatedDate" timestamp) language sql as $$
+  select false, row_number() over (order by m.createddate desc), m.recordid, m.parentid, coalesce(fs.nursing_homename, m.senderid)::text, m.senderid::text,
+    coalesce(fr.nursing_homename, m.receiverid)::text, m.receiverid::text, m.subject::text, left(m.subject, 50)::text, m.mailcontent::text, m.rstatus::text,
+    m.sstatus::text, m.isdownloaded, m.createddate
+  from rx_mail m left join rx_nursinghome fs on fs.facilitycode = m.senderid left join rx_nursinghome fr on fr.facilitycode = m.receiverid
+  where case when sent then m.senderid = code and (everything or coalesce(m.sstatus, '1') <> '2')
+    else m.receiverid = code and (everything or coalesce(m.rstatus, '1') <> '2') end $$;
+create or replace function WinRx_Inbox(receiverid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from ezmar_mail(receiverid, false, false); return next c; end $$;
+create or replace function WinRx_InboxAll(receiverid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from ezmar_mail(receiverid, false, true); return next c; end $$;
+create or replace function WinRx_Sentbox(senderid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from ezmar_mail(senderid, true, false); return next c; end $$;
+create or replace function WinRx_SentboxAll(senderid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from ezmar_mail(senderid, true, true); return next c; end $$;
+create or replace function WinRx_InboxCount(receiverid text) returns table ("Count" bigint) language sql as $$
+  select count(*) from rx_mail m where m.receiverid = WinRx_InboxCount.receiverid and coalesce(m.rstatus, '1') = '1' $$;
+create or replace function WinRx_AlertInbox(receiverid text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint, "From" text,
+  "SenderID" text, "ReceiverID" text, "Subject" text, "Sub" text, "AlertContent" text, "Status" text, "IsDownloaded" int, "CreatedDate" timestamp)
+language sql as $$
+  select false, row_number() over (order by a.createddate desc), a.recordid, coalesce(n.nursing_homename, a.senderid)::text, a.senderid::text,
+    a.receiverid::text, a.subject::text, left(a.subject, 50)::text, a.alertcontent::text, a.status::text, a.isdownloaded, a.createddate
+  from rx_alert a left join rx_nursinghome n on n.facilitycode = a.senderid
+  where a.receiverid = WinRx_AlertInbox.receiverid and coalesce(a.status, '1') <> '2' $$;
+create or replace function WinRx_AlertInboxAll(receiverid text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint, "From" text,
+  "SenderID" text, "ReceiverID" text, "Subject" text, "Sub" text, "AlertContent" text, "Status" text, "IsDownloaded" int, "CreatedDate" timestamp)
+language sql as $$
+  select false, row_number() over (order by a.createddate desc), a.recordid, coalesce(n.nursing_homename, a.senderid)::text, a.senderid::text,
+    a.receiverid::text, a.subject::text, left(a.subject, 50)::text, a.alertcontent::text, a.status::text, a.isdownloaded, a.createddate
+  from rx_alert a left join rx_nursinghome n on n.facilitycode = a.senderid where a.receiverid = WinRx_AlertInboxAll.receiverid $$;
+create or replace function WinRx_AlertInboxCount(receiverid text) returns table ("Count" bigint) language sql as $$
+  select count(*) from rx_alert a where a.receiverid = WinRx_AlertInboxCount.receiverid and coalesce(a.status, '1') = '1' $$;
+-- WinRx_GetNursingHomes: the pharmacy's facilities on EzMAR (NHName, FacilityCode).
+create or replace function WinRx_GetNursingHomes(pharmacycode text) returns table ("NHName" text, "FacilityCode" text) language sql as $$
+  select n.nursing_homename::text, n.facilitycode::text from rx_nursinghome n
+  where coalesce(n.facilitycode, '') <> '' and coalesce(n.status, 1) = 1 order by 1 $$;

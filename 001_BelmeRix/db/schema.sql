@@ -401,10 +401,36 @@ CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID
   GroupNo varchar(100) NULL, FedID varchar(50) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- 003_IVR: the phone refill requests as they came and went, and the fixed-width classes the requests are cut into.
+-- The IVR's phone refill messages: the request's fields and the lookup reply's.
 CREATE TABLE IVRIncomingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingMessage varchar(max) NULL, MessageType varchar(10) NULL,
+  RxNumber varchar(200) NULL, StoreID varchar(200) NULL, PickupStoreID varchar(200) NULL, PIN varchar(200) NULL,
+  Reserved varchar(200) NULL, OrderQty varchar(200) NULL, PickupDate varchar(200) NULL, PickupTime varchar(200) NULL,
+  DeliveryMethod varchar(200) NULL, PaymentMethod varchar(200) NULL, CallBackPhoneNo varchar(200) NULL, Comment varchar(200) NULL,
+  AuthorizeAdditionalRefills varchar(200) NULL, UniqueID varchar(200) NULL, ReadyCallRequestInd varchar(200) NULL,
+  ReadyCallVia varchar(200) NULL, ReadyCallDestination varchar(200) NULL, ReadyCallCellularProvider varchar(200) NULL,
+  RxCallAutoNotfyProfileSetting varchar(200) NULL, FaxRequestID varchar(200) NULL, AuthorizegenericSubst varchar(200) NULL,
+  VoiceMailWaiting varchar(200) NULL, FaxStatus varchar(200) NULL, LanguageIndicator varchar(200) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingID bigint NULL, MessageType varchar(10) NULL,
+  Status varchar(200) NULL, RxNumber varchar(200) NULL, ReassingRXNumber varchar(200) NULL, RefillRemaining varchar(200) NULL,
+  QuantityRemaining varchar(200) NULL, ExpirationDate varchar(200) NULL, LastFillDate varchar(200) NULL,
+  LastFillDaySupply varchar(200) NULL, LastFillQuantity varchar(200) NULL, LastFillPrice varchar(200) NULL,
+  FirstFillQuantity varchar(200) NULL, FirstFillDate varchar(200) NULL, OriginalRefillsAuthorized varchar(200) NULL,
+  LastFillStatus varchar(200) NULL, StatusInQueue varchar(200) NULL, NonSafetyCap varchar(200) NULL, ThirdPartyProvider1 varchar(200) NULL,
+  ThirdPartyProvider2 varchar(200) NULL, Direction varchar(200) NULL, SSN varchar(200) NULL, CustomerName varchar(200) NULL,
+  CustomerBirthDate varchar(200) NULL, CustomerPhone1 varchar(200) NULL, CustomerPhone2 varchar(200) NULL,
+  CustomerStreetAddress varchar(200) NULL, CustomerCity varchar(200) NULL, CustomerState varchar(200) NULL, CustomerZip varchar(200) NULL,
+  CustomerStoreChargeAccount varchar(200) NULL, CustomerEmail varchar(200) NULL, CustomerCell varchar(200) NULL,
+  CustomerCellSVCProvider varchar(200) NULL, CustomerGender varchar(200) NULL, CustomerRxCallAutoNotifyProfileSetting varchar(200) NULL,
+  CustomerRxCallAutoNotifyProfileDate varchar(200) NULL, DrugName varchar(200) NULL, DrugNDC varchar(200) NULL,
+  DrugSchedule varchar(200) NULL, DrugManufacture varchar(200) NULL, DrugQtyOnHand varchar(200) NULL,
+  DrugSubstitutedForNDC varchar(200) NULL, DrugOfferGenericSubstitution varchar(200) NULL, DrugTranferAllowedIndicator varchar(200) NULL,
+  DoctorName varchar(200) NULL, DoctorPhone varchar(200) NULL, DoctorFaxNumber varchar(200) NULL, DoctorStreetAddress varchar(200) NULL,
+  DoctorCity varchar(200) NULL, DoctorState varchar(200) NULL, DoctorZip varchar(200) NULL, DoctorPreferredContactMethod varchar(200) NULL,
+  RefillInQueue varchar(200) NULL, Reserved varchar(200) NULL,
   OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID bigint NULL, SourceType int NULL, IsRead int NULL,
+  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
 CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
 
@@ -596,3 +622,19 @@ CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Rx
 CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
   DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
   CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- EzMAR: alerts and mail between the pharmacy and its facilities (ReceiverID/SenderID: their codes), and the facilities'
+-- refill requests and drug list.
+CREATE TABLE Rx_Alert (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SenderID varchar(50) NULL, ReceiverID varchar(50) NULL, Subject varchar(500) NULL,
+  AlertContent varchar(max) NULL, AlertType varchar(50) NULL, [Status] varchar(10) NULL, IsDownloaded int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Mail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ParentID bigint NULL, SenderID varchar(50) NULL, ReceiverID varchar(50) NULL,
+  Subject varchar(500) NULL, MailContent varchar(max) NULL, SStatus varchar(10) NULL DEFAULT '1', RStatus varchar(10) NULL DEFAULT '1',
+  IsDownloaded int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_DrugRefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, LTCCode varchar(50) NULL,
+  PharmacyCode varchar(50) NULL, RequestedOn datetime NULL, RefilledOn datetime NULL, Comment varchar(max) NULL, [Status] varchar(10) NULL);
+CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug varchar(200) NULL, Drug_Name varchar(200) NULL, Mono varchar(max) NULL,
+  Drug_Description varchar(500) NULL, Created_Date datetime NULL, Modified_Date datetime NULL, CreatedBy varchar(50) NULL, ModifiedBy varchar(50) NULL,
+  [Status] varchar(10) NULL);
+-- The drug knowledge base's interactions (Lexi drug ids) and FDB label warnings (by GCN_SEQNO); loaded from the vendor's data.
+CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
+  Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
+CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);

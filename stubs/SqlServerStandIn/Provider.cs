@@ -184,7 +184,7 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// Runs the command. A stored procedure's results are read whole, in a transaction of its own when none is open:
+        /// Runs the command. A stored procedure's results (or an exec's) are read whole, in a transaction of its own when none is open:
         /// a procedure that returns several result sets (as SQL Server's can) returns their cursors (setof refcursor),
         /// and each cursor is fetched as one result. Output parameters take the first row's values of the columns of
         /// their names.
@@ -192,7 +192,7 @@ namespace SqlServerStandIn
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             NpgsqlCommand cmd = Build();
-            bool procedure = CommandType == CommandType.StoredProcedure;
+            bool procedure = CommandType == CommandType.StoredProcedure || Regex.IsMatch(CommandText ?? "", @"^\s*exec(ute)?\s", RegexOptions.IgnoreCase);
             if (!procedure && holder.Parameters.All(p => p.Direction == ParameterDirection.Input)) return cmd.ExecuteReader(behavior);
             NpgsqlTransaction own = procedure && cmd.Transaction == null ? connection.Inner.BeginTransaction() : null;
             List<DataTable> tables = new List<DataTable>();
