@@ -1186,7 +1186,7 @@ begin
     coalesce(nullif(regexp_replace(pr.zip, '\D', '', 'g'), ''), '0') "DoctorZip", coalesce(pt.emailid, '')::text "CustomerEmail",
     coalesce(nullif(regexp_replace(pt.cell_phone, '\D', '', 'g'), ''), '0') "CustomerCellNo", ''::text "CustomerCellSVCProvider",
     coalesce(g.code, '')::text "CustomerGender", ''::text "CustomerRxCallAutoNotifyProfileSetting", '0'::text "CustomerRxCallAutoNotifyProfileDate",
-    ''::text "DoctorPreferredContactMethod", ''::text "RefillInQueue", ''::text "DrugOfferGenericSub", 'Y'::text "DrugTransferAllowIndicator", ''::text "DrugReserved"
+    ''::text "DoctorPreferredContactMethod", '0'::text "RefillInQueue", ''::text "DrugOfferGenericSub", 'Y'::text "DrugTransferAllowIndicator", ''::text "DrugReserved"
   from (select 1) one left join rx on true left join first on true left join rx_patient pt on pt.recordid = rx.patientid
     left join rx_master st on st.recordid = pt.state left join rx_master g on g.recordid = pt.gender left join rx_drug d on d.recordid = rx.drugid
     left join rx_prescriber pr on pr.recordid = rx.prescriberid left join mrxstatus s on s.id = rx.rxstatus

@@ -153,5 +153,24 @@ namespace BelmeRix.Tests
             Assert.Equal(40m, DB.GetData("RXP_RefillQtyAllowed", "@ParentRxID", rx).Rows[0]["TotalQTYRem"]);
             Assert.Equal("out", Scalar("select [Type] from Rx_TransferIn where RecordID = @ID", "@ID", Convert.ToInt64(transfer)));
         }
+
+        [Fact]
+        public void IvrLookupAnswersTheRxsRefillsAndDrug()
+        {
+            string drug = Scalar("insert into rx_drug (Drug_Name) values ('IVRDRUG') returning RecordID");
+            Scalar("insert into rx_process (RxGroupID, DrugID, QtyFilled, QtyRem, Refills, Fill_Date) values (770077, @D, 30, 60, 2, getdate()) returning RecordID",
+                "@D", Convert.ToInt64(drug));
+            string[][] classes = { new[] { "LT", "LookupTrans", "RxNumber:12,RecordStoreNo:4,PickUpStoreNo:4,PIN:4,Reserved:5" },
+                new[] { "LR", "LookUpReply", "Status:1,RxNumber:12,RefillRemaining:2,DrugName:10,RefillInQueue:1" } };
+            foreach (string[] c in classes)
+            {
+                string id = Scalar("insert into IVRTransactionClass (Code, ClassName, TotalSize) values (@Code, @Name, 0) returning RecordID", "@Code", c[0], "@Name", c[1]);
+                foreach (string field in c[2].Split(','))
+                    Scalar("insert into IVRTransClassField (TransClassID, FieldName, FieldSize) values (@ID, @F, @S) returning RecordID",
+                        "@ID", Convert.ToInt64(id), "@F", field.Split(':')[0], "@S", Convert.ToInt32(field.Split(':')[1]));
+            }
+            string reply = new IVR.TransactionFunction().GetRequest("R0400LT000000000101" + "000000770077" + "0001" + "0001" + "1234" + "     ");
+            Assert.Equal("R0400LR000000000101" + "A" + "770077      " + "2 " + "IVRDRUG   " + "0", reply);
+        }
     }
 }
