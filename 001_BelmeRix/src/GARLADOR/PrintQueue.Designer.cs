@@ -690,5 +690,63 @@ namespace GARLADOR
         }
 
         #endregion
+
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private System.Windows.Forms.Button btnPrint;
+        private System.Windows.Forms.Panel grpHeader;
+        private System.Windows.Forms.ComboBox cmbRxType;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.CheckBox chkAllUser;
+        private System.Windows.Forms.ComboBox cmbParataPassware;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.ComboBox cmbPatientType;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbNursingHome;
+        private System.Windows.Forms.Button btnGenerate;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TextBox txtSNo;
+        private System.Windows.Forms.Label lblHeader;
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+        private System.Windows.Forms.Button btnDelete;
+        private System.Windows.Forms.DataGridView customGrid1;
+        private System.Drawing.Printing.PrintDocument printDocument1;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnUnSelectAll;
+        private System.Windows.Forms.Button btnSelectAll;
+        private System.Windows.Forms.Button btnReport;
+        private System.Windows.Forms.Button btnPreview;
+        private System.Windows.Forms.PrintPreviewDialog printPreviewDialog1;
+        private System.Windows.Forms.Panel groupBox1;
+        private System.Windows.Forms.Button btnSend;
+        private System.Windows.Forms.Button btnCompoundLabel;
+        private System.Windows.Forms.Button btnPhlog;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txtNoOfCopy;
+        private System.Windows.Forms.Button btnNHLabel;
+        private System.Windows.Forms.ToolTip toolTip1;
+        private System.Windows.Forms.PrintDialog printDialog1;
+        private System.Windows.Forms.DataGridView dgvHistory;
+        private System.Windows.Forms.TabControl tabControl1;
+        private System.Windows.Forms.TabPage tabRetail;
+        private System.Windows.Forms.DataGridView dgvPatientWise;
+        private System.Windows.Forms.TabPage tabLTC;
+        private System.Windows.Forms.DataGridView dgvPatientWiseLTC;
+        private System.Windows.Forms.TabControl tabControl2;
+        private System.Windows.Forms.TabPage tabAllRx;
+        private System.Windows.Forms.TabPage tabDelivery;
+        private System.Windows.Forms.DataGridView dgvDelivery;
+        private System.Windows.Forms.TabPage tabPickupRx;
+        private System.Windows.Forms.DataGridView dgvPickupRx;
     }
 }
