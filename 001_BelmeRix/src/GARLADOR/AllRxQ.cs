@@ -17,7 +17,7 @@ namespace GARLADOR
     {
         private Control[] Allctrls;
         public string Flag = "";
-        private Reports objReport = new Reports();
+        private BLL.Reports objReport = new BLL.Reports();
         private DataTable DtAllRx;
         private DataSet DsAllRx;
         private DataTable dtTotal;

@@ -541,7 +541,7 @@ namespace GARLADOR
         private ProgressBar progressBar1;
         private NumericTextBox objNumericTextBox = new NumericTextBox();
 
-        Reports objReports = new Reports();
+        BLL.Reports objReports = new BLL.Reports();
         public string Flag = "";
         private string dynamicquery = string.Empty;
         private DataGridViewButtonColumn btn = new DataGridViewButtonColumn();

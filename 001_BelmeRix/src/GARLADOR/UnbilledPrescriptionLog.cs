@@ -21,7 +21,7 @@ namespace GARLADOR
         RxTransmit frmRxTransmit = null;
 
         Insurance objInsurance = new Insurance();
-        Reports objReport = new Reports();
+        BLL.Reports objReport = new BLL.Reports();
         DataTable dtTotal = new DataTable();
 
         string strRXStatus = string.Empty;

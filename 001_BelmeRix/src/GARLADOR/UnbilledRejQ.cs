@@ -19,7 +19,7 @@ namespace GARLADOR
     {
         private Control[] Allctrls;
         Insurance objInsurance = new Insurance();
-        Reports objReport = new Reports();
+        BLL.Reports objReport = new BLL.Reports();
         private ProcessRx frmRx;
         /// <summary>
         /// Rx ids from the last edit or double-click. They are shared by every path that opens an

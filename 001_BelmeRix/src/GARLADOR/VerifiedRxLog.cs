@@ -12,7 +12,7 @@ namespace GARLADOR
 {
     public partial class VerifiedRxLog : Form
     {
-        Reports objReport = new Reports();
+        BLL.Reports objReport = new BLL.Reports();
 
         System.Data.DataTable dtTotal = new System.Data.DataTable();
         RefillAction[] arrRx;

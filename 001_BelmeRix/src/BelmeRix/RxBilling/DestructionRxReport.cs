@@ -11,7 +11,7 @@ using GARLADOR.BLL;
 using Spire.Pdf;
 using Spire.Pdf.Graphics;
 using ClsGeneral = GARLADOR.ClsGeneral;
-using v = GARLADOR.Validation.v;
+using static GARLADOR.Validation;
 
 namespace BelmeRix.RxBilling
 {

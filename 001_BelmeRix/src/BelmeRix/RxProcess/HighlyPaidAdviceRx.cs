@@ -1,5 +1,6 @@
 using BelmeRix.GARLADORWebRef;
 using GARLADOR;
+using BLL = GARLADOR.BLL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using GlobalData;
 using GARLADOR;
+using BLL = GARLADOR.BLL;
 using BelmeRix;
 using static GARLADOR.Validation;
 

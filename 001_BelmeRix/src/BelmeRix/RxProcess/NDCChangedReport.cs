@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using GARLADOR;
+using BLL = GARLADOR.BLL;
 using System.Drawing.Printing;
 using System.Drawing;
 using GlobalData;

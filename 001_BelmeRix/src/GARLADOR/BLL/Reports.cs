@@ -126,5 +126,29 @@ namespace GARLADOR.BLL
                 "from RX_Process p join RX_Prescriber pr on pr.RecordID=p.PrescriberID) s " + DynamicQuery + " group by PrescriberID, PrescriberName, Address, City, State, Zip, Phone").Copy());
             return ds;
         }
+
+        /// <summary>The claims of a plan ("0": all) between the dates, of the given Rx statuses; then their totals.</summary>
+        public DataSet AllRxReport(string planID, DateTime fromDate, DateTime toDate, string rxStatus)
+        {
+            return Sp.Set("AllRxReport", "@PlanID", planID, "@FromDate", fromDate, "@ToDate", toDate, "@RxStatus", rxStatus);
+        }
+
+        /// <summary>The deleted Rxs; DynamicQuery holds the screen's filters.</summary>
+        public DataSet DeletedRx()
+        {
+            return Sp.Set("DeletedRx", "@DynamicQuery", DynamicQuery);
+        }
+
+        /// <summary>The Rxs on hold filled between the dates; query holds the screen's filters.</summary>
+        public DataSet HoldRxReport(DateTime fromDate, DateTime toDate, string query)
+        {
+            return Sp.Set("HoldRxReport", "@FromDate", fromDate, "@ToDate", toDate, "@Query", query);
+        }
+
+        /// <summary>The unbilled (or, with transmitQ, queued for transmission) Rxs of the patient types, user ("0": all) and patient ("0": all); then the patients, retail and LTC.</summary>
+        public DataSet UnbilledRx(DateTime fromDate, DateTime toDate, bool transmitQ, string patientType, string userType, string patientID)
+        {
+            return Sp.Set("UnbilledRx", "@FromDate", fromDate, "@ToDate", toDate, "@TransmitQ", transmitQ, "@PatientType", patientType, "@UserType", userType, "@PatientID", patientID);
+        }
     }
 }
