@@ -126,7 +126,8 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
-  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL);
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
+  LabelLanguage varchar(10) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -287,25 +288,11 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL);
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(100) NULL);
-CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
-  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
-CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
-  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
-  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
-  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
-
--- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
--- vaccination requests and EZScript coverage history the administration screens read and write.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
-  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
 CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
   RefrigeratorTemperatureOpening varchar(20) NULL, RefrigeratorTemperatureClosing varchar(20) NULL,
   AmbientRoomTemperatureOpening varchar(20) NULL, AmbientRoomTemperatureClosing varchar(20) NULL,
@@ -386,8 +373,6 @@ CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID var
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
   CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
-ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
-ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
 
 -- src/BelmeRix/RxProcess, RxBilling, TransferIn: what the batch scan, PA request and auto-billed invoice screens read and write
 -- (the Rx's search number, scan, destruction and invoice are columns of RX_Process above).
@@ -453,20 +438,9 @@ CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorI
 CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE RX_PurchaseOrder (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
-
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
-ALTER TABLE RX_Process ADD PickupDate datetime NULL;
--- The screens compare a nursing home's Status with numbers (Status = 1) as with quoted ones: a number.
-ALTER TABLE RX_NursingHome DROP COLUMN [Status];
-ALTER TABLE RX_NursingHome ADD [Status] int NULL;
 CREATE TABLE Rx_PatientReferialMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
 CREATE TABLE DrugPriceUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug varchar(50) NULL, NDC varchar(20) NULL, AWP decimal(18,4) NULL,
   AcqCost decimal(18,4) NULL, IsUpdate int NULL, CreatedDate datetime NULL);
--- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings, transfer-to pharmacies, the fax queue.
--- The start's user may open these screens (Rx lookup, transfer out, mass mail, sig codes).
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 188, 1, 0), ('1', 240, 1, 0), ('1', 417, 1, 0), ('1', 430, 1, 0);
 CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL, SigInfo varchar(500) NULL, Days varchar(50) NULL,
   IsPRN int NULL, Timings varchar(200) NULL);
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
@@ -479,79 +453,6 @@ CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name]
 CREATE TABLE Rx_FaxSentDetails (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RXID varchar(50) NULL, Batch varchar(50) NULL, IsMultiple int NULL,
   [Type] varchar(50) NULL, Status int NULL, FileName varchar(500) NULL, PrFax varchar(50) NULL, PrName varchar(200) NULL,
   CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL);
-
--- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
-ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
-ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
-ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
-ALTER TABLE RX_Pharmacy ADD NickName varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD EmailId varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD Medicaid_Pin varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD Medicaid_Provider varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD GLNNumber varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD CliaCert varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD Last_Price_Update datetime NULL;
-ALTER TABLE RX_Pharmacy ADD [Status] int NULL;
-ALTER TABLE RX_Pharmacy ADD Next_Ny_Medicaid_Invoice varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Serial varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Supplier varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD Remark varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD State_License_DPS varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD SoftwareVenderId varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD IsAcceptsAssignment varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD TelePharmacy varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD StoreNo varchar(200) NULL;
-ALTER TABLE RX_Pharmacy ADD SSActiveStrtTime datetime NULL;
-ALTER TABLE RX_Pharmacy ADD SSactiveEndTime datetime NULL;
-ALTER TABLE RX_Pharmacy ADD SpecialityID varchar(200) NULL;
-ALTER TABLE RX_Process ADD DeliveryDriverID bigint NULL;
-ALTER TABLE RX_Process ADD SendToMobile int NULL;
-ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
-ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
-ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
-
-INSERT INTO RX_Master (Code, Description, [Type], TransmitCode) VALUES ('NY', 'NEW YORK', 'State', 'NY');
-INSERT INTO RX_Pharmacy ([Name], Address, City, State, Zip, Phone, Fax, NCPDP, NPI, DEA, EzMarFacilityID)
-  VALUES ('BelmeRix Pharmacy', '1 Main Street', 'Albany', 1, '12207', '5185550100', '5185550101', '0000000', '0000000000', 'AB0000000', '1');
-INSERT INTO RX_User (UserID, UserName, FirstName, LastName, Rph_Initials, UserType, Status, AdminUser, PharmacyManager)
-  VALUES ('admin', 'admin', 'Admin', 'User', 'AU', 1, 1, 1, 1);
-INSERT INTO RX_ApplicationModule (ApplicationId, ModuleName, GroupModule) VALUES ('WinRx', 'Drug', 'Save Drug');
--- The start's user (UserRID 1) has full access to every screen that checks its rights.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 12, 1, 0), ('1', 14, 1, 0), ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 22, 1, 0), ('1', 23, 1, 0), ('1',
-  29, 1, 0), ('1', 172, 1, 0), ('1', 173, 1, 0), ('1', 174, 1, 0), ('1', 178, 1, 0), ('1', 184, 1, 0), ('1',
-  188, 1, 0), ('1', 189, 1, 0), ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 211, 1, 0), ('1',
-  212, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 222, 1, 0), ('1', 227, 1, 0), ('1', 228, 1, 0), ('1',
-  229, 1, 0), ('1', 232, 1, 0), ('1', 234, 1, 0), ('1', 235, 1, 0), ('1', 237, 1, 0), ('1', 240, 1, 0), ('1',
-  241, 1, 0), ('1', 242, 1, 0), ('1', 244, 1, 0), ('1', 248, 1, 0), ('1', 253, 1, 0), ('1', 258, 1, 0), ('1',
-  259, 1, 0), ('1', 265, 1, 0), ('1', 268, 1, 0), ('1', 271, 1, 0), ('1', 272, 1, 0), ('1', 273, 1, 0), ('1',
-  277, 1, 0), ('1', 278, 1, 0), ('1', 279, 1, 0), ('1', 280, 1, 0), ('1', 290, 1, 0), ('1', 295, 1, 0), ('1',
-  297, 1, 0), ('1', 303, 1, 0), ('1', 304, 1, 0), ('1', 305, 1, 0), ('1', 306, 1, 0), ('1', 307, 1, 0), ('1',
-  413, 1, 0), ('1', 414, 1, 0), ('1', 415, 1, 0), ('1', 417, 1, 0), ('1', 418, 1, 0), ('1', 419, 1, 0), ('1',
-  424, 1, 0), ('1', 430, 1, 0), ('1', 434, 1, 0), ('1', 438, 1, 0), ('1', 439, 1, 0), ('1', 440, 1, 0), ('1',
-  443, 1, 0), ('1', 445, 1, 0), ('1', 449, 1, 0), ('1', 450, 1, 0), ('1', 451, 1, 0), ('1', 452, 1, 0), ('1',
-  453, 1, 0), ('1', 454, 1, 0), ('1', 457, 1, 0), ('1', 458, 1, 0), ('1', 460, 1, 0), ('1', 462, 1, 0), ('1',
-  463, 1, 0), ('1', 467, 1, 0), ('1', 472, 1, 0), ('1', 473, 1, 0), ('1', 474, 1, 0), ('1', 476, 1, 0), ('1',
-  477, 1, 0), ('1', 478, 1, 0), ('1', 480, 1, 0), ('1', 486, 1, 0), ('1', 487, 1, 0), ('1', 488, 1, 0), ('1',
-  489, 1, 0), ('1', 490, 1, 0), ('1', 491, 1, 0), ('1', 493, 1, 0), ('1', 494, 1, 0), ('1', 497, 1, 0), ('1',
-  500, 1, 0), ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 503, 1, 0), ('1', 504, 1, 0), ('1', 509, 1, 0), ('1',
-  511, 1, 0), ('1', 512, 1, 0), ('1', 513, 1, 0), ('1', 520, 1, 0), ('1', 521, 1, 0), ('1', 522, 1, 0), ('1',
-  523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 531, 1, 0), ('1', 533, 1, 0), ('1',
-  534, 1, 0), ('1', 546, 1, 0), ('1', 551, 1, 0), ('1', 597, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1',
-  600, 1, 0);
-
--- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272, 1, 0), ('1', 413, 1, 0), ('1', 415, 1, 0),
-  ('1', 551, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1', 600, 1, 0);
-
--- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
--- vaccination requests and EZScript coverage history the administration screens read and write.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
-  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
-
--- GARLADOR screens E to P: the configured user's rights to them, and the EzMAR weekly deliveries (EzmarDelivery).
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 172, 1, 0), ('1', 189, 1, 0),
-  ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
-  ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
 CREATE TABLE EzMar_Delivery (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryID varchar(50) NULL, PharmacyID varchar(50) NULL,
   LTCID varchar(50) NULL, PatientID bigint NULL, CycleType varchar(10) NULL, SStatus varchar(10) NULL, RStatus varchar(10) NULL,
   DeliveryDate varchar(20) NULL, CreatedDate datetime NULL, ReceivingDate varchar(20) NULL, ReceivedBy varchar(50) NULL,
@@ -638,3 +539,101 @@ CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug
 CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
   Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
 CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);
+-- The label print queue (GARLADOR.PrintQueue) and the label print log: the labels printed, by Rx, user and label type.
+CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
+  LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
+-- vaccination requests and EZScript coverage history the administration screens read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
+  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
+ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
+ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
+
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
+ALTER TABLE RX_Process ADD PickupDate datetime NULL;
+-- The screens compare a nursing home's Status with numbers (Status = 1) as with quoted ones: a number.
+ALTER TABLE RX_NursingHome DROP COLUMN [Status];
+ALTER TABLE RX_NursingHome ADD [Status] int NULL;
+-- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings, transfer-to pharmacies, the fax queue.
+-- The start's user may open these screens (Rx lookup, transfer out, mass mail, sig codes).
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 188, 1, 0), ('1', 240, 1, 0), ('1', 417, 1, 0), ('1', 430, 1, 0);
+
+-- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
+ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
+ALTER TABLE PrintingLog ADD DrugName varchar(200) NULL;
+ALTER TABLE PrintingLog ADD RxStatus varchar(20) NULL;
+ALTER TABLE RX_Pharmacy ADD NickName varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD EmailId varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Medicaid_Pin varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Medicaid_Provider varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD GLNNumber varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD CliaCert varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Last_Price_Update datetime NULL;
+ALTER TABLE RX_Pharmacy ADD [Status] int NULL;
+ALTER TABLE RX_Pharmacy ADD Next_Ny_Medicaid_Invoice varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Serial varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD NY_Magnetic_Supplier varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD Remark varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD State_License_DPS varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD SoftwareVenderId varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD IsAcceptsAssignment varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD TelePharmacy varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD StoreNo varchar(200) NULL;
+ALTER TABLE RX_Pharmacy ADD SSActiveStrtTime datetime NULL;
+ALTER TABLE RX_Pharmacy ADD SSactiveEndTime datetime NULL;
+ALTER TABLE RX_Pharmacy ADD SpecialityID varchar(200) NULL;
+ALTER TABLE RX_Process ADD DeliveryDriverID bigint NULL;
+ALTER TABLE RX_Process ADD SendToMobile int NULL;
+ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
+ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
+ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
+
+INSERT INTO RX_Master (Code, Description, [Type], TransmitCode) VALUES ('NY', 'NEW YORK', 'State', 'NY');
+INSERT INTO RX_Pharmacy ([Name], Address, City, State, Zip, Phone, Fax, NCPDP, NPI, DEA, EzMarFacilityID)
+  VALUES ('BelmeRix Pharmacy', '1 Main Street', 'Albany', 1, '12207', '5185550100', '5185550101', '0000000', '0000000000', 'AB0000000', '1');
+INSERT INTO RX_User (UserID, UserName, FirstName, LastName, Rph_Initials, UserType, Status, AdminUser, PharmacyManager)
+  VALUES ('admin', 'admin', 'Admin', 'User', 'AU', 1, 1, 1, 1);
+INSERT INTO RX_ApplicationModule (ApplicationId, ModuleName, GroupModule) VALUES ('WinRx', 'Drug', 'Save Drug');
+-- The start's user (UserRID 1) has full access to every screen that checks its rights.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 12, 1, 0), ('1', 14, 1, 0), ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 22, 1, 0), ('1', 23, 1, 0), ('1',
+  29, 1, 0), ('1', 172, 1, 0), ('1', 173, 1, 0), ('1', 174, 1, 0), ('1', 178, 1, 0), ('1', 184, 1, 0), ('1',
+  188, 1, 0), ('1', 189, 1, 0), ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 211, 1, 0), ('1',
+  212, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 222, 1, 0), ('1', 227, 1, 0), ('1', 228, 1, 0), ('1',
+  229, 1, 0), ('1', 232, 1, 0), ('1', 234, 1, 0), ('1', 235, 1, 0), ('1', 237, 1, 0), ('1', 240, 1, 0), ('1',
+  241, 1, 0), ('1', 242, 1, 0), ('1', 244, 1, 0), ('1', 248, 1, 0), ('1', 253, 1, 0), ('1', 258, 1, 0), ('1',
+  259, 1, 0), ('1', 265, 1, 0), ('1', 268, 1, 0), ('1', 271, 1, 0), ('1', 272, 1, 0), ('1', 273, 1, 0), ('1',
+  277, 1, 0), ('1', 278, 1, 0), ('1', 279, 1, 0), ('1', 280, 1, 0), ('1', 290, 1, 0), ('1', 295, 1, 0), ('1',
+  297, 1, 0), ('1', 303, 1, 0), ('1', 304, 1, 0), ('1', 305, 1, 0), ('1', 306, 1, 0), ('1', 307, 1, 0), ('1',
+  413, 1, 0), ('1', 414, 1, 0), ('1', 415, 1, 0), ('1', 417, 1, 0), ('1', 418, 1, 0), ('1', 419, 1, 0), ('1',
+  424, 1, 0), ('1', 430, 1, 0), ('1', 434, 1, 0), ('1', 438, 1, 0), ('1', 439, 1, 0), ('1', 440, 1, 0), ('1',
+  443, 1, 0), ('1', 445, 1, 0), ('1', 449, 1, 0), ('1', 450, 1, 0), ('1', 451, 1, 0), ('1', 452, 1, 0), ('1',
+  453, 1, 0), ('1', 454, 1, 0), ('1', 457, 1, 0), ('1', 458, 1, 0), ('1', 460, 1, 0), ('1', 462, 1, 0), ('1',
+  463, 1, 0), ('1', 467, 1, 0), ('1', 472, 1, 0), ('1', 473, 1, 0), ('1', 474, 1, 0), ('1', 476, 1, 0), ('1',
+  477, 1, 0), ('1', 478, 1, 0), ('1', 480, 1, 0), ('1', 486, 1, 0), ('1', 487, 1, 0), ('1', 488, 1, 0), ('1',
+  489, 1, 0), ('1', 490, 1, 0), ('1', 491, 1, 0), ('1', 493, 1, 0), ('1', 494, 1, 0), ('1', 497, 1, 0), ('1',
+  500, 1, 0), ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 503, 1, 0), ('1', 504, 1, 0), ('1', 509, 1, 0), ('1',
+  511, 1, 0), ('1', 512, 1, 0), ('1', 513, 1, 0), ('1', 520, 1, 0), ('1', 521, 1, 0), ('1', 522, 1, 0), ('1',
+  523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 531, 1, 0), ('1', 533, 1, 0), ('1',
+  534, 1, 0), ('1', 546, 1, 0), ('1', 551, 1, 0), ('1', 597, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1',
+  600, 1, 0);
+
+-- Patients, NursingHome, MedSync, Profile, Prescriber and PopUp screens: the tables they read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272, 1, 0), ('1', 413, 1, 0), ('1', 415, 1, 0),
+  ('1', 551, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1', 600, 1, 0);
+
+-- GARLADOR screens E to P: the configured user's rights to them, and the EzMAR weekly deliveries (EzmarDelivery).
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 172, 1, 0), ('1', 189, 1, 0),
+  ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
+  ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
+CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
+  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
+  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
+  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
