@@ -1339,3 +1339,31 @@ create or replace function WinRx_AlertInboxCount(receiverid text) returns table 
 create or replace function WinRx_GetNursingHomes(pharmacycode text) returns table ("NHName" text, "FacilityCode" text) language sql as $$
   select n.nursing_homename::text, n.facilitycode::text from rx_nursinghome n
   where coalesce(n.facilitycode, '') <> '' and coalesce(n.status, 1) = 1 order by 1 $$;
+
+-- ChargeAccountStatement_New: the statement list of the charge account screen, one row per active billing account
+-- (those of the ids given, comma separated; all when empty) of a charge account / nursing home (0: all), with its
+-- balance brought forward from before the month of the statement date, the month's charges and payments to the date
+-- and what is due; suspended patients only when asked for. The other choices (0: all) keep every account.
+create or replace function ChargeAccountStatement_New(billingids text default null, chargeaccid text default null, ltcid text default null,
+  todate text default null, previousbalance text default null, charges text default null, payment text default null, suspended text default '0',
+  lastpayment text default null, referencetypeid text default null)
+  returns table ("SNo" bigint, "RecordID" bigint, "BillingID" bigint, "Billing Type" bigint, "Patient Name" text, "ContactName" text,
+  "Address" text, "BillingType" text, "Description" text, "PatType" text, "ChargeAccGroup" text, "Remark" text, "ViewRemark" text, "Previous" numeric,
+  "Charges" numeric, "Payment" numeric, "Balance" numeric, "TotalDue" numeric, "PatientID" bigint) language sql as $$
+  with d as (select date_trunc('month', ChargeAccountStatement_New.todate::timestamp) m, ChargeAccountStatement_New.todate::timestamp + interval '1 day' t),
+  tr as (select c.billingid,
+      sum(case when c.transactiondate < d.m then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric prev,
+      sum(case when c.transactiondate >= d.m then coalesce(c.amtdebited, 0) else 0 end)::numeric chg,
+      sum(case when c.transactiondate >= d.m then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c, d where coalesce(c.status, '1') = '1' and c.transactiondate < d.t group by c.billingid)
+  select row_number() over (order by p.pname), p.recordid, b.recordid, b.billingmode, p.pname::text, b.pname::text,
+    trim(coalesce(b.address, '') || ', ' || coalesce(b.city, '') || ' ' || coalesce(b.zip, ''))::text, coalesce(m.code, b.billingtype)::text, m.description::text,
+    case when coalesce(p.nursingid, 0) = 0 then 'Retail' else 'LTC' end, g.groupname::text, coalesce(b.remark, '')::text, coalesce(b.remark, '')::text,
+    round(coalesce(tr.prev, 0), 2), round(coalesce(tr.chg, 0), 2), round(coalesce(tr.paid, 0), 2),
+    round(coalesce(tr.prev + tr.chg - tr.paid, 0), 2), round(coalesce(tr.prev + tr.chg - tr.paid, 0), 2), p.recordid
+  from rx_billing b join rx_patient p on p.recordid = b.patientid left join tr on tr.billingid = b.recordid
+    left join rx_master m on m.recordid = b.billingmode left join rx_chargeaccountgroup g on g.recordid = b.groupid
+  where coalesce(b.status, 1) = 1
+    and (coalesce(ChargeAccountStatement_New.billingids, '') in ('', '0') or b.recordid::text = any (string_to_array(replace(ChargeAccountStatement_New.billingids, ' ', ''), ',')))
+    and (coalesce(ChargeAccountStatement_New.ltcid, '0') in ('0', '') or p.nursingid = tonum(ChargeAccountStatement_New.ltcid))
+    and (coalesce(ChargeAccountStatement_New.suspended, '0') = '1' or coalesce(p.suspended, 0) = 0) $$;

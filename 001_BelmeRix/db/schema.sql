@@ -421,7 +421,8 @@ CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailF
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
   UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL,
-  BCCTo varchar(200) NULL);
+  BCCTo varchar(200) NULL, CCTo varchar(200) NULL, Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL,
+  VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
@@ -457,6 +458,11 @@ CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Dis
   PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
   PMPEmail varchar(200) NULL);
 CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
+  [State] bigint NULL, Zip varchar(20) NULL);
+CREATE TABLE Rx_ChargeAccountReportDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, BillingID bigint NULL, PatientID bigint NULL,
+  ReportFromDate varchar(20) NULL, ReportToDate varchar(20) NULL, ReportType varchar(20) NULL, CreatedDate datetime NULL, InvoiceNo varchar(50) NULL,
+  BillingAmount varchar(20) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
 -- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
 CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
   Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
@@ -487,7 +493,8 @@ CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvTyp
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
-  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  [Status] int NULL DEFAULT 1, IsPrimary int NULL, BillingMode bigint NULL);
 -- The Rxs sent to an EzMAR (eMAR) facility: RxSentStatus 1 new, 2 changed, 3 inactive; IsSent once sent.
 CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordID bigint NULL, RxSentStatus int NULL, IsSent int NULL DEFAULT 0);
 -- An Rx as it stood before a change (RecordID: the Rx's id), by whom.

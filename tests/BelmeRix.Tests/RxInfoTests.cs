@@ -186,6 +186,25 @@ namespace BelmeRix.Tests
         }
 
         [Fact]
+        public void ChargeAccountStatementListsTheAccountsWithWhatIsDue()
+        {
+            string code = Unique();
+            string patient = Scalar("insert into RX_Patient (PName, Status) values ('Stmt " + code + "', 1); select scope_identity()");
+            string billing = Scalar("insert into Rx_Billing (PatientID, PName, Address, City, Zip) values (" + patient + ", 'Contact " + code + "', '1 Main St', 'Albany', '12207'); select scope_identity()");
+            DB.ExecuteQuery("insert into RX_ChargeAccTransaction (BillingID, PatientID, TransactionDate, AmtDebited, AmtCredited, Status) values (" + billing + ", " + patient + ", dateadd(month, -2, getdate()), 40, 0, '1'), ("
+                + billing + ", " + patient + ", getdate(), 25, 0, '1'), (" + billing + ", " + patient + ", getdate(), 0, 15, '1')");
+            using (ChargeAccountStatement f = new ChargeAccountStatement())
+            {
+                Assert.Equal(new string[0], Popups(f.Show));
+                Get<Date>(f, "dtpTo").Value = DateTime.Today;
+                Assert.Equal(new string[0], Popups(() => Call(f, "btnGenStatement_Click")));
+                DataGridViewRow row = Get<DataGridView>(f, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["BillingID"].Value.ToString() == billing);
+                Assert.Equal("40.00|25.00|15.00|50.00", string.Join("|", new[] { "Previous", "Charges", "Payment", "TotalDue" }.Select(c => Convert.ToDecimal(row.Cells[c].Value).ToString("0.00"))));
+                Assert.Equal(new[] { "NO RECORD SELECTED" }, Popups(() => Call(f, "btnODEmail_Click")).Select(s => s.ToUpper()));
+            }
+        }
+
+        [Fact]
         public void EligibilityCheckNeedsTheClaimSettings()
         {
             GlobalVariables.ActiveTransmission = "EMDEON";
