@@ -46,6 +46,8 @@ namespace GARLADOR.Account_Receivables
 
         private void ChargeAccViewStatement_Load(object sender, EventArgs e)
         {
+            if (!ClsGeneral.IsNumeric(PatientID))
+                return;
             try
             {
                 lblPatient.Text = PatientName + "   " + fromDate + " - " + toDate + "   Balance : " + total;
