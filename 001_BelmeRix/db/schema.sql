@@ -142,14 +142,32 @@ CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, 
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
 CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
-  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
-  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL, Active_Drug int NULL, [Status] int NULL, UPC varchar(50) NULL,
-  Barcode varchar(50) NULL, Pkg_Size varchar(20) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL,
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_Drug int NULL, Active_Drug int NULL, [Status] int NULL, UPC varchar(50) NULL,
+  Barcode varchar(50) NULL, Pkg_Size varchar(20) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL, Qty_In_Hand decimal(18,4) NULL,
   Min_Qty_On_Hand decimal(18,2) NULL, Max_Qty_On_Hand decimal(18,2) NULL, Compound_Drug int NULL, ParentDrugID bigint NULL,
-  ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL,
+  ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(500) NULL,
   DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
-  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL);
+  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
+  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL);
+-- A compound formula (an rx_drug row) and its ingredients with their costs.
+CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
+  Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
+  TimeToMake varchar(50) NULL, PricingCalculation varchar(200) NULL, TallMan varchar(200) NULL, Flavor varchar(100) NULL,
+  FlavorDescription varchar(200) NULL, QuantityMade varchar(20) NULL, BatchYield varchar(20) NULL, QtyRemaining varchar(20) NULL,
+  PCCAID varchar(50) NULL, FormulaID varchar(50) NULL, LogID varchar(50) NULL, Packaging varchar(200) NULL, Equipment varchar(200) NULL,
+  Labeling varchar(200) NULL, StabilityInformation varchar(500) NULL, BeyondUseDate varchar(20) NULL, BeyondUseDateDescription varchar(200) NULL,
+  Instructions varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
+  ProductIDQualif bigint NULL, Cost money NULL, AcqCost money NULL, Quantity varchar(20) NULL, BasisOfCost bigint NULL, DosagesForm bigint NULL,
+  LotNo varchar(50) NULL, LotExpDate varchar(20) NULL, ModifierCode varchar(50) NULL, ModifierCodeCount int NULL, IngredienProp varchar(20) NULL,
+  ChemicalCode varchar(50) NULL, Volume varchar(20) NULL, Potency varchar(20) NULL, QS int NULL, QSAmount varchar(20) NULL,
+  QSBalance varchar(20) NULL, Wholesaler varchar(100) NULL, BarcodeChecked int NULL, Purity varchar(20) NULL, Balance varchar(20) NULL,
+  ChemInvID varchar(50) NULL, ChemicalDescription varchar(200) NULL, [Status] int NULL DEFAULT 1, CreatedDate datetime NULL DEFAULT getdate(),
+  ModifiedDate datetime NULL);
+-- Who turned a drug active or inactive, from which screen.
+CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
+  CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -368,17 +386,17 @@ CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID
   GroupNo varchar(100) NULL, FedID varchar(50) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- 003_IVR: the phone refill requests as they came and went, and the fixed-width classes the requests are cut into.
+-- The IVR's phone refill messages: the request's fields and the lookup reply's.
 CREATE TABLE IVRIncomingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingMessage varchar(max) NULL, MessageType varchar(10) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(),
   RxNumber varchar(200) NULL, StoreID varchar(200) NULL, PickupStoreID varchar(200) NULL, PIN varchar(200) NULL,
   Reserved varchar(200) NULL, OrderQty varchar(200) NULL, PickupDate varchar(200) NULL, PickupTime varchar(200) NULL,
   DeliveryMethod varchar(200) NULL, PaymentMethod varchar(200) NULL, CallBackPhoneNo varchar(200) NULL, Comment varchar(200) NULL,
-  AuthorizeAdditionalRefills varchar(200) NULL, ReadyCallRequestInd varchar(200) NULL,
+  AuthorizeAdditionalRefills varchar(200) NULL, UniqueID varchar(200) NULL, ReadyCallRequestInd varchar(200) NULL,
   ReadyCallVia varchar(200) NULL, ReadyCallDestination varchar(200) NULL, ReadyCallCellularProvider varchar(200) NULL,
   RxCallAutoNotfyProfileSetting varchar(200) NULL, FaxRequestID varchar(200) NULL, AuthorizegenericSubst varchar(200) NULL,
-  VoiceMailWaiting varchar(200) NULL, FaxStatus varchar(200) NULL, LanguageIndicator varchar(200) NULL);
+  VoiceMailWaiting varchar(200) NULL, FaxStatus varchar(200) NULL, LanguageIndicator varchar(200) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingID bigint NULL, MessageType varchar(10) NULL,
-  OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(),
   Status varchar(200) NULL, RxNumber varchar(200) NULL, ReassingRXNumber varchar(200) NULL, RefillRemaining varchar(200) NULL,
   QuantityRemaining varchar(200) NULL, ExpirationDate varchar(200) NULL, LastFillDate varchar(200) NULL,
   LastFillDaySupply varchar(200) NULL, LastFillQuantity varchar(200) NULL, LastFillPrice varchar(200) NULL,
@@ -394,7 +412,10 @@ CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Inco
   DrugSubstitutedForNDC varchar(200) NULL, DrugOfferGenericSubstitution varchar(200) NULL, DrugTranferAllowedIndicator varchar(200) NULL,
   DoctorName varchar(200) NULL, DoctorPhone varchar(200) NULL, DoctorFaxNumber varchar(200) NULL, DoctorStreetAddress varchar(200) NULL,
   DoctorCity varchar(200) NULL, DoctorState varchar(200) NULL, DoctorZip varchar(200) NULL, DoctorPreferredContactMethod varchar(200) NULL,
-  RefillInQueue varchar(200) NULL, Reserved varchar(200) NULL);
+  RefillInQueue varchar(200) NULL, Reserved varchar(200) NULL,
+  OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID bigint NULL, SourceType int NULL, IsRead int NULL,
+  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
 CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
 
@@ -403,10 +424,15 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
+-- A drug's stock movement: [Type] Purchased (QtyCredited) or Returned (QtyDebited, RefRecordID: the purchase), InvType its inventory.
 CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL,
   [Type] varchar(50) NULL, InvType bigint NULL, InvoiceNo varchar(50) NULL, PurchaseDate datetime NULL, QtyCredited decimal(18,2) NULL,
   QtyDebited decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Perticular varchar(200) NULL, RefRecordID bigint NULL,
   Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
+  [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
+-- A drug's stock in each inventory (a column inv_<id> per Rx_InventoryType, added when the type is saved).
+CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
@@ -420,9 +446,9 @@ CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
-  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL,
-  BCCTo varchar(200) NULL, CCTo varchar(200) NULL, Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL,
-  VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL);
+  BCCTo varchar(200) NULL,
+  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL, CCTo varchar(200) NULL,
+  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
@@ -445,51 +471,6 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
-
--- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the
--- pharmacy's Rx processing settings (default fees, delivery slip layout) and the delivery log's settings.
-CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
-  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
-CREATE TABLE Rx_InsuranceGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(100) NULL, Active int NULL);
-CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL,
-  DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
-  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
-  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
-  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL);
-CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
-CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
-  [State] bigint NULL, Zip varchar(20) NULL);
-CREATE TABLE Rx_ChargeAccountReportDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, BillingID bigint NULL, PatientID bigint NULL,
-  ReportFromDate varchar(20) NULL, ReportToDate varchar(20) NULL, ReportType varchar(20) NULL, CreatedDate datetime NULL, InvoiceNo varchar(50) NULL,
-  BillingAmount varchar(20) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
--- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
-CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
-  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
--- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
-CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
--- A compound formula (an rx_drug row) and its ingredients with their costs.
-CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
-  Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
-  TimeToMake varchar(50) NULL, PricingCalculation varchar(200) NULL, TallMan varchar(200) NULL, Flavor varchar(100) NULL,
-  FlavorDescription varchar(200) NULL, QuantityMade varchar(20) NULL, BatchYield varchar(20) NULL, QtyRemaining varchar(20) NULL,
-  PCCAID varchar(50) NULL, FormulaID varchar(50) NULL, LogID varchar(50) NULL, Packaging varchar(200) NULL, Equipment varchar(200) NULL,
-  Labeling varchar(200) NULL, StabilityInformation varchar(500) NULL, BeyondUseDate varchar(20) NULL, BeyondUseDateDescription varchar(200) NULL,
-  Instructions varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
-CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
-  ProductIDQualif bigint NULL, Cost money NULL, AcqCost money NULL, Quantity varchar(20) NULL, BasisOfCost bigint NULL, DosagesForm bigint NULL,
-  LotNo varchar(50) NULL, LotExpDate varchar(20) NULL, ModifierCode varchar(50) NULL, ModifierCodeCount int NULL, IngredienProp varchar(20) NULL,
-  ChemicalCode varchar(50) NULL, Volume varchar(20) NULL, Potency varchar(20) NULL, QS int NULL, QSAmount varchar(20) NULL,
-  QSBalance varchar(20) NULL, Wholesaler varchar(100) NULL, BarcodeChecked int NULL, Purity varchar(20) NULL, Balance varchar(20) NULL,
-  ChemInvID varchar(50) NULL, ChemicalDescription varchar(200) NULL, [Status] int NULL DEFAULT 1, CreatedDate datetime NULL DEFAULT getdate(),
-  ModifiedDate datetime NULL);
--- Who turned a drug active or inactive, from which screen.
-CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
-  CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID bigint NULL, SourceType int NULL, IsRead int NULL,
-  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
-  [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
@@ -506,6 +487,11 @@ CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bi
 CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
   CompleteRequest varchar(max) NULL, [Type] varchar(10) NULL, IsSent int NULL, IsReveresed int NULL DEFAULT 0, Active int NULL DEFAULT 1,
   IsAccepted int NULL, Response varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
+  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
+  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
+  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
+  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL);
 -- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
 CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
   CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -654,3 +640,18 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+
+-- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
+-- log's settings, the charge account statements' receiving addresses and the statements sent.
+CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
+  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
+CREATE TABLE Rx_InsuranceGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(100) NULL, Active int NULL);
+CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
+  [State] bigint NULL, Zip varchar(20) NULL);
+CREATE TABLE Rx_ChargeAccountReportDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, BillingID bigint NULL, PatientID bigint NULL,
+  ReportFromDate varchar(20) NULL, ReportToDate varchar(20) NULL, ReportType varchar(20) NULL, CreatedDate datetime NULL, InvoiceNo varchar(50) NULL,
+  BillingAmount varchar(20) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
+-- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
+CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
+  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
