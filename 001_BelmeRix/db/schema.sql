@@ -37,7 +37,7 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   PriceType varchar(200) NULL, MaxAllowedAmountWithInHousePlan varchar(200) NULL, OverrideAWP varchar(200) NULL,
   OverrideAWPAmount varchar(200) NULL, AutoGenerateClaimResponse varchar(200) NULL,
   ProcessPlanAsCash varchar(200) NULL, OverrideCopayToRetailPrice varchar(200) NULL,
-  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL,
+  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL, IsEVP int NULL,
   ApplyRPHStateLic varchar(200) NULL, SendPatientIDinClaim varchar(200) NULL, Apply10digitFormat int NULL,
   ResidanceCode int NULL, EmailID varchar(200) NULL, Fax varchar(200) NULL, Phone varchar(200) NULL,
   Processor_Control varchar(200) NULL, CardID varchar(200) NULL, GroupNo varchar(200) NULL, Remark varchar(200) NULL,
@@ -51,7 +51,7 @@ CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Patien
   Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
   ProcessWithPrimaryNCPDP varchar(10) NULL, Status varchar(10) NULL, OP_ID varchar(50) NULL, OP_ID_quali varchar(20) NULL, PCH varchar(50) NULL,
   PersonCode varchar(20) NULL, Relation varchar(20) NULL, MediGapId varchar(50) NULL, CouponType varchar(20) NULL, CouponNumber varchar(50) NULL,
-  CouponvalueAmount varchar(20) NULL);
+  CouponvalueAmount varchar(20) NULL, CreatedDate datetime NULL);
 CREATE TABLE RX_ChargeAccountGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   Address varchar(200) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
   Phone varchar(200) NULL, DispenseFee varchar(200) NULL, CvvNo varchar(200) NULL, CreditCard varchar(200) NULL,
@@ -108,7 +108,7 @@ CREATE TABLE Rx_Cob (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200
   OP_Id_Qualifier varchar(200) NULL, OP_Id varchar(200) NULL, [Status] varchar(200) NULL,
   IsClaimAcceptedUpdated varchar(200) NULL, IsCob varchar(200) NULL, CreatedBy varchar(200) NULL,
   AuthorizationNo varchar(200) NULL, Fees varchar(200) NULL, Cost varchar(200) NULL, Copay varchar(200) NULL,
-  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL);
+  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_CobDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
   AmtPaidQualifier varchar(200) NULL, OPAmountPaid varchar(200) NULL, OPResponsibilityAmtQuali varchar(200) NULL,
   OPResponsibilityAmt varchar(200) NULL, BenifitStageQualifier varchar(200) NULL, BenifitStageAmt varchar(200) NULL,
@@ -286,7 +286,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
   ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
@@ -446,7 +446,9 @@ CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
-  BCCTo varchar(200) NULL);
+  BCCTo varchar(200) NULL,
+  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL, CCTo varchar(200) NULL,
+  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
@@ -472,7 +474,8 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
-  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  [Status] int NULL DEFAULT 1, IsPrimary int NULL, BillingMode bigint NULL);
 -- The Rxs sent to an EzMAR (eMAR) facility: RxSentStatus 1 new, 2 changed, 3 inactive; IsSent once sent.
 CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordID bigint NULL, RxSentStatus int NULL, IsSent int NULL DEFAULT 0);
 -- An Rx as it stood before a change (RecordID: the Rx's id), by whom.
@@ -488,7 +491,7 @@ CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [St
   SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
   PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
   PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
+  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL);
 -- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
 CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
   CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -637,3 +640,18 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+
+-- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
+-- log's settings, the charge account statements' receiving addresses and the statements sent.
+CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
+  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
+CREATE TABLE Rx_InsuranceGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(100) NULL, Active int NULL);
+CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
+  [State] bigint NULL, Zip varchar(20) NULL);
+CREATE TABLE Rx_ChargeAccountReportDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, BillingID bigint NULL, PatientID bigint NULL,
+  ReportFromDate varchar(20) NULL, ReportToDate varchar(20) NULL, ReportType varchar(20) NULL, CreatedDate datetime NULL, InvoiceNo varchar(50) NULL,
+  BillingAmount varchar(20) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
+-- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
+CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
+  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
