@@ -600,3 +600,59 @@ create or replace function AutoRefillQueue(duedate text) returns table ("RecordI
     left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
   where coalesce(p.AutoRefill, 0) = 1 and coalesce(p.QtyRem, 0) > 0 and p.Due_Date < AutoRefillQueue.duedate::timestamp + interval '1 day' $$;
+
+-- ProfileRx and DisplayProfileByRxID: the Rxs of a patient (or of an Rx number) as the profile's grid shows them.
+create or replace function ProfileRxRows(patid bigint, rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int)
+language sql as $$
+  select false, row_number() over (order by p.Fill_Date desc, p.RecordID desc), p.RecordID, p.RecordID, coalesce(p.ParentRxID, p.RecordID),
+    p.DrugID, p.PrescriberID, p.RxPrintID::text, p.Fill_Date, d.Drug_Name::text, p.QtyFilled, p.Refills, p.QtyRem, p.Days,
+    coalesce(i.PlanCode, 'CASH')::text, p.Total, p.Copay, coalesce(s.ShortDesc, '')::text, coalesce(ds.ShortDesc, '')::text,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), case when p.PrintOnMAR = '1' then 'YES' else '0' end,
+    coalesce(p.Status, 1), p.RxStatus, coalesce(o.RxControlClass, 0), case when coalesce(p.QtyRem, 0) > 0 then 1 else 0 end, coalesce(o.SuspendRx, 0)
+  from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
+    left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID left join RX_Insurance i on i.RecordID = ip.Plan_ID
+    left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
+    left join Rx_RxOther o on o.RxID = p.RecordID
+  where (patid is null or p.PatientID = patid) and (rxno is null or p.RxPrintID = rxno or p.RxSearchID = rxno) $$;
+create or replace function ProfileRx(patientid text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(nullif(patientid, '')::bigint, null) $$;
+create or replace function DisplayProfileByRxID(rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(null, rxno) $$;
+
+
+-- RefillReminderRows: the Rxs falling due for refill between two dates (by due or fill date), of one patient when
+-- given, as the refill reminder's grids show them (Ref > 0: refillable now; else a refill request is needed).
+create or replace function RefillReminderRows(fromdate timestamp, todate timestamp, byfilldate int, patientid text)
+returns table ("Select" boolean, "SNo" bigint, "RecordId" bigint, "Rx#" text, "PatientId" bigint, "PatientName" text, "Phone" text,
+  "DrugName" text, "Sig" text, "PRN" text, "LastFill" text, "Qty" numeric, "days" int, "Ref" numeric, "QtyRem" numeric, "Plan" text,
+  "InsPaid" numeric, "PatPaid" numeric, "Total" numeric, "AcqCost" numeric, "NetCost" numeric, "NetProfit" numeric, "DueDate" text,
+  "DueDays" int, "RxS" text, "DiS" text, "Prescriber" text, "PrescriberID" bigint, "parentrxid" bigint, "RxStatus" int, "SPI" text,
+  "ReqSent" text, "IsAutoRefill" text, "Type" text, "Mar" text, "Active" text, "Class" text, "LTC" text, "Age" int, "DOB" text,
+  "LastPickup" text, "RefExp" text, "RemoveFromRefReq" text, "Remarks" text)
+language sql as $$
+  select false, row_number() over (order by pt.PName, p.Due_Date), p.RecordID, p.RxPrintID::text, p.PatientID, pt.PName::text, pt.Phone::text,
+    d.Drug_Name::text, ''::text, case when p.IsPRN = 1 then 'Y' else 'N' end, to_char(p.Fill_Date, 'MM/DD/YYYY'), p.QtyFilled, p.Days,
+    coalesce(p.Refills, 0), p.QtyRem, coalesce(i.PlanCode, 'CASH')::text, p.ApprovedByIns, p.Copay, p.Total, d.Acquisition_Cost,
+    d.Acquisition_Cost * p.QtyFilled, coalesce(p.Total, 0) - coalesce(d.Acquisition_Cost * p.QtyFilled, 0), to_char(p.Due_Date, 'MM/DD/YYYY'),
+    (p.Due_Date::date - localtimestamp::date), coalesce(s.ShortDesc, '')::text, coalesce(ds.ShortDesc, '')::text,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), p.PrescriberID, coalesce(p.ParentRxID, p.RecordID), p.RxStatus,
+    pr.Sure_Scripts_SPI::text, case when exists (select 1 from Rx_RefillRequestLog l where l.RxID = p.RecordID) then 'Y' else 'N' end,
+    case when p.AutoRefill = 1 then 'Y' else 'N' end, case when pt.NursingID > 0 then 'LTC' else 'Retail' end,
+    case when p.PrintOnMAR = '1' then 'Y' else 'N' end, case when coalesce(p.Status, 1) = 0 then 'N' else 'Y' end,
+    coalesce(o.RxControlClass, 0)::text, n.Nursing_HomeName::text, date_part('year', age(pt.DOB))::int, to_char(pt.DOB, 'MM/DD/YYYY'),
+    ''::text, ''::text, case when o.RemoveFromRefReq = 1 then 'Y' else 'N' end, p.Remarks::text
+  from RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Drug d on d.RecordID = p.DrugID
+    left join RX_Prescriber pr on pr.RecordID = p.PrescriberID left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID
+    left join RX_Insurance i on i.RecordID = ip.Plan_ID left join MRxStatus s on s.ID = p.RxStatus
+    left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status left join Rx_RxOther o on o.RxID = p.RecordID
+    left join RX_NursingHome n on n.RecordID = pt.NursingID
+  where coalesce(p.Status, 1) <> 0 and not exists (select 1 from RX_Process c where c.ParentRxID = coalesce(p.ParentRxID, p.RecordID) and c.RecordID > p.RecordID)
+    and (case when byfilldate = 1 then p.Fill_Date else p.Due_Date end)::date between fromdate::date and todate::date
+    and (coalesce(RefillReminderRows.patientid, '') = '' or p.PatientID = RefillReminderRows.patientid::bigint) $$;

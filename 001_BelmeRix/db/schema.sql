@@ -126,7 +126,7 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
-  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL);
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL, Remarks varchar(500) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -261,7 +261,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
-  IsAutoRefillRequest int NULL);
+  IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(100) NULL);
 CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
@@ -503,3 +503,14 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+
+-- GARLADOR.profile and the screens it opens (Refills, RefillReminder, the to-do, urgent and sync queues): the refill
+-- settings saved, the Rxs verification rejected, the refill limits, the claim reversal and automation queues.
+CREATE TABLE Rx_Refill (RxID varchar(50) NULL);
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, Remarks varchar(500) NULL);
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Indicate_Refills_Number varchar(10) NULL,
+  Indicate_Control_Refills_Number varchar(10) NULL);
+CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);

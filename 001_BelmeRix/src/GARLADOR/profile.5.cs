@@ -12,7 +12,6 @@ using GARLADOR.ClaimProcess;
 
 using System.Xml.Serialization;
 
-using GARLADOR.Utils.Printing;
 using System.Security.Cryptography.X509Certificates;
 using System.Net.Security;
 using BelmeRix.Inventory;
@@ -24,7 +23,6 @@ using BelmeRix.TransferIn;
 using System.Runtime.InteropServices;
 
 using System.Linq;
-using static BelmeRix.ElectronicPrescribe.ActionClasses.StaticEPS;
 
 using OnBarcode.Barcode;
 
