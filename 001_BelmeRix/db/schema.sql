@@ -37,7 +37,7 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   PriceType varchar(200) NULL, MaxAllowedAmountWithInHousePlan varchar(200) NULL, OverrideAWP varchar(200) NULL,
   OverrideAWPAmount varchar(200) NULL, AutoGenerateClaimResponse varchar(200) NULL,
   ProcessPlanAsCash varchar(200) NULL, OverrideCopayToRetailPrice varchar(200) NULL,
-  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL,
+  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL, IsEVP int NULL,
   ApplyRPHStateLic varchar(200) NULL, SendPatientIDinClaim varchar(200) NULL, Apply10digitFormat int NULL,
   ResidanceCode int NULL, EmailID varchar(200) NULL, Fax varchar(200) NULL, Phone varchar(200) NULL,
   Processor_Control varchar(200) NULL, CardID varchar(200) NULL, GroupNo varchar(200) NULL, Remark varchar(200) NULL,
@@ -51,7 +51,7 @@ CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Patien
   Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
   ProcessWithPrimaryNCPDP varchar(10) NULL, Status varchar(10) NULL, OP_ID varchar(50) NULL, OP_ID_quali varchar(20) NULL, PCH varchar(50) NULL,
   PersonCode varchar(20) NULL, Relation varchar(20) NULL, MediGapId varchar(50) NULL, CouponType varchar(20) NULL, CouponNumber varchar(50) NULL,
-  CouponvalueAmount varchar(20) NULL);
+  CouponvalueAmount varchar(20) NULL, CreatedDate datetime NULL);
 CREATE TABLE RX_ChargeAccountGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   Address varchar(200) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
   Phone varchar(200) NULL, DispenseFee varchar(200) NULL, CvvNo varchar(200) NULL, CreditCard varchar(200) NULL,
@@ -108,7 +108,7 @@ CREATE TABLE Rx_Cob (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200
   OP_Id_Qualifier varchar(200) NULL, OP_Id varchar(200) NULL, [Status] varchar(200) NULL,
   IsClaimAcceptedUpdated varchar(200) NULL, IsCob varchar(200) NULL, CreatedBy varchar(200) NULL,
   AuthorizationNo varchar(200) NULL, Fees varchar(200) NULL, Cost varchar(200) NULL, Copay varchar(200) NULL,
-  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL);
+  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_CobDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
   AmtPaidQualifier varchar(200) NULL, OPAmountPaid varchar(200) NULL, OPResponsibilityAmtQuali varchar(200) NULL,
   OPResponsibilityAmt varchar(200) NULL, BenifitStageQualifier varchar(200) NULL, BenifitStageAmt varchar(200) NULL,
@@ -126,8 +126,8 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
-  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL, Remarks varchar(500) NULL,
-  LabelLanguage varchar(10) NULL);
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
+  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -142,14 +142,32 @@ CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, 
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
 CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
-  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
-  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL, Active_Drug int NULL, [Status] int NULL, UPC varchar(50) NULL,
-  Barcode varchar(50) NULL, Pkg_Size varchar(20) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL,
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_Drug int NULL, Active_Drug int NULL, [Status] int NULL, UPC varchar(50) NULL,
+  Barcode varchar(50) NULL, Pkg_Size varchar(20) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL, Qty_In_Hand decimal(18,4) NULL,
   Min_Qty_On_Hand decimal(18,2) NULL, Max_Qty_On_Hand decimal(18,2) NULL, Compound_Drug int NULL, ParentDrugID bigint NULL,
-  ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL,
+  ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(500) NULL,
   DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
-  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL);
+  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
+  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL);
+-- A compound formula (an rx_drug row) and its ingredients with their costs.
+CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
+  Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
+  TimeToMake varchar(50) NULL, PricingCalculation varchar(200) NULL, TallMan varchar(200) NULL, Flavor varchar(100) NULL,
+  FlavorDescription varchar(200) NULL, QuantityMade varchar(20) NULL, BatchYield varchar(20) NULL, QtyRemaining varchar(20) NULL,
+  PCCAID varchar(50) NULL, FormulaID varchar(50) NULL, LogID varchar(50) NULL, Packaging varchar(200) NULL, Equipment varchar(200) NULL,
+  Labeling varchar(200) NULL, StabilityInformation varchar(500) NULL, BeyondUseDate varchar(20) NULL, BeyondUseDateDescription varchar(200) NULL,
+  Instructions varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
+  ProductIDQualif bigint NULL, Cost money NULL, AcqCost money NULL, Quantity varchar(20) NULL, BasisOfCost bigint NULL, DosagesForm bigint NULL,
+  LotNo varchar(50) NULL, LotExpDate varchar(20) NULL, ModifierCode varchar(50) NULL, ModifierCodeCount int NULL, IngredienProp varchar(20) NULL,
+  ChemicalCode varchar(50) NULL, Volume varchar(20) NULL, Potency varchar(20) NULL, QS int NULL, QSAmount varchar(20) NULL,
+  QSBalance varchar(20) NULL, Wholesaler varchar(100) NULL, BarcodeChecked int NULL, Purity varchar(20) NULL, Balance varchar(20) NULL,
+  ChemInvID varchar(50) NULL, ChemicalDescription varchar(200) NULL, [Status] int NULL DEFAULT 1, CreatedDate datetime NULL DEFAULT getdate(),
+  ModifiedDate datetime NULL);
+-- Who turned a drug active or inactive, from which screen.
+CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
+  CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -268,9 +286,9 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL);
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -368,17 +386,17 @@ CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID
   GroupNo varchar(100) NULL, FedID varchar(50) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- 003_IVR: the phone refill requests as they came and went, and the fixed-width classes the requests are cut into.
+-- The IVR's phone refill messages: the request's fields and the lookup reply's.
 CREATE TABLE IVRIncomingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingMessage varchar(max) NULL, MessageType varchar(10) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(),
   RxNumber varchar(200) NULL, StoreID varchar(200) NULL, PickupStoreID varchar(200) NULL, PIN varchar(200) NULL,
   Reserved varchar(200) NULL, OrderQty varchar(200) NULL, PickupDate varchar(200) NULL, PickupTime varchar(200) NULL,
   DeliveryMethod varchar(200) NULL, PaymentMethod varchar(200) NULL, CallBackPhoneNo varchar(200) NULL, Comment varchar(200) NULL,
-  AuthorizeAdditionalRefills varchar(200) NULL, ReadyCallRequestInd varchar(200) NULL,
+  AuthorizeAdditionalRefills varchar(200) NULL, UniqueID varchar(200) NULL, ReadyCallRequestInd varchar(200) NULL,
   ReadyCallVia varchar(200) NULL, ReadyCallDestination varchar(200) NULL, ReadyCallCellularProvider varchar(200) NULL,
   RxCallAutoNotfyProfileSetting varchar(200) NULL, FaxRequestID varchar(200) NULL, AuthorizegenericSubst varchar(200) NULL,
-  VoiceMailWaiting varchar(200) NULL, FaxStatus varchar(200) NULL, LanguageIndicator varchar(200) NULL);
+  VoiceMailWaiting varchar(200) NULL, FaxStatus varchar(200) NULL, LanguageIndicator varchar(200) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingID bigint NULL, MessageType varchar(10) NULL,
-  OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(),
   Status varchar(200) NULL, RxNumber varchar(200) NULL, ReassingRXNumber varchar(200) NULL, RefillRemaining varchar(200) NULL,
   QuantityRemaining varchar(200) NULL, ExpirationDate varchar(200) NULL, LastFillDate varchar(200) NULL,
   LastFillDaySupply varchar(200) NULL, LastFillQuantity varchar(200) NULL, LastFillPrice varchar(200) NULL,
@@ -394,7 +412,10 @@ CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Inco
   DrugSubstitutedForNDC varchar(200) NULL, DrugOfferGenericSubstitution varchar(200) NULL, DrugTranferAllowedIndicator varchar(200) NULL,
   DoctorName varchar(200) NULL, DoctorPhone varchar(200) NULL, DoctorFaxNumber varchar(200) NULL, DoctorStreetAddress varchar(200) NULL,
   DoctorCity varchar(200) NULL, DoctorState varchar(200) NULL, DoctorZip varchar(200) NULL, DoctorPreferredContactMethod varchar(200) NULL,
-  RefillInQueue varchar(200) NULL, Reserved varchar(200) NULL);
+  RefillInQueue varchar(200) NULL, Reserved varchar(200) NULL,
+  OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID bigint NULL, SourceType int NULL, IsRead int NULL,
+  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
 CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
 
@@ -403,10 +424,15 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
+-- A drug's stock movement: [Type] Purchased (QtyCredited) or Returned (QtyDebited, RefRecordID: the purchase), InvType its inventory.
 CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL,
   [Type] varchar(50) NULL, InvType bigint NULL, InvoiceNo varchar(50) NULL, PurchaseDate datetime NULL, QtyCredited decimal(18,2) NULL,
   QtyDebited decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Perticular varchar(200) NULL, RefRecordID bigint NULL,
   Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
+  [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
+-- A drug's stock in each inventory (a column inv_<id> per Rx_InventoryType, added when the type is saved).
+CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
@@ -420,7 +446,9 @@ CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
-  BCCTo varchar(200) NULL);
+  BCCTo varchar(200) NULL,
+  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL, CCTo varchar(200) NULL,
+  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
@@ -443,48 +471,11 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
-
--- GARLADOR.profile and the screens it opens (Refills, RefillReminder, the to-do, urgent and sync queues): the refill
--- settings saved, the Rxs verification rejected, the refill limits, the claim reversal and automation queues.
-CREATE TABLE Rx_Refill (RxID varchar(50) NULL);
-CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, Remarks varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Indicate_Refills_Number varchar(10) NULL,
-  Indicate_Control_Refills_Number varchar(10) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
-  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
-  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
-  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL);
-CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL);
-CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
--- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
-CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
--- A compound formula (an rx_drug row) and its ingredients with their costs.
-CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
-  Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
-  TimeToMake varchar(50) NULL, PricingCalculation varchar(200) NULL, TallMan varchar(200) NULL, Flavor varchar(100) NULL,
-  FlavorDescription varchar(200) NULL, QuantityMade varchar(20) NULL, BatchYield varchar(20) NULL, QtyRemaining varchar(20) NULL,
-  PCCAID varchar(50) NULL, FormulaID varchar(50) NULL, LogID varchar(50) NULL, Packaging varchar(200) NULL, Equipment varchar(200) NULL,
-  Labeling varchar(200) NULL, StabilityInformation varchar(500) NULL, BeyondUseDate varchar(20) NULL, BeyondUseDateDescription varchar(200) NULL,
-  Instructions varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
-CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
-  ProductIDQualif bigint NULL, Cost money NULL, AcqCost money NULL, Quantity varchar(20) NULL, BasisOfCost bigint NULL, DosagesForm bigint NULL,
-  LotNo varchar(50) NULL, LotExpDate varchar(20) NULL, ModifierCode varchar(50) NULL, ModifierCodeCount int NULL, IngredienProp varchar(20) NULL,
-  ChemicalCode varchar(50) NULL, Volume varchar(20) NULL, Potency varchar(20) NULL, QS int NULL, QSAmount varchar(20) NULL,
-  QSBalance varchar(20) NULL, Wholesaler varchar(100) NULL, BarcodeChecked int NULL, Purity varchar(20) NULL, Balance varchar(20) NULL,
-  ChemInvID varchar(50) NULL, ChemicalDescription varchar(200) NULL, [Status] int NULL DEFAULT 1, CreatedDate datetime NULL DEFAULT getdate(),
-  ModifiedDate datetime NULL);
--- Who turned a drug active or inactive, from which screen.
-CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
-  CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID bigint NULL, SourceType int NULL, IsRead int NULL,
-  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
-  [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
-  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  [Status] int NULL DEFAULT 1, IsPrimary int NULL, BillingMode bigint NULL);
 -- The Rxs sent to an EzMAR (eMAR) facility: RxSentStatus 1 new, 2 changed, 3 inactive; IsSent once sent.
 CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordID bigint NULL, RxSentStatus int NULL, IsSent int NULL DEFAULT 0);
 -- An Rx as it stood before a change (RecordID: the Rx's id), by whom.
@@ -496,6 +487,12 @@ CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bi
 CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
   CompleteRequest varchar(max) NULL, [Type] varchar(10) NULL, IsSent int NULL, IsReveresed int NULL DEFAULT 0, Active int NULL DEFAULT 1,
   IsAccepted int NULL, Response varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
+  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
+  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
+  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
+  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL,
+  Indicate_Refills_Number varchar(10) NULL, Indicate_Control_Refills_Number varchar(10) NULL);
 -- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
 CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
   CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -525,6 +522,7 @@ CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigi
   [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
   UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, Remarks varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
 -- The drugs queued to order from a supplier.
 CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
   DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
@@ -548,9 +546,24 @@ CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, En
 -- The label print queue (GARLADOR.PrintQueue) and the label print log: the labels printed, by Rx, user and label type.
 CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
   LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
+-- vaccination requests and EZScript coverage history the administration screens read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
+  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
 ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
 ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
+
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
+INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
 ALTER TABLE RX_Process ADD PickupDate datetime NULL;
+-- The screens compare a nursing home's Status with numbers (Status = 1) as with quoted ones: a number.
+ALTER TABLE RX_NursingHome DROP COLUMN [Status];
+ALTER TABLE RX_NursingHome ADD [Status] int NULL;
+-- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings, transfer-to pharmacies, the fax queue.
+-- The start's user may open these screens (Rx lookup, transfer out, mass mail, sig codes).
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 188, 1, 0), ('1', 240, 1, 0), ('1', 417, 1, 0), ('1', 430, 1, 0);
 
 -- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
 ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
@@ -581,20 +594,6 @@ ALTER TABLE RX_Process ADD SendToMobile int NULL;
 ALTER TABLE RX_Process ADD SendToMobileDate datetime NULL;
 ALTER TABLE RX_Process ADD DeliveryDeviceName varchar(100) NULL;
 ALTER TABLE Rx_DeliveryReconcile ADD RxID varchar(50) NULL;
-
--- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
--- vaccination requests and EZScript coverage history the administration screens read and write.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
-  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
-
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
-INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
--- The screens compare a nursing home's Status with numbers (Status = 1) as with quoted ones: a number.
-ALTER TABLE RX_NursingHome DROP COLUMN [Status];
--- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings, transfer-to pharmacies, the fax queue.
--- The start's user may open these screens (Rx lookup, transfer out, mass mail, sig codes).
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 188, 1, 0), ('1', 240, 1, 0), ('1', 417, 1, 0), ('1', 430, 1, 0);
 
 INSERT INTO RX_Master (Code, Description, [Type], TransmitCode) VALUES ('NY', 'NEW YORK', 'State', 'NY');
 INSERT INTO RX_Pharmacy ([Name], Address, City, State, Zip, Phone, Fax, NCPDP, NPI, DEA, EzMarFacilityID)
@@ -633,14 +632,36 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272,
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 172, 1, 0), ('1', 189, 1, 0),
   ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
   ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
-ALTER TABLE RX_NursingHome ADD [Status] int NULL;
 CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  p.[Status], o.SuspendRx, p.UrgentRx, p.UrgentRxCompleted, p.AutoRefill, ms.ShortDesc RxS, p.Dispense_Status, p.Tech, p.RPHID Rph, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+
+-- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
+-- log's settings, the charge account statements' receiving addresses and the statements sent.
+CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
+  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
+CREATE TABLE Rx_InsuranceGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(100) NULL, Active int NULL);
+CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
+  [State] bigint NULL, Zip varchar(20) NULL);
+CREATE TABLE Rx_ChargeAccountReportDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, BillingID bigint NULL, PatientID bigint NULL,
+  ReportFromDate varchar(20) NULL, ReportToDate varchar(20) NULL, ReportType varchar(20) NULL, CreatedDate datetime NULL, InvoiceNo varchar(50) NULL,
+  BillingAmount varchar(20) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
+-- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
+CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
+  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
+
+-- GARLADOR.profile and the screens it opens (RefillReminder, the to-do, urgent and sync queues): the refill settings
+-- saved, the claim reversal and automation queues; the start's user may edit, refill, delete and inactivate Rxs.
+CREATE TABLE Rx_Refill (RxID varchar(50) NULL);
+CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
