@@ -160,3 +160,12 @@ namespace GARLADOR
         }
     }
 }
+
+namespace GARLADOR
+{
+    public partial class ProcessRx
+    {
+        // 1 when the Rx handed over is to be refilled (the profile's Refill on a profile-only Rx).
+        public int IsRefillClicked;
+    }
+}

@@ -38,5 +38,23 @@ namespace GARLADOR.BLL
             transmission.UpdateClaimTransID(transmission, "0", transmission.RPHID);
             return true;
         }
+
+        /// <summary>
+        /// Fills the Rx's next refill on fillDate (the profile's Refill and Transmit Q); Message says what
+        /// was done. False when it has no refill left.
+        /// </summary>
+        public bool BatchRefillProcess(string RPHID, string RxID, string RxPrintID, int Status, System.DateTime FillDate, out string Message)
+        {
+            DataTable rx = Sp.Query("select Refills, QtyFilled from RX_Process where RecordID = @ID", "@ID", Sp.Id(RxID));
+            if (rx.Rows.Count == 0 || !(System.Convert.ToDecimal("0" + rx.Rows[0]["Refills"]) > 0))
+            {
+                Message = "no refill remaining";
+                return false;
+            }
+            DataTable filled = DB.AutoRefillProcess(RxID, (System.Convert.ToDecimal(rx.Rows[0]["Refills"]) - 1).ToString(), rx.Rows[0]["QtyFilled"].ToString(),
+                DB.GetUniqueKey(), DB.GetUniqueKey(), GlobalData.GlobalVariables.LoggedInUserID, GlobalData.GlobalVariables.RPHName, 1, Status.ToString(), 0, FillDate, RPHID);
+            Message = filled.Rows.Count > 0 ? "refilled, saved in transmit q" : "not refilled";
+            return filled.Rows.Count > 0;
+        }
     }
 }

@@ -180,6 +180,8 @@ namespace GARLADOR.Controls
                 }
                 found.ImportRow(r.Row);
             }
+            // The list binds the rows themselves, whatever list name a layout gave the grid.
+            setCtr.DataMember = "";
             setCtr.DataSource = found;
             foreach (string member in HidenMember.Split(','))
             {
