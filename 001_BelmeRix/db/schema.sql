@@ -127,7 +127,7 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
   MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
-  LabelLanguage varchar(10) NULL);
+  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -288,9 +288,9 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL);
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
-  IsAutoRefillRequest int NULL);
+  IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(100) NULL);
 CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
@@ -491,7 +491,8 @@ CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [St
   SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
   PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
   PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL);
+  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL,
+  Indicate_Refills_Number varchar(10) NULL, Indicate_Control_Refills_Number varchar(10) NULL);
 -- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
 CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
   CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -521,7 +522,7 @@ CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigi
   [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
   UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, Remarks varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
 -- The drugs queued to order from a supplier.
 CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
   DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
@@ -637,7 +638,8 @@ CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  p.[Status], o.SuspendRx, p.UrgentRx, p.UrgentRxCompleted, p.AutoRefill, ms.ShortDesc RxS, p.Dispense_Status, p.Tech, p.RPHID Rph, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
 
@@ -655,3 +657,11 @@ CREATE TABLE Rx_ChargeAccountReportDetail (RecordID bigint IDENTITY(1,1) PRIMARY
 -- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
 CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
   Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
+
+-- GARLADOR.profile and the screens it opens (RefillReminder, the to-do, urgent and sync queues): the refill settings
+-- saved, the claim reversal and automation queues; the start's user may edit, refill, delete and inactivate Rxs.
+CREATE TABLE Rx_Refill (RxID varchar(50) NULL);
+CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
