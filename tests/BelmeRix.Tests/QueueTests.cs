@@ -88,7 +88,7 @@ namespace BelmeRix.Tests
                 DataGridView grid = Get<DataGridView>(form, "customGrid1");
                 Call(form, "customGrid1_CellClick", grid, new DataGridViewCellEventArgs(0, Row(grid, rx).Index));
                 // A preview shows the label and keeps the Rx queued.
-                Assert.Single(Popups(() => Call(form, "BtnPreview_Click")));
+                Assert.Contains("Page 1", Popups(() => Call(form, "BtnPreview_Click")));
                 Assert.NotNull(Scalar("select RecordId from PrintingLog where [No] = '" + rx + "'"));
                 // With no label printer set, printing says so; nothing is logged as printed, and the Rx leaves the queue.
                 Assert.Equal(new[] { "INVALID PRINTER SPECIFIED.." }, Popups(() => Call(form, "BtnReport_Click")));

@@ -30,6 +30,7 @@ namespace BelmeRix.Tests
                     {
                         shown.Add(Texts(f).Trim());
                         f.Close();
+                        before.Add(f);
                     }
                 };
                 timer.Start();
