@@ -712,10 +712,10 @@ create or replace function SearchDrugCompoundFilter(drugid text, condition text)
   "Generic" text, "Pkg Size" numeric, "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text)
 language sql as $$ select * from drug_compound_list(SearchDrugCompoundFilter.condition) $$;
 
--- GetTempDrug: a drug as the formula screen copies it.
+-- GetTempDrug: a drug imported from an Rx and not saved yet (Temp_RX_Drug), as the formula screen copies it.
 create or replace function GetTempDrug(drugid text) returns table ("Drug_Name" text, "NDC_ProductID" text, "Lexi_Drug_ID" text,
   "Lexi_Genproduct_ID" text, "DrugImage" text) language sql as $$
-  select drug_name, ndc_productid, lexi_drug_id, lexi_genproduct_id, drugimage from rx_drug where recordid = tonum(GetTempDrug.drugid) $$;
+  select drug_name, ndc_productid, lexi_drug_id, lexi_genproduct_id, drugimage from temp_rx_drug where recordid = tonum(GetTempDrug.drugid) $$;
 
 -- RXP_DrugActiveHistory: records who made the drugs (ids, comma separated) active or inactive and from where.
 create or replace function RXP_DrugActiveHistory(drugid text, active_drug text, createdby text default null, createdfrom text default null)

@@ -638,3 +638,140 @@ CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug
 CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
   Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
 CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);
+-- The other tables the screens in the build read and write (settings of the dispensing machines, SMS and file
+-- uploads; queues, logs, label layouts and masters), with the columns their queries name.
+CREATE TABLE MRxPendingStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
+CREATE TABLE mRxRejectedCode (ID int NULL, Code varchar(20) NULL, [Description] varchar(200) NULL, [Status] varchar(50) NULL);
+CREATE TABLE Atrium_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, islive int NULL, SFTPUrl varchar(200) NULL,
+  SFTPLogin varchar(200) NULL, SFTPPassword varchar(200) NULL);
+CREATE TABLE FDB_PatientEducation (RecordID bigint IDENTITY(1,1) PRIMARY KEY, pemtxtei varchar(max) NULL, gcn_seqno varchar(200) NULL);
+CREATE TABLE iMedicare_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SFTPUrl varchar(200) NULL, SFTPLogin varchar(200) NULL,
+  SFTPPassword varchar(200) NULL, SFTPSendingDir varchar(200) NULL);
+CREATE TABLE Lexi_Ref_Warning_Label (RecordID bigint IDENTITY(1,1) PRIMARY KEY, warning_label_id varchar(100) NULL,
+  genproduct_id varchar(100) NULL, english_short_text varchar(max) NULL);
+CREATE TABLE Lexi_Ref_Warning_Label_GenProduct (RecordID bigint IDENTITY(1,1) PRIMARY KEY, genproduct_id varchar(100) NULL);
+CREATE TABLE NetRx_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsLive int NULL, SFTPUrl varchar(200) NULL,
+  SFTPLogin varchar(200) NULL, SFTPPassword varchar(200) NULL, SFTPSendingDir varchar(200) NULL);
+CREATE TABLE Pharmacy_Inventory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, gcn_seqno varchar(200) NULL, ndc varchar(200) NULL,
+  drugname varchar(200) NULL, pkgsize decimal(18,4) NULL, acqcost decimal(18,4) NULL, supplier varchar(200) NULL,
+  createddate datetime NULL DEFAULT getdate());
+CREATE TABLE POS_CashLedger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, refid bigint NULL, PaymentModedesc varchar(200) NULL,
+  itemdesc varchar(max) NULL, Description varchar(max) NULL, Debit decimal(18,4) NULL, Credit decimal(18,4) NULL, Remark varchar(max) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL);
+CREATE TABLE POS_Department (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Dept_Name varchar(200) NULL);
+CREATE TABLE POS_OneClickCategoryMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryname varchar(200) NULL, active int NULL);
+CREATE TABLE POS_OneClickItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryid bigint NULL);
+CREATE TABLE POS_POSDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, discount decimal(18,4) NULL, totalamount decimal(18,4) NULL,
+  rxid bigint NULL, posid bigint NULL, description varchar(max) NULL, createddate datetime NULL DEFAULT getdate(), returnstatus int NULL,
+  Qty decimal(18,4) NULL, UnitPrice decimal(18,4) NULL, Tax decimal(18,4) NULL, CreatedBy varchar(100) NULL, otcrecordid bigint NULL);
+CREATE TABLE POS_TTransation (RecordID bigint IDENTITY(1,1) PRIMARY KEY, refid bigint NULL, TransationId varchar(100) NULL,
+  Description varchar(max) NULL, CreateDate datetime NULL DEFAULT getdate(), CreateBy varchar(100) NULL, RphID varchar(100) NULL);
+CREATE TABLE PrescribeWellness_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsLive int NULL, SFTPUrl varchar(200) NULL,
+  SFTPLogin varchar(200) NULL, SFTPPassword varchar(200) NULL);
+CREATE TABLE ReportType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, reportname varchar(200) NULL, [status] int NULL,
+  StoredProcedure varchar(max) NULL, RecordFunc varchar(200) NULL, CountFunc varchar(200) NULL, TotalFunc varchar(200) NULL);
+CREATE TABLE Rx_Apdmarsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, prn varchar(200) NULL, Item varchar(200) NULL, LeftAlign int NULL,
+  TopAlign int NULL, [Font] int NULL, Rx_SectionGap int NULL, Rx_HorGap int NULL, SigLineBreak int NULL, DrugLength int NULL,
+  OrderLineBreak int NULL, PrescriberLength int NULL, FontFamily varchar(200) NULL, IsVisible int NULL, IsBold int NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Automationsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
+  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
+CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL);
+CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [status] int NULL, printdate datetime NULL,
+  reportid bigint NULL, reportname varchar(200) NULL, daterange varchar(50) NULL, frequency varchar(50) NULL, printmode int NULL,
+  ComputerID varchar(100) NULL);
+CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle int NULL);
+CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, modifieddate datetime NULL,
+  OriginalAmt decimal(18,4) NULL, NewAmt decimal(18,4) NULL, [user] varchar(200) NULL, patientid bigint NULL);
+CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount decimal(18,4) NULL,
+  reportfromdate datetime NULL, reporttodate datetime NULL, invoiceno varchar(200) NULL, id bigint NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), PatientID bigint NULL, billingID bigint NULL, ReportType varchar(200) NULL);
+CREATE TABLE Rx_Chargeaccpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ChargeAccEditType int NULL, RxID bigint NULL,
+  BillingID bigint NULL, PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL,
+  AmtCredited money NULL, Remark varchar(max) NULL, [Status] int NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
+  Transtype varchar(200) NULL, createdBy varchar(100) NULL, Modifieddate datetime NULL, modifyby varchar(100) NULL);
+CREATE TABLE Rx_Configsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CompuntDrugModCodeURL varchar(200) NULL);
+CREATE TABLE Rx_Dailyactivitylog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogType int NULL, Description varchar(max) NULL);
+CREATE TABLE Rx_Dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, rxid bigint NULL, days1 varchar(200) NULL, days2 varchar(200) NULL,
+  days3 varchar(200) NULL, days4 varchar(200) NULL, days5 varchar(200) NULL, days6 varchar(200) NULL, alternatedaysstartdate datetime NULL);
+CREATE TABLE Rx_Drug_History (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, Created_Date datetime NULL,
+  Modified_Date datetime NULL, createdBy varchar(100) NULL, ModifiedBy varchar(100) NULL, drugeditrecordid bigint NULL);
+CREATE TABLE Rx_Drugtrackinglist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, drugid bigint NULL, CreatedBy varchar(100) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Emar (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL);
+CREATE TABLE Rx_Eyeconsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE Rx_Eyeconsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
+  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL, NDC varchar(200) NULL, Drug varchar(200) NULL, LName varchar(200) NULL,
+  Fname varchar(200) NULL, RxNo varchar(200) NULL, FillQty decimal(18,4) NULL, FillNo varchar(200) NULL, rxbarcode varchar(200) NULL);
+CREATE TABLE Rx_Faxreceived (RecordID bigint IDENTITY(1,1) PRIMARY KEY, messageid varchar(100) NULL, CallerId varchar(100) NULL,
+  CSID varchar(100) NULL, SenderName varchar(200) NULL, SenderFaxNumber varchar(200) NULL, Subject varchar(max) NULL, NoOfPages int NULL,
+  PageSize varchar(200) NULL, FileName varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Gendrugbrand (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drugid bigint NULL, RefRecordID bigint NULL);
+CREATE TABLE Rx_Insurancegroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, groupname varchar(200) NULL, active int NULL,
+  planname varchar(200) NULL, plancode varchar(200) NULL, phone varchar(200) NULL, plan_bin varchar(200) NULL);
+CREATE TABLE Rx_Labelprintlog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CreatedDate datetime NULL DEFAULT getdate(),
+  UserID varchar(100) NULL, RxID bigint NULL, RphID varchar(100) NULL, LabelType varchar(50) NULL);
+CREATE TABLE Rx_Medtelsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(200) NULL,
+  SendToPortNo varchar(200) NULL);
+CREATE TABLE Rx_Motsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE Rx_Motsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
+  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
+CREATE TABLE Rx_Netrx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsSent int NULL, Rxid bigint NULL, TransmissionDate datetime NULL,
+  AcceptedClaimID bigint NULL, SentDate datetime NULL);
+CREATE TABLE Rx_Ohmdatalog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataType varchar(200) NULL, RefID bigint NULL,
+  Request varchar(max) NULL, Response varchar(max) NULL, Remark varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Onceautorefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, processdate datetime NULL, rxid bigint NULL, [status] int NULL);
+CREATE TABLE Rx_Pdrdata (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, PdrRequest varchar(max) NULL,
+  PdrResponse varchar(max) NULL, ConfirmationRequest varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Phncpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ncpdp varchar(200) NULL, DisplayText varchar(200) NULL);
+CREATE TABLE Rx_Responsereport (RecordID bigint IDENTITY(1,1) PRIMARY KEY, isdisplay int NULL);
+CREATE TABLE Rx_Reverseq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, rxid bigint NULL, ComputerID varchar(100) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Rtslabeldesign (RecordID bigint IDENTITY(1,1) PRIMARY KEY, itemid bigint NULL, itemname varchar(200) NULL, CrTop int NULL,
+  CrLeft int NULL, [font] int NULL, IsVisible int NULL, IsBold int NULL, IsVertical int NULL, createddate datetime NULL DEFAULT getdate(),
+  DrugBarcodeHeight int NULL, DrugBarcodeWidth int NULL);
+CREATE TABLE Rx_Scriptprosentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE Rx_Scriptprosetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
+  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL, ReceivingIP varchar(200) NULL);
+CREATE TABLE Rx_Sentsms (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
+  FirstName varchar(200) NULL, LastName varchar(200) NULL, MobilePhone varchar(200) NULL, SentExternalID varchar(100) NULL,
+  MessageBody varchar(max) NULL, MessageType varchar(200) NULL, IsManual int NULL, IsSent int NULL,
+  DateCreated datetime NULL DEFAULT getdate(), messagetext varchar(max) NULL, externalid varchar(100) NULL);
+CREATE TABLE Rx_Smssetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, istransferoutmessage int NULL, Url varchar(200) NULL,
+  UserName varchar(200) NULL, APIKey varchar(200) NULL, SMSPhoneNo varchar(200) NULL);
+CREATE TABLE Rx_Suspendpatientmaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
+CREATE TABLE Rx_Todoaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, actionname varchar(200) NULL, active int NULL);
+CREATE TABLE Rx_Todolist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ActionID bigint NULL, Note varchar(max) NULL,
+  ToBeProcessDate datetime NULL, CreatedBy varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Transferrxtopharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxNo varchar(200) NULL,
+  PharmacyName varchar(200) NULL, NCPDP varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Vividsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE Rx_Vividsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
+  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
+CREATE TABLE SS_MsgType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
+CREATE TABLE SS_PrescriberMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, spi varchar(200) NULL, activestarttime datetime NULL,
+  activeendtime datetime NULL, servicelevel varchar(200) NULL, city varchar(200) NULL, npi varchar(200) NULL,
+  statelicensenumber varchar(200) NULL, primarytelephone varchar(200) NULL, fax varchar(200) NULL);
+CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(),
+  msgid varchar(100) NULL, isother int NULL);
+CREATE TABLE SS_Request (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(), rxid bigint NULL,
+  Req_MsgID varchar(100) NULL, Res_MsgID varchar(100) NULL, [to] varchar(200) NULL, msgtype varchar(200) NULL);
+CREATE TABLE Sup_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorAccountNumber varchar(200) NULL, IsActive int NULL);
+CREATE TABLE Temp_RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
+  Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(200) NULL);
+CREATE TABLE TransferRxToPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReceivingPharmacyNCPDP varchar(200) NULL, RxID bigint NULL,
+  RxNo varchar(200) NULL, PharmacyName varchar(200) NULL, NCPDP varchar(200) NULL, NPI varchar(200) NULL, Address varchar(200) NULL,
+  City varchar(200) NULL, State varchar(200) NULL, Zip varchar(200) NULL, Phone varchar(200) NULL, Fax varchar(200) NULL,
+  EmailID varchar(200) NULL, PharmacistName varchar(200) NULL, BelmeRixPMS varchar(200) NULL, CancelRx varchar(200) NULL,
+  CancelReason varchar(200) NULL);
