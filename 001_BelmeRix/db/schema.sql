@@ -4,7 +4,8 @@ CREATE TABLE RX_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(
   [Type] varchar(50) NULL, TransmitCode varchar(50) NULL, Status int NULL DEFAULT 1);
 CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(100) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, Fax varchar(20) NULL, NCPDP varchar(20) NULL,
-  NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
+  NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  MOT int NULL);
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
   AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
@@ -16,12 +17,14 @@ CREATE TABLE PrintingLog (RecordId bigint IDENTITY(1,1) PRIMARY KEY, [No] varcha
 CREATE TABLE Rx_UserActivityLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NULL, ModuleName varchar(200) NULL,
   Remarks varchar(max) NULL, ComputerName varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_RefillRequestLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RefReqType int NULL, SentVia varchar(50) NULL,
-  Note varchar(max) NULL, ResponseStatus int NULL, UserID varchar(50) NULL, TechID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  Note varchar(max) NULL, ResponseStatus int NULL, UserID varchar(50) NULL, TechID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  Remarks varchar(500) NULL);
 CREATE TABLE Rx_ClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ActiveTransmission varchar(50) NULL, IsCOB int NULL,
   TransactionType varchar(10) NULL, PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL,
   Request varchar(max) NULL, FullRequest varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, IsClaimAccepted int NULL,
   IsReversed int NULL, ReversedClaimTransmitID bigint NULL, IsPartialFill int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
+  CreatedDate datetime NULL DEFAULT getdate(),
+  ParticularRequest varchar(max) NULL, AlbenorUpload int NULL);
 CREATE TABLE Rx_EligibilityTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsCOB int NULL, TransactionType varchar(10) NULL,
   PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL, SingleRequest varchar(max) NULL,
   Request varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
@@ -45,7 +48,9 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   NCPDP_Version varchar(200) NULL, Provider_ID_Qualifier varchar(200) NULL, PlanGroupID varchar(200) NULL,
   PrescriberStatement varchar(200) NULL, MedicaidAgencyNo varchar(200) NULL,
   MedicaidSubrogationInternalControlNo varchar(200) NULL, GenericFee varchar(200) NULL, BrandFee varchar(200) NULL,
-  Provider_Id varchar(50) NULL);
+  Provider_Id varchar(50) NULL,
+  Created_Date datetime NULL, Modified_Date datetime NULL, Address varchar(500) NULL, Pharmacy_No varchar(200) NULL,
+  Precriber_ID_To_Transmit varchar(200) NULL, IsEVP int NULL, AlbenorUpload int NULL);
 CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, Plan_ID bigint NULL,
   PrimaryPlan int NULL, BIN varchar(100) NULL, Cardholder_Name varchar(100) NULL, CardID varchar(50) NULL, Copay_Per_Brand varchar(20) NULL,
   Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
@@ -89,7 +94,8 @@ CREATE TABLE RX_Prescriber (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FName var
   Active_Presciber varchar(200) NULL, Sure_Scripts_SPI varchar(200) NULL, Clinic_Name varchar(200) NULL,
   VerbalAuthBy varchar(200) NULL, AMA_Speciality_Code varchar(200) NULL, [Status] int NULL,
   Service_Level_New varchar(200) NULL, Service_Level_Ref varchar(200) NULL, Service_Level_Cng varchar(200) NULL,
-  Service_Level_Rxf varchar(200) NULL);
+  Service_Level_Rxf varchar(200) NULL,
+  AlbenorUpload int NULL, MOT int NULL);
 CREATE TABLE RX_DeliveryDriver (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DriverName varchar(100) NULL,
   [Status] int NULL);
 CREATE TABLE Rx_DeliveryReconcile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DriverID bigint NULL, PayMode bigint NULL,
@@ -126,7 +132,12 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
-  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL);
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
+  MName varchar(200) NULL, AddressLine2 varchar(500) NULL, LocationCode varchar(200) NULL, Delivery_Driver varchar(200) NULL,
+  MaritalStatus varchar(200) NULL, IsSmoker int NULL, IsPregnant int NULL, FloorNo varchar(200) NULL, RoomNo varchar(200) NULL,
+  BedNo varchar(200) NULL, Weight varchar(200) NULL, HeightFt varchar(200) NULL, HeightInch varchar(200) NULL,
+  AttendingPhysician varchar(200) NULL, AlternatePhysician varchar(200) NULL, Diet varchar(200) NULL, BillingType varchar(200) NULL,
+  IsPrintOnMar int NULL, PaymentType varchar(200) NULL, EMarID int NULL, AlbenorUpload int NULL, MOT int NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -134,7 +145,12 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
   CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
-  FacilityCode varchar(50) NULL);
+  FacilityCode varchar(50) NULL,
+  Address varchar(500) NULL, Address2 varchar(500) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
+  Phone varchar(200) NULL, Fax varchar(200) NULL, Remark varchar(500) NULL, EMarID int NULL, CycleInfo varchar(500) NULL,
+  BillingCycle varchar(200) NULL, LtcBilling varchar(200) NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
+  MorningTo varchar(200) NULL, NoonFrom varchar(200) NULL, NoonTo varchar(200) NULL, EveningFrom varchar(200) NULL,
+  EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL,
   ParentRxProfileID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
@@ -148,7 +164,12 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
   Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
   RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL);
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
+  ModifiedBy varchar(50) NULL, ScanRx varchar(max) NULL, DrugDosageForm varchar(200) NULL, DrugStrength varchar(200) NULL,
+  DrugRoute varchar(200) NULL, DrugShape varchar(200) NULL, DrugColour varchar(200) NULL, DrugBColor varchar(200) NULL,
+  DrugImprint varchar(200) NULL, BackID varchar(200) NULL, IsManualDrugWarning int NULL, Warning1 varchar(200) NULL,
+  Warning2 varchar(200) NULL, Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL,
+  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL);
 -- A compound formula (an rx_drug row) and its ingredients with their costs.
 CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
   Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
@@ -287,7 +308,16 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL);
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL,
+  ModifiedBy varchar(50) NULL, SigInfo varchar(500) NULL, Sig varchar(500) NULL, Lbls int NULL, IsWorkmen int NULL, IsEsigned int NULL,
+  Basic_of_cost int NULL, IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, Prior_Auth varchar(200) NULL,
+  SplPackingIndicator varchar(200) NULL, Rx_Override varchar(200) NULL, Rx_Override2 varchar(200) NULL, Rx_Override3 varchar(200) NULL,
+  Other_cov_Code int NULL, PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL, isSentToPrescribeWellness int NULL,
+  PBTPayment decimal(18,4) NULL, ShippingPayMode varchar(200) NULL, AcqCost decimal(18,4) NULL, Cost decimal(18,4) NULL,
+  Fee decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, Refill_Exp_Date datetime NULL, DiscontinueDate datetime NULL,
+  CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL, TrackingNumber varchar(200) NULL, AlbenorUpload int NULL,
+  SureScriptMsgID varchar(50) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, NimbleRx int NULL,
+  ParataPassware varchar(200) NULL, Atrium int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -381,7 +411,8 @@ CREATE TABLE RX_PrescriberSPI (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Prescr
   CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_AcceptedClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ClaimTransmitID bigint NULL,
   AmtApprovedByIns decimal(18,2) NULL, CopayAmt decimal(18,2) NULL, FeesAmt decimal(18,2) NULL, CostAmt decimal(18,2) NULL,
-  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0, ReconcileStatus varchar(10) NULL);
+  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0, ReconcileStatus varchar(10) NULL,
+  PatInsPlanID bigint NULL, IsCOB int NULL, CreatedDate datetime NULL, ReimbBasis varchar(200) NULL);
 CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID varchar(50) NULL, TransID int NULL, RefID bigint NULL,
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
@@ -437,20 +468,27 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 -- Drug, Inventory, DispenceDelivery, VendorFile, Supplier, Reports, AccountReceivables (src/BelmeRix): the vendors and
 -- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
-  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
+  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1,
+  VendorAccNo varchar(200) NULL);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
 -- A drug's stock movement: [Type] Purchased (QtyCredited) or Returned (QtyDebited, RefRecordID: the purchase), InvType its inventory.
 CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL,
   [Type] varchar(50) NULL, InvType bigint NULL, InvoiceNo varchar(50) NULL, PurchaseDate datetime NULL, QtyCredited decimal(18,2) NULL,
   QtyDebited decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Perticular varchar(200) NULL, RefRecordID bigint NULL,
-  Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  AlbenorUpload int NULL);
 CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
   [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
 -- A drug's stock in each inventory (a column inv_<id> per Rx_InventoryType, added when the type is saved).
 CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
-CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
-CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL,
+  DrugID bigint NULL, OrderNo varchar(50) NULL, ItemNo varchar(50) NULL, NDC varchar(200) NULL, UPC varchar(200) NULL,
+  DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, IsSubmitted int NULL, IsInvoiced int NULL,
+  IsOTC int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL, ModifiedDate datetime NULL);
+CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL,
+  OrderNo varchar(50) NULL, MsgType varchar(200) NULL, POFileName varchar(200) NULL, Request varchar(max) NULL, Response varchar(max) NULL,
+  IsSubmitted int NULL, IsInvoiced int NULL, CreatedDate datetime NULL, CreatedBy varchar(50) NULL);
 CREATE TABLE RX_PurchaseOrder (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
 
@@ -472,13 +510,17 @@ CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
-  BCCTo varchar(200) NULL);
+  BCCTo varchar(200) NULL,
+  CCTo varchar(200) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
-  DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
+  DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL,
+  [Status] int NULL, State_License_DPS varchar(200) NULL, Remark varchar(500) NULL, AlbenorUpload int NULL);
 CREATE TABLE Rx_FaxSentDetails (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RXID varchar(50) NULL, Batch varchar(50) NULL, IsMultiple int NULL,
   [Type] varchar(50) NULL, Status int NULL, FileName varchar(500) NULL, PrFax varchar(50) NULL, PrName varchar(200) NULL,
-  CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL);
+  CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL,
+  AutoFaxSentDateTime datetime NULL, FaxStatus varchar(200) NULL, Attempts int NULL, ScheduleTime datetime NULL, JobID varchar(50) NULL,
+  UpdatedDate datetime NULL, IsDelted int NULL, BatchID varchar(50) NULL);
 
 -- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
 ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
@@ -563,11 +605,13 @@ CREATE TABLE RX_ChargeAccTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL, IsPayment int NULL, CCRouteID varchar(50) NULL,
-  RxIDsAdjusted varchar(max) NULL);
+  RxIDsAdjusted varchar(max) NULL,
+  ModifiedDate datetime NULL, ModifyBy varchar(50) NULL, ChargeAccEditType varchar(200) NULL);
 CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
-  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL,
+  ModifiedDate datetime NULL, ModifyBy varchar(50) NULL, ChargeAccEditType varchar(200) NULL);
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
@@ -577,7 +621,13 @@ CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordI
 -- An Rx as it stood before a change (RecordID: the Rx's id), by whom.
 CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, RxPrintID varchar(50) NULL, ParentRxID bigint NULL,
   PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL, QtyFilled decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL,
-  [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  InsurancePlanID bigint NULL, SigInfo varchar(500) NULL, Lbls int NULL, PrintOnMAR varchar(200) NULL, IsPRN int NULL, IsOtherTime int NULL,
+  IsTreatment int NULL, IsWorkmen int NULL, AutoRefill int NULL, ProfileOnly int NULL, IsEsigned int NULL, PaymentStatus varchar(200) NULL,
+  ModifiedDate datetime NULL, ModifiedBy varchar(50) NULL, Rx_Origin int NULL, DAW int NULL, Basic_of_cost int NULL,
+  IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, SplPackingIndicator varchar(200) NULL, Rx_Override varchar(200) NULL,
+  Rx_Override2 varchar(200) NULL, Rx_Override3 varchar(200) NULL, Prior_Auth varchar(200) NULL, Other_cov_Code int NULL,
+  PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL);
 -- PDMP (prescription monitoring) reports sent, one row per Rx of each file (TransControlNo), and the pharmacy's
 -- SureScripts, PDMP upload and scanned-Rx settings and default fees.
 CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
