@@ -318,7 +318,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   Fee decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, Refill_Exp_Date datetime NULL, DiscontinueDate datetime NULL,
   CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL, TrackingNumber varchar(200) NULL, AlbenorUpload int NULL,
   SureScriptMsgID varchar(50) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, NimbleRx int NULL,
-  ParataPassware varchar(200) NULL, Atrium int NULL);
+  ParataPassware int NULL, Atrium int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -665,8 +665,8 @@ CREATE TABLE Rx_Faxreceived (RecordID bigint IDENTITY(1,1) PRIMARY KEY, messagei
 CREATE TABLE Rx_Gendrugbrand (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drugid bigint NULL, RefRecordID bigint NULL);
 CREATE TABLE Rx_Insurancegroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, groupname varchar(200) NULL, active int NULL,
   planname varchar(200) NULL, plancode varchar(200) NULL, phone varchar(200) NULL, plan_bin varchar(200) NULL);
-CREATE TABLE Rx_Labelprintlog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CreatedDate datetime NULL DEFAULT getdate(),
-  UserID varchar(100) NULL, RxID bigint NULL, RphID varchar(100) NULL, LabelType varchar(50) NULL);
+CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
+  LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_Medtelsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(200) NULL,
   SendToPortNo varchar(200) NULL);
 CREATE TABLE Rx_Motsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
