@@ -417,8 +417,9 @@ begin return (select refills from rx_process where recordid = rxid); end $$;
 create or replace function ChangeRxStatus(rphid text, rxid text, status text, copay text, insamount text, dispensefee text, ingredientcost text,
   userid text) returns setof integer language plpgsql as $$
 begin
-  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = ChangeRxStatus.copay::numeric, approvedbyins = ChangeRxStatus.insamount::numeric,
-    dispensefees = ChangeRxStatus.dispensefee::numeric, ingredientcost = ChangeRxStatus.ingredientcost::numeric, modifieddate = localtimestamp
+  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = tonum(ChangeRxStatus.copay), approvedbyins = tonum(ChangeRxStatus.insamount),
+    dispensefees = tonum(ChangeRxStatus.dispensefee), ingredientcost = tonum(ChangeRxStatus.ingredientcost), rphid = ChangeRxStatus.rphid,
+    modifieddate = localtimestamp
     where recordid = ChangeRxStatus.rxid::bigint;
 end $$;
 
@@ -536,15 +537,6 @@ $$;
 create or replace function DeliveryLogByRxID(rxno text) returns setof rx_deliverytransaction language sql as $$
   select d.* from rx_deliverytransaction d join rx_process p on p.recordid = d.rxno where p.rxprintid = DeliveryLogByRxID.rxno order by d.id;
 $$;
-
--- ChangeRxStatus: the Rx's status set by hand with the copay and the plan's paid amount (RX_Process holds no
--- dispensing fee or ingredient cost columns yet).
-create or replace function ChangeRxStatus(rphid text, rxid text, status text, copay text, insamount text, dispensefee text,
-  ingredientcost text, userid text) returns setof integer language plpgsql as $$ begin
-  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = nullif(ChangeRxStatus.copay, '')::numeric,
-    approvedbyins = nullif(insamount, '')::numeric, rphid = ChangeRxStatus.rphid, modifieddate = localtimestamp
-   where recordid = ChangeRxStatus.rxid::bigint;
-end $$;
 
 -- GARLADOR screens E to P. EzMAR deliveries: a facility's (FacilityCode nhid) active patients; the MAR
 -- medications of its patients, by timing for cassettes and by drug for bingo cards.
