@@ -1328,3 +1328,140 @@ create or replace function WinRx_AlertInboxCount(receiverid text) returns table 
 create or replace function WinRx_GetNursingHomes(pharmacycode text) returns table ("NHName" text, "FacilityCode" text) language sql as $$
   select n.nursing_homename::text, n.facilitycode::text from rx_nursinghome n
   where coalesce(n.facilitycode, '') <> '' and coalesce(n.status, 1) = 1 order by 1 $$;
+
+-- The claims of the transmission screens (BLL.RxTransmission). GetAllTransmission: the patients with Rxs waiting in the
+-- transmission queue (RxStatus 2), with the screen's filter (condition) on Rxv: the Rx with its patient's type.
+create or replace function GetAllTransmission(queue text, condition text default '') returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for execute 'select row_number() over (order by max(Rxv.PName)) "SNo", false "Select", Rxv.PatientID "PatientID", max(Rxv.PName)::text "Patient",
+      case max(coalesce(Rxv.PatientType, 233)) when 234 then ''LTC'' else ''Retail'' end "PatType", count(*) "RxCount"
+    from (select p.*, pt.PName, pt.PatientType from RX_Process p left join RX_Patient pt on pt.RecordID = p.PatientID) Rxv
+    where Rxv.RxStatus = 2 ' || coalesce(condition, '') || ' group by Rxv.PatientID';
+  return next c;
+end $$;
+-- The accepted claims not reversed: of an Rx number (GetAllTransmitQ, "ReversalbyRxId") or of a patient
+-- (GetAllReversalTransmission, "ReversalbyPatientName"), newest first.
+create or replace function claims_transmitted(rxno text, patientid text) returns table ("SNo" bigint, "Select" boolean, "RecordID" bigint,
+  "RxID" bigint, "Rx#" text, "PatientID" bigint, "Patient" text, "PatType" text, "Transmit Date" text, "Transmit Time" text, "IsCOB" int,
+  "IsPartialFill" int, "Status" text) language sql as $$
+  select row_number() over (order by c.createddate desc), false, c.recordid, p.recordid, p.rxprintid::text, p.patientid, pt.pname::text,
+    case coalesce(pt.patienttype, 233) when 234 then 'LTC' else 'Retail' end, to_char(c.createddate, 'MM/DD/YYYY'), to_char(c.createddate, 'HH12:MI AM'),
+    coalesce(c.iscob, 0), coalesce(c.ispartialfill, 0), s.shortdesc::text
+  from rx_claimtransmission c join rx_process p on p.recordid = c.rxid left join rx_patient pt on pt.recordid = p.patientid
+    left join mrxstatus s on s.id = p.rxstatus
+  where coalesce(c.isclaimaccepted, 0) = 1 and coalesce(c.isreversed, 0) <> 1
+    and (coalesce(claims_transmitted.rxno, '') = '' or p.rxprintid = claims_transmitted.rxno or p.rxgroupid::text = claims_transmitted.rxno)
+    and (coalesce(tonum(claims_transmitted.patientid), 0) = 0 or p.patientid = tonum(claims_transmitted.patientid)) $$;
+create or replace function GetAllTransmitQ(searchby text, rxno text, patientid text default '0') returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from claims_transmitted(rxno, patientid); return next c; end $$;
+create or replace function GetAllReversalTransmission(searchby text, value text) returns table ("SNo" bigint, "Select" boolean, "RecordID" bigint,
+  "RxID" bigint, "Rx#" text, "PatientID" bigint, "Patient" text, "PatType" text, "Transmit Date" text, "Transmit Time" text, "IsCOB" int,
+  "IsPartialFill" int, "Status" text) language sql as $$
+  select * from claims_transmitted(case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then GetAllReversalTransmission.value end,
+    case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then '0' else GetAllReversalTransmission.value end) $$;
+
+-- AddRxTransmission: queues the Rx for transmission (once).
+create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
+  authorizationno text default null, createdby text default null, rphid text default null, patientname text default null, drugname text default null)
+  returns table (errorcode text) language plpgsql as $$
+begin
+  insert into rx_autotransmitqueue (rxid, status, tobeprocesseddate)
+  select tonum(AddRxTransmission.rxid), tonum(AddRxTransmission.status), localtimestamp
+  where not exists (select 1 from rx_autotransmitqueue q where q.rxid = tonum(AddRxTransmission.rxid));
+  return query select 'Success'::text;
+end $$;
+-- UpdateClaimTransID: the Rx takes the claim's result (Status); the claim (ClaimTransID) is accepted with its authorization
+-- number, and a claim it replaces (ClaimTransRecordID, 0 none) is reversed by it.
+create or replace function UpdateClaimTransID(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
+  authorizationno text default null, createdby text default null, rphid text default null, patientname text default null, drugname text default null,
+  claimtransrecordid text default '0') returns table (errorcode text) language plpgsql as $$
+begin
+  update rx_process p set rxstatus = tonum(UpdateClaimTransID.status), modifieddate = localtimestamp where p.recordid = tonum(UpdateClaimTransID.rxid);
+  update rx_claimtransmission c set isclaimaccepted = 1, authorizationno = UpdateClaimTransID.authorizationno where c.recordid = tonum(claimtransid);
+  update rx_claimtransmission c set isreversed = 1, reversedclaimtransmitid = tonum(claimtransid)
+  where c.recordid = tonum(claimtransrecordid) and tonum(claimtransrecordid) <> 0;
+  return query select 'Success'::text;
+end $$;
+-- UpdateClaimMultipleTransmissionID: one Rx of a multi-Rx claim (RecordID) takes its result; a reversal reverses its accepted claim.
+create or replace function UpdateClaimMultipleTransmissionID(checkedrecordids text, rxid text, status text, recordid text, userid text,
+  isreversal text default '0', rphid text default null) returns setof integer language plpgsql as $$
+begin
+  update rx_process p set rxstatus = tonum(UpdateClaimMultipleTransmissionID.status), modifieddate = localtimestamp
+  where p.recordid = tonum(UpdateClaimMultipleTransmissionID.rxid);
+  if isreversal = '1' then
+    update rx_acceptedclaimtransmission a set isreversed = 1 where a.rxid = tonum(UpdateClaimMultipleTransmissionID.rxid)
+      and a.claimtransmitid = tonum(UpdateClaimMultipleTransmissionID.recordid);
+  end if;
+end $$;
+
+-- The profile's reads (BLL.Rxprocessing). The Rxs of the profile grid: the latest fill of each Rx of an Rx number or of a patient.
+create or replace function rx_profilerows(rxno text, patientid text) returns table ("select" boolean, "SNo" bigint, "RecordId" bigint, "Rxid" bigint,
+  "parentrxid" bigint, "rxgroupid" bigint, "RxPrintID" text, "patient" text, "PatientID" bigint, "Drug_Name" text, "FillDate" text, "Qty" numeric,
+  "Ref" numeric, "Isqtyrem" numeric, "rxstatus" int, "Dispense_Status" int, "Status" int, "rxcontrolclass" int, "IsOtherTime" text, "SortID" bigint,
+  "UserType" text, "VirtualRPH" text) language sql as $$
+  select false, row_number() over (order by p.fill_date desc, p.recordid desc), p.recordid, p.recordid, coalesce(p.parentrxid, p.recordid), p.rxgroupid,
+    p.rxprintid::text, pt.pname::text, p.patientid, d.drug_name::text, to_char(p.fill_date, 'MM/DD/YYYY'), p.qtyfilled, p.refills, p.qtyrem, p.rxstatus,
+    p.dispense_status, p.status, coalesce(o.rxcontrolclass, d.control_class, 1), coalesce(p.isothertime, '0')::text,
+    row_number() over (order by p.fill_date desc, p.recordid desc), ''::text, ''::text
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_rxother o on o.rxid = p.recordid
+  where p.recordid = (select l.recordid from rx_lastfill(coalesce(p.parentrxid, p.recordid)::text) l)
+    and (coalesce(rx_profilerows.rxno, '') = '' or p.rxgroupid::text = rx_profilerows.rxno or p.rxprintid = rx_profilerows.rxno
+      or p.rxsearchid = rx_profilerows.rxno)
+    and (coalesce(tonum(rx_profilerows.patientid), 0) = 0 or p.patientid = tonum(rx_profilerows.patientid))
+    and (coalesce(rx_profilerows.rxno, '') <> '' or coalesce(tonum(rx_profilerows.patientid), 0) <> 0) $$;
+-- DisplayProfileByRxID: the Rx of an Rx number; ProfileRx: the patient's Rxs.
+create or replace function DisplayProfileByRxID(rxno text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from rx_profilerows(rxno, '0'); return next c; end $$;
+create or replace function ProfileRx(patientid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from rx_profilerows('', patientid); return next c; end $$;
+
+-- The fills of a parent Rx (DisplayProfileHistoryInfo), or a patient's fills of a drug (DisplayProfileDrugHistoryInfo), newest
+-- first, as the profile history shows them.
+create or replace function rx_fillrows(parentrxid text, drugid text, patientid text) returns table ("recordid" bigint, "rxid" bigint,
+  "parentrxid" bigint, "RxPrintID" text, "patient" text, "DrugID" bigint, "GenericDrug" text, "PrescriberID" bigint, "FillDate" text, "Qty" numeric,
+  "Orderedqty" numeric, "Status" text, "reason" text, "PRN" text, "AutoRef" text, "SuspendRx" text, "IsOtherTime" text, "AI" text,
+  "Automation" text, "SRR" text, "pendingstatus" text, "sortdate" timestamp) language sql as $$
+  select p.recordid, p.recordid, coalesce(p.parentrxid, p.recordid), p.rxprintid::text, pt.pname::text, p.drugid, d.drug_name::text, p.prescriberid,
+    to_char(p.fill_date, 'MM/DD/YYYY'), p.qtyfilled, p.orderedqty, case coalesce(p.status, 1) when 0 then 'N' else 'Y' end, p.reason::text,
+    case coalesce(p.isprn, 0) when 1 then 'Y' else 'N' end, case coalesce(p.autorefill, 0) when 1 then 'Y' else 'N' end,
+    case coalesce(o.suspendrx, 0) when 1 then 'Y' else 'N' end, coalesce(p.isothertime, '0')::text, ''::text, ''::text,
+    case coalesce(o.isautorefillrequest, 0) when 1 then 'Y' else 'N' end, coalesce(p.pendingstatus, 0)::text, p.fill_date
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_rxother o on o.rxid = p.recordid
+  where case when coalesce(tonum(rx_fillrows.parentrxid), 0) <> 0 then coalesce(p.parentrxid, p.recordid) = tonum(rx_fillrows.parentrxid)
+    else p.drugid = tonum(rx_fillrows.drugid) and p.patientid = tonum(rx_fillrows.patientid) end
+  order by p.fill_date desc, p.recordid desc $$;
+create or replace function DisplayProfileHistoryInfo(parentrxid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from rx_fillrows(parentrxid, null, null); return next c; end $$;
+create or replace function DisplayProfileDrugHistoryInfo(drugid text, patientid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from rx_fillrows(null, drugid, patientid); return next c; end $$;
+
+-- GetRxClaimdata: the claims sent for an Rx number, with their requests and responses.
+create or replace function GetRxClaimdata(rxno text) returns table ("SNo" bigint, "RecordId" bigint, "Rx#" text, "Date" text, "TransactionType" text,
+  "PatientName" text, "Request" text, "Response" text) language sql as $$
+  select row_number() over (order by c.createddate desc), c.recordid, p.rxprintid::text, to_char(c.createddate, 'MM/DD/YYYY HH12:MI AM'),
+    c.transactiontype::text, c.patientname::text, coalesce(c.fullrequest, c.request)::text, c.response::text
+  from rx_claimtransmission c join rx_process p on p.recordid = c.rxid
+  where p.rxprintid = GetRxClaimdata.rxno or p.rxgroupid::text = GetRxClaimdata.rxno $$;
+
+-- DeletedRxHistory: the deleted Rxs (kept in Rx_History, gone from RX_Process) of an Rx number; GetDeletedHistory: the
+-- states kept of a deleted Rx.
+create or replace function DeletedRxHistory(rxno text) returns table ("Recordid" bigint, "Rx#" text) language sql as $$
+  select distinct h.recordid, h.rxprintid::text from rx_history h
+  where h.rxprintid = DeletedRxHistory.rxno and not exists (select 1 from rx_process p where p.recordid = h.recordid) $$;
+create or replace function GetDeletedHistory(rxid text) returns table ("TransId" bigint, "Rx#" text, "Recordid" bigint, "ModifiedBy" text,
+  "ModifiedDate" text) language sql as $$
+  select h.historyid, h.rxprintid::text, h.recordid, u.username::text, to_char(h.createddate, 'MM/DD/YYYY HH12:MI AM')
+  from rx_history h left join rx_user u on u.recordid::text = h.createdby where h.recordid = tonum(GetDeletedHistory.rxid) order by h.historyid $$;
+-- CheckRxHistory: the Rx of an Rx number as it stands (TransId 0, "Current Data") and each state kept before a change.
+create or replace function CheckRxHistory(rxno text) returns table ("Recordid" bigint, "RxID" bigint, "TransId" bigint, "ModifiedBy" text,
+  "ModifiedDate" text, "DrugID" bigint, "DrugImage" text, "ScanRx" text, "ManualPatientEducation" text) language sql as $$
+  select p.recordid, p.recordid, 0::bigint, u.username::text, 'Current Data'::text, p.drugid, d.drugimage::text, p.scanrx::text, ''::text
+  from rx_process p left join rx_user u on u.recordid::text = coalesce(p.modifiedby, p.createdby) left join rx_drug d on d.recordid = p.drugid
+  where p.rxprintid = CheckRxHistory.rxno
+  union all
+  select h.recordid, h.recordid, h.historyid, u.username::text, to_char(h.createddate, 'MM/DD/YYYY HH12:MI AM'), h.drugid, d.drugimage::text, ''::text, ''::text
+  from rx_history h left join rx_user u on u.recordid::text = h.createdby left join rx_drug d on d.recordid = h.drugid
+  where h.rxprintid = CheckRxHistory.rxno $$;

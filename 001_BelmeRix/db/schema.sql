@@ -22,7 +22,7 @@ CREATE TABLE Rx_RefillRequestLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxI
 CREATE TABLE Rx_ClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ActiveTransmission varchar(50) NULL, IsCOB int NULL,
   TransactionType varchar(10) NULL, PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL,
   Request varchar(max) NULL, FullRequest varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, IsClaimAccepted int NULL,
-  IsReversed int NULL, ReversedClaimTransmitID bigint NULL, IsPartialFill int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  IsReversed int NULL, ReversedClaimTransmitID bigint NULL, IsPartialFill int NULL, AuthorizationNo varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate(),
   ParticularRequest varchar(max) NULL, AlbenorUpload int NULL);
 CREATE TABLE Rx_EligibilityTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsCOB int NULL, TransactionType varchar(10) NULL,
