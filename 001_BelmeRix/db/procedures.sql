@@ -1465,3 +1465,150 @@ create or replace function CheckRxHistory(rxno text) returns table ("Recordid" b
   select h.recordid, h.recordid, h.historyid, u.username::text, to_char(h.createddate, 'MM/DD/YYYY HH12:MI AM'), h.drugid, d.drugimage::text, ''::text, ''::text
   from rx_history h left join rx_user u on u.recordid::text = h.createdby left join rx_drug d on d.recordid = h.drugid
   where h.rxprintid = CheckRxHistory.rxno $$;
+
+-- Charge account statements (BLL.AccReceivable): each account's heading (patient, billing address, the balance before
+-- the period and at its end) and its charges and payments in the period; billingids: one id or ids comma separated.
+create or replace function chargeacc_heading(billingids text, fromdate timestamp, todate timestamp) returns table ("BillingId" bigint,
+  "PatientID" bigint, "PatientName" text, "ContactName" text, "Address" text, "GroupName" text, "FromDate" text, "ToDate" text,
+  "PreviousBalance" numeric, "Balance" numeric) language sql as $$
+  select b.recordid, b.patientid, p.pname::text, coalesce(b.pname, p.pname)::text,
+    concat_ws(', ', coalesce(b.address, p.address), coalesce(b.city, p.city), st.code, coalesce(b.zip, p.zip)), g.groupname::text,
+    to_char(chargeacc_heading.fromdate, 'MM/DD/YYYY'), to_char(chargeacc_heading.todate, 'MM/DD/YYYY'),
+    round(coalesce((select sum(coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0)) from rx_chargeacctransaction c
+      where c.billingid = b.recordid and coalesce(c.status, '1') = '1' and c.transactiondate < chargeacc_heading.fromdate::date), 0)::numeric, 2),
+    round(coalesce((select sum(coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0)) from rx_chargeacctransaction c
+      where c.billingid = b.recordid and coalesce(c.status, '1') = '1' and c.transactiondate < chargeacc_heading.todate::date + 1), 0)::numeric, 2)
+  from rx_billing b left join rx_patient p on p.recordid = b.patientid left join rx_master st on st.recordid = coalesce(b.state, p.state)
+    left join rx_chargeaccountgroup g on g.recordid = b.groupid
+  where b.recordid::text = any (string_to_array(replace(chargeacc_heading.billingids, ' ', ''), ',')) $$;
+create or replace function chargeacc_lines(billingids text, fromdate timestamp, todate timestamp) returns table ("BillingId" bigint,
+  "PatientID" bigint, "PatientName" text, "ContactName" text, "Address" text, "GroupName" text, "FromDate" text, "ToDate" text,
+  "PreviousBalance" numeric, "Balance" numeric, "Dated" text, "Particular" text, "RxNo" text, "AmtBilled" numeric, "AmtReceived" numeric)
+language sql as $$
+  select h.*, to_char(c.transactiondate, 'MM/DD/YYYY'), c.perticular::text, r.rxprintid::text, coalesce(c.amtdebited, 0)::numeric, coalesce(c.amtcredited, 0)::numeric
+  from chargeacc_heading(chargeacc_lines.billingids, chargeacc_lines.fromdate, chargeacc_lines.todate) h
+    join rx_chargeacctransaction c on c.billingid = h."BillingId" left join rx_process r on r.recordid = c.rxid
+  where coalesce(c.status, '1') = '1' and c.transactiondate >= chargeacc_lines.fromdate::date and c.transactiondate < chargeacc_lines.todate::date + 1
+  order by h."PatientName", c.transactiondate, c.recordid $$;
+create or replace function ChargeAccReport(billingid text, patientid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_lines(billingid, fromdate, todate); return next c; end $$;
+create or replace function ChargeAccReportBlank(billingid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_heading(billingid, fromdate, todate); return next c; end $$;
+create or replace function ChargeAccVFIStatement(billingid text, patientid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_lines(billingid, fromdate, todate); return next c; end $$;
+create or replace function ChargeAccVFIStatementReportBlank(billingid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_heading(billingid, fromdate, todate); return next c; end $$;
+-- ChargeAccGroupReport: the statement lines of a group's accounts (ids).
+create or replace function ChargeAccGroupReport(billingids text, groupid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_lines(billingids, fromdate, todate); return next c; end $$;
+
+-- The accounts with their balance to a date: of a charge account group (ChargeAccountGroupStatement_New), or of the
+-- accounts (ids; all when empty) with the statement screen's filters (ChargeAccountStatement_New: combo indexes, 0 all,
+-- 1 more than zero, 2 less than zero, 3 zero; suspended 1 only suspended patients, 2 the others).
+create or replace function chargeacc_balances(billingids text, groupid text, ltcid text, todate text) returns table ("SNo" bigint, "Select" boolean,
+  "RecordID" bigint, "BillingID" bigint, "Billing Type" text, "PatientID" bigint, "Patient Name" text, "PreviousBalance" numeric, "Charges" numeric,
+  "Payment" numeric, "Balance" numeric, "AmountPaid" numeric, "LastPayment" text, "Suspended" int, "ViewRemark" text) language sql as $$
+  select row_number() over (order by p.pname), false, b.recordid, b.recordid, b.billingtype::text, b.patientid, p.pname::text,
+    round(coalesce(t.prev, 0), 2), round(coalesce(t.charges, 0), 2), round(coalesce(t.paid, 0), 2), round(coalesce(t.prev, 0) + coalesce(t.charges, 0) - coalesce(t.paid, 0), 2),
+    0::numeric, to_char(t.lastpay, 'MM/DD/YYYY'), coalesce(p.suspended, 0), coalesce(b.remark, '')::text
+  from rx_billing b left join rx_patient p on p.recordid = b.patientid
+    left join lateral (select sum(case when c.transactiondate < date_trunc('month', chargeacc_balances.todate::timestamp) then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric prev,
+      sum(case when c.transactiondate >= date_trunc('month', chargeacc_balances.todate::timestamp) then coalesce(c.amtdebited, 0) else 0 end)::numeric charges,
+      sum(case when c.transactiondate >= date_trunc('month', chargeacc_balances.todate::timestamp) then coalesce(c.amtcredited, 0) else 0 end)::numeric paid,
+      max(case when coalesce(c.amtcredited, 0) <> 0 then c.transactiondate end) lastpay
+      from rx_chargeacctransaction c where c.billingid = b.recordid and coalesce(c.status, '1') = '1'
+        and c.transactiondate < chargeacc_balances.todate::date + 1) t on true
+  where (coalesce(chargeacc_balances.billingids, '') in ('', '0') or b.recordid::text = any (string_to_array(replace(chargeacc_balances.billingids, ' ', ''), ',')))
+    and (coalesce(tonum(chargeacc_balances.groupid), 0) = 0 or b.groupid = tonum(chargeacc_balances.groupid))
+    and (coalesce(tonum(chargeacc_balances.ltcid), 0) = 0 or p.nursingid = tonum(chargeacc_balances.ltcid)) $$;
+create or replace function amount_filter(amount numeric, choice text) returns boolean language sql immutable as $$
+  select case coalesce(choice, '0') when '1' then amount > 0 when '2' then amount < 0 when '3' then amount = 0 else true end $$;
+create or replace function ChargeAccountGroupStatement_New(todate text, groupid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_balances('', groupid, '0', todate) where tonum(groupid) is not null; return next c; end $$;
+create or replace function ChargeAccountStatement_New(billingids text, chargeaccid text, ltcid text, todate text, previousbalance text, charges text,
+  payment text, suspended text, lastpayment text, referencetypeid text) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for select * from chargeacc_balances(coalesce(nullif(chargeaccid, '0'), billingids), '0', ltcid, todate) x
+    where amount_filter(x."PreviousBalance", previousbalance) and amount_filter(x."Charges", charges) and amount_filter(x."Payment", payment)
+      and case coalesce(suspended, '0') when '1' then x."Suspended" = 1 when '2' then x."Suspended" = 0 else true end;
+  return next c;
+end $$;
+
+-- AccBalanceReport / AccBalanceGroupReport: each account's balance aged by the dates given (Before1Month ... Before4Month):
+-- current, 30, 60, 90 and 120 days and over; of an account (or all of a group, or all).
+create or replace function chargeacc_aged(billingid text, groupid text, todate timestamp, b1 timestamp, b2 timestamp, b3 timestamp, b4 timestamp)
+  returns table ("BillingID" bigint, "PatientID" bigint, "PatientName" text, "GroupName" text, "Current" numeric, "Days30" numeric, "Days60" numeric,
+  "Days90" numeric, "Days120" numeric, "Total" numeric) language sql as $$
+  select b.recordid, b.patientid, p.pname::text, g.groupname::text,
+    round(sum(case when c.transactiondate >= chargeacc_aged.b1 then x.amt else 0 end), 2),
+    round(sum(case when c.transactiondate < chargeacc_aged.b1 and c.transactiondate >= chargeacc_aged.b2 then x.amt else 0 end), 2),
+    round(sum(case when c.transactiondate < chargeacc_aged.b2 and c.transactiondate >= chargeacc_aged.b3 then x.amt else 0 end), 2),
+    round(sum(case when c.transactiondate < chargeacc_aged.b3 and c.transactiondate >= chargeacc_aged.b4 then x.amt else 0 end), 2),
+    round(sum(case when c.transactiondate < chargeacc_aged.b4 then x.amt else 0 end), 2), round(sum(x.amt), 2)
+  from rx_billing b join rx_chargeacctransaction c on c.billingid = b.recordid left join rx_patient p on p.recordid = b.patientid
+    left join rx_chargeaccountgroup g on g.recordid = b.groupid
+    cross join lateral (select (coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0))::numeric amt) x
+  where coalesce(c.status, '1') = '1' and c.transactiondate < chargeacc_aged.todate::date + 1
+    and (coalesce(tonum(chargeacc_aged.billingid), 0) = 0 or b.recordid = tonum(chargeacc_aged.billingid))
+    and (coalesce(tonum(chargeacc_aged.groupid), 0) = 0 or b.groupid = tonum(chargeacc_aged.groupid))
+  group by b.recordid, b.patientid, p.pname, g.groupname order by p.pname $$;
+create or replace function AccBalanceReport(billingid text, groupid text, fromdate timestamp, todate timestamp, before1month timestamp, before2month timestamp,
+  before3month timestamp, before4month timestamp, ispatient text default '1') returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin open c for select * from chargeacc_aged(billingid, groupid, todate, before1month, before2month, before3month, before4month); return next c; end $$;
+create or replace function AccBalanceGroupReport(billingid text, groupid text, fromdate timestamp, todate timestamp, before1month timestamp, before2month timestamp,
+  before3month timestamp, before4month timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin open c for select * from chargeacc_aged(billingid, groupid, todate, before1month, before2month, before3month, before4month); return next c; end $$;
+
+-- The Rx logs of the reports (BLL.Reports): the fills between the dates with their patient, drug, plan, amounts and who
+-- filled them.
+create or replace function rx_logrows(fromdate timestamp, todate timestamp) returns table (rxid bigint, patientid bigint, prescriberid bigint,
+  planid bigint, nursingid bigint, patienttype bigint, controlclass int, rxstatus int, chargeaccount text, "SNo" bigint, "Rx#" text, "Fill Date" text,
+  "Patient Name" text, "Drug Name" text, "NDC" text, "Qty" numeric, "Days" int, "Plan" text, "Prescriber" text, "Copay" numeric, "InsPaid" numeric,
+  "Total" numeric, "AcqCost" numeric, "Profit" numeric, "RPH/Tech" text, "RxStatus" text, "Class" text) language sql as $$
+  select p.recordid, p.patientid, p.prescriberid, ip.plan_id, pt.nursingid, pt.patienttype, d.control_class, p.rxstatus, pt.chargeaccount::text,
+    row_number() over (order by p.fill_date, p.recordid), p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), pt.pname::text, d.drug_name::text,
+    FormatNDC(d.ndc_productid), p.qtyfilled, p.days, coalesce(i.plancode, 'CASH')::text, pr.prescribername::text, coalesce(p.copay, 0),
+    coalesce(p.approvedbyins, 0), coalesce(p.total, 0), round(coalesce(p.ingredientcost, d.acquisition_cost * p.qtyfilled, 0), 2),
+    round(coalesce(p.total, 0) - coalesce(p.ingredientcost, d.acquisition_cost * p.qtyfilled, 0), 2),
+    concat_ws('/', nullif(ur.rph_initials, ''), nullif(p.tech, '')), s.shortdesc::text, drug_class(d.control_class)
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_prescriber pr on pr.recordid = p.prescriberid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id left join mrxstatus s on s.id = p.rxstatus left join rx_user ur on ur.recordid::text = p.rphid
+  where p.fill_date >= rx_logrows.fromdate::date and p.fill_date < rx_logrows.todate::date + 1 $$;
+-- DailyLogReport: the day's Rx log with the report settings' filters: cash Rxs only (CashRx 1) or not (2), charge-account
+-- patients only (ChargeAcc 1) or not (0; 2 all), one plan, nursing home or patient (empty all) and the drug classes
+-- (control class codes, comma separated).
+create or replace function DailyLogReport(fromdate timestamp, todate timestamp, cashrx text default '0', chargeacc text default '2',
+  insuranceplanid text default '', nursinghomeid text default '', patientid text default '', selection text default '0', labeltype text default '',
+  ltcbilling text default '', drugclass text default '', compoundtype text default '0') returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for select "SNo", "Rx#", "Fill Date", "Patient Name", "Drug Name", "NDC", "Qty", "Days", "Plan", "Prescriber", "Copay", "InsPaid", "Total",
+      "RPH/Tech", "RxStatus", "Class"
+    from rx_logrows(DailyLogReport.fromdate, DailyLogReport.todate) r
+    where case coalesce(DailyLogReport.cashrx, '0') when '1' then r.planid is null when '2' then r.planid is not null else true end
+      and case coalesce(DailyLogReport.chargeacc, '2') when '1' then r.chargeaccount in ('1', 'Y') when '0' then coalesce(r.chargeaccount, '0') not in ('1', 'Y') else true end
+      and (coalesce(tonum(DailyLogReport.insuranceplanid), 0) = 0 or r.planid = tonum(DailyLogReport.insuranceplanid))
+      and (coalesce(tonum(DailyLogReport.nursinghomeid), 0) = 0 or r.nursingid = tonum(DailyLogReport.nursinghomeid))
+      and (coalesce(tonum(DailyLogReport.patientid), 0) = 0 or r.patientid = tonum(DailyLogReport.patientid))
+      and (coalesce(DailyLogReport.drugclass, '') = '' or coalesce(r.controlclass, 0)::text = any (string_to_array(replace(DailyLogReport.drugclass, ' ', ''), ',')));
+  return next c;
+end $$;
+-- LossMakingItems: the Rxs filled below their cost between the dates (of a plan, patient type and nursing home; empty all)
+-- and their totals; filter is the screen's extra "and ..." on r (the row's columns), sortby its order.
+create or replace function LossMakingItems(fromdate timestamp, todate timestamp, insuranceplanid text default '', patienttype text default '',
+  nursinghomeid text default '', filter text default '', sortby text default '') returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor;
+  q text := 'from rx_logrows($1, $2) r where r."Profit" < 0 and (coalesce(tonum($3), 0) = 0 or r.planid = tonum($3))
+    and (coalesce(tonum($4), 0) = 0 or r.patienttype = tonum($4)) and (coalesce(tonum($5), 0) = 0 or r.nursingid = tonum($5)) ' || coalesce(filter, '');
+begin
+  open rows for execute 'select "SNo", "Rx#", "Fill Date", "Patient Name", "Drug Name", "Qty", "Plan", "Copay", "InsPaid", "Total", "AcqCost", "Profit" ' || q
+    || coalesce(nullif(sortby, ''), ' order by "SNo"') using fromdate, todate, insuranceplanid, patienttype, nursinghomeid;
+  return next rows;
+  open total for execute 'select count(*) "TotalRx", sum("Total") "Total", sum("AcqCost") "AcqCost", sum("Profit") "Profit" ' || q
+    using fromdate, todate, insuranceplanid, patienttype, nursinghomeid;
+  return next total;
+end $$;

@@ -172,5 +172,21 @@ namespace BelmeRix.Tests
             string reply = new global::IVR.TransactionFunction().GetRequest("R0400LT000000000101" + "000000770077" + "0001" + "0001" + "1234" + "     ");
             Assert.Equal("R0400LR000000000101" + "A" + "770077      " + "2 " + "IVRDRUG   " + "0", reply);
         }
+
+        [Fact]
+        public void RxLogReportsListTheFillsOfTheirFiltersWithTotals()
+        {
+            DateTime day = new DateTime(2031, 3, 4);
+            Scalar("insert into rx_process (RxPrintID, Fill_Date, QtyFilled, Total, Copay, IngredientCost, RxStatus) values ('L1', @D, 10, 5, 5, 8, 1) returning RecordID", "@D", day);
+            GARLADOR.BLL.Reports report = new GARLADOR.BLL.Reports { FromDate = day, ToDate = day, CashRx = "0", ChargeAcc = "2", DrugClass = "" };
+            DataSet loss = report.LossMakingItems("", "");
+            Assert.Equal(-3m, Assert.Single(loss.Tables[0].Select())["Profit"]);
+            Assert.Equal(1L, loss.Tables[1].Rows[0]["TotalRx"]);
+            Assert.True(report.DailyLogReport().Tables[0].Columns.Contains("RPH/Tech"));
+            DataSet paid = report.PaidPrescriptionLogDetail(0, day, day, "1,3,5");
+            Assert.Equal("L1", Assert.Single(paid.Tables[0].Select())["Rx#"]);
+            Assert.Equal(5m, paid.Tables[1].Rows[0]["Total"]);
+            Assert.Equal("CASH", paid.Tables[2].Rows[0]["Plan"]);
+        }
     }
 }
