@@ -1612,3 +1612,86 @@ begin
     using fromdate, todate, insuranceplanid, patienttype, nursinghomeid;
   return next total;
 end $$;
+
+-- CustomLogNew: the custom Rx log: the fills between the dates of a drug name or NDC, patient, prescriber, plan, nursing
+-- home (empty or 0 all) and statuses (ids, comma separated); DynamicQuery is the screen's "and ..." on Pr (the Rx with its
+-- drug), P (the patient) and nh (the nursing home), AmountQuery its "and ..." on the amounts, SortBy its order by on abc.
+create or replace function CustomLogNew(fromdate timestamp, todate timestamp, nameorndc text default '', patientid text default '', prescriberid text default '',
+  insuranceplanid text default '', rxstatus text default '', nursinghomeid text default '', dynamicquery text default '', amountquery text default '',
+  sortby text default '') returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for execute 'select row_number() over () "SNo", recordid "RecordId", rxno "Rx#", rxgroupid "RxGroupID", filldate "FillDate", written "Written", patient_name "Patient Name",
+      patientid "PatientID", dob "DOB", address "Address", city "City", state "State", zip "Zip", phone "Phone", ltc "LTC", drugname "DrugName",
+      ndc "NDC", qty "Qty", prescribedqty "PrescribedQty", days "Days", plan "Plan", plan_id "Plan_ID", prescriber "Prescriber", npi "NPI", dea "DEA",
+      inspaid "InsPaid", patpaid "PatPaid", fee "Fee", acqcost "AcqCost", total "Total", netprofit "NetProfit", rxs "RxS", rx_origin "Rx_Origin",
+      drugclass "DrugClass", drugtype "DrugType", sig "Sig", ref "Ref", rph "RPH", vrph "VRPH"
+    from (select Pr.RecordID recordid, Pr.RxPrintID::text rxno, Pr.RxGroupID rxgroupid, Pr.Fill_Date filldate, to_char(Pr.Written_Date, ''MM/DD/YYYY'') written,
+      P.PName::text patient_name, P.RecordID patientid, to_char(P.DOB, ''MM/DD/YYYY'') dob, P.Address::text address, P.City::text city,
+      st.Code::text state, P.Zip::text zip, P.Phone::text phone, nh.Nursing_HomeName::text ltc, Pr.Drug_Name::text drugname,
+      FormatNDC(Pr.NDC_ProductID) ndc, Pr.QtyFilled qty, Pr.OrderedQty prescribedqty, Pr.Days days, coalesce(Pr.PlanCode, ''CASH'')::text plan,
+      Pr.Plan_ID plan_id, pres.PrescriberName::text prescriber, pres.NPI::text npi, pres.DEA_Number::text dea, coalesce(Pr.ApprovedByIns, 0) inspaid,
+      coalesce(Pr.Copay, 0) patpaid, coalesce(Pr.DispenseFees, 0) fee,
+      round(coalesce(Pr.IngredientCost, Pr.Acquisition_Cost * Pr.QtyFilled, 0), 2) acqcost, coalesce(Pr.Total, 0) total,
+      round(coalesce(Pr.Total, 0) - coalesce(Pr.IngredientCost, Pr.Acquisition_Cost * Pr.QtyFilled, 0), 2) netprofit,
+      s.ShortDesc::text rxs, Pr.Rx_Origin rx_origin, drug_class(Pr.RxControlClass) drugclass,
+      case coalesce(Pr.Generic_Drug, 0) when 1 then ''Generic'' else ''Brand'' end drugtype, Pr.SigInfo::text sig, Pr.Refills ref, Pr.Tech::text rph,
+      ''''::text vrph
+    from (select p.*, d.Drug_Name, d.NDC_ProductID, d.Generic_Drug, d.Drug_Type, d.Vaccine, d.Acquisition_Cost, 0 MFP,
+        coalesce(o.RxControlClass, d.Control_Class, 1) RxControlClass, ip.Plan_ID, i.PlanCode, ''0''::text PlanGroupID
+      from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join Rx_RxOther o on o.RxID = p.RecordID
+        left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID left join RX_Insurance i on i.RecordID = ip.Plan_ID) Pr
+      join RX_Patient P on P.RecordID = Pr.PatientID left join RX_NursingHome nh on nh.RecordID = P.NursingID
+      left join RX_Prescriber pres on pres.RecordID = Pr.PrescriberID left join RX_Master st on st.RecordID = P.State left join MRxStatus s on s.ID = Pr.RxStatus
+    where Pr.Fill_Date >= $1::date and Pr.Fill_Date < $2::date + 1
+      and (coalesce($3, '''') = '''' or Pr.Drug_Name ilike $3 || ''%'' or Pr.NDC_ProductID like replace($3, ''-'', '''') || ''%'')
+      and (coalesce(tonum($4), 0) = 0 or Pr.PatientID = tonum($4)) and (coalesce(tonum($5), 0) = 0 or Pr.PrescriberID = tonum($5))
+      and (coalesce(tonum($6), 0) = 0 or Pr.Plan_ID = tonum($6)) and (coalesce($7, '''') = '''' or Pr.RxStatus::text = any (string_to_array(replace($7, '' '', ''''), '','')))
+      and (coalesce(tonum($8), 0) = 0 or P.NursingID = tonum($8)) ' || coalesce(dynamicquery, '') || ') abc where 1 = 1 ' || coalesce(amountquery, '')
+    || ' ' || coalesce(nullif(sortby, ''), 'order by abc.filldate desc')
+    using fromdate, todate, nameorndc, patientid, prescriberid, insuranceplanid, rxstatus, nursinghomeid;
+  return next c;
+end $$;
+
+-- InsuranceBilling: the claims accepted between the dates (of every switch: the claims keep none) and their totals.
+create or replace function InsuranceBilling(fromdate timestamp, todate timestamp, switch text default '') returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor;
+begin
+  open rows for select row_number() over (order by c.createddate) "SNo", p.rxprintid::text "Rx#", to_char(p.fill_date, 'MM/DD/YYYY') "FillDate",
+      pt.pname::text "Patient Name", coalesce(i.plancode, '')::text "Plan", ip.bin::text "BIN", to_char(c.createddate, 'MM/DD/YYYY') "TransmitDate",
+      coalesce(a.amtapprovedbyins, p.approvedbyins, 0) "InsPaid", coalesce(a.copayamt, p.copay, 0) "PatPaid", coalesce(a.totalclaimamt, p.total, 0) "Total"
+    from rx_claimtransmission c join rx_process p on p.recordid = c.rxid left join rx_acceptedclaimtransmission a on a.claimtransmitid = c.recordid
+      left join rx_patient pt on pt.recordid = p.patientid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+      left join rx_insurance i on i.recordid = ip.plan_id
+    where coalesce(c.isclaimaccepted, 0) = 1 and coalesce(c.isreversed, 0) <> 1 and c.createddate >= fromdate::date and c.createddate < todate::date + 1;
+  return next rows;
+  open total for select count(*) "TotalRx", sum(coalesce(a.amtapprovedbyins, p.approvedbyins, 0)) "InsPaid", sum(coalesce(a.copayamt, p.copay, 0)) "PatPaid",
+      sum(coalesce(a.totalclaimamt, p.total, 0)) "Total"
+    from rx_claimtransmission c join rx_process p on p.recordid = c.rxid left join rx_acceptedclaimtransmission a on a.claimtransmitid = c.recordid
+    where coalesce(c.isclaimaccepted, 0) = 1 and coalesce(c.isreversed, 0) <> 1 and c.createddate >= fromdate::date and c.createddate < todate::date + 1;
+  return next total;
+end $$;
+
+-- RejVerifiedQ: the Rxs the pharmacist rejected at verification (IsVerified 2) between the dates.
+create or replace function RejVerifiedQ(fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for select row_number() over (order by v.createddate desc) "SNo", p.recordid "RecordID", p.rxprintid::text "Rx#", pt.pname::text "Patient Name",
+      d.drug_name::text "DrugName", to_char(p.fill_date, 'MM/DD/YYYY') "FillDate", to_char(v.createddate, 'MM/DD/YYYY') "RejectedDate", p.remarks::text "Remarks"
+    from rx_verificationqueue v join rx_process p on p.recordid = v.rxid left join rx_patient pt on pt.recordid = p.patientid
+      left join rx_drug d on d.recordid = p.drugid
+    where v.isverified = 2 and v.createddate >= fromdate::date and v.createddate < todate::date + 1;
+  return next c;
+end $$;
+
+-- GetAllRecordNorcotic: a (narcotic) drug's stock movements, newest first, with the quantity on hand.
+create or replace function GetAllRecordNorcotic(drugid text) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for select row_number() over (order by u.createddate desc, u.recordid desc) "SNo", u.recordid "RecordID", to_char(u.createddate, 'MM/DD/YYYY') "Dated",
+      coalesce(u.perticular, u.type)::text "Particular", u.type::text "Action", u.invtype "InvType", t.invtype::text "InventoryType",
+      coalesce(u.qtycredited, 0) - coalesce(u.qtydebited, 0) "AuditQty", d.qty_in_hand "Qty in Hand", u.invoiceno::text "222Form#"
+    from rx_inventoryupdate u left join rx_drug d on d.recordid = u.drugid left join rx_inventorytype t on t.recordid = u.invtype
+    where u.drugid = tonum(GetAllRecordNorcotic.drugid);
+  return next c;
+end $$;

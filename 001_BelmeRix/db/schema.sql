@@ -137,7 +137,7 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   MaritalStatus varchar(200) NULL, IsSmoker int NULL, IsPregnant int NULL, FloorNo varchar(200) NULL, RoomNo varchar(200) NULL,
   BedNo varchar(200) NULL, Weight varchar(200) NULL, HeightFt varchar(200) NULL, HeightInch varchar(200) NULL,
   AttendingPhysician varchar(200) NULL, AlternatePhysician varchar(200) NULL, Diet varchar(200) NULL, BillingType varchar(200) NULL,
-  IsPrintOnMar int NULL, PaymentType varchar(200) NULL, EMarID int NULL, AlbenorUpload int NULL, MOT int NULL,
+  IsPrintOnMar int NULL, PaymentType varchar(200) NULL, EMarID int NULL, AlbenorUpload int NULL, MOT int NULL, KarePatient int NULL, Reference varchar(200) NULL,
   LabelLanguage varchar(10) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
@@ -170,7 +170,7 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   DrugRoute varchar(200) NULL, DrugShape varchar(200) NULL, DrugColour varchar(200) NULL, DrugBColor varchar(200) NULL,
   DrugImprint varchar(200) NULL, BackID varchar(200) NULL, IsManualDrugWarning int NULL, Warning1 varchar(200) NULL,
   Warning2 varchar(200) NULL, Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL,
-  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL);
+  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine int NULL, AlbenorUpload int NULL, MOT int NULL);
 -- A compound formula (an rx_drug row) and its ingredients with their costs.
 CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
   Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
