@@ -1695,3 +1695,75 @@ begin
     where u.drugid = tonum(GetAllRecordNorcotic.drugid);
   return next c;
 end $$;
+
+-- dbo.fn_ParseDelimitedStrings: the values of a delimited list (the screens list Rx statuses, numbers).
+create or replace function fn_ParseDelimitedStrings(list text, delimiter text) returns table (value numeric) language sql immutable as $$
+  select tonum(x) from unnest(string_to_array(list, delimiter)) x where tonum(x) is not null $$;
+
+-- The nursing homes' Rxs (BLL.NursingHomeReports): NHRxLog and LTCProductionQReport list them with the screen's filter
+-- (FilteringCondition, "and ..." on PR: the Rx, and the patient's NursingID).
+create or replace function nh_rxrows(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for execute 'select row_number() over (order by nh.Nursing_HomeName, P.PName, PR.Fill_Date) "SNo", false "Select", PR.RecordID "RecordId",
+      PR.RxPrintID::text "Rx #", P.PName::text "Patient Name", P.RecordID "PatientID", nh.Nursing_HomeName::text "LTC", nh.Nursing_HomeName::text "NH_Name",
+      ''''::text "LTCEmail", d.Drug_Name::text "Drug Name", case coalesce(d.Generic_Drug, 0) when 1 then ''Generic'' else ''Brand'' end "DrugType",
+      to_char(PR.Fill_Date, ''MM/DD/YYYY'') "Fill Date", to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate", PR.QtyFilled "Qty", PR.Refills "Refills",
+      s.ShortDesc::text "RxS", case coalesce(PR.IsPRN, 0) when 1 then ''Y'' else ''N'' end "PRN", coalesce(PR.PrintOnMAR, ''0'')::text "Mar",
+      coalesce(PR.IsMaintainMar, ''0'')::text "MaintMAR", coalesce(PR.ParataPassware, 0)::text "PP", ''''::text "LP",
+      case coalesce(PR.Status, 1) when 0 then ''N'' else ''Y'' end "Active", coalesce(PR.EMarID, ''0'')::text "eMar", em.Name::text "eMarType",
+      coalesce(P.EMarID, 0) "emarid", PR.ScanRx::text "ScanRx", ''''::text "RxImg", PR.Remarks::text "Notes", ''''::text "LTCRx", ''''::text "SentToLTC",
+      ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate"
+    from RX_Process PR join RX_Patient P on P.RecordID = PR.PatientID left join RX_NursingHome nh on nh.RecordID = P.NursingID
+      left join RX_Drug d on d.RecordID = PR.DrugID left join MRxStatus s on s.ID = PR.RxStatus left join Rx_Emar em on em.RecordID = P.EMarID
+    where coalesce(P.NursingID, 0) <> 0 ' || coalesce(filteringcondition, '');
+  return next c;
+end $$;
+create or replace function NHRxLog(filteringcondition text) returns setof refcursor language sql as $$ select nh_rxrows(NHRxLog.filteringcondition) $$;
+create or replace function LTCProductionQReport(filteringcondition text) returns setof refcursor language sql as $$
+  select nh_rxrows(LTCProductionQReport.filteringcondition) $$;
+
+-- PatientMgmtProgramQ: the management program's assessments of the Rxs filled between the dates (of a patient type,
+-- nursing home, patient; 0 all; compound 1: compounds only): the initial assessments, the patients with their count,
+-- the refill assessments and the annual reassessments.
+create or replace function mgmt_rows(kind text, fromdate timestamp, todate timestamp, patienttype text, nursinghomeid text, patientid text, compound text)
+  returns table ("SNo" bigint, "Select" boolean, "RxID" bigint, "RxNo" text, "PatientID" bigint, "Patient" text, "LTC" text, "DrugID" bigint, "Drug" text,
+  "Prescriber" text, "PlanName" text, "FillDate" text, "RxS" text, "DisS" text, "LogDate" text, "LoggedBy" text, "RPHApproved" text, "SignedBy" text,
+  "SignedDate" text, "InitialAssessmentDate" text, "AnnualReassessmentDate" text, "His" text, "ViewHistory" text) language sql as $$
+  select row_number() over (order by pt.pname, p.fill_date), false, p.recordid, p.rxprintid::text, p.patientid, pt.pname::text, nh.nursing_homename::text,
+    p.drugid, d.drug_name::text, pr.prescribername::text, coalesce(i.planname, 'CASH')::text, to_char(p.fill_date, 'MM/DD/YYYY'), s.shortdesc::text,
+    ds.shortdesc::text, to_char(a.createddate, 'MM/DD/YYYY'), u.username::text, a.rphapproved::text, r.username::text,
+    case when a.electronicallysigned::text in ('1', 'True') then to_char(a.createddate, 'MM/DD/YYYY') end,
+    (select to_char(min(x.createddate), 'MM/DD/YYYY') from rx_patientinitialassessment x where x.rxid = p.recordid::text),
+    (select to_char(max(x.createddate), 'MM/DD/YYYY') from rx_patientannualreassessment x where x.rxid = p.recordid::text), 'His'::text, 'View'::text
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_nursinghome nh on nh.recordid = pt.nursingid
+    left join rx_drug d on d.recordid = p.drugid left join rx_prescriber pr on pr.recordid = p.prescriberid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+    left join mrxstatus s on s.id = p.rxstatus left join mrxdeliverystatus ds on ds.id = p.dispense_status
+    left join lateral (select x.createddate, x.createdby::text, x.rphapproved::text, x.approvedbyrph::text, x.electronicallysigned::text from rx_patientinitialassessment x
+        where mgmt_rows.kind = 'initial' and x.rxid = p.recordid::text
+      union all select x.createddate, x.createdby::text, x.rphapproved::text, x.approvedbyrph::text, x.electronicallysigned::text from rx_patientrefillassessment x
+        where mgmt_rows.kind = 'refill' and x.rxid = p.recordid::text
+      union all select x.createddate, x.createdby::text, x.rphapproved::text, x.approvedbyrph::text, x.electronicallysigned::text from rx_patientannualreassessment x
+        where mgmt_rows.kind = 'annual' and x.rxid = p.recordid::text
+      order by 1 desc limit 1) a on true
+    left join rx_user u on u.recordid::text = a.createdby::text left join rx_user r on r.recordid::text = a.approvedbyrph::text
+  where p.fill_date >= mgmt_rows.fromdate::date and p.fill_date < mgmt_rows.todate::date + 1
+    and (coalesce(tonum(mgmt_rows.patienttype), 0) = 0 or pt.patienttype = tonum(mgmt_rows.patienttype))
+    and (coalesce(tonum(mgmt_rows.nursinghomeid), 0) = 0 or pt.nursingid = tonum(mgmt_rows.nursinghomeid))
+    and (coalesce(tonum(mgmt_rows.patientid), 0) = 0 or p.patientid = tonum(mgmt_rows.patientid))
+    and (coalesce(mgmt_rows.compound, '0') <> '1' or coalesce(d.compound_drug, 0) = 1) $$;
+create or replace function PatientMgmtProgramQ(fromdate timestamp, todate timestamp, patienttype text default '0', programid text default '0',
+  nursinghomeid text default '0', patientid text default '0', compound text default '0', status text default '0') returns setof refcursor language plpgsql as $$
+declare initial refcursor; patients refcursor; refill refcursor; annual refcursor;
+begin
+  open initial for select * from mgmt_rows('initial', fromdate, todate, patienttype, nursinghomeid, patientid, compound);
+  return next initial;
+  open patients for select "PatientID", "Patient", count(*) "RxCount" from mgmt_rows('initial', fromdate, todate, patienttype, nursinghomeid, patientid, compound)
+    group by "PatientID", "Patient" order by "Patient";
+  return next patients;
+  open refill for select * from mgmt_rows('refill', fromdate, todate, patienttype, nursinghomeid, patientid, compound) where "LogDate" is not null;
+  return next refill;
+  open annual for select * from mgmt_rows('annual', fromdate, todate, patienttype, nursinghomeid, patientid, compound) where "LogDate" is not null;
+  return next annual;
+end $$;
