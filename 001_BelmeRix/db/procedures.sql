@@ -1767,3 +1767,12 @@ begin
   open annual for select * from mgmt_rows('annual', fromdate, todate, patienttype, nursinghomeid, patientid, compound) where "LogDate" is not null;
   return next annual;
 end $$;
+
+-- DisplayProfileSaved: the Rxs saved to the refill list of this computer (Rx_Refill, by its hard disk id; all when empty).
+create or replace function DisplayProfileSaved(harddiskid text) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for select r.* from (select distinct p.rxprintid from rx_refill f join rx_process p on p.recordid = f.rxid
+      where coalesce(harddiskid, '') = '' or f.machinekey = harddiskid) f cross join lateral rx_profilerows(f.rxprintid, '0') r;
+  return next c;
+end $$;

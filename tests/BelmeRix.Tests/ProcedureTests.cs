@@ -188,5 +188,18 @@ namespace BelmeRix.Tests
             Assert.Equal(5m, paid.Tables[1].Rows[0]["Total"]);
             Assert.Equal("CASH", paid.Tables[2].Rows[0]["Plan"]);
         }
+
+        [Fact]
+        public void EzMarAlertIsSentReadAndDeleted()
+        {
+            string facility = "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            GARLADOR.Alerts alerts = new GARLADOR.Alerts();
+            GARLADOR.Alerts alert = new GARLADOR.Alerts { ReceiverID = facility, SenderID = "P1", Subject = "Refill", Alertcontent = "Sent", Status = "1", CreatedDate = DateTime.Now };
+            Assert.Equal("Success", alerts.SendAlert(alert));
+            DataRow read = Assert.Single(alerts.ReadNewAlert(facility, "1").Select());
+            Assert.Equal("Sent", read["AlertContent"]);
+            Assert.Equal("Success", alerts.DeleteAlert(read["RecordID"].ToString(), "2"));
+            Assert.Empty(alerts.ReadNewAlert(facility, "1").Rows);
+        }
     }
 }
