@@ -116,6 +116,9 @@ create or replace function Insurance_Add(plancode text default null, recordid bi
   medicaidagencyno text default null, medicaidsubrogationinternalcontrolno text default null,
   genericfee text default null, brandfee text default null)
 returns table(errorcode text) language plpgsql as $$ begin
+  if exists (select 1 from rx_insurance r where upper(r.plancode) = upper(insurance_add.plancode) and coalesce(r."status", 1) <> 2) then
+    return query select 'AlreadyExists'::text; return;
+  end if;
   insert into rx_insurance (plancode, planname, alt_phone_1, "340b_plan_type", plan_bin, "status",
   usualandcustomarychargeforbrand, usualandcustomarychargeforgeneric, dirfeeforbrand, dirfeeforgeneric, applywithltc,
   totaltype, pricetype, maxallowedamountwithinhouseplan, overrideawp, overrideawpamount, autogenerateclaimresponse,
@@ -1776,3 +1779,102 @@ begin
       where coalesce(harddiskid, '') = '' or f.machinekey = harddiskid) f cross join lateral rx_profilerows(f.rxprintid, '0') r;
   return next c;
 end $$;
+
+-- ProfileRx and DisplayProfileByRxID: the Rxs of a patient (or of an Rx number) as the profile's grid shows them.
+create or replace function ProfileRxRows(patid bigint, rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int)
+language sql as $$
+  select false, row_number() over (order by p.Fill_Date desc, p.RecordID desc), p.RecordID, p.RecordID, coalesce(p.ParentRxID, p.RecordID),
+    p.DrugID, p.PrescriberID, p.RxPrintID::text, p.Fill_Date, d.Drug_Name::text, p.QtyFilled, p.Refills, p.QtyRem, p.Days,
+    coalesce(i.PlanCode, 'CASH')::text, p.Total, p.Copay, coalesce(s.ShortDesc, '')::text, coalesce(ds.ShortDesc, '')::text,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), case when p.PrintOnMAR = '1' then 'YES' else '0' end,
+    coalesce(p.Status, 1), p.RxStatus, coalesce(o.RxControlClass, 0), case when coalesce(p.QtyRem, 0) > 0 then 1 else 0 end, coalesce(o.SuspendRx, 0)
+  from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
+    left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID left join RX_Insurance i on i.RecordID = ip.Plan_ID
+    left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
+    left join Rx_RxOther o on o.RxID = p.RecordID
+  where (patid is null or p.PatientID = patid) and (rxno is null or p.RxPrintID = rxno or p.RxSearchID = rxno) $$;
+
+-- RefillReminderRows: the Rxs falling due for refill between two dates (by due or fill date), of one patient when
+-- given, as the refill reminder's grids show them (Ref > 0: refillable now; else a refill request is needed).
+create or replace function RefillReminderRows(fromdate timestamp, todate timestamp, byfilldate int, patientid text)
+returns table ("Select" boolean, "SNo" bigint, "RecordId" bigint, "Rx#" text, "PatientId" bigint, "PatientName" text, "Phone" text,
+  "DrugName" text, "Sig" text, "PRN" text, "LastFill" text, "Qty" numeric, "days" int, "Ref" numeric, "QtyRem" numeric, "Plan" text,
+  "InsPaid" numeric, "PatPaid" numeric, "Total" numeric, "AcqCost" numeric, "NetCost" numeric, "NetProfit" numeric, "DueDate" text,
+  "DueDays" int, "RxS" text, "DiS" text, "Prescriber" text, "PrescriberID" bigint, "parentrxid" bigint, "RxStatus" int, "SPI" text,
+  "ReqSent" text, "IsAutoRefill" text, "Type" text, "Mar" text, "Active" text, "Class" text, "LTC" text, "Age" int, "DOB" text,
+  "LastPickup" text, "RefExp" text, "RemoveFromRefReq" text, "Remarks" text)
+language sql as $$
+  select false, row_number() over (order by pt.PName, p.Due_Date), p.RecordID, p.RxPrintID::text, p.PatientID, pt.PName::text, pt.Phone::text,
+    d.Drug_Name::text, ''::text, case when p.IsPRN = 1 then 'Y' else 'N' end, to_char(p.Fill_Date, 'MM/DD/YYYY'), p.QtyFilled, p.Days,
+    coalesce(p.Refills, 0), p.QtyRem, coalesce(i.PlanCode, 'CASH')::text, p.ApprovedByIns, p.Copay, p.Total, d.Acquisition_Cost,
+    d.Acquisition_Cost * p.QtyFilled, coalesce(p.Total, 0) - coalesce(d.Acquisition_Cost * p.QtyFilled, 0), to_char(p.Due_Date, 'MM/DD/YYYY'),
+    (p.Due_Date::date - localtimestamp::date), coalesce(s.ShortDesc, '')::text, coalesce(ds.ShortDesc, '')::text,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), p.PrescriberID, coalesce(p.ParentRxID, p.RecordID), p.RxStatus,
+    pr.Sure_Scripts_SPI::text, case when exists (select 1 from Rx_RefillRequestLog l where l.RxID = p.RecordID) then 'Y' else 'N' end,
+    case when p.AutoRefill = 1 then 'Y' else 'N' end, case when pt.NursingID > 0 then 'LTC' else 'Retail' end,
+    case when p.PrintOnMAR = '1' then 'Y' else 'N' end, case when coalesce(p.Status, 1) = 0 then 'N' else 'Y' end,
+    coalesce(o.RxControlClass, 0)::text, n.Nursing_HomeName::text, date_part('year', age(pt.DOB))::int, to_char(pt.DOB, 'MM/DD/YYYY'),
+    ''::text, ''::text, case when o.RemoveFromRefReq = 1 then 'Y' else 'N' end, p.Remarks::text
+  from RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Drug d on d.RecordID = p.DrugID
+    left join RX_Prescriber pr on pr.RecordID = p.PrescriberID left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID
+    left join RX_Insurance i on i.RecordID = ip.Plan_ID left join MRxStatus s on s.ID = p.RxStatus
+    left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status left join Rx_RxOther o on o.RxID = p.RecordID
+    left join RX_NursingHome n on n.RecordID = pt.NursingID
+  where coalesce(p.Status, 1) <> 0 and not exists (select 1 from RX_Process c where c.ParentRxID = coalesce(p.ParentRxID, p.RecordID) and c.RecordID > p.RecordID)
+    and (case when byfilldate = 1 then p.Fill_Date else p.Due_Date end)::date between fromdate::date and todate::date
+    and (coalesce(RefillReminderRows.patientid, '') = '' or p.PatientID = RefillReminderRows.patientid::bigint) $$;
+
+-- RXP_Process_Delete: the profile's Delete Rx takes the Rx out (its other settings with it).
+create or replace function RXP_Process_Delete(recordid text, userid text default null, rphid text default null) returns setof integer
+language plpgsql as $$ begin
+  delete from Rx_RxOther where RxID = RXP_Process_Delete.recordid::bigint;
+  delete from RX_Process where RX_Process.RecordID = RXP_Process_Delete.recordid::bigint;
+end $$;
+
+-- RXP_GetSyncRx: each day between two dates with its patients who have an Rx due (med sync enrolled when sync is 1),
+-- their Rxs with refills left (RefillDue) and without (RefillRequest); RXP_GetSyncRxPatient: those patients of a day;
+-- RXP_GetSyncRxRefillDue: the day's Rxs without refills, for a refill request.
+create or replace function RXP_GetSyncRx(start text, "end" text, sync text default '0') returns table ("AllDate" text, "Patient" bigint,
+  "RefillDue" bigint, "RefillRequest" bigint) language sql as $$
+  select to_char(d, 'MM/DD/YYYY'), count(distinct p.PatientID), count(p.RecordID) filter (where coalesce(p.Refills, 0) > 0),
+    count(p.RecordID) filter (where coalesce(p.Refills, 0) <= 0)
+  from generate_series(start::timestamp, "end"::timestamp, interval '1 day') d
+    left join (RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID and (sync <> '1' or pt.MedSync = 1))
+      on p.Due_Date::date = d::date and coalesce(p.Status, 1) <> 0
+  group by d order by d $$;
+create or replace function RXP_GetSyncRxPatient(duedate text, sync text default '0') returns table ("Select" boolean, "SNo" bigint,
+  "RecordID" bigint, "Patient" text, "Age" int, "Phone" text, "RefillDue" bigint, "RefillReq" bigint, "AutoRef" text, "MedSync" text,
+  "PatType" text, "Active" text, "NoRefill" bigint) language sql as $$
+  select false, row_number() over (order by pt.PName), pt.RecordID, pt.PName::text, date_part('year', age(pt.DOB))::int, pt.Phone::text,
+    count(*) filter (where coalesce(p.Refills, 0) > 0), count(*) filter (where coalesce(p.Refills, 0) <= 0),
+    case when pt.AutoRefill = 1 then 'Y' else 'N' end, case when pt.MedSync = 1 then 'Y' else 'N' end,
+    case when pt.NursingID > 0 then 'LTC' else 'Retail' end, case when coalesce(pt.Status, 1) = 1 then 'Y' else 'N' end,
+    count(*) filter (where coalesce(p.Refills, 0) <= 0)
+  from RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID
+  where p.Due_Date::date = duedate::timestamp::date and coalesce(p.Status, 1) <> 0 and (sync <> '1' or pt.MedSync = 1)
+  group by pt.RecordID, pt.PName, pt.DOB, pt.Phone, pt.AutoRefill, pt.MedSync, pt.NursingID, pt.Status $$;
+create or replace function RXP_GetSyncRxRefillDue(duedate text) returns table ("Select" boolean, "SNo" bigint, "RecordId" bigint, "Rx#" text,
+  "PatientID" bigint, "PatientName" text, "Phone" text, "DrugName" text, "Qty" numeric, "days" int, "Ref" numeric, "DueDate" text,
+  "Prescriber" text, "PrescriberID" bigint, "parentrxid" bigint, "RxStatus" int, "RemoveFromRefReq" text) language sql as $$
+  select false, row_number() over (order by r."PatientName"), r."RecordId", r."Rx#", r."PatientId", r."PatientName", r."Phone", r."DrugName",
+    r."Qty", r."days", r."Ref", r."DueDate", r."Prescriber", r."PrescriberID", r."parentrxid", r."RxStatus", r."RemoveFromRefReq"
+  from RefillReminderRows(duedate::timestamp, duedate::timestamp, 0, null) r where r."Ref" <= 0 $$;
+
+-- Rxp_ReportMultiDrugPatientProfile: the Rxs (a list of ids) of a refill request sheet with their patient and prescriber.
+create or replace function Rxp_ReportMultiDrugPatientProfile(rxid text, orderby text default null) returns table ("RxID" bigint, "RxPrintID" text,
+  "Rx" text, "Drug_Name" text, "Drug" text, "QtyFilled" numeric, "Qty" numeric, "Fill_Date" timestamp, "LastFill" text, "Written" text,
+  "Sig" text, "ProSig" text, "PrescriberID" bigint, "PrescriberName" text, "PrAddress" text, "PrCity" text, "PrDEA" text, "PrNPI" text,
+  "Office_Phone" text, "Fax_Phone" text, "State_License" text, "PaName" text, "Patient" text, "PaAddress" text, "PatAddress" text,
+  "PaCity" text, "PaDOB" text, "DOB" text, "PaGender" text, "Gender" text, "PaPhone" text, "Phone" text) language sql as $$
+  select p.RecordID, p.RxPrintID::text, p.RxPrintID::text, d.Drug_Name::text, d.Drug_Name::text, p.QtyFilled, p.QtyFilled, p.Fill_Date,
+    to_char(p.Fill_Date, 'MM/DD/YYYY'), to_char(p.Written_Date, 'MM/DD/YYYY'), ''::text, ''::text, p.PrescriberID,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), pr.Address::text, pr.City::text, pr.DEA_Number::text, pr.NPI::text,
+    pr.Office_Phone::text, pr.Fax_Phone::text, pr.State_License::text, pt.PName::text, pt.PName::text, pt.Address::text, pt.Address::text,
+    pt.City::text, to_char(pt.DOB, 'MM/DD/YYYY'), to_char(pt.DOB, 'MM/DD/YYYY'), coalesce(g.Code, '')::text, coalesce(g.Code, '')::text,
+    pt.Phone::text, pt.Phone::text
+  from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
+    left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Master g on g.RecordID = pt.Gender
+  where p.RecordID::text = any(string_to_array(replace(Rxp_ReportMultiDrugPatientProfile.rxid, ' ', ''), ',')) order by p.PrescriberID, p.RecordID $$;

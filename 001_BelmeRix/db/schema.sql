@@ -56,7 +56,7 @@ CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Patien
   Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
   ProcessWithPrimaryNCPDP varchar(10) NULL, Status varchar(10) NULL, OP_ID varchar(50) NULL, OP_ID_quali varchar(20) NULL, PCH varchar(50) NULL,
   PersonCode varchar(20) NULL, Relation varchar(20) NULL, MediGapId varchar(50) NULL, CouponType varchar(20) NULL, CouponNumber varchar(50) NULL,
-  CouponvalueAmount varchar(20) NULL);
+  CouponvalueAmount varchar(20) NULL, CreatedDate datetime NULL);
 CREATE TABLE RX_ChargeAccountGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   Address varchar(200) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
   Phone varchar(200) NULL, DispenseFee varchar(200) NULL, CvvNo varchar(200) NULL, CreditCard varchar(200) NULL,
@@ -114,7 +114,7 @@ CREATE TABLE Rx_Cob (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200
   OP_Id_Qualifier varchar(200) NULL, OP_Id varchar(200) NULL, [Status] varchar(200) NULL,
   IsClaimAcceptedUpdated varchar(200) NULL, IsCob varchar(200) NULL, CreatedBy varchar(200) NULL,
   AuthorizationNo varchar(200) NULL, Fees varchar(200) NULL, Cost varchar(200) NULL, Copay varchar(200) NULL,
-  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL);
+  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_CobDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
   AmtPaidQualifier varchar(200) NULL, OPAmountPaid varchar(200) NULL, OPResponsibilityAmtQuali varchar(200) NULL,
   OPResponsibilityAmt varchar(200) NULL, BenifitStageQualifier varchar(200) NULL, BenifitStageAmt varchar(200) NULL,
@@ -138,7 +138,7 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   BedNo varchar(200) NULL, Weight varchar(200) NULL, HeightFt varchar(200) NULL, HeightInch varchar(200) NULL,
   AttendingPhysician varchar(200) NULL, AlternatePhysician varchar(200) NULL, Diet varchar(200) NULL, BillingType varchar(200) NULL,
   IsPrintOnMar int NULL, PaymentType varchar(200) NULL, EMarID int NULL, AlbenorUpload int NULL, MOT int NULL, KarePatient int NULL, Reference varchar(200) NULL,
-  LabelLanguage varchar(10) NULL);
+  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -318,9 +318,9 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   Fee decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, Refill_Exp_Date datetime NULL, DiscontinueDate datetime NULL,
   CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL, TrackingNumber varchar(200) NULL, AlbenorUpload int NULL,
   SureScriptMsgID varchar(50) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, NimbleRx int NULL,
-  ParataPassware int NULL, Atrium int NULL);
+  ParataPassware int NULL, Atrium int NULL, DispillQty varchar(200) NULL, UrgentRx int NULL, UrgentRxCompleted int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
-  IsAutoRefillRequest int NULL);
+  IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(100) NULL);
 CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
@@ -485,7 +485,9 @@ CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailF
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
   BCCTo varchar(200) NULL,
-  CCTo varchar(200) NULL);
+  CCTo varchar(200) NULL,
+  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL,
+  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL,
@@ -516,7 +518,8 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
-  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  [Status] int NULL DEFAULT 1, IsPrimary int NULL, BillingMode bigint NULL);
 -- The Rxs sent to an EzMAR (eMAR) facility: RxSentStatus 1 new, 2 changed, 3 inactive; IsSent once sent.
 CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordID bigint NULL, RxSentStatus int NULL, IsSent int NULL DEFAULT 0);
 -- An Rx as it stood before a change (RecordID: the Rx's id), by whom.
@@ -538,7 +541,8 @@ CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [St
   SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
   PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
   PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
+  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL,
+  Indicate_Refills_Number varchar(10) NULL, Indicate_Control_Refills_Number varchar(10) NULL);
 -- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
 CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
   CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -568,7 +572,7 @@ CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigi
   [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
   UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate(), Remarks varchar(500) NULL);
 -- The drugs queued to order from a supplier.
 CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
   DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
@@ -639,7 +643,7 @@ CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMA
   OriginalAmt decimal(18,4) NULL, NewAmt decimal(18,4) NULL, [user] varchar(200) NULL, patientid bigint NULL);
 CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount decimal(18,4) NULL,
   reportfromdate datetime NULL, reporttodate datetime NULL, invoiceno varchar(200) NULL, id bigint NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), PatientID bigint NULL, billingID bigint NULL, ReportType varchar(200) NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), PatientID bigint NULL, billingID bigint NULL, ReportType varchar(200) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
 CREATE TABLE Rx_Chargeaccpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ChargeAccEditType int NULL, RxID bigint NULL,
   BillingID bigint NULL, PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL,
   AmtCredited money NULL, Remark varchar(max) NULL, [Status] int NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
@@ -647,7 +651,8 @@ CREATE TABLE Rx_Chargeaccpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY K
 CREATE TABLE Rx_Configsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CompuntDrugModCodeURL varchar(200) NULL);
 CREATE TABLE Rx_Dailyactivitylog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogType int NULL, Description varchar(max) NULL);
 CREATE TABLE Rx_Dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, rxid bigint NULL, days1 varchar(200) NULL, days2 varchar(200) NULL,
-  days3 varchar(200) NULL, days4 varchar(200) NULL, days5 varchar(200) NULL, days6 varchar(200) NULL, alternatedaysstartdate datetime NULL);
+  days3 varchar(200) NULL, days4 varchar(200) NULL, days5 varchar(200) NULL, days6 varchar(200) NULL, alternatedaysstartdate datetime NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
+  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL);
 CREATE TABLE Rx_Drug_History (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, Created_Date datetime NULL,
   Modified_Date datetime NULL, createdBy varchar(100) NULL, ModifiedBy varchar(100) NULL, drugeditrecordid bigint NULL);
 CREATE TABLE Rx_Drugtrackinglist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, drugid bigint NULL, CreatedBy varchar(100) NULL,
@@ -726,6 +731,18 @@ CREATE TABLE TransferRxToPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Re
   City varchar(200) NULL, State varchar(200) NULL, Zip varchar(200) NULL, Phone varchar(200) NULL, Fax varchar(200) NULL,
   EmailID varchar(200) NULL, PharmacistName varchar(200) NULL, BelmeRixPMS varchar(200) NULL, CancelRx varchar(200) NULL,
   CancelReason varchar(200) NULL);
+-- The Rxs saved to a computer's refill list (MachineKey: its hard disk id).
+CREATE TABLE Rx_Refill (RxID bigint NULL, MachineKey varchar(100) NULL);
+
+-- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
+-- log's settings, the charge account statements' receiving addresses and the statements sent.
+CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
+  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
+CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
+  [State] bigint NULL, Zip varchar(20) NULL);
+CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
 
 -- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
 -- vaccination requests and EZScript coverage history the administration screens read and write.
@@ -812,6 +829,7 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272,
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 172, 1, 0), ('1', 189, 1, 0),
   ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
   ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
 CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
@@ -821,5 +839,3 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
--- The Rxs saved to a computer's refill list (MachineKey: its hard disk id).
-CREATE TABLE Rx_Refill (RxID bigint NULL, MachineKey varchar(100) NULL);
