@@ -1398,27 +1398,6 @@ begin
   end if;
 end $$;
 
--- The profile's reads (BLL.Rxprocessing). The Rxs of the profile grid: the latest fill of each Rx of an Rx number or of a patient.
-create or replace function rx_profilerows(rxno text, patientid text) returns table ("select" boolean, "SNo" bigint, "RecordId" bigint, "Rxid" bigint,
-  "parentrxid" bigint, "rxgroupid" bigint, "RxPrintID" text, "patient" text, "PatientID" bigint, "Drug_Name" text, "FillDate" text, "Qty" numeric,
-  "Ref" numeric, "Isqtyrem" numeric, "rxstatus" int, "Dispense_Status" int, "Status" int, "rxcontrolclass" int, "IsOtherTime" text, "SortID" bigint,
-  "UserType" text, "VirtualRPH" text) language sql as $$
-  select false, row_number() over (order by p.fill_date desc, p.recordid desc), p.recordid, p.recordid, coalesce(p.parentrxid, p.recordid), p.rxgroupid,
-    p.rxprintid::text, pt.pname::text, p.patientid, d.drug_name::text, to_char(p.fill_date, 'MM/DD/YYYY'), p.qtyfilled, p.refills, p.qtyrem, p.rxstatus,
-    p.dispense_status, p.status, coalesce(o.rxcontrolclass, d.control_class, 1), coalesce(p.isothertime, '0')::text,
-    row_number() over (order by p.fill_date desc, p.recordid desc), ''::text, ''::text
-  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
-    left join rx_rxother o on o.rxid = p.recordid
-  where p.recordid = (select l.recordid from rx_lastfill(coalesce(p.parentrxid, p.recordid)::text) l)
-    and (coalesce(rx_profilerows.rxno, '') = '' or p.rxgroupid::text = rx_profilerows.rxno or p.rxprintid = rx_profilerows.rxno
-      or p.rxsearchid = rx_profilerows.rxno)
-    and (coalesce(tonum(rx_profilerows.patientid), 0) = 0 or p.patientid = tonum(rx_profilerows.patientid))
-    and (coalesce(rx_profilerows.rxno, '') <> '' or coalesce(tonum(rx_profilerows.patientid), 0) <> 0) $$;
--- DisplayProfileByRxID: the Rx of an Rx number; ProfileRx: the patient's Rxs.
-create or replace function DisplayProfileByRxID(rxno text) returns setof refcursor language plpgsql as $$
-declare c refcursor; begin open c for select * from rx_profilerows(rxno, '0'); return next c; end $$;
-create or replace function ProfileRx(patientid text) returns setof refcursor language plpgsql as $$
-declare c refcursor; begin open c for select * from rx_profilerows('', patientid); return next c; end $$;
 
 -- The fills of a parent Rx (DisplayProfileHistoryInfo), or a patient's fills of a drug (DisplayProfileDrugHistoryInfo), newest
 -- first, as the profile history shows them.
@@ -1505,9 +1484,8 @@ declare c refcursor; begin open c for select * from chargeacc_heading(billingid,
 create or replace function ChargeAccGroupReport(billingids text, groupid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
 declare c refcursor; begin open c for select * from chargeacc_lines(billingids, fromdate, todate); return next c; end $$;
 
--- The accounts with their balance to a date: of a charge account group (ChargeAccountGroupStatement_New), or of the
--- accounts (ids; all when empty) with the statement screen's filters (ChargeAccountStatement_New: combo indexes, 0 all,
--- 1 more than zero, 2 less than zero, 3 zero; suspended 1 only suspended patients, 2 the others).
+-- ChargeAccountGroupStatement_New: the accounts of a charge account group with their balance brought forward from before
+-- the month of the date, the month's charges and payments and the balance.
 create or replace function chargeacc_balances(billingids text, groupid text, ltcid text, todate text) returns table ("SNo" bigint, "Select" boolean,
   "RecordID" bigint, "BillingID" bigint, "Billing Type" text, "PatientID" bigint, "Patient Name" text, "PreviousBalance" numeric, "Charges" numeric,
   "Payment" numeric, "Balance" numeric, "AmountPaid" numeric, "LastPayment" text, "Suspended" int, "ViewRemark" text) language sql as $$
@@ -1524,19 +1502,35 @@ create or replace function chargeacc_balances(billingids text, groupid text, ltc
   where (coalesce(chargeacc_balances.billingids, '') in ('', '0') or b.recordid::text = any (string_to_array(replace(chargeacc_balances.billingids, ' ', ''), ',')))
     and (coalesce(tonum(chargeacc_balances.groupid), 0) = 0 or b.groupid = tonum(chargeacc_balances.groupid))
     and (coalesce(tonum(chargeacc_balances.ltcid), 0) = 0 or p.nursingid = tonum(chargeacc_balances.ltcid)) $$;
-create or replace function amount_filter(amount numeric, choice text) returns boolean language sql immutable as $$
-  select case coalesce(choice, '0') when '1' then amount > 0 when '2' then amount < 0 when '3' then amount = 0 else true end $$;
 create or replace function ChargeAccountGroupStatement_New(todate text, groupid text) returns setof refcursor language plpgsql as $$
 declare c refcursor; begin open c for select * from chargeacc_balances('', groupid, '0', todate) where tonum(groupid) is not null; return next c; end $$;
-create or replace function ChargeAccountStatement_New(billingids text, chargeaccid text, ltcid text, todate text, previousbalance text, charges text,
-  payment text, suspended text, lastpayment text, referencetypeid text) returns setof refcursor language plpgsql as $$
-declare c refcursor;
-begin
-  open c for select * from chargeacc_balances(coalesce(nullif(chargeaccid, '0'), billingids), '0', ltcid, todate) x
-    where amount_filter(x."PreviousBalance", previousbalance) and amount_filter(x."Charges", charges) and amount_filter(x."Payment", payment)
-      and case coalesce(suspended, '0') when '1' then x."Suspended" = 1 when '2' then x."Suspended" = 0 else true end;
-  return next c;
-end $$;
+-- ChargeAccountStatement_New: the statement list of the charge account screen, one row per active billing account
+-- (those of the ids given, comma separated; all when empty) of a charge account / nursing home (0: all), with its
+-- balance brought forward from before the month of the statement date, the month's charges and payments to the date
+-- and what is due; suspended patients only when asked for. The other choices (0: all) keep every account.
+create or replace function ChargeAccountStatement_New(billingids text default null, chargeaccid text default null, ltcid text default null,
+  todate text default null, previousbalance text default null, charges text default null, payment text default null, suspended text default '0',
+  lastpayment text default null, referencetypeid text default null)
+  returns table ("SNo" bigint, "RecordID" bigint, "BillingID" bigint, "Billing Type" bigint, "Patient Name" text, "ContactName" text,
+  "Address" text, "BillingType" text, "Description" text, "PatType" text, "ChargeAccGroup" text, "Remark" text, "ViewRemark" text, "Previous" numeric,
+  "Charges" numeric, "Payment" numeric, "Balance" numeric, "TotalDue" numeric, "PatientID" bigint) language sql as $$
+  with d as (select date_trunc('month', ChargeAccountStatement_New.todate::timestamp) m, ChargeAccountStatement_New.todate::timestamp + interval '1 day' t),
+  tr as (select c.billingid,
+      sum(case when c.transactiondate < d.m then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric prev,
+      sum(case when c.transactiondate >= d.m then coalesce(c.amtdebited, 0) else 0 end)::numeric chg,
+      sum(case when c.transactiondate >= d.m then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c, d where coalesce(c.status, '1') = '1' and c.transactiondate < d.t group by c.billingid)
+  select row_number() over (order by p.pname), p.recordid, b.recordid, b.billingmode, p.pname::text, b.pname::text,
+    trim(coalesce(b.address, '') || ', ' || coalesce(b.city, '') || ' ' || coalesce(b.zip, ''))::text, coalesce(m.code, b.billingtype)::text, m.description::text,
+    case when coalesce(p.nursingid, 0) = 0 then 'Retail' else 'LTC' end, g.groupname::text, coalesce(b.remark, '')::text, coalesce(b.remark, '')::text,
+    round(coalesce(tr.prev, 0), 2), round(coalesce(tr.chg, 0), 2), round(coalesce(tr.paid, 0), 2),
+    round(coalesce(tr.prev + tr.chg - tr.paid, 0), 2), round(coalesce(tr.prev + tr.chg - tr.paid, 0), 2), p.recordid
+  from rx_billing b join rx_patient p on p.recordid = b.patientid left join tr on tr.billingid = b.recordid
+    left join rx_master m on m.recordid = b.billingmode left join rx_chargeaccountgroup g on g.recordid = b.groupid
+  where coalesce(b.status, 1) = 1
+    and (coalesce(ChargeAccountStatement_New.billingids, '') in ('', '0') or b.recordid::text = any (string_to_array(replace(ChargeAccountStatement_New.billingids, ' ', ''), ',')))
+    and (coalesce(ChargeAccountStatement_New.ltcid, '0') in ('0', '') or p.nursingid = tonum(ChargeAccountStatement_New.ltcid))
+    and (coalesce(ChargeAccountStatement_New.suspended, '0') = '1' or coalesce(p.suspended, 0) = 0) $$;
 
 -- AccBalanceReport / AccBalanceGroupReport: each account's balance aged by the dates given (Before1Month ... Before4Month):
 -- current, 30, 60, 90 and 120 days and over; of an account (or all of a group, or all).
@@ -1775,8 +1769,8 @@ end $$;
 create or replace function DisplayProfileSaved(harddiskid text) returns setof refcursor language plpgsql as $$
 declare c refcursor;
 begin
-  open c for select r.* from (select distinct p.rxprintid from rx_refill f join rx_process p on p.recordid = f.rxid
-      where coalesce(harddiskid, '') = '' or f.machinekey = harddiskid) f cross join lateral rx_profilerows(f.rxprintid, '0') r;
+  open c for select r.* from (select distinct p.rxprintid from rx_refill f join rx_process p on p.recordid::text = f.rxid
+      where coalesce(harddiskid, '') = '' or f.machinekey = harddiskid) f cross join lateral ProfileRxRows(null, f.rxprintid) r;
   return next c;
 end $$;
 
@@ -1796,6 +1790,14 @@ language sql as $$
     left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
     left join Rx_RxOther o on o.RxID = p.RecordID
   where (patid is null or p.PatientID = patid) and (rxno is null or p.RxPrintID = rxno or p.RxSearchID = rxno) $$;
+create or replace function DisplayProfileByRxID(rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(null, rxno) $$;
+create or replace function ProfileRx(patientid text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(nullif(patientid, '')::bigint, null) $$;
 
 -- RefillReminderRows: the Rxs falling due for refill between two dates (by due or fill date), of one patient when
 -- given, as the refill reminder's grids show them (Ref > 0: refillable now; else a refill request is needed).

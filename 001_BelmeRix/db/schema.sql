@@ -641,8 +641,8 @@ CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY K
 CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle int NULL);
 CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, modifieddate datetime NULL,
   OriginalAmt decimal(18,4) NULL, NewAmt decimal(18,4) NULL, [user] varchar(200) NULL, patientid bigint NULL);
-CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount decimal(18,4) NULL,
-  reportfromdate datetime NULL, reporttodate datetime NULL, invoiceno varchar(200) NULL, id bigint NULL,
+CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount varchar(20) NULL,
+  reportfromdate varchar(20) NULL, reporttodate varchar(20) NULL, invoiceno varchar(200) NULL, id bigint NULL,
   CreatedDate datetime NULL DEFAULT getdate(), PatientID bigint NULL, billingID bigint NULL, ReportType varchar(200) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
 CREATE TABLE Rx_Chargeaccpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ChargeAccEditType int NULL, RxID bigint NULL,
   BillingID bigint NULL, PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL,
@@ -732,7 +732,7 @@ CREATE TABLE TransferRxToPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Re
   EmailID varchar(200) NULL, PharmacistName varchar(200) NULL, BelmeRixPMS varchar(200) NULL, CancelRx varchar(200) NULL,
   CancelReason varchar(200) NULL);
 -- The Rxs saved to a computer's refill list (MachineKey: its hard disk id).
-CREATE TABLE Rx_Refill (RxID bigint NULL, MachineKey varchar(100) NULL);
+CREATE TABLE Rx_Refill (RxID varchar(50) NULL, MachineKey varchar(100) NULL);
 
 -- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
 -- log's settings, the charge account statements' receiving addresses and the statements sent.
@@ -836,6 +836,7 @@ CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  p.[Status], o.SuspendRx, p.UrgentRx, p.UrgentRxCompleted, p.AutoRefill, ms.ShortDesc RxS, p.Dispense_Status, p.Tech, p.RPHID Rph, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
