@@ -896,3 +896,8 @@ CREATE VIEW RXV_LabelDesign AS SELECT
   pr.Alt_Phone Alt_Phone, p.DAW daw1, CASE WHEN pt.LabelLanguage ~ '^[0-9]+$' THEN CAST(pt.LabelLanguage AS bigint) END MonographLanguage
   FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_Prescriber pr ON pr.RecordID = p.PrescriberID;
+-- The PRN (as needed) Rxs with their patient, drug and prescriber, as the APD form samples print them.
+CREATE VIEW RXV_PRNReport AS SELECT p.RecordID RxID, p.RxGroupID, p.RxPrintID, p.PatientID, pt.PName, pt.NursingID, p.DrugID, d.Drug_Name,
+  d.Generic_Drug, p.SigInfo, p.Written_Date, p.Fill_Date, p.Timings, pr.PrescriberName, pr.DEA_Number
+  FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber pr ON pr.RecordID = p.PrescriberID WHERE coalesce(p.IsPRN, 0) = 1;
