@@ -21,16 +21,16 @@ namespace BelmeRix.Tests
         protected static List<string> Popups(Action act)
         {
             List<string> shown = new List<string>();
-            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            HashSet<Form> before = new HashSet<Form>(Application.OpenForms.Cast<Form>()), seen = new HashSet<Form>();
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !before.Contains(f)).ToList())
                     {
-                        shown.Add(Texts(f).Trim());
+                        // A window that doesn't close at once is closed again on the next tick but counted once.
+                        if (seen.Add(f)) shown.Add(Texts(f).Trim());
                         f.Close();
-                        before.Add(f);
                     }
                 };
                 timer.Start();
