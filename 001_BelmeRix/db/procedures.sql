@@ -1474,3 +1474,10 @@ create or replace function Rxp_ReportMultiDrugPatientProfile(rxid text, orderby 
   from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Master g on g.RecordID = pt.Gender
   where p.RecordID::text = any(string_to_array(replace(Rxp_ReportMultiDrugPatientProfile.rxid, ' ', ''), ',')) order by p.PrescriberID, p.RecordID $$;
+-- Rxp_PendingQ: the Rxs whose fill is pending (PendingStatus set): what was dispensed and remains, and the drug's quantity in hand.
+create or replace function Rxp_PendingQ() returns table(recordid bigint, filldate timestamp, "Rx#" varchar, patientname varchar, drug varchar,
+  status varchar, dis numeric, rem numeric, qtyinhand numeric, pendingstatus int) language sql as $$
+  select p.recordid, p.fill_date, p.rxprintid, pt.pname, d.drug_name, m.shortdesc, p.qtyfilled, p.qtyrem, d.qty_in_hand, p.pendingstatus
+    from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join mrxstatus m on m.id = p.rxstatus where coalesce(p.pendingstatus, 0) <> 0 order by p.fill_date desc;
+$$;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BelmeRix.PopUp;
@@ -31,6 +32,29 @@ namespace BelmeRix.Tests
                 action();
             }
             return shown;
+        }
+
+        /// <summary>The user holds full rights to the given screens.</summary>
+        static void Grant(params string[] appIds)
+        {
+            foreach (string id in appIds)
+                DB.ExecuteQuery("insert into UserRights (UserId, AppId, FullAccess, [ReadOnly]) values ('" + GlobalVariables.UserRID + "', " + id + ", 1, 0)");
+        }
+
+        /// <summary>Opens the screen inside the main window; gives back its messages and what it wrote to the error log.</summary>
+        static string Opened(MainWindow main, Form form)
+        {
+            long before = File.Exists(Errorlog.LogFile) ? new FileInfo(Errorlog.LogFile).Length : 0;
+            List<string> shown = Popups(() => main.LoadForm(form));
+            Application.DoEvents();
+            string log = "";
+            if (File.Exists(Errorlog.LogFile))
+                using (FileStream f = File.OpenRead(Errorlog.LogFile))
+                {
+                    f.Seek(before, SeekOrigin.Begin);
+                    log = new StreamReader(f).ReadToEnd();
+                }
+            return string.Join(" | ", shown) + log;
         }
 
         /// <summary>A filled Rx of a new patient (patient type 233 retail, 234 LTC); gives its id.</summary>
@@ -124,6 +148,41 @@ namespace BelmeRix.Tests
                 seq.Text = Row(grid, ltc).Cells["SNo"].Value.ToString();
                 Call(form, "txtSNo_KeyPress", seq, new KeyPressEventArgs('\r'));
                 Assert.Equal(ltc, ClsGeneral.GetCheckedDetail(grid, "Select", "RxID"));
+            }
+        }
+        public static IEnumerable<object[]> Screens()
+        {
+            yield return new object[] { "GARLADOR.ViewRequestResponse" };
+            yield return new object[] { "GARLADOR.RxProcess.CheckRxHistory" };
+            yield return new object[] { "GARLADOR.RxProcess.SearchRxHistory" };
+            yield return new object[] { "GARLADOR.PendingQueue" };
+            yield return new object[] { "GARLADOR.VerifiedRxLog" };
+            yield return new object[] { "BelmeRix.RxProcess.AutoTransmitQueue" };
+            yield return new object[] { "BelmeRix.Reports.PastDueReport" };
+            yield return new object[] { "BelmeRix.RxProcess.NDCChangedReport" };
+            yield return new object[] { "BelmeRix.RxProcess.Rx_ProductBarcodeMatch" };
+            yield return new object[] { "BelmeRix.RxProcess.DailyRxFilled" };
+            yield return new object[] { "BelmeRix.RxProcess.DispenseStatusReport" };
+            yield return new object[] { "BelmeRix.RxBilling.InsuranceAudit" };
+            yield return new object[] { "BelmeRix.RxBilling.DestructionRxReport" };
+            yield return new object[] { "BelmeRix.RxProcess.MonthlyRxAnalysis" };
+            yield return new object[] { "BelmeRix.Reports.LabelPrintDashboard" };
+        }
+
+        /// <summary>Each queue and log opens from the menu inside the main window without an error.</summary>
+        [Theory]
+        [MemberData(nameof(Screens))]
+        public void ScreenOpensWithoutError(string screen)
+        {
+            Grant("241", "474", "234", "232", "463", "222", "253", "279", "462", "178", "477", "473", "443");
+            NewRx("80009", 233);
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Form form = (Form)Activator.CreateInstance(typeof(MainWindow).Assembly.GetType(screen));
+                string errors = Opened(main, form);
+                Assert.True(errors == "", errors);
+                Assert.False(form.IsDisposed);
             }
         }
     }

@@ -154,10 +154,21 @@ namespace GARLADOR.BLL
             return Sp.Set("AllRxReport", "@PlanID", planID, "@FromDate", fromDate, "@ToDate", toDate, "@RxStatus", rxStatus);
         }
 
-        /// <summary>The deleted Rxs; DynamicQuery holds the screen's filters.</summary>
+        /// <summary>The deleted Rxs (their "Rx Deleted" transactions); DynamicQuery holds the screen's filters over them (d) and their patients (pat).</summary>
         public DataSet DeletedRx()
         {
-            return Sp.Set("DeletedRx", "@DynamicQuery", DynamicQuery);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(DB.GetData("select row_number() over (order by d.CreatedDate desc) [SNo], d.RecordID [RxID], d.transid as transid, d.RxPrintID [Rx#], pat.PName [Patient Name], " +
+                "dr.Drug_Name [Drug], prs.PrescriberName [Prescriber], d.PlanCode [Ins Plan], d.Fill_Date [Fill Date], d.Written_Date [WrittenDate], " +
+                "d.QtyFilled, d.QtyFilled [QtyOrdered], d.Refills, u.UserName [Deleted By], d.CreatedDate [Deleted On], d.[Desc] [Reason] from (select p.RecordID, t.transid, p.RxPrintID, " +
+                "p.PatientID, p.PrescriberID, p.DrugID, p.Fill_Date, p.Written_Date, p.QtyFilled, p.Refills, ip.Plan_ID, i.PlanCode, t.[Desc], t.CreatedDate, " +
+                "t.CreatedBy from TTransactions t join RX_Process p on p.RecordID = t.RefID left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID " +
+                "left join RX_Insurance i on i.RecordID = ip.Plan_ID) d left join RX_Patient pat on pat.RecordID = d.PatientID left join RX_Drug dr on " +
+                "dr.RecordID = d.DrugID left join RX_Prescriber prs on prs.RecordID = d.PrescriberID left join RX_User u on cast(u.RecordID as varchar(50)) = d.CreatedBy " +
+                DynamicQuery).Copy());
+            // The screen names this column in lower case.
+            ds.Tables[0].Columns["transid"].ColumnName = "transid";
+            return ds;
         }
 
         /// <summary>The Rxs on hold filled between the dates; query holds the screen's filters.</summary>
