@@ -604,6 +604,13 @@ create or replace function AutoRefillQueue(duedate text) returns table ("RecordI
     left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
   where coalesce(p.AutoRefill, 0) = 1 and coalesce(p.QtyRem, 0) > 0 and p.Due_Date < AutoRefillQueue.duedate::timestamp + interval '1 day' $$;
 
+-- Rxp_PendingQ: the Rxs whose fill is pending (PendingStatus set): what was dispensed and remains, and the drug's quantity in hand.
+create or replace function Rxp_PendingQ() returns table("Recordid" bigint, "FillDate" timestamp, "Rx#" varchar, "PatientName" varchar, "Drug" varchar,
+  "Status" varchar, "Dis" numeric, "Rem" numeric, "QtyInHand" numeric, "Pendingstatus" int) language sql as $$
+  select p.recordid, p.fill_date, p.rxprintid, pt.pname, d.drug_name, m.shortdesc, p.qtyfilled, p.qtyrem, d.qty_in_hand, p.pendingstatus
+    from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join mrxstatus m on m.id = p.rxstatus where coalesce(p.pendingstatus, 0) <> 0 order by p.fill_date desc;
+$$;
 -- Database gaps of the code in the build (issues 6 and 7).
 
 -- A number the screens hand over as text; null when it is none ('', 'calculate', ...).

@@ -192,6 +192,11 @@ CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Dr
   RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL,
   Barcode varchar(50) NULL, UPC varchar(50) NULL, Pkg_Size varchar(50) NULL, DrugStrength varchar(100) NULL, DrugImprint varchar(100) NULL,
   DrugShape varchar(100) NULL, DrugColour varchar(100) NULL, DrugDosageForm varchar(100) NULL, Control_Class varchar(10) NULL);
+  DrugShape varchar(100) NULL, DrugColour varchar(100) NULL, DrugDosageForm varchar(100) NULL, Control_Class int NULL, Active_Drug int NULL, [Status] int NULL, Unit_Of_Measure varchar(50) NULL,
+  Min_Qty_On_Hand decimal(18,2) NULL, Max_Qty_On_Hand decimal(18,2) NULL, Compound_Drug int NULL, ParentDrugID bigint NULL,
+  ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL,
+  DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
+  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -661,7 +666,7 @@ CREATE TABLE Rx_Automationsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID
   Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
 CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
   SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
-CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL);
+CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL, ProcessedDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [status] int NULL, printdate datetime NULL,
   reportid bigint NULL, reportname varchar(200) NULL, daterange varchar(50) NULL, frequency varchar(50) NULL, printmode int NULL,
   ComputerID varchar(100) NULL);
@@ -866,3 +871,6 @@ CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName
 CREATE TABLE mVStatus (RecordID int NULL, [Status] varchar(50) NULL);
 CREATE TABLE mAutoRefillStatus (RecordID int NULL, [Desc] varchar(100) NULL);
 INSERT INTO mAutoRefillStatus (RecordID, [Desc]) VALUES (1, 'Pending'), (2, 'Processed'), (3, 'Rejected'), (4, 'Deleted'), (5, 'On Hold');
+  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID
+  LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID LEFT JOIN RX_User rph ON cast(rph.RecordID as varchar(50)) = p.RPHID;
+-- The automatic refill queue: the Rxs queued for automatic refill and how their refill went.

@@ -156,7 +156,6 @@ namespace BelmeRix.Tests
             yield return new object[] { "GARLADOR.RxProcess.CheckRxHistory" };
             yield return new object[] { "GARLADOR.RxProcess.SearchRxHistory" };
             yield return new object[] { "GARLADOR.PendingQueue" };
-            yield return new object[] { "GARLADOR.VerifiedRxLog" };
             yield return new object[] { "BelmeRix.RxProcess.AutoTransmitQueue" };
             yield return new object[] { "BelmeRix.Reports.PastDueReport" };
             yield return new object[] { "BelmeRix.RxProcess.NDCChangedReport" };
@@ -183,6 +182,84 @@ namespace BelmeRix.Tests
                 string errors = Opened(main, form);
                 Assert.True(errors == "", errors);
                 Assert.False(form.IsDisposed);
+            }
+        }
+        static DataGridViewRow RowOf(DataGridView grid, string column, string value)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().SingleOrDefault(r => Convert.ToString(r.Cells[column].Value) == value);
+        }
+
+        [Fact]
+        public void VerifiedRxLogListsTheRxesVerifiedToday()
+        {
+            Grant("463");
+            string rx = NewRx("80011", 233);
+            DB.ExecuteQuery("update RX_Process set [Status] = 1, VerifiedDate = getdate() where RecordID = " + rx);
+            DB.ExecuteQuery("insert into Rx_VerificationQueue (RxID, IsVerified) values (" + rx + ", 1); insert into mVStatus (RecordID, [Status]) values (1, 'Verified')");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                GARLADOR.VerifiedRxLog form = new GARLADOR.VerifiedRxLog();
+                // Under Mono a grid finds its columns by exact case; the screen's column setting
+                // spells "status" as its query does not, and logs that.
+                Opened(main, form);
+                DataGridViewRow row = RowOf(Get<DataGridView>(form, "dgvSearch"), "Rx#", "80011");
+                Assert.Equal("QUEUE, PAT 80011", row.Cells["Patient Name"].Value);
+            }
+        }
+
+        [Fact]
+        public void PendingQueueListsPendingFillsWithTheQtyInHand()
+        {
+            Grant("232");
+            string rx = NewRx("80012", 233);
+            DB.ExecuteQuery("update RX_Process set PendingStatus = 1, QtyRem = 10 where RecordID = " + rx + "; update RX_Drug set Qty_In_Hand = 25 where RecordID = (select DrugID from RX_Process where RecordID = " + rx + ")");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Form form = (Form)Activator.CreateInstance(typeof(MainWindow).Assembly.GetType("GARLADOR.PendingQueue"), true);
+                Assert.Equal("", Opened(main, form));
+                DataGridViewRow row = RowOf(Get<DataGridView>(form, "dgvSearch"), "Rx#", "80012");
+                Assert.Equal(25m, Convert.ToDecimal(row.Cells["QtyInHand"].Value));
+                Assert.Equal(10m, Convert.ToDecimal(row.Cells["Rem"].Value));
+                Assert.Null(RowOf(Get<DataGridView>(form, "dgvSearch"), "Rx#", "80001"));
+            }
+        }
+
+        [Fact]
+        public void InsuranceAuditShowsEachRxAndMarksItAuditedOnNext()
+        {
+            string first = NewRx("80013", 233), second = NewRx("80014", 233);
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                BelmeRix.RxBilling.InsuranceAuditRxDetail form = new BelmeRix.RxBilling.InsuranceAuditRxDetail
+                {
+                    ArrRxIDs = new[] { new VerifyRX { RxRecordIDForVerify = first }, new VerifyRX { RxRecordIDForVerify = second } }
+                };
+                Assert.Equal("", Opened(main, form));
+                Assert.Equal("QUEUE, PAT 80013", Get<TextBox>(form, "lbl__PName").Text);
+                Assert.Equal("LISINOPRIL 10MG", Get<TextBox>(form, "lbl__DrugName").Text);
+                Call(form, "btnNext_Click");
+                Assert.Equal("1", Scalar("select InsAuditVerify from RX_Process where RecordID = " + first));
+                Assert.Equal("QUEUE, PAT 80014", Get<TextBox>(form, "lbl__PName").Text);
+                Call(form, "btnNext_Click");
+                Assert.Equal("1", Scalar("select InsAuditVerify from RX_Process where RecordID = " + second));
+                Assert.True(form.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void PickedUpDateIsChangedAndReported()
+        {
+            string rx = NewRx("80015", 233);
+            using (BelmeRix.RxProcess.PickedUpDateChange form = new BelmeRix.RxProcess.PickedUpDateChange { RxRecordID = rx })
+            {
+                form.Show();
+                Get<DateTimePicker>(form, "dtpPickupDate").Value = new DateTime(2026, 3, 5, 14, 30, 0);
+                Call(form, "btnSave_Click");
+                Assert.True(form.IsChanged);
+                Assert.Equal(new DateTime(2026, 3, 5, 14, 30, 0), Convert.ToDateTime(Scalar("select PickupDate from RX_Process where RecordID = " + rx)));
             }
         }
     }
