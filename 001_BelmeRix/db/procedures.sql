@@ -1488,3 +1488,42 @@ create or replace function Rxp_PendingQ() returns table(recordid bigint, filldat
     from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
     left join mrxstatus m on m.id = p.rxstatus where coalesce(p.pendingstatus, 0) <> 0 order by p.fill_date desc;
 $$;
+-- AddRxTransmission: queues the Rx for claim transmission (status 1, waiting) once.
+create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null,
+  claimtransid text default null, authorizationno text default null, createdby text default null, rphid text default null,
+  patientname text default null, drugname text default null) returns table(errorcode text) language plpgsql as $$ begin
+  if not exists (select 1 from transmissionlog t where t.rxid = AddRxTransmission.rxid::bigint and coalesce(t.status, 1) = 1) then
+    insert into transmissionlog (rxid, status, patientname, drugname, createdby, rphid)
+      values (AddRxTransmission.rxid::bigint, coalesce(nullif(AddRxTransmission.status, '')::int, 1), AddRxTransmission.patientname,
+        AddRxTransmission.drugname, AddRxTransmission.createdby, AddRxTransmission.rphid);
+
+-- UpdateClaimTransID: the claim's result for the Rx: accepted (status 2) bills the Rx (Rx status 3) and takes it off the
+-- transmission queue; rejected (4) marks the Rx rejected (Rx status 4) and keeps it queued.
+create or replace function UpdateClaimTransID(status text default null, rxid text default null, recordid text default null,
+  claimtransid text default null, authorizationno text default null, createdby text default null, rphid text default null,
+  patientname text default null, drugname text default null, claimtransrecordid text default null)
+  returns table(errorcode text) language plpgsql as $$ begin
+  update transmissionlog t set status = nullif(UpdateClaimTransID.status, '')::int, claimtransid = UpdateClaimTransID.claimtransid,
+    authorizationno = UpdateClaimTransID.authorizationno where t.rxid = UpdateClaimTransID.rxid::bigint;
+  update rx_process p set rxstatus = case UpdateClaimTransID.status when '2' then 3 else 4 end where p.recordid = UpdateClaimTransID.rxid::bigint;
+  if UpdateClaimTransID.status = '2' then delete from transmissionlog t where t.rxid = UpdateClaimTransID.rxid::bigint; end if;
+
+-- Rx_RemoveFromTransmitQ: takes the Rx off the claim transmission queue.
+create or replace function Rx_RemoveFromTransmitQ(rxid text) returns setof integer language plpgsql as $$ begin
+  delete from transmissionlog t where t.rxid = Rx_RemoveFromTransmitQ.rxid::bigint;
+
+-- GetAllTransmission: the Rxs waiting in the transmission queue; condition is the screen's filter over Rxv (patient type,
+-- user, patient).
+create or replace function GetAllTransmission(queue text, condition text default '') returns table("SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "PatientID" bigint, "Rx#" varchar, "FillDate" text, "Patient" varchar, "Drug" varchar, "NDC" varchar, "Qty" numeric,
+  "Ins Plan" varchar, "Active" text, "AutoRef" text, "RPH" varchar, "Tech" varchar, "Type" text, "InsuranceID" bigint, "Status" int,
+  "Transmit Date" text, "Transmit Time" text) language plpgsql as $$ begin
+  return query execute 'select row_number() over (order by rxv.recordid), rxv.recordid, rxv.rxid, rxv.patientid, rxv.rxprintid,
+    to_char(rxv.fill_date, ''MM/DD/YYYY''), rxv.pname, rxv.drug_name, rxv.ndc_productid, rxv.qtyfilled, rxv.plancode,
+    case coalesce(rxv.status, 1) when 1 then ''Y'' else ''N'' end, case coalesce(rxv.autorefill, 0) when 1 then ''Y'' else ''N'' end,
+    rxv.rph, rxv.tech, case coalesce(rxv.isrefill, 0) when 1 then ''R'' else ''N'' end, rxv.insuranceplanid, rxv.status,
+    to_char(rxv.createddate, ''MM/DD/YYYY''), to_char(rxv.createddate, ''HH24:MI'') from (select t.recordid, t.rxid, p.patientid,
+    p.rxprintid, p.fill_date, pt.pname, d.drug_name, d.ndc_productid, p.qtyfilled, p.autorefill, p.isrefill, u.username rph, p.tech, coalesce(i.plancode, ''CASH'')::varchar plancode, p.insuranceplanid,
+    t.status, t.createddate, pt.patienttype, nullif(t.createdby, '''')::bigint createdby from transmissionlog t join rx_process p on
+    p.recordid = t.rxid left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_user u on u.recordid::text = p.rphid where coalesce(t.status, 1) in (1, 4)) rxv where 1 = 1 ' || coalesce(condition, '');

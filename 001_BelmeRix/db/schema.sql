@@ -874,3 +874,7 @@ INSERT INTO mAutoRefillStatus (RecordID, [Desc]) VALUES (1, 'Pending'), (2, 'Pro
   LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID
   LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID LEFT JOIN RX_User rph ON cast(rph.RecordID as varchar(50)) = p.RPHID;
 -- The automatic refill queue: the Rxs queued for automatic refill and how their refill went.
+-- The claim transmission queue (RxTransmit): the Rxs waiting for their claim to be sent, and the result.
+CREATE TABLE TransmissionLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL, ClaimTransID varchar(50) NULL,
+  AuthorizationNo varchar(50) NULL, PatientName varchar(200) NULL, DrugName varchar(200) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());

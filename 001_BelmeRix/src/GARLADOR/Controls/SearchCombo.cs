@@ -38,6 +38,10 @@ namespace GARLADOR.Controls
         private DataTable rows;
         private string rowsQuery;
         private bool choosing;
+        /// <summary>True while the lookup sets its own text (a row being chosen).</summary>
+        public bool locktextchange { get { return choosing; } }
+        /// <summary>A state the screen marks while it works on the lookup (3 while a popup for it is open, else 0).</summary>
+        public int indication;
 
         public SearchCombo()
         {
