@@ -47,7 +47,7 @@ namespace SqlServerStandIn
             }
             string text = command.CommandText ?? "";
             IEnumerable<string> names = Regex.Matches(text, @"[A-Za-z_][A-Za-z0-9_#]*").Cast<Match>().Select(m => m.Value)
-                .Concat(Regex.Matches(text, @"'([^']+)'|\[([^\]]+)\]").Cast<Match>().Select(m => m.Groups[1].Value + m.Groups[2].Value))
+                .Concat(Regex.Matches(text, @"'((?:[^']|'')*)'|\[([^\]]+)\]").Cast<Match>().Select(m => m.Groups[1].Value + m.Groups[2].Value))
                 .Concat(Regex.Matches(text, @"(?i)\b(?:from|join|into|update)\s+(?:\[?dbo\]?\.)?\[?(\w+)").Cast<Match>().SelectMany(m => schemaSpelling[m.Groups[1].Value.ToLowerInvariant()]))
                 .Concat(schemaSpelling[""]);
             Dictionary<string, string> spelling = new Dictionary<string, string>();

@@ -262,5 +262,38 @@ namespace BelmeRix.Tests
                 Assert.Equal(new DateTime(2026, 3, 5, 14, 30, 0), Convert.ToDateTime(Scalar("select PickupDate from RX_Process where RecordID = " + rx)));
             }
         }
+        [Fact]
+        public void DailyRxFilledListsTodaysBilledRx()
+        {
+            NewRx("80017", 233);
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                BelmeRix.RxProcess.DailyRxFilled form = new BelmeRix.RxProcess.DailyRxFilled();
+                Assert.Equal("", Opened(main, form));
+                DataGridViewRow row = RowOf(Get<DataGridView>(form, "dgvDisplayPrint"), "Rx#", "80017");
+                Assert.Equal("QUEUE, PAT 80017", row.Cells["Patient"].Value);
+            }
+        }
+
+        [Fact]
+        public void AutoTransmitQueueListsQueuedRxAndDeletesTheTickedOne()
+        {
+            Grant("253");
+            string rx = NewRx("80018", 233);
+            DB.ExecuteQuery("insert into Rx_AutoTransmitQueue (RxID, [Status], ToBeProcessedDate) values (" + rx + ", 1, getdate())");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                BelmeRix.RxProcess.AutoTransmitQueue form = new BelmeRix.RxProcess.AutoTransmitQueue();
+                Assert.Equal("", Opened(main, form));
+                DataGridView grid = Get<DataGridView>(form, "dgvRefillStatus");
+                DataGridViewRow row = RowOf(grid, "Rx#", "80018");
+                Assert.Equal("Pending", row.Cells["Action"].Value);
+                row.Cells["Select"].Value = true;
+                Yes(() => Call(form, "btnDelete_Click"));
+                Assert.Null(Scalar("select RecordID from Rx_AutoTransmitQueue where RxID = " + rx));
+            }
+        }
     }
 }
