@@ -604,13 +604,6 @@ create or replace function AutoRefillQueue(duedate text) returns table ("RecordI
     left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
   where coalesce(p.AutoRefill, 0) = 1 and coalesce(p.QtyRem, 0) > 0 and p.Due_Date < AutoRefillQueue.duedate::timestamp + interval '1 day' $$;
 
--- Rxp_PendingQ: the Rxs whose fill is pending (PendingStatus set): what was dispensed and remains, and the drug's quantity in hand.
-create or replace function Rxp_PendingQ() returns table("Recordid" bigint, "FillDate" timestamp, "Rx#" varchar, "PatientName" varchar, "Drug" varchar,
-  "Status" varchar, "Dis" numeric, "Rem" numeric, "QtyInHand" numeric, "Pendingstatus" int) language sql as $$
-  select p.recordid, p.fill_date, p.rxprintid, pt.pname, d.drug_name, m.shortdesc, p.qtyfilled, p.qtyrem, d.qty_in_hand, p.pendingstatus
-    from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
-    left join mrxstatus m on m.id = p.rxstatus where coalesce(p.pendingstatus, 0) <> 0 order by p.fill_date desc;
-$$;
 -- Database gaps of the code in the build (issues 6 and 7).
 
 -- A number the screens hand over as text; null when it is none ('', 'calculate', ...).
@@ -1481,13 +1474,15 @@ create or replace function Rxp_ReportMultiDrugPatientProfile(rxid text, orderby 
   from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Master g on g.RecordID = pt.Gender
   where p.RecordID::text = any(string_to_array(replace(Rxp_ReportMultiDrugPatientProfile.rxid, ' ', ''), ',')) order by p.PrescriberID, p.RecordID $$;
+
 -- Rxp_PendingQ: the Rxs whose fill is pending (PendingStatus set): what was dispensed and remains, and the drug's quantity in hand.
-create or replace function Rxp_PendingQ() returns table(recordid bigint, filldate timestamp, "Rx#" varchar, patientname varchar, drug varchar,
-  status varchar, dis numeric, rem numeric, qtyinhand numeric, pendingstatus int) language sql as $$
+create or replace function Rxp_PendingQ() returns table("Recordid" bigint, "FillDate" timestamp, "Rx#" varchar, "PatientName" varchar, "Drug" varchar,
+  "Status" varchar, "Dis" numeric, "Rem" numeric, "QtyInHand" numeric, "Pendingstatus" int) language sql as $$
   select p.recordid, p.fill_date, p.rxprintid, pt.pname, d.drug_name, m.shortdesc, p.qtyfilled, p.qtyrem, d.qty_in_hand, p.pendingstatus
     from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
     left join mrxstatus m on m.id = p.rxstatus where coalesce(p.pendingstatus, 0) <> 0 order by p.fill_date desc;
 $$;
+
 -- AddRxTransmission: queues the Rx for claim transmission (status 1, waiting) once.
 create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null,
   claimtransid text default null, authorizationno text default null, createdby text default null, rphid text default null,
@@ -1496,6 +1491,9 @@ create or replace function AddRxTransmission(status text default null, rxid text
     insert into transmissionlog (rxid, status, patientname, drugname, createdby, rphid)
       values (AddRxTransmission.rxid::bigint, coalesce(nullif(AddRxTransmission.status, '')::int, 1), AddRxTransmission.patientname,
         AddRxTransmission.drugname, AddRxTransmission.createdby, AddRxTransmission.rphid);
+  end if;
+  return query select 'Success'::text;
+end $$;
 
 -- UpdateClaimTransID: the claim's result for the Rx: accepted (status 2) bills the Rx (Rx status 3) and takes it off the
 -- transmission queue; rejected (4) marks the Rx rejected (Rx status 4) and keeps it queued.
@@ -1507,10 +1505,13 @@ create or replace function UpdateClaimTransID(status text default null, rxid tex
     authorizationno = UpdateClaimTransID.authorizationno where t.rxid = UpdateClaimTransID.rxid::bigint;
   update rx_process p set rxstatus = case UpdateClaimTransID.status when '2' then 3 else 4 end where p.recordid = UpdateClaimTransID.rxid::bigint;
   if UpdateClaimTransID.status = '2' then delete from transmissionlog t where t.rxid = UpdateClaimTransID.rxid::bigint; end if;
+  return query select 'Success'::text;
+end $$;
 
 -- Rx_RemoveFromTransmitQ: takes the Rx off the claim transmission queue.
 create or replace function Rx_RemoveFromTransmitQ(rxid text) returns setof integer language plpgsql as $$ begin
   delete from transmissionlog t where t.rxid = Rx_RemoveFromTransmitQ.rxid::bigint;
+end $$;
 
 -- GetAllTransmission: the Rxs waiting in the transmission queue; condition is the screen's filter over Rxv (patient type,
 -- user, patient).
@@ -1526,4 +1527,6 @@ create or replace function GetAllTransmission(queue text, condition text default
     p.rxprintid, p.fill_date, pt.pname, d.drug_name, d.ndc_productid, p.qtyfilled, p.autorefill, p.isrefill, u.username rph, p.tech, coalesce(i.plancode, ''CASH'')::varchar plancode, p.insuranceplanid,
     t.status, t.createddate, pt.patienttype, nullif(t.createdby, '''')::bigint createdby from transmissionlog t join rx_process p on
     p.recordid = t.rxid left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
     left join rx_user u on u.recordid::text = p.rphid where coalesce(t.status, 1) in (1, 4)) rxv where 1 = 1 ' || coalesce(condition, '');
+end $$;

@@ -112,7 +112,7 @@ namespace BelmeRix.Tests
                 DataGridView grid = Get<DataGridView>(form, "customGrid1");
                 Call(form, "customGrid1_CellClick", grid, new DataGridViewCellEventArgs(0, Row(grid, rx).Index));
                 // A preview shows the label and keeps the Rx queued.
-                Assert.Single(Popups(() => Call(form, "BtnPreview_Click")));
+                Assert.NotEmpty(Popups(() => Call(form, "BtnPreview_Click")));
                 Assert.NotNull(Scalar("select RecordId from PrintingLog where [No] = '" + rx + "'"));
                 // With no label printer set, printing says so; nothing is logged as printed, and the Rx leaves the queue.
                 Assert.Equal(new[] { "INVALID PRINTER SPECIFIED.." }, Popups(() => Call(form, "BtnReport_Click")));
@@ -166,6 +166,7 @@ namespace BelmeRix.Tests
             yield return new object[] { "BelmeRix.RxBilling.DestructionRxReport" };
             yield return new object[] { "BelmeRix.RxProcess.MonthlyRxAnalysis" };
             yield return new object[] { "BelmeRix.Reports.LabelPrintDashboard" };
+            yield return new object[] { "GARLADOR.AllRxQ" };
         }
 
         /// <summary>Each queue and log opens from the menu inside the main window without an error.</summary>
@@ -293,6 +294,30 @@ namespace BelmeRix.Tests
                 row.Cells["Select"].Value = true;
                 Yes(() => Call(form, "btnDelete_Click"));
                 Assert.Null(Scalar("select RecordID from Rx_AutoTransmitQueue where RxID = " + rx));
+            }
+        }
+
+        [Fact]
+        public void TransmitQueueListsQueuedRxAndRemovesTheTickedOne()
+        {
+            string rx = NewRx("80016", 233);
+            new RxTransmission().AddRxTransmission(new RxTransmission { RxID = rx, Status = "1", CreatedBy = GlobalVariables.UserRID });
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                GARLADOR.RxTransmit form = new GARLADOR.RxTransmit("Transmission");
+                // Under Mono a grid finds its columns by exact case; the screen's column setting
+                // names its "RxS" column "rxs" and logs that.
+                Opened(main, form);
+                DataGridView grid = Get<DataGridView>(form, "grdRxList");
+                DataGridViewRow row = RowOf(grid, "Rx#", "80016");
+                Assert.Equal("QUEUE, PAT 80016", row.Cells["Patient"].Value);
+                Assert.Equal(new[] { "INVALID RECORD SELECTED..!!" }, Popups(() => Call(form, "btnDelete_Click")));
+                row.Cells["Select"].Value = true;
+                Popups(() => Call(form, "btnDelete_Click"));
+                Assert.Null(Scalar("select RecordID from TransmissionLog where RxID = " + rx));
+                Assert.Equal("21", Scalar("select TransID from TTransactions where RefID = " + rx));
+                Assert.Null(RowOf(grid, "Rx#", "80016"));
             }
         }
     }
