@@ -169,6 +169,24 @@ namespace BelmeRix.Tests
             yield return new object[] { "GARLADOR.AllRxQ" };
         }
 
+        [Fact]
+        public void HoldRxLogListsRxOnHold()
+        {
+            Grant("457");
+            string rx = NewRx("80019", 233);
+            DB.ExecuteQuery("update RX_Process set RxStatus = 6, [Status] = 1, Remarks = 'NO STOCK' where RecordID = " + rx);
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Form form = (Form)Activator.CreateInstance(typeof(MainWindow).Assembly.GetType("GARLADOR.UnbilledPrescriptionLog"), false, "Hold Rx");
+                string errors = Opened(main, form);
+                errors += string.Join(" | ", Popups(() => Call(form, "btnGenReport_Click")));
+                DataGridViewRow row = RowOf(Get<DataGridView>(form, "dgvSearch"), "Rx#", "80019");
+                Assert.True(row != null, errors);
+                Assert.Equal("NO STOCK", row.Cells["HoldRxReason"].Value);
+            }
+        }
+
         /// <summary>Each queue and log opens from the menu inside the main window without an error.</summary>
         [Theory]
         [MemberData(nameof(Screens))]

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
+using System.Data.SqlClient;
 
 namespace GARLADOR.BLL
 {
@@ -174,7 +176,22 @@ namespace GARLADOR.BLL
         /// <summary>The Rxs on hold filled between the dates; query holds the screen's filters.</summary>
         public DataSet HoldRxReport(DateTime fromDate, DateTime toDate, string query)
         {
-            return Sp.Set("HoldRxReport", "@FromDate", fromDate, "@ToDate", toDate, "@Query", query);
+            SqlCommand cmd = new SqlCommand("select row_number() over (order by P.Fill_Date desc, P.recordid desc) [SNo], P.recordid, P.RxPrintID [Rx#], " +
+                "P.Fill_Date [FillDate], P.PName [Patient Name], P.Drug_Name [DrugName], P.QtyFilled [Qty], P.Days, P.PrescriberName [Prescriber], P.[Plan], " +
+                "case P.InsurancePlanID when 0 then P.Total else P.RxTotal end [Total], m.ShortDesc [RxS], m.ShortDesc [Action], P.status, " +
+                "q.ToBeProcessedDate [AutoTransmitDate], P.Remarks [HoldRxReason], n.Nursing_HomeName [NhName] from (select v.*, pt.PatientType, pt.NursingID " +
+                "from Rxv_Process v left join RX_Patient pt on pt.RecordID = v.PatientID) P left join MRxStatus m on m.ID = P.RxStatus " +
+                "left join RX_NursingHome n on n.RecordID = P.NursingID left join Rx_AutoTransmitQueue q on q.RxID = P.recordid " +
+                "where P.Fill_Date >= @FromDate and P.Fill_Date < @ToDate " + query);
+            cmd.Parameters.AddWithValue("@FromDate", fromDate.Date);
+            cmd.Parameters.AddWithValue("@ToDate", toDate.Date.AddDays(1));
+            DataSet ds = new DataSet();
+            DataTable rows = DB.GetData(cmd);
+            ds.Tables.Add(rows.Copy());
+            DataTable total = ds.Tables.Add("Total");
+            total.Columns.Add("Total", typeof(decimal));
+            total.Rows.Add(rows.AsEnumerable().Sum(r => r["Total"] == DBNull.Value ? 0m : Convert.ToDecimal(r["Total"])));
+            return ds;
         }
 
         /// <summary>The unbilled (or, with transmitQ, queued for transmission) Rxs of the patient types, user ("0": all) and patient ("0": all); then the patients, retail and LTC.</summary>
