@@ -818,9 +818,13 @@ begin
 end $$;
 
 -- GetRxHistory: what was done to an Rx (its TTransactions), oldest first.
-create or replace function GetRxHistory(rxid text) returns table ("Description" text, "Details" text, "CreatedDate" timestamp) language sql as $$
-  select t."desc"::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), t.createddate
-  from ttransactions t left join rx_user u on u.recordid::text = t.createdby
+create or replace function GetRxHistory(rxid text) returns table ("SNo" bigint, "Rx#" text, "Fill_Date" text, "Description" text,
+  "Details" text, "InsPlan" text, "RPH" text, "User" text, "Dated" text, "ClaimID" text, "CreatedDate" timestamp) language sql as $$
+  select row_number() over (order by t.createddate, t.recordid), p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), t."desc"::text,
+    to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), i.plancode::text,
+    t.rphid::text, u.username::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM'), t.claimid::text, t.createddate
+  from ttransactions t left join rx_user u on u.recordid::text = t.createdby left join rx_process p on p.recordid = t.refid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
   where t.refid = tonum(GetRxHistory.rxid) order by t.createddate, t.recordid $$;
 
 -- dbo.fn_IsNonZeroNumeric: 1 when the value is a number other than 0.
@@ -1495,19 +1499,6 @@ create or replace function AddRxTransmission(status text default null, rxid text
   return query select 'Success'::text;
 end $$;
 
--- UpdateClaimTransID: the claim's result for the Rx: accepted (status 2) bills the Rx (Rx status 3) and takes it off the
--- transmission queue; rejected (4) marks the Rx rejected (Rx status 4) and keeps it queued.
-create or replace function UpdateClaimTransID(status text default null, rxid text default null, recordid text default null,
-  claimtransid text default null, authorizationno text default null, createdby text default null, rphid text default null,
-  patientname text default null, drugname text default null, claimtransrecordid text default null)
-  returns table(errorcode text) language plpgsql as $$ begin
-  update transmissionlog t set status = nullif(UpdateClaimTransID.status, '')::int, claimtransid = UpdateClaimTransID.claimtransid,
-    authorizationno = UpdateClaimTransID.authorizationno where t.rxid = UpdateClaimTransID.rxid::bigint;
-  update rx_process p set rxstatus = case UpdateClaimTransID.status when '2' then 3 else 4 end where p.recordid = UpdateClaimTransID.rxid::bigint;
-  if UpdateClaimTransID.status = '2' then delete from transmissionlog t where t.rxid = UpdateClaimTransID.rxid::bigint; end if;
-  return query select 'Success'::text;
-end $$;
-
 -- Rx_RemoveFromTransmitQ: takes the Rx off the claim transmission queue.
 create or replace function Rx_RemoveFromTransmitQ(rxid text) returns setof integer language plpgsql as $$ begin
   delete from transmissionlog t where t.rxid = Rx_RemoveFromTransmitQ.rxid::bigint;
@@ -1529,4 +1520,17 @@ create or replace function GetAllTransmission(queue text, condition text default
     p.recordid = t.rxid left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
     left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
     left join rx_user u on u.recordid::text = p.rphid where coalesce(t.status, 1) in (1, 4)) rxv where 1 = 1 ' || coalesce(condition, '');
+end $$;
+
+-- UpdateClaimTransID: the claim's result for the Rx: accepted (status 2) bills the Rx (Rx status 3) and takes it off the
+-- transmission queue; rejected (4) marks the Rx rejected (Rx status 4) and keeps it queued.
+create or replace function UpdateClaimTransID(status text default null, rxid text default null, recordid text default null,
+  claimtransid text default null, authorizationno text default null, createdby text default null, rphid text default null,
+  patientname text default null, drugname text default null, claimtransrecordid text default null)
+  returns table(errorcode text) language plpgsql as $$ begin
+  update transmissionlog t set status = nullif(UpdateClaimTransID.status, '')::int, claimtransid = UpdateClaimTransID.claimtransid,
+    authorizationno = UpdateClaimTransID.authorizationno where t.rxid = UpdateClaimTransID.rxid::bigint;
+  update rx_process p set rxstatus = case UpdateClaimTransID.status when '2' then 3 else 4 end where p.recordid = UpdateClaimTransID.rxid::bigint;
+  if UpdateClaimTransID.status = '2' then delete from transmissionlog t where t.rxid = UpdateClaimTransID.rxid::bigint; end if;
+  return query select 'Success'::text;
 end $$;

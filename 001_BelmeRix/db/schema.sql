@@ -4,8 +4,7 @@ CREATE TABLE RX_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(
   [Type] varchar(50) NULL, TransmitCode varchar(50) NULL, Status int NULL DEFAULT 1);
 CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(100) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, Fax varchar(20) NULL, NCPDP varchar(20) NULL,
-  NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate(),
-  MOT int NULL);
+  NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
   AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
@@ -17,14 +16,12 @@ CREATE TABLE PrintingLog (RecordId bigint IDENTITY(1,1) PRIMARY KEY, [No] varcha
 CREATE TABLE Rx_UserActivityLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NULL, ModuleName varchar(200) NULL,
   Remarks varchar(max) NULL, ComputerName varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_RefillRequestLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RefReqType int NULL, SentVia varchar(50) NULL,
-  Note varchar(max) NULL, ResponseStatus int NULL, UserID varchar(50) NULL, TechID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
-  Remarks varchar(500) NULL);
+  Note varchar(max) NULL, ResponseStatus int NULL, UserID varchar(50) NULL, TechID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_ClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ActiveTransmission varchar(50) NULL, IsCOB int NULL,
   TransactionType varchar(10) NULL, PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL,
   Request varchar(max) NULL, FullRequest varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, IsClaimAccepted int NULL,
-  IsReversed int NULL, ReversedClaimTransmitID bigint NULL, IsPartialFill int NULL, AuthorizationNo varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(),
-  ParticularRequest varchar(max) NULL, AlbenorUpload int NULL);
+  IsReversed int NULL, ReversedClaimTransmitID bigint NULL, IsPartialFill int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_EligibilityTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsCOB int NULL, TransactionType varchar(10) NULL,
   PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL, SingleRequest varchar(max) NULL,
   Request varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
@@ -40,7 +37,7 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   PriceType varchar(200) NULL, MaxAllowedAmountWithInHousePlan varchar(200) NULL, OverrideAWP varchar(200) NULL,
   OverrideAWPAmount varchar(200) NULL, AutoGenerateClaimResponse varchar(200) NULL,
   ProcessPlanAsCash varchar(200) NULL, OverrideCopayToRetailPrice varchar(200) NULL,
-  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL,
+  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL, IsEVP int NULL,
   ApplyRPHStateLic varchar(200) NULL, SendPatientIDinClaim varchar(200) NULL, Apply10digitFormat int NULL,
   ResidanceCode int NULL, EmailID varchar(200) NULL, Fax varchar(200) NULL, Phone varchar(200) NULL,
   Processor_Control varchar(200) NULL, CardID varchar(200) NULL, GroupNo varchar(200) NULL, Remark varchar(200) NULL,
@@ -48,9 +45,7 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   NCPDP_Version varchar(200) NULL, Provider_ID_Qualifier varchar(200) NULL, PlanGroupID varchar(200) NULL,
   PrescriberStatement varchar(200) NULL, MedicaidAgencyNo varchar(200) NULL,
   MedicaidSubrogationInternalControlNo varchar(200) NULL, GenericFee varchar(200) NULL, BrandFee varchar(200) NULL,
-  Provider_Id varchar(50) NULL,
-  Created_Date datetime NULL, Modified_Date datetime NULL, Address varchar(500) NULL, Pharmacy_No varchar(200) NULL,
-  Precriber_ID_To_Transmit varchar(200) NULL, IsEVP int NULL, AlbenorUpload int NULL);
+  Provider_Id varchar(50) NULL);
 CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, Plan_ID bigint NULL,
   PrimaryPlan int NULL, BIN varchar(100) NULL, Cardholder_Name varchar(100) NULL, CardID varchar(50) NULL, Copay_Per_Brand varchar(20) NULL,
   Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
@@ -94,8 +89,7 @@ CREATE TABLE RX_Prescriber (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FName var
   Active_Presciber varchar(200) NULL, Sure_Scripts_SPI varchar(200) NULL, Clinic_Name varchar(200) NULL,
   VerbalAuthBy varchar(200) NULL, AMA_Speciality_Code varchar(200) NULL, [Status] int NULL,
   Service_Level_New varchar(200) NULL, Service_Level_Ref varchar(200) NULL, Service_Level_Cng varchar(200) NULL,
-  Service_Level_Rxf varchar(200) NULL,
-  AlbenorUpload int NULL, MOT int NULL);
+  Service_Level_Rxf varchar(200) NULL);
 CREATE TABLE RX_DeliveryDriver (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DriverName varchar(100) NULL,
   [Status] int NULL);
 CREATE TABLE Rx_DeliveryReconcile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DriverID bigint NULL, PayMode bigint NULL,
@@ -133,11 +127,6 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
   MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
-  MName varchar(200) NULL, AddressLine2 varchar(500) NULL, LocationCode varchar(200) NULL, Delivery_Driver varchar(200) NULL,
-  MaritalStatus varchar(200) NULL, IsSmoker int NULL, IsPregnant int NULL, FloorNo varchar(200) NULL, RoomNo varchar(200) NULL,
-  BedNo varchar(200) NULL, Weight varchar(200) NULL, HeightFt varchar(200) NULL, HeightInch varchar(200) NULL,
-  AttendingPhysician varchar(200) NULL, AlternatePhysician varchar(200) NULL, Diet varchar(200) NULL, BillingType varchar(200) NULL,
-  IsPrintOnMar int NULL, PaymentType varchar(200) NULL, EMarID int NULL, AlbenorUpload int NULL, MOT int NULL, KarePatient int NULL, Reference varchar(200) NULL,
   LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
@@ -146,12 +135,7 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
   CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
-  FacilityCode varchar(50) NULL,
-  Address varchar(500) NULL, Address2 varchar(500) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
-  Phone varchar(200) NULL, Fax varchar(200) NULL, Remark varchar(500) NULL, EMarID int NULL, CycleInfo varchar(500) NULL,
-  BillingCycle varchar(200) NULL, LtcBilling varchar(200) NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
-  MorningTo varchar(200) NULL, NoonFrom varchar(200) NULL, NoonTo varchar(200) NULL, EveningFrom varchar(200) NULL,
-  EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL);
+  FacilityCode varchar(50) NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL,
   ParentRxProfileID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
@@ -166,11 +150,7 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
   RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
   RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
-  ModifiedBy varchar(50) NULL, ScanRx varchar(max) NULL, DrugDosageForm varchar(200) NULL, DrugStrength varchar(200) NULL,
-  DrugRoute varchar(200) NULL, DrugShape varchar(200) NULL, DrugColour varchar(200) NULL, DrugBColor varchar(200) NULL,
-  DrugImprint varchar(200) NULL, BackID varchar(200) NULL, IsManualDrugWarning int NULL, Warning1 varchar(200) NULL,
-  Warning2 varchar(200) NULL, Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL,
-  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine int NULL, AlbenorUpload int NULL, MOT int NULL);
+  DrugStrength varchar(100) NULL, DrugImprint varchar(100) NULL, DrugShape varchar(100) NULL, DrugColour varchar(100) NULL, DrugDosageForm varchar(100) NULL);
 -- A compound formula (an rx_drug row) and its ingredients with their costs.
 CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
   Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
@@ -189,14 +169,6 @@ CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRe
 -- Who turned a drug active or inactive, from which screen.
 CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
   CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL,
-  Barcode varchar(50) NULL, UPC varchar(50) NULL, Pkg_Size varchar(50) NULL, DrugStrength varchar(100) NULL, DrugImprint varchar(100) NULL,
-  DrugShape varchar(100) NULL, DrugColour varchar(100) NULL, DrugDosageForm varchar(100) NULL, Control_Class varchar(10) NULL);
-  DrugShape varchar(100) NULL, DrugColour varchar(100) NULL, DrugDosageForm varchar(100) NULL, Control_Class int NULL, Active_Drug int NULL, [Status] int NULL, Unit_Of_Measure varchar(50) NULL,
-  Min_Qty_On_Hand decimal(18,2) NULL, Max_Qty_On_Hand decimal(18,2) NULL, Compound_Drug int NULL, ParentDrugID bigint NULL,
-  ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL,
-  DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
-  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -315,41 +287,14 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL,
-  ModifiedBy varchar(50) NULL, SigInfo varchar(500) NULL, Sig varchar(500) NULL, Lbls int NULL, IsWorkmen int NULL, IsEsigned int NULL,
-  Basic_of_cost int NULL, IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, Prior_Auth varchar(200) NULL,
-  SplPackingIndicator varchar(200) NULL, Rx_Override varchar(200) NULL, Rx_Override2 varchar(200) NULL, Rx_Override3 varchar(200) NULL,
-  Other_cov_Code int NULL, PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL, isSentToPrescribeWellness int NULL,
-  PBTPayment decimal(18,4) NULL, ShippingPayMode varchar(200) NULL, AcqCost decimal(18,4) NULL, Cost decimal(18,4) NULL,
-  Fee decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, Refill_Exp_Date datetime NULL, DiscontinueDate datetime NULL,
-  CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL, TrackingNumber varchar(200) NULL, AlbenorUpload int NULL,
-  SureScriptMsgID varchar(50) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, NimbleRx int NULL,
-  ParataPassware int NULL, Atrium int NULL, DispillQty varchar(200) NULL, UrgentRx int NULL, UrgentRxCompleted int NULL);
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, ParataPassware int NULL,
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL,
   SigInfo varchar(500) NULL, PendingStatus int NULL, IsProductVerify int NULL, InsAuditVerify int NULL, AIAction varchar(10) NULL, AIActionDate datetime NULL, OrderedQty decimal(18,4) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(100) NULL);
-CREATE VIEW Rxv_Process AS SELECT p.*, p.RecordID RxID, pt.PName, pt.PName PatientName, d.Drug_Name, d.NDC_ProductID, prs.PrescriberName,
-  d.Pkg_Size, d.Qty_In_Hand, d.Control_Class, d.DrugStrength, d.DrugImprint, d.DrugShape, d.DrugColour,
-  isnull(i.PlanCode, 'CASH') [Plan], rph.UserName RPH FROM RX_Process p
-  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID
-  LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID LEFT JOIN RX_User rph ON cast(rph.RecordID as varchar(50)) = p.RPHID;
-CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
-  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
-  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
-  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
-
--- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
--- vaccination requests and EZScript coverage history the administration screens read and write.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
-  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
 CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
   RefrigeratorTemperatureOpening varchar(20) NULL, RefrigeratorTemperatureClosing varchar(20) NULL,
   AmbientRoomTemperatureOpening varchar(20) NULL, AmbientRoomTemperatureClosing varchar(20) NULL,
@@ -425,15 +370,12 @@ CREATE TABLE RX_PrescriberSPI (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Prescr
   CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_AcceptedClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ClaimTransmitID bigint NULL,
   AmtApprovedByIns decimal(18,2) NULL, CopayAmt decimal(18,2) NULL, FeesAmt decimal(18,2) NULL, CostAmt decimal(18,2) NULL,
-  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0, ReconcileStatus varchar(10) NULL,
-  PatInsPlanID bigint NULL, IsCOB int NULL, CreatedDate datetime NULL, ReimbBasis varchar(200) NULL);
+  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0, ReconcileStatus varchar(10) NULL);
 CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID varchar(50) NULL, TransID int NULL, RefID bigint NULL,
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
-  CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL, ProcessedDate datetime NULL, Remarks varchar(500) NULL);
-ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
-ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
+  CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL,
+  ProcessedDate datetime NULL, Remarks varchar(500) NULL);
 
 -- src/BelmeRix/RxProcess, RxBilling, TransferIn: what the batch scan, PA request and auto-billed invoice screens read and write
 -- (the Rx's search number, scan, destruction and invoice are columns of RX_Process above).
@@ -483,27 +425,20 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 -- Drug, Inventory, DispenceDelivery, VendorFile, Supplier, Reports, AccountReceivables (src/BelmeRix): the vendors and
 -- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
-  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1,
-  VendorAccNo varchar(200) NULL);
+  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
 -- A drug's stock movement: [Type] Purchased (QtyCredited) or Returned (QtyDebited, RefRecordID: the purchase), InvType its inventory.
 CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL,
   [Type] varchar(50) NULL, InvType bigint NULL, InvoiceNo varchar(50) NULL, PurchaseDate datetime NULL, QtyCredited decimal(18,2) NULL,
   QtyDebited decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Perticular varchar(200) NULL, RefRecordID bigint NULL,
-  Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
-  AlbenorUpload int NULL);
+  Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
   [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
 -- A drug's stock in each inventory (a column inv_<id> per Rx_InventoryType, added when the type is saved).
 CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
-CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL,
-  DrugID bigint NULL, OrderNo varchar(50) NULL, ItemNo varchar(50) NULL, NDC varchar(200) NULL, UPC varchar(200) NULL,
-  DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, IsSubmitted int NULL, IsInvoiced int NULL,
-  IsOTC int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL, ModifiedDate datetime NULL);
-CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL,
-  OrderNo varchar(50) NULL, MsgType varchar(200) NULL, POFileName varchar(200) NULL, Request varchar(max) NULL, Response varchar(max) NULL,
-  IsSubmitted int NULL, IsInvoiced int NULL, CreatedDate datetime NULL, CreatedBy varchar(50) NULL);
+CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE RX_PurchaseOrder (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
 CREATE TABLE Rx_PatientReferialMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
@@ -515,19 +450,15 @@ CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailF
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
   BCCTo varchar(200) NULL,
-  CCTo varchar(200) NULL,
-  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL,
+  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL, CCTo varchar(200) NULL,
   Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL,
   AutoRefillQDateRageValue varchar(20) NULL, AutoTransmitQDateRageValue varchar(20) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
-  DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL,
-  [Status] int NULL, State_License_DPS varchar(200) NULL, Remark varchar(500) NULL, AlbenorUpload int NULL);
+  DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
 CREATE TABLE Rx_FaxSentDetails (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RXID varchar(50) NULL, Batch varchar(50) NULL, IsMultiple int NULL,
   [Type] varchar(50) NULL, Status int NULL, FileName varchar(500) NULL, PrFax varchar(50) NULL, PrName varchar(200) NULL,
-  CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL,
-  AutoFaxSentDateTime datetime NULL, FaxStatus varchar(200) NULL, Attempts int NULL, ScheduleTime datetime NULL, JobID varchar(50) NULL,
-  UpdatedDate datetime NULL, IsDelted int NULL, BatchID varchar(50) NULL);
+  CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL);
 CREATE TABLE EzMar_Delivery (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryID varchar(50) NULL, PharmacyID varchar(50) NULL,
   LTCID varchar(50) NULL, PatientID bigint NULL, CycleType varchar(10) NULL, SStatus varchar(10) NULL, RStatus varchar(10) NULL,
   DeliveryDate varchar(20) NULL, CreatedDate datetime NULL, ReceivingDate varchar(20) NULL, ReceivedBy varchar(50) NULL,
@@ -539,13 +470,11 @@ CREATE TABLE RX_ChargeAccTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL, IsPayment int NULL, CCRouteID varchar(50) NULL,
-  RxIDsAdjusted varchar(max) NULL,
-  ModifiedDate datetime NULL, ModifyBy varchar(50) NULL, ChargeAccEditType varchar(200) NULL);
+  RxIDsAdjusted varchar(max) NULL);
 CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
-  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL,
-  ModifiedDate datetime NULL, ModifyBy varchar(50) NULL, ChargeAccEditType varchar(200) NULL);
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
@@ -557,12 +486,7 @@ CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordI
 CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, RxPrintID varchar(50) NULL, ParentRxID bigint NULL,
   PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL, QtyFilled decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL,
   [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
-  InsurancePlanID bigint NULL, SigInfo varchar(500) NULL, Lbls int NULL, PrintOnMAR varchar(200) NULL, IsPRN int NULL, IsOtherTime int NULL,
-  IsTreatment int NULL, IsWorkmen int NULL, AutoRefill int NULL, ProfileOnly int NULL, IsEsigned int NULL, PaymentStatus varchar(200) NULL,
-  ModifiedDate datetime NULL, ModifiedBy varchar(50) NULL, Rx_Origin int NULL, DAW int NULL, Basic_of_cost int NULL,
-  IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, SplPackingIndicator varchar(200) NULL, Rx_Override varchar(200) NULL,
-  Rx_Override2 varchar(200) NULL, Rx_Override3 varchar(200) NULL, Prior_Auth varchar(200) NULL, Other_cov_Code int NULL,
-  PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL);
+  RxGroupID bigint NULL);
 -- PDMP (prescription monitoring) reports sent, one row per Rx of each file (TransControlNo), and the pharmacy's
 -- SureScripts, PDMP upload and scanned-Rx settings and default fees.
 CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
@@ -603,7 +527,7 @@ CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigi
   [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
   UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate(), Remarks varchar(500) NULL,
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, Remarks varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(),
   AIVQ int NULL, AINotes varchar(max) NULL, CreatedBy varchar(50) NULL);
 -- The drugs queued to order from a supplier.
 CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
@@ -625,161 +549,16 @@ CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug
 CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
   Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
 CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);
--- The other tables the screens in the build read and write (settings of the dispensing machines, SMS and file
--- uploads; queues, logs, label layouts and masters), with the columns their queries name.
-CREATE TABLE MRxPendingStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
-CREATE TABLE mRxRejectedCode (ID int NULL, Code varchar(20) NULL, [Description] varchar(200) NULL, [Status] varchar(50) NULL);
-CREATE TABLE Atrium_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, islive int NULL, SFTPUrl varchar(200) NULL,
-  SFTPLogin varchar(200) NULL, SFTPPassword varchar(200) NULL);
-CREATE TABLE FDB_PatientEducation (RecordID bigint IDENTITY(1,1) PRIMARY KEY, pemtxtei varchar(max) NULL, gcn_seqno varchar(200) NULL);
-CREATE TABLE iMedicare_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SFTPUrl varchar(200) NULL, SFTPLogin varchar(200) NULL,
-  SFTPPassword varchar(200) NULL, SFTPSendingDir varchar(200) NULL);
-CREATE TABLE Lexi_Ref_Warning_Label (RecordID bigint IDENTITY(1,1) PRIMARY KEY, warning_label_id varchar(100) NULL,
-  genproduct_id varchar(100) NULL, english_short_text varchar(max) NULL);
-CREATE TABLE Lexi_Ref_Warning_Label_GenProduct (RecordID bigint IDENTITY(1,1) PRIMARY KEY, genproduct_id varchar(100) NULL);
-CREATE TABLE NetRx_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsLive int NULL, SFTPUrl varchar(200) NULL,
-  SFTPLogin varchar(200) NULL, SFTPPassword varchar(200) NULL, SFTPSendingDir varchar(200) NULL);
-CREATE TABLE Pharmacy_Inventory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, gcn_seqno varchar(200) NULL, ndc varchar(200) NULL,
-  drugname varchar(200) NULL, pkgsize decimal(18,4) NULL, acqcost decimal(18,4) NULL, supplier varchar(200) NULL,
-  createddate datetime NULL DEFAULT getdate());
-CREATE TABLE POS_CashLedger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, refid bigint NULL, PaymentModedesc varchar(200) NULL,
-  itemdesc varchar(max) NULL, Description varchar(max) NULL, Debit decimal(18,4) NULL, Credit decimal(18,4) NULL, Remark varchar(max) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL);
-CREATE TABLE POS_Department (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Dept_Name varchar(200) NULL);
-CREATE TABLE POS_OneClickCategoryMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryname varchar(200) NULL, active int NULL);
-CREATE TABLE POS_OneClickItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryid bigint NULL);
-CREATE TABLE POS_POSDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, discount decimal(18,4) NULL, totalamount decimal(18,4) NULL,
-  rxid bigint NULL, posid bigint NULL, description varchar(max) NULL, createddate datetime NULL DEFAULT getdate(), returnstatus int NULL,
-  Qty decimal(18,4) NULL, UnitPrice decimal(18,4) NULL, Tax decimal(18,4) NULL, CreatedBy varchar(100) NULL, otcrecordid bigint NULL);
-CREATE TABLE POS_TTransation (RecordID bigint IDENTITY(1,1) PRIMARY KEY, refid bigint NULL, TransationId varchar(100) NULL,
-  Description varchar(max) NULL, CreateDate datetime NULL DEFAULT getdate(), CreateBy varchar(100) NULL, RphID varchar(100) NULL);
-CREATE TABLE PrescribeWellness_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsLive int NULL, SFTPUrl varchar(200) NULL,
-  SFTPLogin varchar(200) NULL, SFTPPassword varchar(200) NULL);
-CREATE TABLE ReportType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, reportname varchar(200) NULL, [status] int NULL,
-  StoredProcedure varchar(max) NULL, RecordFunc varchar(200) NULL, CountFunc varchar(200) NULL, TotalFunc varchar(200) NULL);
-CREATE TABLE Rx_Apdmarsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, prn varchar(200) NULL, Item varchar(200) NULL, LeftAlign int NULL,
-  TopAlign int NULL, [Font] int NULL, Rx_SectionGap int NULL, Rx_HorGap int NULL, SigLineBreak int NULL, DrugLength int NULL,
-  OrderLineBreak int NULL, PrescriberLength int NULL, FontFamily varchar(200) NULL, IsVisible int NULL, IsBold int NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Automationsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
-  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
-  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
-CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL, ProcessedDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [status] int NULL, printdate datetime NULL,
-  reportid bigint NULL, reportname varchar(200) NULL, daterange varchar(50) NULL, frequency varchar(50) NULL, printmode int NULL,
-  ComputerID varchar(100) NULL);
-CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle int NULL);
-CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, modifieddate datetime NULL,
-  OriginalAmt decimal(18,4) NULL, NewAmt decimal(18,4) NULL, [user] varchar(200) NULL, patientid bigint NULL);
-CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount decimal(18,4) NULL,
-  reportfromdate datetime NULL, reporttodate datetime NULL, invoiceno varchar(200) NULL, id bigint NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), PatientID bigint NULL, billingID bigint NULL, ReportType varchar(200) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
-CREATE TABLE Rx_Chargeaccpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ChargeAccEditType int NULL, RxID bigint NULL,
-  BillingID bigint NULL, PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL,
-  AmtCredited money NULL, Remark varchar(max) NULL, [Status] int NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
-  Transtype varchar(200) NULL, createdBy varchar(100) NULL, Modifieddate datetime NULL, modifyby varchar(100) NULL);
-CREATE TABLE Rx_Configsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CompuntDrugModCodeURL varchar(200) NULL);
-CREATE TABLE Rx_Dailyactivitylog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogType int NULL, Description varchar(max) NULL);
-CREATE TABLE Rx_Dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, rxid bigint NULL, days1 varchar(200) NULL, days2 varchar(200) NULL,
-  days3 varchar(200) NULL, days4 varchar(200) NULL, days5 varchar(200) NULL, days6 varchar(200) NULL, alternatedaysstartdate datetime NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
-  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL);
-CREATE TABLE Rx_Drug_History (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, Created_Date datetime NULL,
-  Modified_Date datetime NULL, createdBy varchar(100) NULL, ModifiedBy varchar(100) NULL, drugeditrecordid bigint NULL);
-CREATE TABLE Rx_Drugtrackinglist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, drugid bigint NULL, CreatedBy varchar(100) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Emar (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL);
-CREATE TABLE Rx_Eyeconsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
-  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
-  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Eyeconsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL, NDC varchar(200) NULL, Drug varchar(200) NULL, LName varchar(200) NULL,
-  Fname varchar(200) NULL, RxNo varchar(200) NULL, FillQty decimal(18,4) NULL, FillNo varchar(200) NULL, rxbarcode varchar(200) NULL);
-CREATE TABLE Rx_Faxreceived (RecordID bigint IDENTITY(1,1) PRIMARY KEY, messageid varchar(100) NULL, CallerId varchar(100) NULL,
-  CSID varchar(100) NULL, SenderName varchar(200) NULL, SenderFaxNumber varchar(200) NULL, Subject varchar(max) NULL, NoOfPages int NULL,
-  PageSize varchar(200) NULL, FileName varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Gendrugbrand (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drugid bigint NULL, RefRecordID bigint NULL);
-CREATE TABLE Rx_Insurancegroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, groupname varchar(200) NULL, active int NULL,
-  planname varchar(200) NULL, plancode varchar(200) NULL, phone varchar(200) NULL, plan_bin varchar(200) NULL);
+-- The label print queue (GARLADOR.PrintQueue) and the label print log: the labels printed, by Rx, user and label type.
 CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
   LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Medtelsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL);
-CREATE TABLE Rx_Motsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
-  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
-  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Motsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
-CREATE TABLE Rx_Netrx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsSent int NULL, Rxid bigint NULL, TransmissionDate datetime NULL,
-  AcceptedClaimID bigint NULL, SentDate datetime NULL);
-CREATE TABLE Rx_Ohmdatalog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataType varchar(200) NULL, RefID bigint NULL,
-  Request varchar(max) NULL, Response varchar(max) NULL, Remark varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Onceautorefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, processdate datetime NULL, rxid bigint NULL, [status] int NULL);
-CREATE TABLE Rx_Pdrdata (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, PdrRequest varchar(max) NULL,
-  PdrResponse varchar(max) NULL, ConfirmationRequest varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Phncpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ncpdp varchar(200) NULL, DisplayText varchar(200) NULL);
-CREATE TABLE Rx_Responsereport (RecordID bigint IDENTITY(1,1) PRIMARY KEY, isdisplay int NULL);
-CREATE TABLE Rx_Reverseq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, rxid bigint NULL, ComputerID varchar(100) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Rtslabeldesign (RecordID bigint IDENTITY(1,1) PRIMARY KEY, itemid bigint NULL, itemname varchar(200) NULL, CrTop int NULL,
-  CrLeft int NULL, [font] int NULL, IsVisible int NULL, IsBold int NULL, IsVertical int NULL, createddate datetime NULL DEFAULT getdate(),
-  DrugBarcodeHeight int NULL, DrugBarcodeWidth int NULL);
-CREATE TABLE Rx_Scriptprosentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
-  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
-  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Scriptprosetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL, ReceivingIP varchar(200) NULL);
-CREATE TABLE Rx_Sentsms (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
-  FirstName varchar(200) NULL, LastName varchar(200) NULL, MobilePhone varchar(200) NULL, SentExternalID varchar(100) NULL,
-  MessageBody varchar(max) NULL, MessageType varchar(200) NULL, IsManual int NULL, IsSent int NULL,
-  DateCreated datetime NULL DEFAULT getdate(), messagetext varchar(max) NULL, externalid varchar(100) NULL);
-CREATE TABLE Rx_Smssetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, istransferoutmessage int NULL, Url varchar(200) NULL,
-  UserName varchar(200) NULL, APIKey varchar(200) NULL, SMSPhoneNo varchar(200) NULL);
-CREATE TABLE Rx_Suspendpatientmaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
-CREATE TABLE Rx_Todoaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, actionname varchar(200) NULL, active int NULL);
-CREATE TABLE Rx_Todolist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ActionID bigint NULL, Note varchar(max) NULL,
-  ToBeProcessDate datetime NULL, CreatedBy varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Transferrxtopharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxNo varchar(200) NULL,
-  PharmacyName varchar(200) NULL, NCPDP varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Vividsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
-  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
-  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Vividsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
-CREATE TABLE SS_MsgType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
-CREATE TABLE SS_PrescriberMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, spi varchar(200) NULL, activestarttime datetime NULL,
-  activeendtime datetime NULL, servicelevel varchar(200) NULL, city varchar(200) NULL, npi varchar(200) NULL,
-  statelicensenumber varchar(200) NULL, primarytelephone varchar(200) NULL, fax varchar(200) NULL);
-CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(),
-  msgid varchar(100) NULL, isother int NULL);
-CREATE TABLE SS_Request (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(), rxid bigint NULL,
-  Req_MsgID varchar(100) NULL, Res_MsgID varchar(100) NULL, [to] varchar(200) NULL, msgtype varchar(200) NULL);
-CREATE TABLE Sup_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorAccountNumber varchar(200) NULL, IsActive int NULL);
-CREATE TABLE Temp_RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
-  Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(200) NULL);
-CREATE TABLE TransferRxToPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReceivingPharmacyNCPDP varchar(200) NULL, RxID bigint NULL,
-  RxNo varchar(200) NULL, PharmacyName varchar(200) NULL, NCPDP varchar(200) NULL, NPI varchar(200) NULL, Address varchar(200) NULL,
-  City varchar(200) NULL, State varchar(200) NULL, Zip varchar(200) NULL, Phone varchar(200) NULL, Fax varchar(200) NULL,
-  EmailID varchar(200) NULL, PharmacistName varchar(200) NULL, BelmeRixPMS varchar(200) NULL, CancelRx varchar(200) NULL,
-  CancelReason varchar(200) NULL);
--- The Rxs saved to a computer's refill list (MachineKey: its hard disk id).
-CREATE TABLE Rx_Refill (RxID bigint NULL, MachineKey varchar(100) NULL);
-
--- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
--- log's settings, the charge account statements' receiving addresses and the statements sent.
-CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
-  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
-CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
-CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
-  [State] bigint NULL, Zip varchar(20) NULL);
-CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
 
 -- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
 -- vaccination requests and EZScript coverage history the administration screens read and write.
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
   ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
+ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
+ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
 
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
@@ -859,22 +638,53 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272,
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 172, 1, 0), ('1', 189, 1, 0),
   ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
   ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
-CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
+CREATE VIEW Rxv_Process AS SELECT p.*, p.RecordID RxID, pt.PName, pt.PName PatientName, d.Drug_Name, d.NDC_ProductID, prs.PrescriberName,
+  d.Pkg_Size, d.Qty_In_Hand, d.Control_Class, d.DrugStrength, d.DrugImprint, d.DrugShape, d.DrugColour,
+  isnull(i.PlanCode, 'CASH') [Plan], rph.UserName RPH FROM RX_Process p
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
--- The commands kept to send again when the EzMAR service can't be reached (SerializeIT.Save).
--- GARLADOR (A to D), Account_Receivables and DispenceDelivery screens: the tables they read and write.
--- The label print queue (GARLADOR.PrintQueue) and the label print log: the labels printed, by Rx, user and label type.
--- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
--- The Rx verification queue (the pharmacist's check of each filled Rx) and its states.
+  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID
+  LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID LEFT JOIN RX_User rph ON cast(rph.RecordID as varchar(50)) = p.RPHID;
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
+  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
+  p.[Status], o.SuspendRx, p.UrgentRx, p.UrgentRxCompleted, p.AutoRefill, ms.ShortDesc RxS, p.Dispense_Status, p.Tech, p.RPHID Rph, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID
+  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
+  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+
+-- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
+-- log's settings, the charge account statements' receiving addresses and the statements sent.
+CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
+  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
+CREATE TABLE Rx_InsuranceGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(100) NULL, Active int NULL);
+CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
+  [State] bigint NULL, Zip varchar(20) NULL);
+CREATE TABLE Rx_ChargeAccountReportDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, BillingID bigint NULL, PatientID bigint NULL,
+  ReportFromDate varchar(20) NULL, ReportToDate varchar(20) NULL, ReportType varchar(20) NULL, CreatedDate datetime NULL, InvoiceNo varchar(50) NULL,
+  BillingAmount varchar(20) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
+-- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
+CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
+  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
+
+-- GARLADOR.profile and the screens it opens (RefillReminder, the to-do, urgent and sync queues): the refill settings
+-- saved, the claim reversal and automation queues; the start's user may edit, refill, delete and inactivate Rxs.
+CREATE TABLE Rx_Refill (RxID varchar(50) NULL);
+CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
+-- The Rx verification queue's states; the automatic refill queue's actions.
 CREATE TABLE mVStatus (RecordID int NULL, [Status] varchar(50) NULL);
 CREATE TABLE mAutoRefillStatus (RecordID int NULL, [Desc] varchar(100) NULL);
 INSERT INTO mAutoRefillStatus (RecordID, [Desc]) VALUES (1, 'Pending'), (2, 'Processed'), (3, 'Rejected'), (4, 'Deleted'), (5, 'On Hold');
-  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID
-  LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID LEFT JOIN RX_User rph ON cast(rph.RecordID as varchar(50)) = p.RPHID;
 -- The automatic refill queue: the Rxs queued for automatic refill and how their refill went.
+CREATE TABLE Rx_AutoRefillQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL, ProcessedDate datetime NULL,
+  Remarks varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
 -- The claim transmission queue (RxTransmit): the Rxs waiting for their claim to be sent, and the result.
 CREATE TABLE TransmissionLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL, ClaimTransID varchar(50) NULL,
   AuthorizationNo varchar(50) NULL, PatientName varchar(200) NULL, DrugName varchar(200) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
+-- The deleted Rxs: each "Rx Deleted" transaction with the Rx as it was kept (Rx_History).
+CREATE VIEW rxv_DeletedRxReport AS SELECT t.TransID, t.[Desc], t.CreatedDate, t.CreatedBy, h.RecordID, h.RxPrintID, h.RxGroupID, h.PatientID, h.DrugID
+  FROM TTransactions t JOIN Rx_History h ON h.TransID = t.TransID;

@@ -187,6 +187,27 @@ namespace BelmeRix.Tests
             }
         }
 
+        [Fact]
+        public void RxHistorySearchFindsTheRxByItsNumber()
+        {
+            Grant("234");
+            string rx = NewRx("80021", 233);
+            DB.ExecuteQuery("update RX_Process set RxSearchID = '80021', RxGroupID = " + rx + " where RecordID = " + rx);
+            DB.ExecuteQuery("insert into TTransactions (TransID, RefID, [Desc], CreatedBy) values (1, " + rx + ", 'Rx Filled', '1')");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Form form = (Form)Activator.CreateInstance(typeof(MainWindow).Assembly.GetType("GARLADOR.RxProcess.SearchRxHistory"));
+                Assert.Equal("", Opened(main, form));
+                Get<TextBox>(form, "txtSearchRx").Text = "80021";
+                // Under Mono the grid does not take the claim columns the screen adds to its table after
+                // binding it, so the column setting says so; the history is shown all the same.
+                Popups(() => Call(form, "btnSearchRx_Click"));
+                DataGridView history = Get<DataGridView>(form, "dgvHistory");
+                Assert.Equal("Rx Filled", history.Rows[0].Cells["Description"].Value);
+            }
+        }
+
         /// <summary>Each queue and log opens from the menu inside the main window without an error.</summary>
         [Theory]
         [MemberData(nameof(Screens))]
