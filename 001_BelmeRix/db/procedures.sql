@@ -810,9 +810,13 @@ begin
 end $$;
 
 -- GetRxHistory: what was done to an Rx (its TTransactions), oldest first.
-create or replace function GetRxHistory(rxid text) returns table ("Description" text, "Details" text, "CreatedDate" timestamp) language sql as $$
-  select t."desc"::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), t.createddate
-  from ttransactions t left join rx_user u on u.recordid::text = t.createdby
+create or replace function GetRxHistory(rxid text) returns table ("SNo" bigint, "Rx#" text, "Fill_Date" text, "Description" text,
+  "Details" text, "InsPlan" text, "RPH" text, "User" text, "Dated" text, "ClaimID" text, "CreatedDate" timestamp) language sql as $$
+  select row_number() over (order by t.createddate, t.recordid), p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), t."desc"::text,
+    to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), i.plancode::text,
+    t.rphid::text, u.username::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM'), t.claimid::text, t.createddate
+  from ttransactions t left join rx_user u on u.recordid::text = t.createdby left join rx_process p on p.recordid = t.refid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
   where t.refid = tonum(GetRxHistory.rxid) order by t.createddate, t.recordid $$;
 
 -- dbo.fn_IsNonZeroNumeric: 1 when the value is a number other than 0.
@@ -1880,3 +1884,16 @@ create or replace function Rxp_ReportMultiDrugPatientProfile(rxid text, orderby 
   from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Master g on g.RecordID = pt.Gender
   where p.RecordID::text = any(string_to_array(replace(Rxp_ReportMultiDrugPatientProfile.rxid, ' ', ''), ',')) order by p.PrescriberID, p.RecordID $$;
+
+-- Rxp_PendingQ: the Rxs whose fill is pending (PendingStatus set): what was dispensed and remains, and the drug's quantity in hand.
+create or replace function Rxp_PendingQ() returns table("Recordid" bigint, "FillDate" timestamp, "Rx#" varchar, "PatientName" varchar, "Drug" varchar,
+  "Status" varchar, "Dis" numeric, "Rem" numeric, "QtyInHand" numeric, "Pendingstatus" int) language sql as $$
+  select p.recordid, p.fill_date, p.rxprintid, pt.pname, d.drug_name, m.shortdesc, p.qtyfilled, p.qtyrem, d.qty_in_hand, p.pendingstatus
+    from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join mrxstatus m on m.id = p.rxstatus where coalesce(p.pendingstatus, 0) <> 0 order by p.fill_date desc;
+$$;
+
+-- Rx_RemoveFromTransmitQ: takes the Rx off the claim transmission queue.
+create or replace function Rx_RemoveFromTransmitQ(rxid text) returns setof integer language plpgsql as $$ begin
+  delete from transmissionlog t where t.rxid = Rx_RemoveFromTransmitQ.rxid::bigint;
+end $$;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Linq;
+using System.Data.SqlClient;
 
 namespace GARLADOR.BLL
 {
@@ -154,16 +156,42 @@ namespace GARLADOR.BLL
             return Sp.Set("AllRxReport", "@PlanID", planID, "@FromDate", fromDate, "@ToDate", toDate, "@RxStatus", rxStatus);
         }
 
-        /// <summary>The deleted Rxs; DynamicQuery holds the screen's filters.</summary>
+        /// <summary>The deleted Rxs (their "Rx Deleted" transactions); DynamicQuery holds the screen's filters over them (d) and their patients (pat).</summary>
         public DataSet DeletedRx()
         {
-            return Sp.Set("DeletedRx", "@DynamicQuery", DynamicQuery);
+            DataSet ds = new DataSet();
+            ds.Tables.Add(DB.GetData("select row_number() over (order by d.CreatedDate desc) [SNo], d.RecordID [RxID], d.transid as transid, d.RxPrintID [Rx#], pat.PName [Patient Name], " +
+                "dr.Drug_Name [Drug], prs.PrescriberName [Prescriber], d.PlanCode [Ins Plan], d.Fill_Date [Fill Date], d.Written_Date [WrittenDate], " +
+                "d.QtyFilled, d.QtyFilled [QtyOrdered], d.Refills, u.UserName [Deleted By], d.CreatedDate [Deleted On], d.[Desc] [Reason] from (select p.RecordID, t.transid, p.RxPrintID, " +
+                "p.PatientID, p.PrescriberID, p.DrugID, p.Fill_Date, p.Written_Date, p.QtyFilled, p.Refills, ip.Plan_ID, i.PlanCode, t.[Desc], t.CreatedDate, " +
+                "t.CreatedBy from TTransactions t join RX_Process p on p.RecordID = t.RefID left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID " +
+                "left join RX_Insurance i on i.RecordID = ip.Plan_ID) d left join RX_Patient pat on pat.RecordID = d.PatientID left join RX_Drug dr on " +
+                "dr.RecordID = d.DrugID left join RX_Prescriber prs on prs.RecordID = d.PrescriberID left join RX_User u on cast(u.RecordID as varchar(50)) = d.CreatedBy " +
+                DynamicQuery).Copy());
+            // The screen names this column in lower case.
+            ds.Tables[0].Columns["transid"].ColumnName = "transid";
+            return ds;
         }
 
         /// <summary>The Rxs on hold filled between the dates; query holds the screen's filters.</summary>
         public DataSet HoldRxReport(DateTime fromDate, DateTime toDate, string query)
         {
-            return Sp.Set("HoldRxReport", "@FromDate", fromDate, "@ToDate", toDate, "@Query", query);
+            SqlCommand cmd = new SqlCommand("select row_number() over (order by P.Fill_Date desc, P.recordid desc) [SNo], P.recordid, P.RxPrintID [Rx#], " +
+                "P.Fill_Date [FillDate], P.PName [Patient Name], P.Drug_Name [DrugName], P.QtyFilled [Qty], P.Days, P.PrescriberName [Prescriber], P.[Plan], " +
+                "case P.InsurancePlanID when 0 then P.Total else P.RxTotal end [Total], m.ShortDesc [RxS], m.ShortDesc [Action], P.status, " +
+                "q.ToBeProcessedDate [AutoTransmitDate], P.Remarks [HoldRxReason], n.Nursing_HomeName [NhName] from (select v.*, pt.PatientType, pt.NursingID " +
+                "from Rxv_Process v left join RX_Patient pt on pt.RecordID = v.PatientID) P left join MRxStatus m on m.ID = P.RxStatus " +
+                "left join RX_NursingHome n on n.RecordID = P.NursingID left join Rx_AutoTransmitQueue q on q.RxID = P.recordid " +
+                "where P.Fill_Date >= @FromDate and P.Fill_Date < @ToDate " + query);
+            cmd.Parameters.AddWithValue("@FromDate", fromDate.Date);
+            cmd.Parameters.AddWithValue("@ToDate", toDate.Date.AddDays(1));
+            DataSet ds = new DataSet();
+            DataTable rows = DB.GetData(cmd);
+            ds.Tables.Add(rows.Copy());
+            DataTable total = ds.Tables.Add("Total");
+            total.Columns.Add("Total", typeof(decimal));
+            total.Rows.Add(rows.AsEnumerable().Sum(r => r["Total"] == DBNull.Value ? 0m : Convert.ToDecimal(r["Total"])));
+            return ds;
         }
 
         /// <summary>The unbilled (or, with transmitQ, queued for transmission) Rxs of the patient types, user ("0": all) and patient ("0": all); then the patients, retail and LTC.</summary>
