@@ -1336,16 +1336,22 @@ create or replace function WinRx_GetNursingHomes(pharmacycode text) returns tabl
   select n.nursing_homename::text, n.facilitycode::text from rx_nursinghome n
   where coalesce(n.facilitycode, '') <> '' and coalesce(n.status, 1) = 1 order by 1 $$;
 
--- The claims of the transmission screens (BLL.RxTransmission). GetAllTransmission: the patients with Rxs waiting in the
--- transmission queue (RxStatus 2), with the screen's filter (condition) on Rxv: the Rx with its patient's type.
-create or replace function GetAllTransmission(queue text, condition text default '') returns setof refcursor language plpgsql as $$
-declare c refcursor;
-begin
-  open c for execute 'select row_number() over (order by max(Rxv.PName)) "SNo", false "Select", Rxv.PatientID "PatientID", max(Rxv.PName)::text "Patient",
-      case max(coalesce(Rxv.PatientType, 233)) when 234 then ''LTC'' else ''Retail'' end "PatType", count(*) "RxCount"
-    from (select p.*, pt.PName, pt.PatientType from RX_Process p left join RX_Patient pt on pt.RecordID = p.PatientID) Rxv
-    where Rxv.RxStatus = 2 ' || coalesce(condition, '') || ' group by Rxv.PatientID';
-  return next c;
+-- GetAllTransmission: the Rxs waiting in the transmission queue; condition is the screen's filter over Rxv (patient type,
+-- user, patient).
+create or replace function GetAllTransmission(queue text, condition text default '') returns table("SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "PatientID" bigint, "Rx#" varchar, "FillDate" text, "Patient" varchar, "Drug" varchar, "NDC" varchar, "Qty" numeric,
+  "Ins Plan" varchar, "Active" text, "AutoRef" text, "RPH" varchar, "Tech" varchar, "Type" text, "InsuranceID" bigint, "Status" int,
+  "Transmit Date" text, "Transmit Time" text) language plpgsql as $$ begin
+  return query execute 'select row_number() over (order by rxv.recordid), rxv.recordid, rxv.rxid, rxv.patientid, rxv.rxprintid,
+    to_char(rxv.fill_date, ''MM/DD/YYYY''), rxv.pname, rxv.drug_name, rxv.ndc_productid, rxv.qtyfilled, rxv.plancode,
+    case coalesce(rxv.status, 1) when 1 then ''Y'' else ''N'' end, case coalesce(rxv.autorefill, 0) when 1 then ''Y'' else ''N'' end,
+    rxv.rph, rxv.tech, case coalesce(rxv.isrefill, 0) when 1 then ''R'' else ''N'' end, rxv.insuranceplanid, rxv.status,
+    to_char(rxv.createddate, ''MM/DD/YYYY''), to_char(rxv.createddate, ''HH24:MI'') from (select t.recordid, t.rxid, p.patientid,
+    p.rxprintid, p.fill_date, pt.pname, d.drug_name, d.ndc_productid, p.qtyfilled, p.autorefill, p.isrefill, u.username rph, p.tech, coalesce(i.plancode, ''CASH'')::varchar plancode, p.insuranceplanid,
+    t.status, t.createddate, pt.patienttype, nullif(t.createdby, '''')::bigint createdby from transmissionlog t join rx_process p on
+    p.recordid = t.rxid left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+    left join rx_user u on u.recordid::text = p.rphid where coalesce(t.status, 1) in (1, 4)) rxv where 1 = 1 ' || coalesce(condition, '');
 end $$;
 -- The accepted claims not reversed: of an Rx number (GetAllTransmitQ, "ReversalbyRxId") or of a patient
 -- (GetAllReversalTransmission, "ReversalbyPatientName"), newest first.
@@ -1368,16 +1374,18 @@ create or replace function GetAllReversalTransmission(searchby text, value text)
   select * from claims_transmitted(case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then GetAllReversalTransmission.value end,
     case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then '0' else GetAllReversalTransmission.value end) $$;
 
--- AddRxTransmission: queues the Rx for transmission (once).
-create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
-  authorizationno text default null, createdby text default null, rphid text default null, patientname text default null, drugname text default null)
-  returns table (errorcode text) language plpgsql as $$
-begin
-  insert into rx_autotransmitqueue (rxid, status, tobeprocesseddate)
-  select tonum(AddRxTransmission.rxid), tonum(AddRxTransmission.status), localtimestamp
-  where not exists (select 1 from rx_autotransmitqueue q where q.rxid = tonum(AddRxTransmission.rxid));
+-- AddRxTransmission: queues the Rx for claim transmission (status 1, waiting) once.
+create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null,
+  claimtransid text default null, authorizationno text default null, createdby text default null, rphid text default null,
+  patientname text default null, drugname text default null) returns table(errorcode text) language plpgsql as $$ begin
+  if not exists (select 1 from transmissionlog t where t.rxid = AddRxTransmission.rxid::bigint and coalesce(t.status, 1) = 1) then
+    insert into transmissionlog (rxid, status, patientname, drugname, createdby, rphid)
+      values (AddRxTransmission.rxid::bigint, coalesce(nullif(AddRxTransmission.status, '')::int, 1), AddRxTransmission.patientname,
+        AddRxTransmission.drugname, AddRxTransmission.createdby, AddRxTransmission.rphid);
+  end if;
   return query select 'Success'::text;
 end $$;
+
 -- UpdateClaimTransID: the Rx takes the claim's result (Status); the claim (ClaimTransID) is accepted with its authorization
 -- number, and a claim it replaces (ClaimTransRecordID, 0 none) is reversed by it.
 create or replace function UpdateClaimTransID(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
@@ -1385,6 +1393,7 @@ create or replace function UpdateClaimTransID(status text default null, rxid tex
   claimtransrecordid text default '0') returns table (errorcode text) language plpgsql as $$
 begin
   update rx_process p set rxstatus = tonum(UpdateClaimTransID.status), modifieddate = localtimestamp where p.recordid = tonum(UpdateClaimTransID.rxid);
+  if UpdateClaimTransID.status = '2' then delete from transmissionlog t where t.rxid = tonum(UpdateClaimTransID.rxid); end if;
   update rx_claimtransmission c set isclaimaccepted = 1, authorizationno = UpdateClaimTransID.authorizationno where c.recordid = tonum(claimtransid);
   update rx_claimtransmission c set isreversed = 1, reversedclaimtransmitid = tonum(claimtransid)
   where c.recordid = tonum(claimtransrecordid) and tonum(claimtransrecordid) <> 0;
