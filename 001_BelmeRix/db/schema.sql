@@ -318,7 +318,8 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   Fee decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, Refill_Exp_Date datetime NULL, DiscontinueDate datetime NULL,
   CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL, TrackingNumber varchar(200) NULL, AlbenorUpload int NULL,
   SureScriptMsgID varchar(50) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, NimbleRx int NULL,
-  ParataPassware int NULL, Atrium int NULL, DispillQty varchar(200) NULL, UrgentRx int NULL, UrgentRxCompleted int NULL);
+  ParataPassware int NULL, Atrium int NULL, DispillQty varchar(200) NULL, UrgentRx int NULL, UrgentRxCompleted int NULL,
+  IsProductVerify int NULL, InsAuditVerify int NULL, AIAction varchar(10) NULL, AIActionDate datetime NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -403,7 +404,8 @@ CREATE TABLE Rx_AcceptedClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY
 CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID varchar(50) NULL, TransID int NULL, RefID bigint NULL,
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
+  CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL,
+  ProcessedDate datetime NULL, Remarks varchar(500) NULL);
 
 -- src/BelmeRix/RxProcess, RxBilling, TransferIn: what the batch scan, PA request and auto-billed invoice screens read and write
 -- (the Rx's search number, scan, destruction and invoice are columns of RX_Process above).
@@ -487,7 +489,8 @@ CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailF
   BCCTo varchar(200) NULL,
   CCTo varchar(200) NULL,
   UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL,
-  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL);
+  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL,
+  AutoRefillQDateRageValue varchar(20) NULL, AutoTransmitQDateRageValue varchar(20) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL,
@@ -531,7 +534,8 @@ CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bi
   ModifiedDate datetime NULL, ModifiedBy varchar(50) NULL, Rx_Origin int NULL, DAW int NULL, Basic_of_cost int NULL,
   IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, SplPackingIndicator varchar(200) NULL, Rx_Override varchar(200) NULL,
   Rx_Override2 varchar(200) NULL, Rx_Override3 varchar(200) NULL, Prior_Auth varchar(200) NULL, Other_cov_Code int NULL,
-  PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL);
+  PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL,
+  RxGroupID bigint NULL);
 -- PDMP (prescription monitoring) reports sent, one row per Rx of each file (TransControlNo), and the pharmacy's
 -- SureScripts, PDMP upload and scanned-Rx settings and default fees.
 CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
@@ -572,7 +576,8 @@ CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigi
   [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
   UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate(), Remarks varchar(500) NULL);
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate(), Remarks varchar(500) NULL,
+  AIVQ int NULL, AINotes varchar(max) NULL, CreatedBy varchar(50) NULL);
 -- The drugs queued to order from a supplier.
 CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
   DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
@@ -634,7 +639,8 @@ CREATE TABLE Rx_Automationsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID
   Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
 CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
   SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
-CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL);
+CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL,
+  ProcessedDate datetime NULL);
 CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [status] int NULL, printdate datetime NULL,
   reportid bigint NULL, reportname varchar(200) NULL, daterange varchar(50) NULL, frequency varchar(50) NULL, printmode int NULL,
   ComputerID varchar(100) NULL);
@@ -743,6 +749,14 @@ CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) 
   [State] bigint NULL, Zip varchar(20) NULL);
 CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
+-- The Rx verification queue's states.
+CREATE TABLE mVStatus (RecordID int NULL, [Status] varchar(50) NULL);
+-- The automatic refill queue's actions.
+CREATE TABLE mAutoRefillStatus (RecordID int NULL, [Desc] varchar(100) NULL);
+-- The claim transmission queue (RxTransmit): the Rxs waiting for their claim to be sent, and the result.
+CREATE TABLE TransmissionLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL, ClaimTransID varchar(50) NULL,
+  AuthorizationNo varchar(50) NULL, PatientName varchar(200) NULL, DrugName varchar(200) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
 
 -- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
 -- vaccination requests and EZScript coverage history the administration screens read and write.
@@ -830,9 +844,13 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 
   ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
   ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
-CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
+INSERT INTO mAutoRefillStatus (RecordID, [Desc]) VALUES (1, 'Pending'), (2, 'Processed'), (3, 'Rejected'), (4, 'Deleted'), (5, 'On Hold');
+CREATE VIEW Rxv_Process AS SELECT p.*, p.RecordID RxID, pt.PName, pt.PName PatientName, d.Drug_Name, d.NDC_ProductID, prs.PrescriberName,
+  d.Pkg_Size, d.Qty_In_Hand, d.Control_Class, d.DrugStrength, d.DrugImprint, d.DrugShape, d.DrugColour,
+  isnull(i.PlanCode, 'CASH') [Plan] FROM RX_Process p
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
+  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID
+  LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID;
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
@@ -901,3 +919,6 @@ CREATE VIEW RXV_PRNReport AS SELECT p.RecordID RxID, p.RxGroupID, p.RxPrintID, p
   d.Generic_Drug, p.SigInfo, p.Written_Date, p.Fill_Date, p.Timings, pr.PrescriberName, pr.DEA_Number
   FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_Prescriber pr ON pr.RecordID = p.PrescriberID WHERE coalesce(p.IsPRN, 0) = 1;
+-- The deleted Rxs: each "Rx Deleted" transaction with the Rx as it was kept (Rx_History).
+CREATE VIEW rxv_DeletedRxReport AS SELECT t.TransID, t.[Desc], t.CreatedDate, t.CreatedBy, h.RecordID, h.RxPrintID, h.RxGroupID, h.PatientID, h.DrugID
+  FROM TTransactions t JOIN Rx_History h ON h.TransID = t.TransID;
