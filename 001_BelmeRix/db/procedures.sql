@@ -600,3 +600,17 @@ create or replace function AutoRefillQueue(duedate text) returns table ("RecordI
     left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
   where coalesce(p.AutoRefill, 0) = 1 and coalesce(p.QtyRem, 0) > 0 and p.Due_Date < AutoRefillQueue.duedate::timestamp + interval '1 day' $$;
+
+-- GARLADOR.Drug, src/BelmeRix/Drug: RXP_DrugActiveHistory keeps a drug's change to active (1) or inactive (0), who made
+-- it and from which screen; Rxp_GetdrugHistory lists a drug's AWP or acquisition cost changes, the newest first.
+create or replace function RXP_DrugActiveHistory(drugid text, active_drug text, createdby text default null, createdfrom text default null)
+returns setof integer language sql as $$
+  insert into Rx_DrugActiveHistory (DrugID, Active_Drug, CreatedBy, CreatedFrom, CreatedDate)
+  values (nullif(drugid, '')::bigint, nullif(active_drug, '')::int, createdby, createdfrom, localtimestamp) returning 0 $$;
+create or replace function Rxp_GetdrugHistory(drugid text, pricetype text) returns table ("Recordid" bigint, "NDC" text,
+  "Old_AWP" text, "Old_AWP_Date" text, "Changed_AWP" text, "Changed_AWP_Date" text, "AcqCost" text, "AcqCostUpdatedDate" text,
+  "PriceChangedBy" text, "createddate" timestamp) language sql as $$
+  select h.RecordID, h.NDC::text, h.OldAWP::text, h.OldAWPDate::text, h.NewAWP::text, to_char(h.NewAWPDate, 'MM/DD/YYYY'), h.AWP::text,
+    h.AWPUpdatedDate::text, h.PriceChangedBy::text, h.CreatedDate
+  from Rx_DrugPriceChangedHistory h where h.DrugID = Rxp_GetdrugHistory.drugid and h.PriceType = Rxp_GetdrugHistory.pricetype
+  order by h.CreatedDate desc $$;

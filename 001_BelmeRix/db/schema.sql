@@ -140,7 +140,22 @@ CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, 
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
 CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
-  GCN_SEQNO varchar(50) NULL);
+  GCN_SEQNO varchar(50) NULL, DrugShortName varchar(100) NULL, Pkg_Size decimal(18,4) NULL, MedicareNo varchar(20) NULL,
+  MedicaidNo varchar(20) NULL, UPC varchar(30) NULL, Barcode varchar(30) NULL, SigInfo varchar(500) NULL, Direct_Price decimal(18,4) NULL,
+  Fed_Mec_Price decimal(18,4) NULL, RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL,
+  RetailCashPrice60 decimal(18,4) NULL, RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
+  Price_Code varchar(20) NULL, Qty_In_Hand decimal(18,4) NULL, Min_Qty_On_Hand decimal(18,4) NULL, MaxQtyOnHand decimal(18,4) NULL,
+  Lot varchar(50) NULL, Lot_Exp_Date datetime NULL, NY_DVS_Code varchar(50) NULL, Remark varchar(500) NULL, SideEffect varchar(500) NULL,
+  TherapeuticClass varchar(100) NULL, DrugColour varchar(50) NULL, DrugBColor varchar(50) NULL, DrugShape varchar(50) NULL,
+  DrugImprint varchar(50) NULL, BackID varchar(50) NULL, DrugStrength varchar(50) NULL, DrugDosageForm varchar(50) NULL,
+  DrugRoute varchar(50) NULL, PotUnitCode varchar(50) NULL, Warning1 varchar(200) NULL, Warning2 varchar(200) NULL,
+  Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL, IsManualDrugWarning int NULL,
+  MonographImage varchar(200) NULL, MonographSpanish varchar(max) NULL, PrintEduMsg int NULL, Unit_Of_Measure bigint NULL,
+  Product_ID_Qualifier bigint NULL, Drug_Type int NULL, Control_Class int NULL, Generic_Drug int NULL, Compound_Drug int NULL,
+  Active_Drug int NULL DEFAULT 1, [340B_Drug] int NULL, FSAType int NULL, SupplyItem int NULL, DrugImage varchar(200) NULL,
+  IsFormula int NULL DEFAULT 0, ParentDrugID bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL,
+  AcqCostUpdatedDate datetime NULL, WAC decimal(18,4) NULL, CreatedBy varchar(50) NULL, Created_Date datetime NULL DEFAULT getdate(),
+  ModifiedBy varchar(50) NULL, Modified_Date datetime NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -382,7 +397,8 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 -- Drug, Inventory, DispenceDelivery, VendorFile, Supplier, Reports, AccountReceivables (src/BelmeRix): the vendors and
 -- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
-  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
+  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1,
+  VendorAccNo varchar(50) NULL);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
 CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
@@ -503,3 +519,29 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+
+-- GARLADOR.Drug and src/BelmeRix/Drug, Supplier: a drug's brand/generic links, its price changes, its documents, the
+-- wholesalers' price file rows and the drug's active/inactive changes.
+CREATE TABLE RX_GenDrugBrand (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
+  CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_DrugPriceChangedHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PriceType varchar(20) NULL, DrugID varchar(20) NULL,
+  NDC varchar(20) NULL, AWP varchar(20) NULL, AWPUpdatedDate varchar(30) NULL, PriceChangedBy varchar(100) NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL, OldAWP varchar(20) NULL, OldAWPDate varchar(30) NULL, NewAWP varchar(20) NULL, NewAWPDate datetime NULL);
+CREATE TABLE Rx_DrugDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, [FileName] varchar(500) NULL,
+  Active varchar(1) NULL, CreatedDate datetime NULL, FileDesc varchar(200) NULL);
+CREATE TABLE Sup_VendorDrugPriceDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorAccNo varchar(50) NULL,
+  VendorItemNumber varchar(50) NULL, NDC varchar(20) NULL, UPC varchar(30) NULL, DrugName varchar(200) NULL, Pack varchar(20) NULL,
+  [Size] varchar(20) NULL, ItemType varchar(10) NULL, UnitOfMeasure varchar(20) NULL, AcqCost varchar(20) NULL, AWP varchar(20) NULL,
+  OldAWP varchar(20) NULL, OldAcqCost varchar(20) NULL, Manufacture varchar(200) NULL, Updated int NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
+  CreatedBy varchar(50) NULL, CreatedFrom varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Sup_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorAccountNumber varchar(50) NULL, CustomerAccountNumber varchar(50) NULL,
+  VendorDrugPriceAccNo varchar(50) NULL, VendorSFTPLogin varchar(100) NULL, VendorSFTPPassword varchar(100) NULL, IsActive int NULL,
+  IsDrugPriceUpdate int NULL);
+CREATE TABLE Sup_VendorInvoiceDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Transfer varchar(10) NULL, TransferFrom varchar(50) NULL,
+  TransferTo varchar(50) NULL, CustomerAccountNumber varchar(50) NULL, VendorAccountNumber varchar(50) NULL, InvoiceNumber varchar(50) NULL,
+  PurchaseOrderNumber varchar(50) NULL, InvoicedDate varchar(20) NULL, VendorItemNumber varchar(50) NULL, UPC varchar(30) NULL,
+  NDC varchar(20) NULL, Pack varchar(20) NULL, [Size] varchar(20) NULL, PkgSize varchar(20) NULL, QtyInvoiced varchar(20) NULL,
+  TotalQty varchar(20) NULL, ItemType varchar(10) NULL, UnitOfMeasurment varchar(20) NULL, UnitPrice varchar(20) NULL,
+  DrugName varchar(200) NULL, InvoiceAmount1 varchar(20) NULL, InvoiceAmount2 varchar(20) NULL, InvoiceAmount3 varchar(20) NULL,
+  CreatedDate datetime NULL, IsUpdated int NULL, ServerRecID varchar(20) NULL, IsSentToClient int NULL);

@@ -14,7 +14,6 @@ namespace GARLADOR
     using System.Drawing.Printing;
     using System.Windows.Forms;
     using static GARLADOR.Validation;
-    using static Validation.v;
 
     public partial class Drug : System.Windows.Forms.Form
     {

@@ -69,7 +69,7 @@ namespace GARLADOR
         private SearchPopUp objSearchPopUp;
         private string DrugEduMsg;
         DataTable dtEduMsg = new DataTable();
-        GARLADOR.BLL.Drug objDrug = new Drug();
+        GARLADOR.BLL.Drug objDrug = new GARLADOR.BLL.Drug();
         System.Threading.Thread threadSetDrugEducation;
         System.Threading.Thread threadDrugImage;
         public string drugName;

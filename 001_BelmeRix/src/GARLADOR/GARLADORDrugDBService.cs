@@ -19,6 +19,26 @@ namespace GARLADOR
                 GlobalVariables.GARLADORWebServiceUsername, GlobalVariables.GARLADORWebServicePassword);
         }
 
+        /// <summary>The master row of one NDC.</summary>
+        public DataTable GetDrugByNDC(string ndc)
+        {
+            return GetDrugInfo("'" + ndc.Replace("'", "''").Trim() + "'");
+        }
+
+        /// <summary>Adds a master row as a new active drug of the pharmacy; gives back its record id.</summary>
+        public string InsertDrug(DataRow m)
+        {
+            SqlCommand cmd = new SqlCommand("insert into RX_Drug (Drug_Name, NDC_ProductID, Manufacturer, Pkg_Size, Drug_AWP, Acquisition_Cost, AWPUpdatedDate, Active_Drug, Created_Date) " +
+                "values (@name, @ndc, @mfg, @pkg, @awp, @acq, getdate(), 1, getdate()); select scope_identity();");
+            foreach (string[] p in new[] { new[] { "@name", "Drug_Name" }, new[] { "@ndc", "NDC_ProductID" }, new[] { "@mfg", "Manufacturer" },
+                new[] { "@pkg", "Pkg_Size" }, new[] { "@awp", "Drug_AWP" }, new[] { "@acq", "Acquisition_Cost" } })
+            {
+                cmd.Parameters.AddWithValue(p[0], m.Table.Columns.Contains(p[1]) ? m[p[1]] : System.DBNull.Value);
+            }
+            DataTable dt = BLL.DB.GetData(cmd);
+            return dt.Rows.Count > 0 ? dt.Rows[0][0].ToString() : "0";
+        }
+
         /// <summary>A compound has no master row: its own record id stands as its interaction id.</summary>
         public void UpdateLexiID(string drugId, bool isCompound)
         {

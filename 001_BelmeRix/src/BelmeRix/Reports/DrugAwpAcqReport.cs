@@ -327,7 +327,7 @@ namespace BelmeRix.Reports
         {
             try
             {
-                Drug frmEdit;
+                GARLADOR.Drug frmEdit;
                 String strDrugID="";
 
                 strDrugID = ClsGeneral.GetCheckedDetail(dgvUsedDrug, "select", "DrugID");
@@ -348,7 +348,7 @@ namespace BelmeRix.Reports
                             continue;
                         }
 
-                        frmEdit = new Drug();
+                        frmEdit = new GARLADOR.Drug();
                         GlobalVariables.DrugRID_2 = strDrugId.Trim();
                         ((ProcessRx)ParentForm).LoadForm(frmEdit);
                     }

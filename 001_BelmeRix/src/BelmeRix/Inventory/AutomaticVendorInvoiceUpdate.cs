@@ -1,0 +1,71 @@
+using System;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using GARLADOR;
+using GARLADOR.BLL;
+
+namespace BelmeRix.Inventory
+{
+    /// <summary>
+    /// The lines of the wholesalers' invoices (sup_vendorinvoicedetail): of invoice InvoiceNO ("" for
+    /// every invoice), either taken into the inventory (IsUpdated "1") or not ("0"), and of the drug
+    /// DrugID names (by its NDC; "" for every drug).
+    /// </summary>
+    public class AutomaticVendorInvoiceUpdate : Form
+    {
+        public string InvoiceNO = "";
+        public string IsUpdated = "";
+        public string DrugID = "";
+        public string DrugName = "";
+        private Label lblHeader;
+        private DataGridView dgvList;
+        private Button btnClose;
+
+        public AutomaticVendorInvoiceUpdate()
+        {
+            lblHeader = new Label();
+            dgvList = new DataGridView();
+            btnClose = new Button();
+            lblHeader.SetBounds(12, 9, 760, 20);
+            dgvList.SetBounds(12, 32, 760, 400);
+            dgvList.ReadOnly = true;
+            dgvList.AllowUserToAddRows = false;
+            btnClose.SetBounds(697, 440, 75, 25);
+            btnClose.Text = "&Close";
+            btnClose.Click += new EventHandler(btnClose_Click);
+            ClientSize = new System.Drawing.Size(784, 476);
+            Controls.AddRange(new Control[] { lblHeader, dgvList, btnClose });
+            Text = "Wholesaler Invoice Update";
+            Load += new EventHandler(AutomaticVendorInvoiceUpdate_Load);
+        }
+
+        private void AutomaticVendorInvoiceUpdate_Load(object sender, EventArgs e)
+        {
+            SqlCommand cmd = new SqlCommand("select row_number() over (order by InvoiceNumber, DrugName) as SNo, InvoiceNumber, InvoicedDate, PurchaseOrderNumber, " +
+                "VendorItemNumber as ItemNo, NDC, UPC, DrugName as Drug, Pack, Size, QtyInvoiced as Qty, UnitPrice, " +
+                "case isnull(IsUpdated,0) when 0 then 'N' else 'Y' end as Updated from sup_vendorinvoicedetail where (@InvoiceNO = '' or InvoiceNumber = @InvoiceNO) " +
+                "and (@Updated = '' or isnull(IsUpdated,0) = @UpdatedFlag) and (@DrugID = 0 or replace(NDC,'-','') in " +
+                "(select replace(NDC_ProductID,'-','') from rx_drug where RecordID = @DrugID)) order by InvoiceNumber, DrugName");
+            long id;
+            long.TryParse(DrugID, out id);
+            cmd.Parameters.AddWithValue("@InvoiceNO", InvoiceNO.Trim());
+            cmd.Parameters.AddWithValue("@Updated", IsUpdated.Trim());
+            cmd.Parameters.AddWithValue("@UpdatedFlag", IsUpdated.Trim() == "1" ? 1 : 0);
+            cmd.Parameters.AddWithValue("@DrugID", id);
+            dgvList.DataSource = DB.GetData(cmd);
+            lblHeader.Text = (InvoiceNO == "" ? "All Invoices" : "Invoice # " + InvoiceNO) + (DrugName == "" ? "" : "    Drug : " + DrugName);
+            dgvWidth();
+        }
+
+        /// <summary>Lays out the invoice lines' columns.</summary>
+        public void dgvWidth()
+        {
+            ClsGeneral.DgvSetting(dgvList, false, "Qty,UnitPrice", "SNo,Updated");
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+    }
+}
