@@ -156,6 +156,9 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   IsFormula int NULL DEFAULT 0, ParentDrugID bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL,
   AcqCostUpdatedDate datetime NULL, WAC decimal(18,4) NULL, CreatedBy varchar(50) NULL, Created_Date datetime NULL DEFAULT getdate(),
   ModifiedBy varchar(50) NULL, Modified_Date datetime NULL);
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
+  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -545,3 +548,6 @@ CREATE TABLE Sup_VendorInvoiceDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   TotalQty varchar(20) NULL, ItemType varchar(10) NULL, UnitOfMeasurment varchar(20) NULL, UnitPrice varchar(20) NULL,
   DrugName varchar(200) NULL, InvoiceAmount1 varchar(20) NULL, InvoiceAmount2 varchar(20) NULL, InvoiceAmount3 varchar(20) NULL,
   CreatedDate datetime NULL, IsUpdated int NULL, ServerRecID varchar(20) NULL, IsSentToClient int NULL);
+-- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
+CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
