@@ -155,10 +155,7 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   Active_Drug int NULL DEFAULT 1, [340B_Drug] int NULL, FSAType int NULL, SupplyItem int NULL, DrugImage varchar(200) NULL,
   IsFormula int NULL DEFAULT 0, ParentDrugID bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL,
   AcqCostUpdatedDate datetime NULL, WAC decimal(18,4) NULL, CreatedBy varchar(50) NULL, Created_Date datetime NULL DEFAULT getdate(),
-  ModifiedBy varchar(50) NULL, Modified_Date datetime NULL);
-  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
-  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL);
+  ModifiedBy varchar(50) NULL, Modified_Date datetime NULL, OverrideRetailPrice int NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
