@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,6 +11,24 @@ namespace BelmeRix.Tests
     /// <summary>The drug master (GARLADOR.Drug): add, open, change, list and make inactive a drug.</summary>
     public class DrugScreenTests : ScreenTest
     {
+        [Theory]
+        [InlineData("BelmeRix.VendorAutoDrugPriceList")]
+        [InlineData("BelmeRix.VendorAutoInvoiceList")]
+        [InlineData("BelmeRix.ViewSentPORequest")]
+        [InlineData("BelmeRix.Supplier.VendorDrugPriceFullCatalougeList")]
+        [InlineData("BelmeRix.Reports.DrugAwpAcqReport")]
+        [InlineData("BelmeRix.Drug.DrugFormulaList")]
+        public void ScreenOpens(string name)
+        {
+            Form f = null;
+            Assert.Empty(Popups(() =>
+            {
+                f = (Form)Activator.CreateInstance(typeof(Program).Assembly.GetType(name));
+                f.Show();
+            }));
+            f.Dispose();
+        }
+
         static string NewDrug(string name, string ndc)
         {
             DB.ExecuteQuery("insert into RX_Drug (Drug_Name, NDC_ProductID, Pkg_Size, Drug_AWP, Drug_Type, Active_Drug, IsFormula) values ('" + name + "', '" + ndc + "', 100, 12.5, 1, 1, 0)");
