@@ -139,5 +139,26 @@ namespace BelmeRix.Tests
             Assert.Equal("0", Scalar("select Active_Drug from RX_Drug where RecordID = " + id));
             Assert.Equal("0", Scalar("select Active_Drug from Rx_DrugActiveHistory where DrugID = " + id));
         }
+        [Fact]
+        public void VendorPriceListCountsADaysPriceRowsAndTheDayShowsThem()
+        {
+            string ndc = Ndc();
+            DB.ExecuteQuery("insert into Sup_VendorDrugPriceDetail (NDC, DrugName, AWP, AcqCost, Updated, CreatedDate) values ('" + ndc + "', 'PRICED A', '10', '8', 0, '2020-01-15'), ('" + ndc + "1', 'PRICED B', '12', '9', 0, '2020-01-15')");
+            string day = "01/15/2020";
+            using (Form form = new BelmeRix.VendorAutoDrugPriceList())
+            {
+                Assert.Empty(Popups(form.Show));
+                Get<GARLADOR.Date>(form, "DtpFromDate").Value = new DateTime(2020, 1, 14);
+                Get<GARLADOR.Date>(form, "DtpToDate").Value = new DateTime(2020, 1, 16);
+                Call(form, "btnGetData_Click");
+                DataTable days = (DataTable)Get<DataGridView>(form, "dgvInvoice").DataSource;
+                Assert.Equal(day + "|Total Drug - 2", days.Rows[0]["PriceDate"] + "|" + days.Rows[0]["TotalDrug"]);
+            }
+            using (BelmeRix.Inventory.AutoVendorDrugPriceUpdate form = new BelmeRix.Inventory.AutoVendorDrugPriceUpdate { CreatedDate = day, IsUpdated = "0" })
+            {
+                Assert.Empty(Popups(form.Show));
+                Assert.Equal(2, Get<DataGridView>(form, "dgvList").Rows.Count);
+            }
+        }
     }
 }
