@@ -695,3 +695,22 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+-- src/BelmeRix/Drug: the machine queues (automation, ScriptPro, VIVID): what was sent to each machine and what it answered.
+CREATE TABLE Rx_AutomationSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_AutomationReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_ScriptProSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_ScriptProReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VividSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VividReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
