@@ -158,7 +158,7 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   IsFormula int NULL DEFAULT 0, ParentDrugID bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL,
   AcqCostUpdatedDate datetime NULL, WAC decimal(18,4) NULL, CreatedBy varchar(50) NULL, Created_Date datetime NULL DEFAULT getdate(),
   ModifiedBy varchar(50) NULL, Modified_Date datetime NULL, OverrideRetailPrice int NULL, [Status] int NULL, Max_Qty_On_Hand decimal(18,2) NULL,
-  ProductIDQualifier bigint NULL, Drug_Description varchar(500) NULL);
+  ProductIDQualifier bigint NULL, Drug_Description varchar(500) NULL, AllowedFroAutomation int NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -279,7 +279,8 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL);
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL,
+  IsAutomation int NULL, IsVivid int NULL, IsScriptPro int NULL, isSentParataPassware int NULL, ParataPasswareSentDate datetime NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
