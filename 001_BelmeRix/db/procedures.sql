@@ -1470,3 +1470,7 @@ create or replace function Rxp_ReportMultiDrugPatientProfile(rxid text, orderby 
   from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Master g on g.RecordID = pt.Gender
   where p.RecordID::text = any(string_to_array(replace(Rxp_ReportMultiDrugPatientProfile.rxid, ' ', ''), ',')) order by p.PrescriberID, p.RecordID $$;
+-- Cursor_RemoveFromPrintQ: the machine queues empty the label print queue as they open (@Id 0: every entry);
+-- another id takes that Rx's entries out.
+create or replace function Cursor_RemoveFromPrintQ(id text) returns setof integer language sql as $$
+  delete from PrintingLog where Cursor_RemoveFromPrintQ.id = '0' or "no" = Cursor_RemoveFromPrintQ.id returning 0 $$;

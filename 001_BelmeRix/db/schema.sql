@@ -7,7 +7,7 @@ CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varc
   NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
-  AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
+  AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL, VirtualRPH int NULL);
 CREATE TABLE RX_ApplicationModule (RecordId bigint IDENTITY(1,1) PRIMARY KEY, ApplicationId varchar(50) NULL, ModuleName varchar(100) NULL,
   GroupModule varchar(100) NULL);
 CREATE TABLE UserRights (RecordId bigint IDENTITY(1,1) PRIMARY KEY, UserId varchar(50) NULL, AppId bigint NULL, FullAccess int NULL, [ReadOnly] int NULL);
@@ -142,23 +142,20 @@ CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, 
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
 CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
-  GCN_SEQNO varchar(50) NULL, DrugShortName varchar(100) NULL, Pkg_Size decimal(18,4) NULL, MedicareNo varchar(20) NULL,
-  MedicaidNo varchar(20) NULL, UPC varchar(30) NULL, Barcode varchar(30) NULL, SigInfo varchar(500) NULL, Direct_Price decimal(18,4) NULL,
-  Fed_Mec_Price decimal(18,4) NULL, RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL,
-  RetailCashPrice60 decimal(18,4) NULL, RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
-  Price_Code varchar(20) NULL, Qty_In_Hand decimal(18,4) NULL, Min_Qty_On_Hand decimal(18,4) NULL, MaxQtyOnHand decimal(18,4) NULL,
-  Lot varchar(50) NULL, Lot_Exp_Date datetime NULL, NY_DVS_Code varchar(50) NULL, Remark varchar(500) NULL, SideEffect varchar(500) NULL,
-  TherapeuticClass varchar(100) NULL, DrugColour varchar(50) NULL, DrugBColor varchar(50) NULL, DrugShape varchar(50) NULL,
-  DrugImprint varchar(50) NULL, BackID varchar(50) NULL, DrugStrength varchar(50) NULL, DrugDosageForm varchar(50) NULL,
-  DrugRoute varchar(50) NULL, PotUnitCode varchar(50) NULL, Warning1 varchar(200) NULL, Warning2 varchar(200) NULL,
-  Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL, IsManualDrugWarning int NULL,
-  MonographImage varchar(200) NULL, MonographSpanish varchar(max) NULL, PrintEduMsg int NULL, Unit_Of_Measure bigint NULL,
-  Product_ID_Qualifier bigint NULL, Drug_Type int NULL, Control_Class int NULL, Generic_Drug int NULL, Compound_Drug int NULL,
-  Active_Drug int NULL DEFAULT 1, [340B_Drug] int NULL, FSAType int NULL, SupplyItem int NULL, DrugImage varchar(200) NULL,
-  IsFormula int NULL DEFAULT 0, ParentDrugID bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL,
-  AcqCostUpdatedDate datetime NULL, WAC decimal(18,4) NULL, CreatedBy varchar(50) NULL, Created_Date datetime NULL DEFAULT getdate(),
-  ModifiedBy varchar(50) NULL, Modified_Date datetime NULL, OverrideRetailPrice int NULL, [Status] int NULL, Max_Qty_On_Hand decimal(18,2) NULL,
-  ProductIDQualifier bigint NULL, Drug_Description varchar(500) NULL, AllowedFroAutomation int NULL);
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_Drug int NULL, Active_Drug int NULL, [Status] int NULL, UPC varchar(50) NULL,
+  Barcode varchar(50) NULL, Pkg_Size varchar(20) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL, Qty_In_Hand decimal(18,4) NULL,
+  Min_Qty_On_Hand decimal(18,2) NULL, Max_Qty_On_Hand decimal(18,2) NULL, Compound_Drug int NULL, ParentDrugID bigint NULL,
+  ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(500) NULL,
+  DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
+  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
+  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
+  ModifiedBy varchar(50) NULL, ScanRx varchar(max) NULL, DrugDosageForm varchar(200) NULL, DrugStrength varchar(200) NULL,
+  DrugRoute varchar(200) NULL, DrugShape varchar(200) NULL, DrugColour varchar(200) NULL, DrugBColor varchar(200) NULL,
+  DrugImprint varchar(200) NULL, BackID varchar(200) NULL, IsManualDrugWarning int NULL, Warning1 varchar(200) NULL,
+  Warning2 varchar(200) NULL, Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL,
+  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine int NULL, AlbenorUpload int NULL, MOT int NULL,
+  MedicareNo varchar(20) NULL, MedicaidNo varchar(20) NULL, SigInfo varchar(500) NULL, Direct_Price decimal(18,4) NULL, Fed_Mec_Price decimal(18,4) NULL, Price_Code varchar(20) NULL, MaxQtyOnHand decimal(18,4) NULL, NY_DVS_Code varchar(50) NULL, Remark varchar(500) NULL, SideEffect varchar(500) NULL, TherapeuticClass varchar(100) NULL, PotUnitCode varchar(50) NULL, PrintEduMsg int NULL, Product_ID_Qualifier bigint NULL, [340B_Drug] int NULL, FSAType int NULL, SupplyItem int NULL, IsFormula int NULL DEFAULT 0, AcqCostUpdatedDate datetime NULL, WAC decimal(18,4) NULL, AllowedFroAutomation int NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -267,9 +264,9 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   ParentRxID bigint NULL, RxRefillID int NULL, PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
   InsurancePlanID bigint NULL, Fill_Date datetime NULL, Due_Date datetime NULL, Days int NULL, QtyFilled decimal(18,4) NULL,
   QtyRem decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL, Dispense_Status int NULL, [Status] int NULL,
-  IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
+  IsTreatment int NULL, IsPRN int NULL, PrintOnMAR int NULL, AutoRefill int NULL, IsRefill int NULL,
   ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
-  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy bigint NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL,
   RxSearchID varchar(50) NULL, DispenseFees decimal(18,2) NULL, IngredientCost decimal(18,2) NULL, Written_Date datetime NULL, Rx_Origin bigint NULL,
   DAW bigint NULL, Remarks varchar(500) NULL, IsVerified int NULL, VerifiedDate datetime NULL, VerifiedBy bigint NULL,
@@ -280,7 +277,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
   ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL,
-  IsAutomation int NULL, IsVivid int NULL, IsScriptPro int NULL, isSentParataPassware int NULL, ParataPasswareSentDate datetime NULL);
+  IsAutomation int NULL, IsVivid int NULL, IsScriptPro int NULL, isSentParataPassware int NULL, ParataPasswareSentDate datetime NULL, SigInfo varchar(500) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -697,16 +694,16 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
 -- src/BelmeRix/Drug: the machine queues (automation, ScriptPro, VIVID): what was sent to each machine and what it answered.
-CREATE TABLE Rx_AutomationSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+CREATE TABLE Rx_AutomationSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
   MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
   Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_AutomationReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+CREATE TABLE Rx_AutomationReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
   MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
   Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_ScriptProSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+CREATE TABLE Rx_ScriptProSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
   MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
   Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_ScriptProReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+CREATE TABLE Rx_ScriptProReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
   MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
   Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_VividSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,

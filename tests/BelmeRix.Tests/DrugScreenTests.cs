@@ -67,7 +67,7 @@ namespace BelmeRix.Tests
                 Assert.Contains("DRUG SAVED SUCCESSFULLY.", Popups(() => Call(form, "btnDISave_Click")));
                 Assert.Equal(Scalar("select RecordID from RX_Drug where NDC_ProductID = '" + ndc + "'"), form.iDrugId);
             }
-            Assert.Equal(name + "|30.0000|45.1000|1", Scalar("select Drug_Name || '|' || Pkg_Size || '|' || Drug_AWP || '|' || Drug_Type from RX_Drug where NDC_ProductID = '" + ndc + "'"));
+            Assert.Equal(name + "|30|45.1000|1", Scalar("select Drug_Name || '|' || Pkg_Size || '|' || Drug_AWP || '|' || Drug_Type from RX_Drug where NDC_ProductID = '" + ndc + "'"));
         }
 
         [Fact]
