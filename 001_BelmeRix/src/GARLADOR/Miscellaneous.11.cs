@@ -646,7 +646,7 @@ namespace GARLADOR
             tabControl4.Controls.Add(tabSetting);
             tabControl4.Controls.Add(tabAutomationSetting);
             tabControl4.Controls.Add(tabWholesaler);
-            tabControl4.Controls.Add(tabWelmeDorPortal);
+            tabControl4.Controls.Add(tabKareRxPortal);
             tabControl4.Controls.Add(tabOpenAI);
             tabControl4.Location = new Point(-1, -1);
             tabControl4.Name = "tabControl4";

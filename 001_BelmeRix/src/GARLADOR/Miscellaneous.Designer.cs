@@ -328,6 +328,7 @@ namespace GARLADOR
             // 
             cmbMedicaidTransmission.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbMedicaidTransmission.FormattingEnabled = true;
+            cmbMedicaidTransmission.Items.AddRange(new object[] { "No", "Yes" });
             cmbMedicaidTransmission.Location = new System.Drawing.Point(114, 15);
             cmbMedicaidTransmission.Name = "cmbMedicaidTransmission";
             cmbMedicaidTransmission.Size = new System.Drawing.Size(72, 21);
@@ -356,6 +357,7 @@ namespace GARLADOR
             // 
             cmb3rdPartyTransmission.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmb3rdPartyTransmission.FormattingEnabled = true;
+            cmb3rdPartyTransmission.Items.AddRange(new object[] { "No", "Yes" });
             cmb3rdPartyTransmission.Location = new System.Drawing.Point(123, 36);
             cmb3rdPartyTransmission.Name = "cmb3rdPartyTransmission";
             cmb3rdPartyTransmission.Size = new System.Drawing.Size(106, 21);
@@ -557,6 +559,7 @@ namespace GARLADOR
             // 
             cmbFaxPrintMultipleRefillRequestOn.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             cmbFaxPrintMultipleRefillRequestOn.FormattingEnabled = true;
+            cmbFaxPrintMultipleRefillRequestOn.Items.AddRange(new object[] { "No", "Yes" });
             cmbFaxPrintMultipleRefillRequestOn.Location = new System.Drawing.Point(432, 10);
             cmbFaxPrintMultipleRefillRequestOn.Name = "cmbFaxPrintMultipleRefillRequestOn";
             cmbFaxPrintMultipleRefillRequestOn.Size = new System.Drawing.Size(137, 21);

@@ -1,0 +1,68 @@
+using System.Windows.Forms;
+using GARLADOR;
+using GARLADOR.BLL;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    /// <summary>The settings screen (GARLADOR.Miscellaneous), opened as the main window opens it.</summary>
+    public class MiscellaneousTests : ScreenTest
+    {
+        [Fact]
+        public void SettingsAreSavedAndShownAgain()
+        {
+            string mail = "store" + Unique() + "@example.com";
+            using (Miscellaneous f = new Miscellaneous())
+            {
+                Assert.Equal(new string[0], Popups(f.Show));
+                Get<TextBox>(f, "txtEmail").Text = mail;
+                Get<TextBox>(f, "txtSMTPServer").Text = "127.0.0.1";
+                Get<ComboBox>(f, "cmbVFISetting").SelectedIndex = 1;
+                Get<TextBox>(f, "txtDispenseFee").Text = "2.50";
+                Assert.Contains("SETTINGS SAVED SUCCESSFULLY.", Popups(() => Call(f, "btnSave_Click_1")));
+            }
+            Assert.Equal(mail, Scalar("select EmailFrom from RX_Miscellaneous"));
+            Assert.Equal("1", Scalar("select Isvfisetting from RX_Miscellaneous"));
+            Assert.Equal("2.50", Scalar("select DispenseingFees from RX_PhrmRxProsessing"));
+            using (Miscellaneous f = new Miscellaneous())
+            {
+                Popups(f.Show);
+                Assert.Equal(mail, Get<TextBox>(f, "txtEmail").Text);
+                Assert.Equal(1, Get<ComboBox>(f, "cmbVFISetting").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void MailWithoutServerIsNotSaved()
+        {
+            using (Miscellaneous f = new Miscellaneous())
+            {
+                Popups(f.Show);
+                string before = Scalar("select count(*) from RX_Miscellaneous where EmailFrom = 'nosmtp@example.com'");
+                Get<TextBox>(f, "txtEmail").Text = "nosmtp@example.com";
+                Get<TextBox>(f, "txtSMTPServer").Text = "";
+                Assert.Equal(new[] { "INVALID SMTPSERVER" }, Popups(() => Call(f, "btnSave_Click_1")));
+                Assert.Equal(before, Scalar("select count(*) from RX_Miscellaneous where EmailFrom = 'nosmtp@example.com'"));
+            }
+        }
+
+        [Fact]
+        public void AutoPrintReportIsAddedOnceAndReset()
+        {
+            using (Miscellaneous f = new Miscellaneous())
+            {
+                Popups(f.Show);
+                Assert.Equal(new[] { "SELECT REPORT." }, Popups(() => Call(f, "btnAddReportSetting_Click")));
+                Get<ComboBox>(f, "cmbAutoReport").SelectedIndex = 2;
+                Get<ComboBox>(f, "cmbFrequency").SelectedIndex = 1;
+                Get<CheckBox>(f, "chkActiveAutoReport").Checked = true;
+                Popups(() => Call(f, "btnAddReportSetting_Click"));
+                Popups(() => Call(f, "btnAddReportSetting_Click"));
+                Assert.Equal("1", Scalar("select count(*) from rx_AutoReportPrintSettings where ReportID = '2'"));
+                Assert.Equal("Drug Tracking Report", Get<DataGridView>(f, "dgvAutoReportSetting").Rows[0].Cells["ReportName"].Value);
+                Popups(() => Call(f, "btnResetAllReportSetting_Click"));
+                Assert.Equal("0", Scalar("select count(*) from rx_AutoReportPrintSettings"));
+            }
+        }
+    }
+}
