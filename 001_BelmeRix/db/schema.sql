@@ -130,7 +130,7 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
   MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
-  NexIpTel int NULL, NimbleRx int NULL, SMS int NULL);
+  NexIpTel int NULL, NimbleRx int NULL, SMS int NULL, eMarID bigint NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -138,7 +138,31 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
   CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
-  FacilityCode varchar(50) NULL);
+  FacilityCode varchar(50) NULL,
+  LoadMarFromSig int NULL, CycleInfo varchar(200) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL,
+  Alt_Phone1 varchar(200) NULL, Alt_Phone2 varchar(200) NULL, City varchar(200) NULL, AdminFName varchar(200) NULL,
+  AdminLName varchar(200) NULL, Fax varchar(200) NULL, Default_Attending_Phy varchar(200) NULL,
+  Default_Alternate_Phy varchar(200) NULL, Label_Number varchar(200) NULL, Phone varchar(200) NULL,
+  EmailID varchar(200) NULL, Remark varchar(200) NULL, Indicate_Refills_Number varchar(200) NULL,
+  Indicate_Control_Refills_Number varchar(200) NULL, Techid int NULL, eMarID int NULL, RefeMarID varchar(200) NULL,
+  Cycleid int NULL, MARTimeFormat varchar(200) NULL, DispenseUsing int NULL, ChargeAccMaxCopayLimit varchar(200) NULL,
+  CashRxMaxLimit varchar(200) NULL, HighCopaylimit varchar(200) NULL, DrugEducation int NULL, LtcBilling int NULL,
+  AutoGenerateStatement int NULL, MedzoomerFacilityOrder int NULL, AutoGenerateVerbalRx int NULL,
+  SendRxImageToLTC int NULL, BillingCycle int NULL, DefaultLabel int NULL, PrintOnMar int NULL, [Delivery] int NULL,
+  DefSplPkg int NULL, RefillReminder int NULL, DeliveryType int NULL, LocCode int NULL, [State] int NULL,
+  Zip varchar(200) NULL, IsPassMedicines varchar(200) NULL, DefaultForm int NULL, PrintMarType int NULL,
+  HighCopayTrackLimit varchar(200) NULL, HighCopayTrackLimitLock int NULL, TimeFormat varchar(200) NULL,
+  OneDay varchar(200) NULL, Morning varchar(200) NULL, Bedtime varchar(200) NULL, TwoDay varchar(200) NULL,
+  ThreeDay varchar(200) NULL, FourDay varchar(200) NULL, FiveDay varchar(200) NULL, SixDay varchar(200) NULL,
+  BeforeMeals varchar(200) NULL, AfterMeals varchar(200) NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
+  MorningTo varchar(200) NULL, NoonFrom varchar(200) NULL, NoonTo varchar(200) NULL, EveningFrom varchar(200) NULL,
+  EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, NONE varchar(200) NULL,
+  PRN varchar(200) NULL, CsmsStatus int NULL, IsAutoRefill int NULL, PackageType int NULL, ChargeAccount int NULL,
+  ParataPassware int NULL, CashRegRx int NULL, CashNarcoticRx int NULL, CashControlledRx int NULL, NonCashRegRx int NULL,
+  NonCashNarcoticRx int NULL, NonCashControlledRx int NULL, CycleBilling int NULL, StandingOrder int NULL,
+  CycleDayOfMonth int NULL, LtcGroupID int NULL, DispillDay varchar(200) NULL, DispillDaysToPrint int NULL,
+  NexIpTel int NULL, Medzoomer int NULL, SMS int NULL, NimbleRx int NULL, NCPDP varchar(200) NULL,
+  PharmacyServiceType int NULL, CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, IsCsms int NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
@@ -152,8 +176,8 @@ CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Pat
 CREATE TABLE Rx_BackendReason (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Reason varchar(200) NULL, Active int NULL, DeletedReason int NULL);
 CREATE TABLE RetailPriceStructure (PriceRange varchar(10) NULL, Price decimal(18,2) NULL, PriceType varchar(50) NULL,
   DrugType varchar(20) NULL, ItemType varchar(20) NULL);
-CREATE TABLE NaursingPriceStructure (NaursingID bigint NULL, PriceRange varchar(10) NULL, Price decimal(18,2) NULL,
-  PriceType varchar(50) NULL, DrugType varchar(20) NULL, ApplyToAll varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL);
+CREATE TABLE NaursingPriceStructure (NaursingID bigint NULL, priceslab varchar(10) NULL, Price decimal(18,2) NULL,
+  PriceType varchar(50) NULL, AmountFor varchar(20) NULL, apply varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL);
 CREATE TABLE Rx_PatientInitialAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PrimaryDiagnosis varchar(200) NULL, CounsellingStatus varchar(200) NULL,
   UnspecifiedViralHepatitis varchar(200) NULL, PersonSpokenTo varchar(200) NULL,
@@ -664,3 +688,9 @@ CREATE TABLE Rx_MedtelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active
   apiKey varchar(500) NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL);
 CREATE TABLE Rx_ScanSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ScanType varchar(100) NULL, Active int NULL);
 CREATE TABLE Rx_RxExpiryDateSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxControlClass varchar(50) NULL, ExpiryDays int NULL);
+-- GARLADOR.NursingHome: the lists the nursing home screen fills (store NCPDPs, billing and dispensing cycles) and a home's scanned documents.
+CREATE TABLE Rx_PhNcpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DisplayText varchar(200) NULL, NCPDP varchar(20) NULL, Active int NULL);
+CREATE TABLE rx_billingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle varchar(100) NULL, Active int NULL);
+CREATE TABLE RX_NursingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CycleType varchar(100) NULL, [Status] varchar(10) NULL);
+CREATE TABLE Rx_LTCDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, [FileName] varchar(1000) NULL,
+  Active int NULL, CreatedDate datetime NULL, FileDesc varchar(500) NULL);

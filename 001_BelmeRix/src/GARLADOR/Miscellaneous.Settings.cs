@@ -451,14 +451,17 @@ namespace GARLADOR
             ApplyToPatients("NexIpTel", 1, "233", "Apply Nexiptel To All Retail Patient");
         }
 
-        /// <summary>Puts the print queue settings (LTC cash and non-cash Rx) on every LTC home.</summary>
+        /// <summary>Puts the print queue settings (cash and non-cash regular, narcotic and controlled Rx) on every LTC home.</summary>
         private void btnApplyPrintQSettingToAllLTC_Click(object sender, EventArgs e)
         {
             if (Validation.v.MsgBoxWarningYesNo("Do you want to apply print queue setting to all LTC ? ") == DialogResult.Yes)
             {
-                SqlCommand cmd = new SqlCommand("update RX_NursingHome set CashRxInPrintQ = @Cash, NonCashRxInPrintQ = @NonCash");
-                cmd.Parameters.AddWithValue("@Cash", cmbLtcCashRxInPrintQ.SelectedIndex);
-                cmd.Parameters.AddWithValue("@NonCash", cmbLtcNonCashRxInPrintQ.SelectedIndex);
+                SqlCommand cmd = new SqlCommand("update RX_NursingHome set CashRegRx = @p0, CashNarcoticRx = @p1, CashControlledRx = @p2, NonCashRegRx = @p3, NonCashNarcoticRx = @p4, NonCashControlledRx = @p5");
+                ComboBox[] boxes = { cmbCashRegRx, cmbCashNarcoticRx, cmbCashControlledRx, cmbNonCashRegRx, cmbNonCashNarcoticRx, cmbNonCashControlledRx };
+                for (int i = 0; i < boxes.Length; i++)
+                {
+                    cmd.Parameters.AddWithValue("@p" + i, boxes[i].SelectedIndex);
+                }
                 DB.GetData(cmd);
                 Validation.v.MsgBox("Print queue setting applied to all LTC successfully.");
             }
