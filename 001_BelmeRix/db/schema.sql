@@ -170,6 +170,9 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
   GCN_SEQNO varchar(50) NULL, Active_Drug int NULL, Drug_Type int NULL, Generic_Drug int NULL, AutoRefill int NULL,
   AutoTransmit int NULL, CompoundingFee varchar(50) NULL);
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
+  RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -694,3 +697,5 @@ CREATE TABLE rx_billingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillC
 CREATE TABLE RX_NursingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CycleType varchar(100) NULL, [Status] varchar(10) NULL);
 CREATE TABLE Rx_LTCDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, [FileName] varchar(1000) NULL,
   Active int NULL, CreatedDate datetime NULL, FileDesc varchar(500) NULL);
+-- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
+CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
