@@ -1851,7 +1851,7 @@ namespace GARLADOR
                     objCommand.Parameters.Add("@LastName", SqlDbType.VarChar).Value = txtLastName.Text.Trim();
                     objCommand.Parameters.Add("@FirstName", SqlDbType.VarChar).Value = txtFirstName.Text.Trim();
                     objCommand.Parameters.Add("@UserName", SqlDbType.VarChar).Value = txtUserName.Text.Trim();
-                    objCommand.Parameters.Add("@Password", SqlDbType.VarChar).Value = Encrypt.encryptPassword(txtpass.Text);
+                    objCommand.Parameters.Add("@Password", SqlDbType.VarChar).Value = ClsGeneral.EncodePassword(txtpass.Text);
                     objCommand.Parameters.Add("@Initial", SqlDbType.VarChar).Value = txtFirstName.Text.Substring(0, 1) + txtLastName.Text.Substring(0, 1);
                    
                 }

@@ -36,8 +36,19 @@ namespace GARLADOR.Utils
         ProductID, RefillCode, Relation, Route, State, YesOrNo
     }
 
-    /// <summary>The entry checker the insurance plan control holds; it calls nothing on it.</summary>
+    /// <summary>The entry checker of the insurance plan control and the pharmacy screen.</summary>
     public class Verify
     {
+        /// <summary>A phone or fax as its masked box shows it: 555-123-4567.</summary>
+        public bool IsPhoneFormate(string text)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(text.Trim(), @"^\d{3}-\d{3}-\d{4}$");
+        }
+
+        /// <summary>Digits only (an NPI).</summary>
+        public bool IsInteger(string text)
+        {
+            return System.Text.RegularExpressions.Regex.IsMatch(text.Trim(), @"^\d+$");
+        }
     }
 }
