@@ -7,7 +7,8 @@ CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varc
   NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate(),
   OHMUser varchar(200) NULL, OHMPassword varchar(200) NULL, OHMUrl varchar(500) NULL, SendInsuranceInfoInKareTransfer int NULL,
   KareDiscountCardBIN varchar(50) NULL, KareDiscountCardPCN varchar(50) NULL, KareDiscountCardCardID varchar(50) NULL,
-  KareDiscountCardGroupNo varchar(50) NULL);
+  KareDiscountCardGroupNo varchar(50) NULL, SS_ActiveStartTime datetime NULL, SS_ActiveEndTime datetime NULL,
+  SoftwareVendorID varchar(50) NULL, StoreNumber varchar(50) NULL, SS_ServiceLevel varchar(200) NULL, IsSurescript int NULL);
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
   AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
@@ -691,10 +692,15 @@ CREATE TABLE Rx_MedtelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active
 CREATE TABLE Rx_ScanSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ScanType varchar(100) NULL, Active int NULL);
 CREATE TABLE Rx_RxExpiryDateSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxControlClass varchar(50) NULL, ExpiryDays int NULL);
 -- GARLADOR.NursingHome: the lists the nursing home screen fills (store NCPDPs, billing and dispensing cycles) and a home's scanned documents.
-CREATE TABLE Rx_PhNcpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DisplayText varchar(200) NULL, NCPDP varchar(20) NULL, Active int NULL);
+CREATE TABLE Rx_PhNcpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DisplayText varchar(200) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
+  Active int NULL);
 CREATE TABLE rx_billingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle varchar(100) NULL, Active int NULL);
 CREATE TABLE RX_NursingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CycleType varchar(100) NULL, [Status] varchar(10) NULL);
 CREATE TABLE Rx_LTCDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, [FileName] varchar(1000) NULL,
   Active int NULL, CreatedDate datetime NULL, FileDesc varchar(500) NULL);
 -- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
 CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
+-- GARLADOR.NewPharmacyInfo: the charge account payment addresses; the pharmacy screen picks the store's Surescripts specialty from these (it opens on the first).
+CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Address] varchar(200) NULL, City varchar(100) NULL,
+  [State] bigint NULL, Zip varchar(20) NULL, [Status] int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL);
+INSERT INTO SS_Master (Code, [Description], [Type]) VALUES ('Retail', 'Retail', 'SpecialtyID'), ('LongTermCare', 'Long Term Care', 'SpecialtyID');

@@ -64,5 +64,32 @@ namespace BelmeRix.Tests
                 Assert.Equal("0", Scalar("select count(*) from rx_AutoReportPrintSettings"));
             }
         }
+    
+        [Fact]
+        public void PharmacyIsShownAndItsEntriesChecked()
+        {
+            using (NewPharmacyInfo f = new NewPharmacyInfo())
+            {
+                Popups(f.Show);
+                Assert.Equal(Scalar("select top 1 Name from RX_Pharmacy"), Get<TextBox>(f, "txtPharmacyName").Text);
+                Get<TextBox>(f, "txtPharmacyName").Text = "";
+                Assert.Contains("INVAILD PHARMACY NAME.", Popups(() => Call(f, "btnPhmySaveExit_Click")));
+            }
+        }
+
+        [Fact]
+        public void AffiliatedPharmacyIsAddedWithItsNcpdp()
+        {
+            string ncpdp = new System.Random().Next(1000000, 9999999).ToString();
+            using (BelmeRix.PharmacySetup.AffliaitedPharmacy f = new BelmeRix.PharmacySetup.AffliaitedPharmacy())
+            {
+                Popups(f.Show);
+                Get<TextBox>(f, "txtDisplayText").Text = "BRANCH STORE";
+                Assert.Equal(new[] { "INVALID PHARMACY OR NCPDP." }, Popups(() => Call(f, "btnAdd_Click")));
+                Get<TextBox>(f, "txtNCPDP").Text = ncpdp;
+                Assert.Equal(new string[0], Popups(() => Call(f, "btnAdd_Click")));
+                Assert.Equal("BRANCH STORE", Scalar("select DisplayText from Rx_PhNcpdp where NCPDP = '" + ncpdp + "'"));
+            }
+        }
     }
 }
