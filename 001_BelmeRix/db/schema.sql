@@ -704,3 +704,5 @@ CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigin
 CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Address] varchar(200) NULL, City varchar(100) NULL,
   [State] bigint NULL, Zip varchar(20) NULL, [Status] int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL);
 INSERT INTO SS_Master (Code, [Description], [Type]) VALUES ('Retail', 'Retail', 'SpecialtyID'), ('LongTermCare', 'Long Term Care', 'SpecialtyID');
+-- BelmeRix.NursingHome.EditDispillTiming: the sig and drug form the dispill prints for an Rx.
+CREATE TABLE Rx_DispillTiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Sig varchar(500) NULL, DrugForm varchar(20) NULL);

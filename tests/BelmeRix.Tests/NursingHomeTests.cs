@@ -108,6 +108,25 @@ namespace BelmeRix.Tests
             Assert.Equal("TAKE ONE TWICE DAILY", Scalar("select s.SigInfo from Rx_NHSigMaster s join RX_NursingHome h on h.RecordID = s.NHID where h.Nursing_HomeName = '" + name + "' and s.SigCode = 'BID'"));
         }
 
+        [Fact]
+        public void DispillSigOfAnRxIsSavedAndShownAgain()
+        {
+            string rx = new Random().Next(100000, 999999).ToString();
+            foreach (string sig in new[] { "ONE AT BEDTIME", "TWO AT BEDTIME" })
+            {
+                using (BelmeRix.NursingHome.EditDispillTiming f = new BelmeRix.NursingHome.EditDispillTiming { RxID = rx, DrugForm = "TAB" })
+                {
+                    Popups(f.Show);
+                    Assert.Equal("TAB", Get<ComboBox>(f, "cmbDrugForm").Text);
+                    Get<TextBox>(f, "txtSig").Text = sig;
+                    Call(f, "btnSave_Click");
+                    Assert.True(f.issaved);
+                }
+            }
+            Assert.Equal("TWO AT BEDTIME", Scalar("select Sig from Rx_DispillTiming where RxID = " + rx));
+            Assert.Equal("1", Scalar("select count(*) from Rx_DispillTiming where RxID = " + rx));
+        }
+
         static void DB(string name)
         {
             GARLADOR.BLL.DB.ExecuteQuery("insert into RX_NursingHome (Nursing_HomeName, Status) values ('" + name + "', '1')");
