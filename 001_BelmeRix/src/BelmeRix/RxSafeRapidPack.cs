@@ -1923,7 +1923,7 @@ namespace BelmeRix
                 bc.Data = BarcodeData;
                 bc.Type = BarcodeType.CODE128;
                 bc.AddCheckSum = true;
-                bc.UOM = UnitOfMeasure.PIXEL;
+                bc.UOM = OnBarcode.Barcode.UnitOfMeasure.PIXEL;
                 bc.X = 1f;
                 bc.Y = height;
                 bc.LeftMargin = 0;
