@@ -835,3 +835,8 @@ CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug
 CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
   Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
 CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);
+-- GARLADOR.DBAdmin: the admin database's client stores and the queries queued for them.
+CREATE TABLE AdvRxClients (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NCPDP varchar(20) NULL, ClientName varchar(200) NULL, Active int NULL,
+  IsSSClientOnly int NULL);
+CREATE TABLE AdvRxDBExecuted (RecordID bigint IDENTITY(1,1) PRIMARY KEY, QueryID varchar(50) NULL, NCPDP varchar(20) NULL, IsExecuted int NULL,
+  Active int NULL);

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
@@ -89,6 +90,28 @@ namespace BelmeRix.Tests
                 Get<TextBox>(f, "txtNCPDP").Text = ncpdp;
                 Assert.Equal(new string[0], Popups(() => Call(f, "btnAdd_Click")));
                 Assert.Equal("BRANCH STORE", Scalar("select DisplayText from Rx_PhNcpdp where NCPDP = '" + ncpdp + "'"));
+            }
+        }
+    
+        [Fact]
+        public void AdminAddsAClientStoreAndReleasesAQuery()
+        {
+            string ncpdp = new System.Random().Next(1000000, 9999999).ToString();
+            using (DBAdmin f = new DBAdmin())
+            {
+                Popups(f.Show);
+                Assert.Equal(new[] { "INVALID NCPDP." }, Popups(() => Call(f, "btnAddClient_Click")));
+                Get<TextBox>(f, "txtNcpdpDB").Text = ncpdp;
+                Get<TextBox>(f, "txtClientNameDB").Text = "Store " + ncpdp;
+                Assert.Equal(new[] { "CLIENT ADDEDD SUCCESSFULLY." }, Popups(() => Call(f, "btnAddClient_Click")));
+                Assert.Equal("Store " + ncpdp, Scalar("select ClientName from AdvRxClients where NCPDP = '" + ncpdp + "'"));
+                Assert.Contains(Get<DataGridView>(f, "dgvClientDB").Rows.Cast<DataGridViewRow>(), r => r.Cells["NCPDP"].Value.ToString() == ncpdp);
+
+                Assert.Equal(new[] { "INVALID QUERYID." }, Popups(() => Call(f, "btnUpdateSelectedQuery_Click")));
+                Scalar("insert into AdvRxDBExecuted (QueryID, NCPDP, IsExecuted, Active) values ('Q" + ncpdp + "', '" + ncpdp + "', 0, 0); select 1");
+                Get<TextBox>(f, "txtQueryID").Text = "Q" + ncpdp;
+                Assert.Equal(new[] { "UPDATED SUCCESSFULLY." }, Popups(() => Call(f, "btnUpdateSelectedQuery_Click")));
+                Assert.Equal("1", Scalar("select Active from AdvRxDBExecuted where QueryID = 'Q" + ncpdp + "'"));
             }
         }
     }
