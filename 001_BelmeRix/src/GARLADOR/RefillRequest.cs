@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using System.Data.SqlClient;
+using System.Xml.Linq;
 
 namespace GARLADOR
 {
@@ -559,5 +561,38 @@ namespace GARLADOR
         #endregion
         #endregion
 
+            /// <summary>
+        /// Answers a prescriber's CancelRx (the message RelatesToMessageID, about the order
+        /// OrderNumber of Rx RxID) with a CancelRxResponse: Approved with its note, or Denied with
+        /// its reason code and note; sent through the e-prescribing gateway. True once the gateway
+        /// took it; the message is then marked read.
+        /// </summary>
+        public bool SendCancelRxResponse(string ChangeID, string RxID, string To, string RelatesToMessageID, string OrderNumber, string ResponseType, string ReasonCode, string ApprovedNote, string DeniedNote)
+        {
+            XNamespace ns = "http://www.surescripts.com/messaging";
+            string messageId = Guid.NewGuid().ToString("N");
+            XElement response = ResponseType.ToLower().StartsWith("denied")
+                ? new XElement(ns + "Denied", new XElement(ns + "ReasonCode", ReasonCode), new XElement(ns + "DenialReason", DeniedNote))
+                : new XElement(ns + "Approved", new XElement(ns + "Note", ApprovedNote));
+            XElement message = new XElement(ns + "Message",
+                new XElement(ns + "Header", new XElement(ns + "To", To), new XElement(ns + "From", GlobalData.GlobalVariables.PharmacyNCPDP),
+                    new XElement(ns + "MessageID", messageId), new XElement(ns + "RelatesToMessageID", RelatesToMessageID),
+                    new XElement(ns + "SentTime", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fZ")), new XElement(ns + "PrescriberOrderNumber", OrderNumber)),
+                new XElement(ns + "Body", new XElement(ns + "CancelRxResponse", new XElement(ns + "Response", response))));
+            string reply = new BelmeRix.SureScriptWebRef.SurescriptsWebService().SSSendMessage(message.ToString(SaveOptions.DisableFormatting), messageId);
+            string status = "";
+            DataTable error = null, detail = null;
+            new SurescriptXML.ReadXMLMessage().ReadVerifyErrorStatusMessage(reply, ref status, ref error, ref detail);
+            if (status == "ERROR")
+            {
+                Validation.v.MsgBox("CancelRx Response not sent.\r\n" + (error.Rows.Count > 0 ? error.Rows[0]["Code"] + " " + error.Rows[0]["Description"] : ""));
+                return false;
+            }
+            SqlCommand cmd = new SqlCommand("update SS_ReceiveResponse set IsRead=1 where MsgID=@MsgID");
+            cmd.Parameters.AddWithValue("@MsgID", RelatesToMessageID);
+            BLL.DB.GetData(cmd);
+            Validation.v.MsgBox("CancelRx Response Sent Successfully.");
+            return true;
+        }
     }
 }

@@ -33,5 +33,11 @@ namespace BelmeRix.SureScriptWebRef
         {
             return (string)Invoke("SSRTPBRequest", new object[] { message, messageId })[0];
         }
+
+        [SoapDocumentMethod("http://tempuri.org/SSSendMessage")]
+        public string SSSendMessage(string message, string messageId)
+        {
+            return (string)Invoke("SSSendMessage", new object[] { message, messageId })[0];
+        }
     }
 }
