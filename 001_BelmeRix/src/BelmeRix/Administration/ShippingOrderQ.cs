@@ -919,13 +919,13 @@ namespace BelmeRix.Administration
             {
                 string ErrorMessage;
                 UPS.UPSApiCall UPSCall = new UPS.UPSApiCall();
-                UPS.Address AssociateAddress = new UPS.Address();
+                ShippingAPI.Address AssociateAddress = new ShippingAPI.Address();
                 AssociateAddress.AddressLine1 = "100 EXAMPLE AVE";
                 AssociateAddress.AddressLine2 = "";
                 AssociateAddress.City = "SAMPLETOWN";
                 AssociateAddress.StateProvinceCode = "FL";
                 AssociateAddress.PostalCode = "00000";
-                UPS.Address ResponseAddress = UPSCall.AddressValidationRequest(AssociateAddress, out ErrorMessage);
+                ShippingAPI.Address ResponseAddress = UPSCall.AddressValidationRequest(AssociateAddress, out ErrorMessage);
                 
 
                 if (ErrorMessage.Trim() != "")

@@ -511,8 +511,8 @@ namespace BelmeRix.Administration
             {
                 string Msg = "";
                 UPS.UPSApiCall UPSApi = new UPS.UPSApiCall();
-                UPS.Address a;
-                UPS.Address address = new UPS.Address();
+                ShippingAPI.Address a;
+                ShippingAPI.Address address = new ShippingAPI.Address();
                 address.AddressLine1 = "100 SAMPLE STREET";
                 address.AddressLine2 = "";
                 address.City = "SAMPLETOWN";
