@@ -711,5 +711,146 @@ namespace BelmeRix.SureScript
             }
             catch { }
         }
+
+        /// <summary>
+        /// Reads the message into the screen's tables (header, facility, prescriber, patient,
+        /// coverage, observation, drug, response, allergy, pharmacy) and the drug code, order
+        /// number and the prescriber's and patient's id and phone lists its labels show.
+        /// </summary>
+        private void ExtractMessage(string xml)
+        {
+            new ReadXMLMessage().ReadXMLDataMessage(xml, ref MsgType, ref dtHeader, ref dtFacilityXml, ref dtPrescriberXml, ref dtPatientXml, ref dtCOBXml,
+                ref dtObservationXml, ref dtDrugXml, ref dtResponseXml, ref dtAllergy, ref dtPharmacy);
+            Func<DataTable, string, string> first = (t, c) => t.Rows.Count > 0 && t.Columns.Contains(c) ? t.Rows[0][c].ToString().Trim() : "";
+            arrPresRefNo = first(dtPrescriberXml, "IdentNumber").ToUpper().Split('|');
+            arrPresRefQual = first(dtPrescriberXml, "IdentQualifier").ToUpper().Split('|');
+            arrPresCommunicationNo = first(dtPrescriberXml, "ComNumber").ToUpper().Split('|');
+            arrPresCommunicationQual = first(dtPrescriberXml, "ComQualifier").ToUpper().Split('|');
+            arrPatCommunicationNo = first(dtPatientXml, "ComNumber").ToUpper().Split('|');
+            arrPatCommunicationQual = first(dtPatientXml, "ComQualifier").ToUpper().Split('|');
+            NDC = first(dtDrugXml, "ProductCode");
+            ProductIDQualifier = first(dtDrugXml, "ProductQualifier");
+            DosageCode = first(dtDrugXml, "StrengthForm");
+            PresOrder = first(dtHeader, "PrescriberOrderNumber");
+        }
+
+        /// <summary>
+        /// The control class of the prescribed drug ("C2" ...): the pharmacy's drug of that NDC
+        /// when it is a controlled one, else the message's DEA schedule; "" for a drug that is not
+        /// controlled.
+        /// </summary>
+        private string CheckControlDrug(string DrugName, string NDC, string Qualifier, string CoverageStatus, bool EPCS)
+        {
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select isnull(control_class,1) control_class from rx_drug where replace(NDC_ProductID,'-','') = @NDC");
+            cmd.Parameters.AddWithValue("@NDC", NDC.Replace("-", ""));
+            DataTable dt = DB.GetData(cmd);
+            int cls;
+            if (dt.Rows.Count > 0 && int.TryParse(dt.Rows[0]["control_class"].ToString(), out cls) && cls > 1)
+                return "C" + (cls - 1);
+            string schedule = dtDrugXml.Rows.Count > 0 && dtDrugXml.Columns.Contains("DEASchedule") ? dtDrugXml.Rows[0]["DEASchedule"].ToString().Trim() : "";
+            return schedule == "C38046" ? "" : schedule;
+        }
+
+        /// <summary>The text of a SCRIPT code of the given list (RX_Master rows of that type); "" when unknown.</summary>
+        private string GetDescription(string Code, string Type)
+        {
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select Description from RX_Master where [Type] = @Type and Code = @Code");
+            cmd.Parameters.AddWithValue("@Type", Type);
+            cmd.Parameters.AddWithValue("@Code", Code);
+            DataTable dt = DB.GetData(cmd);
+            return dt.Rows.Count > 0 ? dt.Rows[0]["Description"].ToString().Trim() : "";
+        }
+
+        private string GetMasterDescription(string Code)
+        {
+            return GetDescription(Code, "DrugCoverageStatusCode");
+        }
+
+        /// <summary>Draws text in Arial of the size, bold when isBold is "1"; nothing unless isVisible is "1".</summary>
+        private void drawImageString(System.Drawing.Graphics g, string Value, float X, float Y, float font, string isBold, string isVisible)
+        {
+            if (isVisible != "1") return;
+            using (System.Drawing.Font f = new System.Drawing.Font("Arial", font, isBold == "1" ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular))
+                g.DrawString(Value, f, System.Drawing.Brushes.Black, X, Y);
+        }
+
+        private void drawStringDoc(System.Drawing.Printing.PrintPageEventArgs e, string Value, float X, float Y, float font, string isBold, string isVisible)
+        {
+            drawImageString(e.Graphics, Value, X, Y, font, isBold, isVisible);
+        }
+
+        /// <summary>
+        /// Makes the picture of the prescription (the message as printed) that the filled Rx
+        /// keeps as its scanned image: RxImageName / RxImagePath, IsFill true.
+        /// </summary>
+        private void FillRx(bool IsFillRx, int DefaultPrintAction, string MsgRecordID, bool IsScanImageOnly)
+        {
+            RxImageName = "eRx_" + MsgRecordID + "_" + DateTime.Now.ToString("MMddyyyyHHmmss") + ".jpg";
+            RxImagePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), RxImageName);
+            using (System.Drawing.Bitmap image = new System.Drawing.Bitmap(850, 1400))
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(image))
+            {
+                g.Clear(System.Drawing.Color.White);
+                DrawSSRecImage(g);
+                image.Save(RxImagePath, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            IsFill = IsFillRx;
+        }
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>Shows the prescriber's response the message holds.</summary>
+        private void btnView_Click(object sender, EventArgs e)
+        {
+            if (dtResponseXml.Rows.Count == 0)
+                GARLADOR.Validation.v.MsgBox("No Response Found.");
+            else
+                GARLADOR.Validation.v.MsgBox("Response : " + dtResponseXml.Rows[0]["ResponseType"] + "\r\n" + dtResponseXml.Rows[0]["ReasonCode"] + "\r\n" + dtResponseXml.Rows[0]["Note"]);
+        }
+
+        /// <summary>Tells the prescriber the message came (a Verify message through the e-prescribing gateway).</summary>
+        private void btnVerify_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                System.Xml.Linq.XNamespace ns = "http://www.surescripts.com/messaging";
+                string messageId = Guid.NewGuid().ToString("N");
+                System.Xml.Linq.XElement verify = new System.Xml.Linq.XElement(ns + "Message",
+                    new System.Xml.Linq.XElement(ns + "Header", new System.Xml.Linq.XElement(ns + "To", SPI), new System.Xml.Linq.XElement(ns + "From", GlobalData.GlobalVariables.PharmacyNCPDP),
+                        new System.Xml.Linq.XElement(ns + "MessageID", messageId), new System.Xml.Linq.XElement(ns + "RelatesToMessageID", MsgID),
+                        new System.Xml.Linq.XElement(ns + "SentTime", DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:ss.fZ"))),
+                    new System.Xml.Linq.XElement(ns + "Body", new System.Xml.Linq.XElement(ns + "Verify", new System.Xml.Linq.XElement(ns + "VerifyStatus", new System.Xml.Linq.XElement(ns + "Code", "010")))));
+                new SureScriptWebRef.SurescriptsWebService().SSSendMessage(verify.ToString(System.Xml.Linq.SaveOptions.DisableFormatting), messageId);
+                GARLADOR.Validation.v.MsgBox("Verify Sent Successfully.");
+            }
+            catch (Exception ex)
+            {
+                GARLADOR.Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        private void btnFillRx_Click(object sender, EventArgs e)
+        {
+            FillRx(true, 0, MsgRecordID, false);
+        }
+
+        /// <summary>Answers a CancelRx: the response popup, for this message and its Rx.</summary>
+        private void btnCancelRxResponse_Click(object sender, EventArgs e)
+        {
+            CancelRxResponse frm = new CancelRxResponse { ChangeID = MsgRecordID, RxID = RxRecordid, To = SPI, RelatesToMessageID = MsgID, OrderNumber = PresOrder };
+            GARLADOR.ClsGeneral.MDIFormSetting(frm);
+            GARLADOR.ClsGeneral.BackGroundPopup(frm);
+        }
+
+        private void lblPresAddress1_____Click(object sender, EventArgs e)
+        {
+        }
+
+        private void lblDrugClass_Click(object sender, EventArgs e)
+        {
+        }
     }
 }
