@@ -259,7 +259,15 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL);
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL,
+  TrackingNumber varchar(50) NULL, ShippoProvider varchar(50) NULL, ShippoTransactionID varchar(100) NULL, ShippingLabel varchar(200) NULL,
+  ShippingCost varchar(20) NULL, ShippingCollectAmount varchar(20) NULL, ShippingTotal varchar(20) NULL, ShippingDate datetime NULL,
+  ShippedBy bigint NULL, ShippingLabelPrinted int NULL, ShippingPayMode varchar(50) NULL, PBTText int NULL, PBTPayment int NULL,
+  nimblerx int NULL, AlbenorUpload int NULL, DriverID bigint NULL, ReceipentName varchar(100) NULL,
+  EsignImage varchar(200) NULL, PatientAccepted int NULL, VirtualRPHAck int NULL, IsTransferOut int NULL, SureScriptMsgID varchar(100) NULL,
+  MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL, MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL,
+  MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL, StatOvernightOrderUUID varchar(100) NULL,
+  StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL, StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -408,7 +416,8 @@ CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL
   IsPRN int NULL, Timings varchar(200) NULL);
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
-  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL);
+  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
+  MedzoomerAPIKey varchar(200) NULL, MedzoomerURL varchar(500) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
@@ -503,3 +512,18 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+
+-- src/BelmeRix/Administration (payments, shipping) and SureScript: the virtual payments and their pay-by-text links,
+-- the cash ledger the shipping payments post to, and the e-prescribing messages received.
+CREATE TABLE Rx_VirtualPayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, FirstName varchar(100) NULL,
+  LastName varchar(100) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL, City varchar(100) NULL, State varchar(50) NULL,
+  Zip varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, PaymentAmount decimal(18,2) NULL, TrackingNumber varchar(50) NULL,
+  PayMode varchar(50) NULL, PaymentDate datetime NULL, PaymentReceived int NULL, ApprovalNo varchar(50) NULL, CreatedBy bigint NULL);
+CREATE TABLE pos_cashledger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID varchar(50) NULL, Description int NULL, ItemDesc varchar(100) NULL,
+  PaymentModeDesc varchar(50) NULL, Debit decimal(18,2) NULL, Credit decimal(18,2) NULL, Remark varchar(500) NULL, CreatedDate datetime NULL,
+  CreatedBy varchar(50) NULL);
+CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, MsgID varchar(100) NULL, RelatesToMsgID varchar(100) NULL,
+  MsgType varchar(50) NULL, [From] varchar(50) NULL, ResponseMsg varchar(max) NULL, IsXml int NULL, EPCS int NULL, RefilledFromRxID varchar(50) NULL,
+  PatientName varchar(200) NULL, DOB varchar(20) NULL, PrescriberName varchar(200) NULL, NDC varchar(20) NULL, DrugName varchar(200) NULL,
+  Notes varchar(1000) NULL, DeniedReason varchar(1000) NULL, IsDenied int NULL, IsRead int NULL, IsDeleted int NULL, IsPrint int NULL,
+  PrintedBy varchar(50) NULL, IsOther int NULL, SentDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate());

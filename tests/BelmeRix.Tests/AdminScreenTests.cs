@@ -1,0 +1,120 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BelmeRix.Administration;
+using BelmeRix.SureScript;
+using GARLADOR.BLL;
+using GlobalData;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    /// <summary>The administration queues and their popups, the e-prescribing message screens, as the program opens them.</summary>
+    public class AdminScreenTests : ScreenTest
+    {
+        const string NewRx = "<Message xmlns=\"http://www.surescripts.com/messaging\"><Header><To>1234567</To><From>SPI{0}</From><MessageID>{0}</MessageID>"
+            + "<PrescriberOrderNumber>ORD{0}</PrescriberOrderNumber></Header><Body><{1}><Prescriber><LastName>WELBY</LastName><Identification><NPI>1111111111</NPI></Identification></Prescriber>"
+            + "<Patient><LastName>{2}</LastName><FirstName>ANN</FirstName></Patient><MedicationPrescribed><DrugDescription>LISINOPRIL 10 MG TAB</DrugDescription>"
+            + "<ProductCode>00093001001</ProductCode><Quantity><Value>30</Value></Quantity><DaysSupply>30</DaysSupply></MedicationPrescribed></{1}></Body></Message>";
+
+        static string Message(string id, string type, string patient)
+        {
+            return Scalar("insert into SS_ReceiveResponse (MsgID, MsgType, [From], ResponseMsg, IsXml, PatientName, DOB, DrugName, SentDate, CreatedDate) values ('" + id + "', '"
+                + type.ToUpper() + "', 'SPI" + id + "', '" + string.Format(NewRx, id, type, patient) + "', 1, '" + patient + ", ANN', '01/02/1950', 'LISINOPRIL 10 MG TAB', getdate(), getdate()); select scope_identity()");
+        }
+
+        [Fact]
+        public void ERxHistoryListsThePatientsMessagesAndAttachesOneAsTheRxImage()
+        {
+            string patient = "ERX" + Unique(), id = Unique();
+            Message(id, "NewRx", patient);
+            Message(Unique(), "Status", patient);
+            using (eRxHistory form = new eRxHistory { Lname = patient, Dob = "01/02/1950" })
+            {
+                Assert.Empty(Popups(form.Show));
+                DataGridView list = Get<DataGridView>(form, "dgvHistory");
+                Assert.Equal("NEWRX", list.Rows.Cast<DataGridViewRow>().Single().Cells["MsgType"].Value);
+                Popups(() => Call(form, "dgvHistory_CellDoubleClick", null, new DataGridViewCellEventArgs(1, 0)));
+                Assert.Equal(id, form.SS_MessageID);
+                Assert.Equal("ORD" + id, form.SS_OrderNo);
+                Assert.True(File.Exists(form.ss_RxImagePath));
+            }
+            Assert.Equal("1", Scalar("select IsRead from SS_ReceiveResponse where MsgID = '" + id + "'"));
+        }
+
+        [Fact]
+        public void ACancelRxIsShownWithItsResponseButtonAndADenialNeedsItsReason()
+        {
+            string id = Unique();
+            using (ReceiveMsgDetailXML form = new ReceiveMsgDetailXML { MsgRecordID = Message(id, "CancelRx", "CAN" + id) })
+            {
+                Assert.Empty(Popups(form.Show));
+                Assert.Equal("CancelRx", form.MsgType);
+                Assert.True(Get<Button>(form, "btnCancelRxResponse").Enabled);
+                Assert.False(Get<Button>(form, "btnFillRx").Enabled);
+            }
+            using (CancelRxResponse response = new CancelRxResponse { RelatesToMessageID = id })
+            {
+                Popups(response.Show);
+                Get<ComboBox>(response, "cmbResponseType").SelectedIndex = 2;
+                Assert.Equal(new[] { "INVALID REASON CODE" }, Popups(() => Call(response, "btnPrint_Click")));
+            }
+        }
+
+        [Fact]
+        public void ACardPaymentOfAShipmentPostsToTheLedgerAndMarksItsRxsPaid()
+        {
+            string tracking = "TRK" + Unique();
+            DB.GetData("insert into RX_Process (RxPrintID, TrackingNumber) values (1, '" + tracking + "')");
+            using (ShippingCreditCardPayment form = new ShippingCreditCardPayment { TrackingNumber = tracking, PatientID = "7", PaymentAmount = "12.50" })
+            {
+                Popups(form.Show);
+                Assert.Equal(new[] { "INVALID APPROVAL NO." }, Popups(() => Call(form, "btnPayment_Click")));
+                Get<TextBox>(form, "txtApproval").Text = "A100";
+                Popups(() => Call(form, "btnPayment_Click"));
+                Assert.True(form.IsSuccess);
+            }
+            Assert.Equal("12.50|CreditCard", Scalar("select convert(varchar(20), Credit) + '|' + PaymentModeDesc from pos_cashledger where ItemDesc = '" + tracking + "'"));
+            Assert.Equal("CreditCard", Scalar("select ShippingPayMode from RX_Process where TrackingNumber = '" + tracking + "'"));
+        }
+
+        [Fact]
+        public void AVirtualCardPaymentIsKeptReceivedAndAPayByTextLinkNeedsAPhone()
+        {
+            string tracking = Unique();
+            using (ShippingCreditCardPayment form = new ShippingCreditCardPayment { TrackingNumber = tracking, PaymentAmount = "20", FromVirtualPayment = true })
+            {
+                Popups(form.Show);
+                Get<TextBox>(form, "txtApproval").Text = "A200";
+                Popups(() => Call(form, "btnPayment_Click"));
+            }
+            Assert.Equal("CreditCard|1|20.00", Scalar("select PayMode + '|' + convert(varchar(5), PaymentReceived) + '|' + convert(varchar(20), PaymentAmount) from Rx_VirtualPayment where TrackingNumber = '" + tracking + "'"));
+            using (VirtualPaymentPBT form = new VirtualPaymentPBT())
+            {
+                Popups(form.Show);
+                Get<TextBox>(form, "txtLastName").Text = "PAYER";
+                Get<TextBox>(form, "txtPhone").Text = "555-01";
+                Assert.Equal(new[] { "INVALID PHONE NO." }, Popups(() => Call(form, "btnSend_Click")));
+            }
+        }
+
+        [Fact]
+        public void DefaultMessagesAreAddedAndTakenOffTheList()
+        {
+            string text = "Your order is ready " + Unique();
+            using (AddDefaultMessages form = new AddDefaultMessages())
+            {
+                Popups(form.Show);
+                Get<TextBox>(form, "txtMessage").Text = text;
+                Call(form, "btnAdd_Click");
+                DataGridView list = Get<DataGridView>(form, "dgvMessages");
+                list.CurrentCell = list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TextMessage"].Value.ToString() == text).Cells["TextMessage"];
+                Call(form, "btnDelete_Click");
+                Assert.DoesNotContain(list.Rows.Cast<DataGridViewRow>(), r => r.Cells["TextMessage"].Value.ToString() == text);
+            }
+            Assert.Equal("0", Scalar("select Active from Rx_TextMessagesMaster where TextMessage = '" + text + "'"));
+        }
+    }
+}
