@@ -681,6 +681,12 @@ namespace BelmeRix
             }
         }
 
+        /// <summary>The same dispense status upload under the portal's other name.</summary>
+        public void UpdateRxDispenseStatusToBellavanPortal(string RxID)
+        {
+            UpdateRxDispenseStatusToKarePortal(RxID);
+        }
+
         public void UpdateDrugQOHToKarePortal(string DrugID)
         {
             try

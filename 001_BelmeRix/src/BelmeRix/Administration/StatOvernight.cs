@@ -725,12 +725,12 @@ namespace BelmeRix.Administration
                         ShippingLabel = "";
                         PatientID = dr["PatientID"].ToString().Trim();
                         RxIds = dr["RxID"].ToString().Trim();
-                        bool boolSuccess;
+                        bool boolSuccess = false;
                         string orderUUID = "";
                         LabelUrl = "";
                         // The service receives the selected price set ID. The out values carry the
                         // error text, the success flag, the order UUID and the label URL.
-                        orderID = service.CreateAnOrder(RxIds, PatientID, cmbPickupTime.SelectedValue.ToString().Trim(), out message,out boolSuccess,out orderUUID,out LabelUrl);
+                        orderID = service.CreateAnOrder(RxIds, PatientID, cmbPickupTime.SelectedValue.ToString().Trim(), ref message,ref boolSuccess,ref orderUUID,ref LabelUrl);
                         // A failure message is shown, but any non-empty orderID returned is still
                         // recorded below.
                         if (!boolSuccess)
@@ -1402,7 +1402,7 @@ namespace BelmeRix.Administration
                                 continue;
                             }
                             bool boolSuccess = false;
-                            strDelStatus = service.CancelAnOrder(orderID, out message, out boolSuccess);
+                            strDelStatus = service.CancelAnOrder(orderID, ref message, ref boolSuccess);
                             if(!boolSuccess)
                             {
                                 Validation.v.MsgBox(message);
@@ -1487,7 +1487,7 @@ namespace BelmeRix.Administration
                                 continue;
                             }
                             ImageData = "";
-                            strStatus = service.RequestDeliveryStatus(orderID, out Success, out ImageData);
+                            strStatus = service.RequestDeliveryStatus(orderID, ref Success, ref ImageData);
                             if (!Success)
                             {
                                 AddRowLogSummary(orderID, "Signature Not updated." + "\r\n" + "Response : " + strStatus);
