@@ -126,7 +126,10 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   Gender bigint NULL, PatientType bigint NULL, PatientIDQaulifier bigint NULL, SocialSecurityNo varchar(50) NULL,
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
-  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL);
+  MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
+  SMS int NULL, MName varchar(100) NULL, AddressLine2 varchar(200) NULL, LabelLanguage varchar(50) NULL, ShippingFName varchar(100) NULL, ShippingLName varchar(100) NULL,
+  ShippingAddress varchar(200) NULL, ShippingAddress2 varchar(200) NULL, ShippingCity varchar(100) NULL, ShippingState bigint NULL,
+  ShippingZip varchar(20) NULL, ShippingPhone varchar(30) NULL, ShippingEmail varchar(200) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -142,7 +145,8 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
   GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
   RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL);
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL,
+  DrugDosageForm varchar(100) NULL, DrugStrength varchar(100) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -269,7 +273,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   EsignImage varchar(200) NULL, PatientAccepted int NULL, VirtualRPHAck int NULL, IsTransferOut int NULL, SureScriptMsgID varchar(100) NULL,
   MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL, MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL,
   MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL, StatOvernightOrderUUID varchar(100) NULL,
-  StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL, StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL);
+  StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL, StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -280,7 +284,7 @@ CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS, p.RecordID FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
 
@@ -516,7 +520,10 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
 
 -- src/BelmeRix/Administration (payments, shipping) and SureScript: the virtual payments and their pay-by-text links,
--- the cash ledger the shipping payments post to, and the e-prescribing messages received.
+-- the cash ledger the shipping payments post to, the e-prescribing messages received, the texts sent and the start user's rights to
+-- these queues.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 211, 1, 0), ('1', 280, 1, 0), ('1', 438, 1, 0), ('1', 450, 1, 0),
+  ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 531, 1, 0), ('1', 534, 1, 0);
 CREATE TABLE Rx_VirtualPayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, FirstName varchar(100) NULL,
   LastName varchar(100) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL, City varchar(100) NULL, State varchar(50) NULL,
   Zip varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, PaymentAmount decimal(18,2) NULL, TrackingNumber varchar(50) NULL,
@@ -532,3 +539,12 @@ CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, MsgI
 -- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
 CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
 CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
+CREATE TABLE Rx_SMSSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Url varchar(500) NULL, UserName varchar(100) NULL, APIKey varchar(200) NULL,
+  SMSPhoneNo varchar(30) NULL, Active int NULL, TextMessageServiceName varchar(50) NULL, RingRxPhoneNo varchar(30) NULL,
+  IsTransferoutMessage int NULL, TransferoutMessage varchar(1000) NULL, TransferoutMessageDefault varchar(1000) NULL);
+CREATE TABLE Rx_SMSMessageType (ID bigint IDENTITY(1,1) PRIMARY KEY, MessageType varchar(100) NULL, Active int NULL);
+CREATE TABLE Rx_SentSMS (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
+  RxID bigint NULL, FirstName varchar(100) NULL, LastName varchar(100) NULL, MobilePhone varchar(30) NULL, SentExternalID varchar(50) NULL,
+  ExternalID varchar(50) NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
+  ToPhoneNumber varchar(30) NULL, MessageText varchar(max) NULL, MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL,
+  IsSent int NULL, IsRead int NULL, ErrorText varchar(500) NULL, DateCreated datetime NULL, CreatedDate datetime NULL DEFAULT getdate());

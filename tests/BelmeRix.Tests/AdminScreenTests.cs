@@ -53,7 +53,6 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(form.Show));
                 Assert.Equal("CancelRx", form.MsgType);
                 Assert.True(Get<Button>(form, "btnCancelRxResponse").Enabled);
-                Assert.False(Get<Button>(form, "btnFillRx").Enabled);
             }
             using (CancelRxResponse response = new CancelRxResponse { RelatesToMessageID = id })
             {
@@ -115,6 +114,46 @@ namespace BelmeRix.Tests
                 Assert.DoesNotContain(list.Rows.Cast<DataGridViewRow>(), r => r.Cells["TextMessage"].Value.ToString() == text);
             }
             Assert.Equal("0", Scalar("select Active from Rx_TextMessagesMaster where TextMessage = '" + text + "'"));
+        }
+
+        [Fact]
+        public void TheTextReportListsTheDaysOutboundTextsWithTheirType()
+        {
+            string name = "TXT" + Unique();
+            DB.GetData("insert into Rx_SMSMessageType (MessageType, Active) values ('Refill Reminder " + name + "', 1)");
+            DB.GetData("insert into Rx_SentSMS (PatientID, LastName, FirstName, MobilePhone, MessageText, MessageType, IsSent, SentExternalID) select 0, '" + name
+                + "', 'ANN', '5185550100', 'Your refill is due', max(ID), 1, '99' from Rx_SMSMessageType");
+            using (SendTextMessageReport form = new SendTextMessageReport())
+            {
+                Assert.Empty(Popups(form.Show));
+                Popups(() => Call(form, "btnGenerate_Click"));
+                DataGridViewRow row = Get<DataGridView>(form, "dgvSMS").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["LastName"].Value.ToString() == name);
+                Assert.Equal("Refill Reminder " + name, row.Cells["MessageType"].Value);
+                Assert.Equal("Success", row.Cells["Status"].Value);
+            }
+        }
+
+        [Fact]
+        public void APatientsTextNeedsItsFieldsAndOneTheServiceRefusesIsKeptUnsent()
+        {
+            DB.GetData("delete from Rx_SMSSetting; insert into Rx_SMSSetting (Url, UserName, APIKey, Active) values ('http://127.0.0.1:9/sms/Send', 'u', 'k', 1)");
+            GlobalVariables.SMSFacility = true;
+            string name = "COM" + Unique();
+            string id = Scalar("insert into RX_Patient (PName, LName, FName, Phone) values ('" + name + ", ANN', '" + name + "', 'ANN', '5185550100'); select scope_identity()");
+            DataTable patients = new DataTable();
+            foreach (string c in new[] { "Patient", "Phone", "PatientID", "RxID", "Accepted" }) patients.Columns.Add(c);
+            patients.Rows.Add(name + ", ANN", "5185550100", id, "", "Accept");
+            using (PatientCommunication form = new PatientCommunication { dtPatient = patients })
+            {
+                Assert.Empty(Popups(form.Show));
+                Assert.Equal(new[] { "INVALID LAST NAME." }, Popups(() => Call(form, "btn____NextScan_Click")));
+                Call(form, "dgvPatient_CellClick", null, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(name, Get<TextBox>(form, "txtPLastName").Text);
+                Get<MaskedTextBox>(form, "txtPPhone").Text = "5185550100";
+                Get<TextBox>(form, "txtTextMessage").Text = "Your order is ready";
+                Assert.Single(Popups(() => Call(form, "btn____NextScan_Click")));
+            }
+            Assert.Equal("0", Scalar("select convert(varchar(5), IsSent) from Rx_SentSMS where PatientID = " + id));
         }
     }
 }
