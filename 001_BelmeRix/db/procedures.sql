@@ -600,3 +600,43 @@ create or replace function AutoRefillQueue(duedate text) returns table ("RecordI
     left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
   where coalesce(p.AutoRefill, 0) = 1 and coalesce(p.QtyRem, 0) > 0 and p.Due_Date < AutoRefillQueue.duedate::timestamp + interval '1 day' $$;
+
+-- The delivery queues of src/BelmeRix/Administration: the Rxs filled between the dates (MM/dd/yyyy) that are
+-- still to go out by the given way (kind: 'ship' with no tracking number yet, 'medzoomer' / 'statovernight' with
+-- no courier order yet), of a patient ("": all), a shipping state ("0": all), a nursing home ("": all) and retail
+-- or LTC patients (islt "1": LTC only); one row an Rx, the patient's name and shipping address beside it.
+create or replace function rxp_deliveryq(fromdate text, todate text, patientid text, state text, nursinghomeid text, isltc text, kind text)
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text)
+  language sql as $$
+  select (row_number() over (order by pt.pname, p.recordid))::text, p.rxprintid, d.ndc_productid, d.drug_name, p.qtyfilled::text,
+    to_char(p.fill_date, 'MM/DD/YYYY'), ltrim(coalesce(pr.lname, '') || ', ' || coalesce(pr.fname, ''), ', '), p.rphid,
+    p.rxstatus::text, p.dispense_status::text, pt.pname,
+    ltrim(rtrim(coalesce(pt.shippingaddress, pt.address, '') || ' ' || coalesce(pt.shippingaddress2, ''))),
+    coalesce(pt.shippingcity, pt.city), m.code, coalesce(pt.shippingzip, pt.zip),
+    case when coalesce(pt.nursingid, 0) = 0 then 'Retail' else 'LTC' end, pt.recordid::text, p.recordid::text,
+    coalesce(pt.nursingid, 0)::text, '', coalesce(p.copay, 0)::text, coalesce(p.rxtotal, p.total, 0)::text, '0'
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_prescriber pr on pr.recordid = p.prescriberid left join rx_master m on m.recordid = coalesce(pt.shippingstate, pt.state)
+  where p.fill_date::date between to_date(rxp_deliveryq.fromdate, 'MM/DD/YYYY') and to_date(rxp_deliveryq.todate, 'MM/DD/YYYY')
+    and (coalesce(rxp_deliveryq.patientid, '') = '' or pt.recordid::text = rxp_deliveryq.patientid)
+    and (coalesce(rxp_deliveryq.state, '0') in ('', '0') or coalesce(pt.shippingstate, pt.state)::text = rxp_deliveryq.state)
+    and (coalesce(rxp_deliveryq.nursinghomeid, '') in ('', '0') or pt.nursingid::text = rxp_deliveryq.nursinghomeid)
+    and (rxp_deliveryq.isltc is null or rxp_deliveryq.isltc = '' or (rxp_deliveryq.isltc = '1') = (coalesce(pt.nursingid, 0) <> 0))
+    and case rxp_deliveryq.kind when 'ship' then coalesce(p.trackingnumber, '') = '' when 'medzoomer' then coalesce(p.medzoomerorderid, '') = ''
+      else coalesce(p.statovernightorderid, '') = '' end $$;
+create or replace function RXP_ShippingPendingQ(fromdate text, todate text, patientid text, state text, inbound text default '0',
+  rxid text default '', nursingid text default '')
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$
+  select * from rxp_deliveryq(fromdate, todate, patientid, state, nursingid, null, 'ship') $$;
+create or replace function RXP_MedzoomerQ(fromdate text, todate text, patientid text, state text, isltc text, nursinghomeid text default '')
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$ select * from rxp_deliveryq(fromdate, todate, patientid, state, nursinghomeid, isltc, 'medzoomer') $$;
+create or replace function RXP_StatOvernightQ(fromdate text, todate text, patientid text, state text, isltc text)
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$ select * from rxp_deliveryq(fromdate, todate, patientid, state, '', isltc, 'statovernight') $$;

@@ -687,6 +687,12 @@ namespace BelmeRix
             UpdateRxDispenseStatusToKarePortal(RxID);
         }
 
+        /// <summary>The same Rx upload under the platform's other name.</summary>
+        public String RxSyviRoPlatform(String ID, String Deleted, String IsTransferAllowed, String PreferredNCPDP, bool IsSendToPortal, ref bool ApiStatus)
+        {
+            return RxDataKarePlatform(ID, Deleted, IsTransferAllowed, PreferredNCPDP, IsSendToPortal, ref ApiStatus);
+        }
+
         public void UpdateDrugQOHToKarePortal(string DrugID)
         {
             try
