@@ -640,3 +640,30 @@ create or replace function RXP_StatOvernightQ(fromdate text, todate text, patien
   returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
     "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
     "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$ select * from rxp_deliveryq(fromdate, todate, patientid, state, '', isltc, 'statovernight') $$;
+
+-- VirtualRPHReport (VirtualRPHQ): the Rxs filled between the dates for the virtual pharmacist, of a plan ('': all,
+-- 'casx': cash only, 'all': insured only, else the plan's id), a patient type (233 retail, 234 LTC), nursing home,
+-- drug and drug type (1 brand, 2 generic, 3 OTC; the drug status is kept on no drug, so it does not filter); ack '0' not acknowledged, '1' acknowledged.
+create or replace function VirtualRPHReport(fromdate timestamp, todate timestamp, insuranceplanid text, patienttype text, nursinghomeid text,
+  drugid text, active text, drugtype text, ack text)
+  returns table ("SNo" bigint, "RecordId" bigint, "RxId" bigint, "RxPrintID" text, "Patient Name" text, "DOB" text, "DrugName" text,
+    "NDC" text, "Qty" numeric, "Days" int, "FillDate" text, "Plan" text, "Prescriber" text, "DEA#" text, "PatType" text, "RxS" int,
+    "DiS" int, "Total" numeric, "InsPaid" numeric, "PatPaid" numeric, "Ref" numeric, "RefAuth" numeric, "RPH/Tech" text,
+    "control_class" int, "parentrxid" bigint, "Timings" text)
+  language sql as $$
+  select row_number() over (order by p.fill_date, p.recordid), p.recordid, p.recordid, p.rxprintid, pt.pname, to_char(pt.dob, 'MM/DD/YYYY'),
+    d.drug_name, d.ndc_productid, p.qtyfilled, p.days, to_char(p.fill_date, 'MM/DD/YYYY'), coalesce(i.plancode, 'CASH'),
+    ltrim(coalesce(pr.lname, '') || ', ' || coalesce(pr.fname, ''), ', '), pr.dea_number,
+    case when coalesce(pt.nursingid, 0) = 0 then 'Retail' else 'LTC' end, p.rxstatus, p.dispense_status, p.total, p.approvedbyins,
+    p.copay, p.qtyrem, p.refills, coalesce(p.tech, '') || '/' || coalesce(p.rphid, ''), d.control_class, p.parentrxid, p.timings
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_prescriber pr on pr.recordid = p.prescriberid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id
+  where p.fill_date::date between VirtualRPHReport.fromdate::date and VirtualRPHReport.todate::date
+    and (coalesce(VirtualRPHReport.insuranceplanid, '') = '' or (VirtualRPHReport.insuranceplanid = 'casx' and coalesce(p.insuranceplanid, 0) = 0)
+      or (VirtualRPHReport.insuranceplanid = 'all' and coalesce(p.insuranceplanid, 0) <> 0) or ip.plan_id::text = VirtualRPHReport.insuranceplanid)
+    and (coalesce(VirtualRPHReport.patienttype, '') = '' or (VirtualRPHReport.patienttype = '234') = (coalesce(pt.nursingid, 0) <> 0))
+    and (coalesce(VirtualRPHReport.nursinghomeid, '') in ('', '0') or pt.nursingid::text = VirtualRPHReport.nursinghomeid)
+    and (coalesce(VirtualRPHReport.drugid, '') = '' or d.recordid::text = VirtualRPHReport.drugid)
+    and (coalesce(VirtualRPHReport.drugtype, '0') in ('', '0') or d.drug_type::text = VirtualRPHReport.drugtype)
+    and (coalesce(VirtualRPHReport.ack, '') = '' or coalesce(p.virtualrphack, 0)::text = VirtualRPHReport.ack) $$;

@@ -548,3 +548,19 @@ CREATE TABLE Rx_SentSMS (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bi
   ExternalID varchar(50) NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
   ToPhoneNumber varchar(30) NULL, MessageText varchar(max) NULL, MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL,
   IsSent int NULL, IsRead int NULL, ErrorText varchar(500) NULL, DateCreated datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- src/BelmeRix/HL7 (the incoming message queue): the refill requests that came by HL7, nursing home, phone or portal,
+-- the phone system's (NexIPTel, Medtel) requests and settings, and the patients who signed up on the web portal.
+CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SourceType int NULL, RefID bigint NULL, RefRXID bigint NULL,
+  IncomingMessage varchar(max) NULL, Preference varchar(200) NULL, IsRead int NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE rx_NexiptelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, transactionType varchar(50) NULL, rxNumber varchar(50) NULL,
+  lastName varchar(100) NULL, firstName varchar(100) NULL, phoneNumber varchar(30) NULL, lastPrescriptionFillDate varchar(20) NULL,
+  Notes varchar(1000) NULL, callBackPhoneNumber varchar(30) NULL, callBackPhoneNumberType varchar(5) NULL,
+  updatePhoneNumberInPatientProfile varchar(5) NULL, sendRefillRequestToPrescriber varchar(5) NULL, Saved int NULL,
+  ActionDate datetime NULL, ActionBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_NexiptelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Url varchar(500) NULL, apiKey varchar(200) NULL, Active int NULL);
+CREATE TABLE rx_MedtelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CmdID varchar(10) NULL, MsgID varchar(100) NULL, RXNum varchar(50) NULL,
+  AuthID varchar(50) NULL, DeliveryMethod varchar(50) NULL, Request varchar(max) NULL, Response varchar(max) NULL, Saved int NULL,
+  Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_MedtelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SendToIP varchar(50) NULL, SendToPortNo varchar(10) NULL, Active int NULL);
+CREATE TABLE AdvancedConnect_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LastName varchar(100) NULL, FirstName varchar(100) NULL,
+  DOB varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, Saved int NULL, Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());

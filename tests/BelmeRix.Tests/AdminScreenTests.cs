@@ -155,5 +155,25 @@ namespace BelmeRix.Tests
             }
             Assert.Equal("0", Scalar("select convert(varchar(5), IsSent) from Rx_SentSMS where PatientID = " + id));
         }
+
+        [Fact]
+        public void TheIncomingQueueListsNewRefillRequestsAndPhoneRequestsByType()
+        {
+            string patient = "HL" + Unique();
+            DB.GetData("insert into Rx_RefillResponse (SourceType, IncomingMessage, IsRead) values (1, 'MSH|" + patient + "', 0), (1, 'MSH|OLD" + patient + "', 1)");
+            DB.GetData("insert into rx_NexiptelQ (transactionType, rxNumber, lastName, firstName, phoneNumber) values ('RefillRxNumber', '1001', '" + patient + "', 'ANN', '5185550100'), "
+                + "('VerifyRxNumber', '1002', '" + patient + "', 'BOB', '5185550101')");
+            using (BelmeRix.HL7.HL7IncomingMsgQueue form = new BelmeRix.HL7.HL7IncomingMsgQueue())
+            {
+                Assert.Empty(Popups(form.Show));
+                DataGridView list = Get<DataGridView>(form, "dgvList");
+                Assert.Single(list.Rows.Cast<DataGridViewRow>(), r => r.Cells["Message"].Value.ToString().Contains(patient));
+                Assert.Equal("MSH|" + patient, list.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Message"].Value.ToString().Contains(patient)).Cells["Message"].Value);
+                Get<ComboBox>(form, "cmbNexiptelMsgType").SelectedIndex = 2;
+                Call(form, "btnSearchNexiptel_Click");
+                DataGridView phone = Get<DataGridView>(form, "dgvNexiptel");
+                Assert.Equal("ANN", phone.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["lastName"].Value.ToString() == patient).Cells["firstName"].Value);
+            }
+        }
     }
 }

@@ -196,7 +196,7 @@ namespace BelmeRix.Tests
         [Fact]
         public void IvrAnswersRequestsItCannotServeAndLogsBothWays()
         {
-            IVR.TransactionFunction ivr = new IVR.TransactionFunction();
+            global::IVR.TransactionFunction ivr = new global::IVR.TransactionFunction();
             Func<string, string> last = column => DB.GetDataField("select " + column + " from IVROutgoingMessage where RecordID = (select max(RecordID) from IVROutgoingMessage)", column, 0);
             // Only lookups (LT) and fills (FT) are served.
             Assert.Equal("Invalid Message.", ivr.GetRequest("R0400ZZ          01210            002"));

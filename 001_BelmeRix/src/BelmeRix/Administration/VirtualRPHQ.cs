@@ -15,7 +15,7 @@ namespace BelmeRix.Administration
 {
     public partial class VirtualRPHQ : Form
     {
-        Reports objReports = new Reports();
+        GARLADOR.BLL.Reports objReports = new GARLADOR.BLL.Reports();
         Reportview objReportview = new Reportview();
 
         Control[] Allctrls;

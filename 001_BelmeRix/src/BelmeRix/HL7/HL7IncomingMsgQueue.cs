@@ -643,5 +643,167 @@ namespace BelmeRix.HL7
                 btnSelectAll.Focus();
             }
         }
+
+        private System.ComponentModel.IContainer components = null;
+        GARLADOR.ProcessRx frmRx;
+        GARLADOR.RefillAction[] arrRx;
+        string[] arrrxid;
+        DataTable dtSuccLog;
+        DataRow drSucc;
+        CrystalDecisions.CrystalReports.Engine.ReportDocument crReportDocument = new CrystalDecisions.CrystalReports.Engine.ReportDocument();
+        GARLADOR.Reportview objReportview = new GARLADOR.Reportview();
+        string PrinterName = "";
+        int nCopy = 1, sPage = 0, ePage = 0;
+        Hl7Response objHl7Response;
+
+        public HL7IncomingMsgQueue()
+        {
+            InitializeComponent();
+        }
+
+        private void HL7IncomingMsgQueue_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                GARLADOR.ClsGeneral.MDIFormSetting(this);
+                foreach (ComboBox c in new[] { cmbMsgType, cmbMessageType, cmbNexiptelMsgType, cmbType })
+                    c.SelectedIndex = c == cmbMsgType || c == cmbType ? 1 : 0;
+                getNexiptelData(false, dtpNexiptelFrom.Value.ToString("MM/dd/yyyy"), dtpNexiptelTo.Value.ToString("MM/dd/yyyy"));
+                setdata(false);
+                getPortalData(false, dtpFromPortal.Value.ToString("MM/dd/yyyy"), dtpToPortal.Value.ToString("MM/dd/yyyy"));
+            }
+            catch (Exception ex)
+            {
+                GARLADOR.Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        /// <summary>Reloads the refill request messages of the last year (the list after a message is read).</summary>
+        private void setdata(bool ismsgbox)
+        {
+            getData(false, dtpFrom.Value.AddYears(-1).ToString("MM/dd/yyyy"), dtpToDate.Value.ToString("MM/dd/yyyy"));
+        }
+
+        /// <summary>
+        /// The refill request messages (HL7, LTC refill, IVR and portal requests of Rx_RefillResponse):
+        /// new (unread) or old ones, received between the dates (MM/dd/yyyy) when searchByDates.
+        /// </summary>
+        private void getData(bool searchByDates, string fromDate, string toDate)
+        {
+            tabControl1.TabPages[1].Text = "  Refill Request Messages  ( 0 )  ";
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select ROW_NUMBER() over(order by r.RecordID desc) SNo, r.RecordID Recordid, r.RefID refid, r.SourceType, "
+                + "case r.SourceType when 1 then 'HL7' when 2 then 'LTC Refill' when 3 then 'IVR' when 4 then 'Portal' else '' end Source, rx.RxPrintID [Rx#], rx.PName Patient, rx.Drug_Name Drug, "
+                + "r.IncomingMessage Message, r.CreatedDate, 'View' [View], 'View Only' ViewOnly from Rx_RefillResponse r left outer join Rxv_Process_New rx on rx.RxID = r.RefRXID "
+                + "where (@Read = -1 or isnull(r.IsRead,0) = @Read) and (@ByDates = 0 or convert(datetime,convert(varchar(20),r.CreatedDate,101)) between convert(datetime,@From) and convert(datetime,@To))");
+            cmd.Parameters.AddWithValue("@Read", cmbMsgType.SelectedIndex == 1 ? 0 : cmbMsgType.SelectedIndex == 2 ? 1 : -1);
+            cmd.Parameters.AddWithValue("@ByDates", searchByDates ? 1 : 0);
+            cmd.Parameters.AddWithValue("@From", fromDate);
+            cmd.Parameters.AddWithValue("@To", toDate);
+            DataTable dt = DB.GetData(cmd);
+            dgvList.DataSource = dt;
+            GARLADOR.ClsGeneral.DgvSetting(dgvList, true, "", "SNo,Select,Source");
+            foreach (DataGridViewColumn c in dgvList.Columns)
+                if (Array.IndexOf(new[] { "recordid", "refid", "sourcetype", "message" }, c.Name.ToLower()) >= 0) c.Visible = false;
+            tabControl1.TabPages[1].Text = "  Refill Request Messages  ( " + dt.Rows.Count + " )  ";
+            if (dt.Rows.Count == 0 && searchByDates) GARLADOR.Validation.v.MsgBox("No Refill Request Messages Found.");
+        }
+
+        /// <summary>
+        /// The NexIPTel phone requests (rx_NexiptelQ) received between the dates: of the chosen
+        /// request type, and pending, printed (Saved 1), refilled (2), edited (3) or deleted (4).
+        /// </summary>
+        private void getNexiptelData(bool ismsgbox, string fromDate, string toDate)
+        {
+            tabControl1.TabPages[0].Text = "  Nexiptel IVR Messages  ( 0 )  ";
+            string[] types = { "", "DeliverRxNumber", "RefillRxNumber", "VerifyDueForRefill", "VerifyReadyForPickup", "VerifyRxNumber" };
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select ROW_NUMBER() over(order by RecordID desc) SNo, RecordID, transactionType, rxNumber, lastName, firstName, "
+                + "phoneNumber, lastPrescriptionFillDate, Notes, CreatedDate from rx_NexiptelQ where convert(datetime,convert(varchar(20),CreatedDate,101)) between convert(datetime,@From) and convert(datetime,@To) "
+                + "and (@Type = '' or transactionType = @Type) and (@Saved = -1 or isnull(Saved,0) = @Saved)");
+            cmd.Parameters.AddWithValue("@From", fromDate);
+            cmd.Parameters.AddWithValue("@To", toDate);
+            cmd.Parameters.AddWithValue("@Type", types[Math.Max(cmbNexiptelMsgType.SelectedIndex, 0)]);
+            cmd.Parameters.AddWithValue("@Saved", cmbMessageType.SelectedIndex - 1);
+            DataTable dt = DB.GetData(cmd);
+            dgvNexiptel.DataSource = dt;
+            GARLADOR.ClsGeneral.DgvSetting(dgvNexiptel, true, "", "SNo,Select");
+            dgvNexiptel.Columns["RecordID"].Visible = false;
+            tabControl1.TabPages[0].Text = "  Nexiptel IVR Messages  ( " + dt.Rows.Count + " )  ";
+            if (dt.Rows.Count == 0 && ismsgbox) GARLADOR.Validation.v.MsgBox("No Nexiptel IVR Messages Found.");
+        }
+
+        /// <summary>The patients who signed up on the pharmacy's web portal (AdvancedConnect_Patient) between the dates: new, saved or deleted ones.</summary>
+        private void getPortalData(bool ismsgbox, string fromDate, string toDate)
+        {
+            tabControl1.TabPages[2].Text = "  eCommerce Data  ( 0 )  ";
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select ROW_NUMBER() over(order by RecordID desc) SNo, RecordID, LastName, FirstName, DOB, Phone, Email, CreatedDate "
+                + "from AdvancedConnect_Patient where convert(datetime,convert(varchar(20),CreatedDate,101)) between convert(datetime,@From) and convert(datetime,@To) "
+                + "and (@Type = 0 or (@Type = 1 and isnull(Saved,0) = 0) or (@Type = 2 and isnull(Saved,0) = 1 and isnull(Deleted,0) = 0) or (@Type = 3 and isnull(Deleted,0) = 1))");
+            cmd.Parameters.AddWithValue("@From", fromDate);
+            cmd.Parameters.AddWithValue("@To", toDate);
+            cmd.Parameters.AddWithValue("@Type", Math.Max(cmbType.SelectedIndex, 0));
+            DataTable dt = DB.GetData(cmd);
+            dgvPortalData.DataSource = dt;
+            GARLADOR.ClsGeneral.DgvSetting(dgvPortalData, true, "", "SNo,Select");
+            dgvPortalData.Columns["RecordID"].Visible = false;
+            tabControl1.TabPages[2].Text = "  eCommerce Data  ( " + dt.Rows.Count + " )  ";
+            if (dt.Rows.Count == 0 && ismsgbox) GARLADOR.Validation.v.MsgBox("No eCommerce Data Found.");
+        }
+
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                getData(true, dtpFrom.Value.ToString("MM/dd/yyyy"), dtpToDate.Value.ToString("MM/dd/yyyy"));
+            }
+            catch (Exception ex)
+            {
+                GARLADOR.Validation.v.MsgBox(ex.Message);
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void btnSelectAll_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow r in dgvList.Rows) r.Cells["select"].Value = true;
+        }
+
+        private void btnUnselectall_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow r in dgvList.Rows) r.Cells["select"].Value = false;
+        }
+
+        private void btnSearch_MouseEnter(object sender, EventArgs e)
+        {
+            GARLADOR.ClsGeneral.MouseHoverSelect((Button)sender);
+        }
+
+        private void btnSearch_MouseLeave(object sender, EventArgs e)
+        {
+            GARLADOR.ClsGeneral.EnabledButton(new Button[] { (Button)sender }, ((Button)sender).Enabled);
+        }
+
+        private void btnSearch_Enter(object sender, EventArgs e)
+        {
+            btnSearch_MouseEnter(sender, e);
+        }
+
+        private void btnSearch_Leave(object sender, EventArgs e)
+        {
+            btnSearch_MouseLeave(sender, e);
+        }
+
+        private void cmbType_Enter(object sender, EventArgs e)
+        {
+            GARLADOR.ClsGeneral.setctrlbackcoloronCurrentControl((Control)sender);
+        }
+
+        private void cmbType_Leave(object sender, EventArgs e)
+        {
+            GARLADOR.ClsGeneral.setctrlbackcoloronControl((Control)sender);
+        }
     }
 }

@@ -29,6 +29,20 @@ namespace GARLADOR.BLL
         public string DrugClass { get; set; }
         public int CompoundType { get; set; }
         public string PatientType { get; set; }
+        public string DrugID { get; set; }
+        public string Active_drug { get; set; }
+        public string DrugType { get; set; }
+
+        /// <summary>
+        /// The Rxs the virtual pharmacist checks, filled between the dates, of the plan ("": all,
+        /// "casx": cash, "all": every plan, else its id), patient type, nursing home, drug, drug
+        /// status and type; Ack "0" those not acknowledged yet, "1" those acknowledged, "" all.
+        /// </summary>
+        public DataSet VirtualRPHReport(string Ack)
+        {
+            return Sp.Set("VirtualRPHReport", "@FromDate", FromDate, "@ToDate", ToDate, "@InsurancePlanID", InsurancePlanID, "@PatientType", PatientType,
+                "@NursingHomeID", NursingHomeID, "@DrugID", DrugID, "@Active", Active_drug, "@DrugType", DrugType, "@Ack", Ack);
+        }
 
         /// <summary>The custom Rx log with the screen's filters, query parts and sort.</summary>
         public DataSet CustomLogNew()
