@@ -564,3 +564,5 @@ CREATE TABLE rx_MedtelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CmdID varcha
 CREATE TABLE Rx_MedtelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SendToIP varchar(50) NULL, SendToPortNo varchar(10) NULL, Active int NULL);
 CREATE TABLE AdvancedConnect_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LastName varchar(100) NULL, FirstName varchar(100) NULL,
   DOB varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, Saved int NULL, Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- The claim reversal queue the virtual pharmacist and custom log screens fill (RxReveverse lists it).
+CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());

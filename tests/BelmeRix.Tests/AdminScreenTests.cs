@@ -175,5 +175,35 @@ namespace BelmeRix.Tests
                 Assert.Equal("ANN", phone.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["lastName"].Value.ToString() == patient).Cells["firstName"].Value);
             }
         }
+
+        [Fact]
+        public void TheVirtualPharmacistListsTheDaysRxsAndQueuesOnlyAcceptedClaimsForReversal()
+        {
+            string name = "VRPH" + Unique();
+            string patient = Scalar("insert into RX_Patient (PName) values ('" + name + "'); select scope_identity()");
+            string paid = Scalar("insert into RX_Process (RxPrintID, PatientID, Fill_Date) values ('71', " + patient + ", getdate()); select scope_identity()");
+            string cash = Scalar("insert into RX_Process (RxPrintID, PatientID, Fill_Date) values ('72', " + patient + ", getdate()); select scope_identity()");
+            DB.GetData("insert into Rx_ClaimTransmission (RxID, TransactionType, IsClaimAccepted, IsReversed) values (" + paid + ", 'B1', 1, 0)");
+            using (VirtualRPHQ form = new VirtualRPHQ())
+            {
+                // Under Mono a grid finds its columns by the exact name only: the list's "parentrxid" comes back as the
+                // Rx's ParentRxID, so its layout stops with a message after each load; the Rxs are listed all the same.
+                Popups(form.Show);
+                Popups(() => Call(form, "btnGenReport_Click"));
+                DataGridView list = Get<DataGridView>(form, "dgvSearch");
+                DataGridViewRow[] rows = list.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Patient Name"].Value.ToString() == name).ToArray();
+                Assert.Equal(new[] { "71", "72" }, rows.Select(r => r.Cells["RxPrintID"].Value.ToString()).OrderBy(x => x));
+                foreach (DataGridViewRow r in rows) r.Cells["Select"].Value = true;
+                string refused = Popups(() => Call(form, "btnReverseRx_Click")).Single();
+                Assert.Contains("( 72 )", refused);
+                Assert.Contains("INVALID FOR REVERSAL", refused);
+            }
+            Assert.Equal("1", Scalar("select count(*) from rx_ReverseQ where RxID in (" + paid + ", " + cash + ")"));
+            using (RxReveverse queue = new RxReveverse())
+            {
+                Popups(queue.Show);
+                Assert.Equal("71", Get<DataGridView>(queue, "dgvQueue").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["RxID"].Value.ToString() == paid).Cells["Rx#"].Value);
+            }
+        }
     }
 }

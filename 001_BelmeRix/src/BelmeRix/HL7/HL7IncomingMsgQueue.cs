@@ -665,7 +665,6 @@ namespace BelmeRix.HL7
         {
             try
             {
-                GARLADOR.ClsGeneral.MDIFormSetting(this);
                 foreach (ComboBox c in new[] { cmbMsgType, cmbMessageType, cmbNexiptelMsgType, cmbType })
                     c.SelectedIndex = c == cmbMsgType || c == cmbType ? 1 : 0;
                 getNexiptelData(false, dtpNexiptelFrom.Value.ToString("MM/dd/yyyy"), dtpNexiptelTo.Value.ToString("MM/dd/yyyy"));
