@@ -667,3 +667,738 @@ create or replace function VirtualRPHReport(fromdate timestamp, todate timestamp
     and (coalesce(VirtualRPHReport.drugid, '') = '' or d.recordid::text = VirtualRPHReport.drugid)
     and (coalesce(VirtualRPHReport.drugtype, '0') in ('', '0') or d.drug_type::text = VirtualRPHReport.drugtype)
     and (coalesce(VirtualRPHReport.ack, '') = '' or coalesce(p.virtualrphack, 0)::text = VirtualRPHReport.ack) $$;
+-- Database gaps of the code in the build (issues 6 and 7).
+
+-- A number the screens hand over as text; null when it is none ('', 'calculate', ...).
+create or replace function tonum(value text) returns numeric language sql immutable as $$
+  select case when isnumeric(value) = 1 then trim(value)::numeric end $$;
+
+-- AddDrugCompound / UpdateDrugCompound (BLL.Drug): a compound formula is an rx_drug row (its name the formula's
+-- name, Compound_Drug 1) with its compound fields in Rx_DrugCmdDtl. Add answers the new drug's id, Update "Success".
+create or replace function drug_compound_save(d jsonb) returns bigint language plpgsql as $$
+declare id bigint := nullif(tonum(d->>'recordid'), 0);
+begin
+  if id is null then
+    insert into rx_drug (created_date, createdby) values (localtimestamp, d->>'createdby') returning recordid into id;
+  end if;
+  update rx_drug set drug_name = coalesce(nullif(d->>'formulaname', ''), d->>'drugdescruption'), ndc_productid = d->>'ndcproductid',
+    productidqualifier = tonum(d->>'productidqualifier'), manufacturer = d->>'manufacturer', drug_awp = tonum(d->>'drugawp'),
+    acquisition_cost = tonum(d->>'acquisitioncost'), drug_type = tonum(d->>'drugtype'), generic_drug = tonum(d->>'genericdrug'),
+    active_drug = tonum(d->>'activedrug'), upc = d->>'upc', barcode = d->>'barcode', pkg_size = d->>'pkgsize', unit_of_measure = d->>'unitofmeasure',
+    control_class = tonum(d->>'controlclass'), qty_in_hand = tonum(d->>'currentqtyonhand'), min_qty_on_hand = tonum(d->>'minimumqtyonhand'),
+    max_qty_on_hand = tonum(d->>'maxqtyonhand'), compound_drug = coalesce(tonum(d->>'compounddrug'), 1), parentdrugid = tonum(d->>'parentdrugid'),
+    lexi_drug_id = d->>'lexidrugid', lexi_genproduct_id = d->>'lexigenproductid', drugimage = d->>'drugimage', lot = d->>'lot',
+    lot_exp_date = d->>'lotexpdate', drug_description = d->>'drugdescruption', status = coalesce(tonum(d->>'status'), 1), modified_date = localtimestamp
+  where recordid = id;
+  delete from rx_drugcmddtl where refrecordid = id;
+  insert into rx_drugcmddtl (refrecordid, dos_fr_des_code, dis_unit_form, route_admin, compoundtype)
+  values (id, tonum(d->>'dosagedesriptioncode'), tonum(d->>'dispenseunit'), tonum(d->>'routofadmin'), tonum(d->>'compoundtype'));
+  return id;
+end $$;
+create or replace function AddDrugCompound(drugimage text default null, createdby text default null, drugdescruption text default null, ndcproductid text default null, productidqualifier text default null, abbreviatedingredient text default null,
+  isformuladrug text default null, compoundtype text default null, dosagedesriptioncode text default null, dispenseunit text default null, routofadmin text default null, formulaname text default null,
+  parentdrugid text default null, pkgsize text default null, medicareno text default null, medicaidno text default null, upc text default null, siginfo text default null,
+  unitofmeasure text default null, drugawp text default null, directprice text default null, fedmecprice text default null, acquisitioncost text default null, retailcashprice text default null,
+  retailcashprice30 text default null, retailcashprice60 text default null, retailcashprice90 text default null, retailcashprice120 text default null, pricecode text default null, lexidrugid text default null,
+  lexigenproductid text default null, currentqtyonhand text default null, minimumqtyonhand text default null, maxqtyonhand text default null, drugtype text default null, drugsupply text default null,
+  fsatype text default null, controlclass text default null, manufacturer text default null, refillsexpirein text default null, barcode text default null, lotexpdate text default null,
+  lot text default null, therapeuticclass text default null, genericdrug text default null, compounddrug text default null, nydvscode text default null, activedrug text default null,
+  printeducmsg text default null, b_drug text default null, remark text default null, sideeffect text default null, drugdosageform text default null, drugstrength text default null,
+  drugroute text default null, potunitcode text default null, drugshape text default null, drugcolour text default null, drugbcolour text default null, drugimprint text default null,
+  drugbackid text default null, status text default null, recordid text default null, searchdrugname text default null) returns table (errorcode text) language sql as $$
+  select drug_compound_save((jsonb_build_object('drugimage', AddDrugCompound.drugimage, 'createdby', AddDrugCompound.createdby, 'drugdescruption', AddDrugCompound.drugdescruption, 'ndcproductid', AddDrugCompound.ndcproductid, 'productidqualifier', AddDrugCompound.productidqualifier, 'abbreviatedingredient', AddDrugCompound.abbreviatedingredient, 'isformuladrug', AddDrugCompound.isformuladrug, 'compoundtype', AddDrugCompound.compoundtype, 'dosagedesriptioncode', AddDrugCompound.dosagedesriptioncode, 'dispenseunit', AddDrugCompound.dispenseunit, 'routofadmin', AddDrugCompound.routofadmin, 'formulaname', AddDrugCompound.formulaname, 'parentdrugid', AddDrugCompound.parentdrugid, 'pkgsize', AddDrugCompound.pkgsize, 'medicareno', AddDrugCompound.medicareno, 'medicaidno', AddDrugCompound.medicaidno, 'upc', AddDrugCompound.upc, 'siginfo', AddDrugCompound.siginfo, 'unitofmeasure', AddDrugCompound.unitofmeasure, 'drugawp', AddDrugCompound.drugawp, 'directprice', AddDrugCompound.directprice, 'fedmecprice', AddDrugCompound.fedmecprice, 'acquisitioncost', AddDrugCompound.acquisitioncost, 'retailcashprice', AddDrugCompound.retailcashprice, 'retailcashprice30', AddDrugCompound.retailcashprice30, 'retailcashprice60', AddDrugCompound.retailcashprice60, 'retailcashprice90', AddDrugCompound.retailcashprice90, 'retailcashprice120', AddDrugCompound.retailcashprice120, 'pricecode', AddDrugCompound.pricecode, 'lexidrugid', AddDrugCompound.lexidrugid, 'lexigenproductid', AddDrugCompound.lexigenproductid, 'currentqtyonhand', AddDrugCompound.currentqtyonhand, 'minimumqtyonhand', AddDrugCompound.minimumqtyonhand, 'maxqtyonhand', AddDrugCompound.maxqtyonhand, 'drugtype', AddDrugCompound.drugtype, 'drugsupply', AddDrugCompound.drugsupply, 'fsatype', AddDrugCompound.fsatype, 'controlclass', AddDrugCompound.controlclass, 'manufacturer', AddDrugCompound.manufacturer, 'refillsexpirein', AddDrugCompound.refillsexpirein)
+    || jsonb_build_object('barcode', AddDrugCompound.barcode, 'lotexpdate', AddDrugCompound.lotexpdate, 'lot', AddDrugCompound.lot, 'therapeuticclass', AddDrugCompound.therapeuticclass, 'genericdrug', AddDrugCompound.genericdrug, 'compounddrug', AddDrugCompound.compounddrug, 'nydvscode', AddDrugCompound.nydvscode, 'activedrug', AddDrugCompound.activedrug, 'printeducmsg', AddDrugCompound.printeducmsg, 'b_drug', AddDrugCompound.b_drug, 'remark', AddDrugCompound.remark, 'sideeffect', AddDrugCompound.sideeffect, 'drugdosageform', AddDrugCompound.drugdosageform, 'drugstrength', AddDrugCompound.drugstrength, 'drugroute', AddDrugCompound.drugroute, 'potunitcode', AddDrugCompound.potunitcode, 'drugshape', AddDrugCompound.drugshape, 'drugcolour', AddDrugCompound.drugcolour, 'drugbcolour', AddDrugCompound.drugbcolour, 'drugimprint', AddDrugCompound.drugimprint, 'drugbackid', AddDrugCompound.drugbackid, 'status', AddDrugCompound.status, 'recordid', AddDrugCompound.recordid, 'searchdrugname', AddDrugCompound.searchdrugname)) - 'recordid')::text $$;
+create or replace function UpdateDrugCompound(drugimage text default null, createdby text default null, drugdescruption text default null, ndcproductid text default null, productidqualifier text default null, abbreviatedingredient text default null,
+  isformuladrug text default null, compoundtype text default null, dosagedesriptioncode text default null, dispenseunit text default null, routofadmin text default null, formulaname text default null,
+  parentdrugid text default null, pkgsize text default null, medicareno text default null, medicaidno text default null, upc text default null, siginfo text default null,
+  unitofmeasure text default null, drugawp text default null, directprice text default null, fedmecprice text default null, acquisitioncost text default null, retailcashprice text default null,
+  retailcashprice30 text default null, retailcashprice60 text default null, retailcashprice90 text default null, retailcashprice120 text default null, pricecode text default null, lexidrugid text default null,
+  lexigenproductid text default null, currentqtyonhand text default null, minimumqtyonhand text default null, maxqtyonhand text default null, drugtype text default null, drugsupply text default null,
+  fsatype text default null, controlclass text default null, manufacturer text default null, refillsexpirein text default null, barcode text default null, lotexpdate text default null,
+  lot text default null, therapeuticclass text default null, genericdrug text default null, compounddrug text default null, nydvscode text default null, activedrug text default null,
+  printeducmsg text default null, b_drug text default null, remark text default null, sideeffect text default null, drugdosageform text default null, drugstrength text default null,
+  drugroute text default null, potunitcode text default null, drugshape text default null, drugcolour text default null, drugbcolour text default null, drugimprint text default null,
+  drugbackid text default null, status text default null, recordid text default null, searchdrugname text default null) returns table (errorcode text) language sql as $$
+  select 'Success' from (select drug_compound_save(jsonb_build_object('drugimage', UpdateDrugCompound.drugimage, 'createdby', UpdateDrugCompound.createdby, 'drugdescruption', UpdateDrugCompound.drugdescruption, 'ndcproductid', UpdateDrugCompound.ndcproductid, 'productidqualifier', UpdateDrugCompound.productidqualifier, 'abbreviatedingredient', UpdateDrugCompound.abbreviatedingredient, 'isformuladrug', UpdateDrugCompound.isformuladrug, 'compoundtype', UpdateDrugCompound.compoundtype, 'dosagedesriptioncode', UpdateDrugCompound.dosagedesriptioncode, 'dispenseunit', UpdateDrugCompound.dispenseunit, 'routofadmin', UpdateDrugCompound.routofadmin, 'formulaname', UpdateDrugCompound.formulaname, 'parentdrugid', UpdateDrugCompound.parentdrugid, 'pkgsize', UpdateDrugCompound.pkgsize, 'medicareno', UpdateDrugCompound.medicareno, 'medicaidno', UpdateDrugCompound.medicaidno, 'upc', UpdateDrugCompound.upc, 'siginfo', UpdateDrugCompound.siginfo, 'unitofmeasure', UpdateDrugCompound.unitofmeasure, 'drugawp', UpdateDrugCompound.drugawp, 'directprice', UpdateDrugCompound.directprice, 'fedmecprice', UpdateDrugCompound.fedmecprice, 'acquisitioncost', UpdateDrugCompound.acquisitioncost, 'retailcashprice', UpdateDrugCompound.retailcashprice, 'retailcashprice30', UpdateDrugCompound.retailcashprice30, 'retailcashprice60', UpdateDrugCompound.retailcashprice60, 'retailcashprice90', UpdateDrugCompound.retailcashprice90, 'retailcashprice120', UpdateDrugCompound.retailcashprice120, 'pricecode', UpdateDrugCompound.pricecode, 'lexidrugid', UpdateDrugCompound.lexidrugid, 'lexigenproductid', UpdateDrugCompound.lexigenproductid, 'currentqtyonhand', UpdateDrugCompound.currentqtyonhand, 'minimumqtyonhand', UpdateDrugCompound.minimumqtyonhand, 'maxqtyonhand', UpdateDrugCompound.maxqtyonhand, 'drugtype', UpdateDrugCompound.drugtype, 'drugsupply', UpdateDrugCompound.drugsupply, 'fsatype', UpdateDrugCompound.fsatype, 'controlclass', UpdateDrugCompound.controlclass, 'manufacturer', UpdateDrugCompound.manufacturer, 'refillsexpirein', UpdateDrugCompound.refillsexpirein)
+    || jsonb_build_object('barcode', UpdateDrugCompound.barcode, 'lotexpdate', UpdateDrugCompound.lotexpdate, 'lot', UpdateDrugCompound.lot, 'therapeuticclass', UpdateDrugCompound.therapeuticclass, 'genericdrug', UpdateDrugCompound.genericdrug, 'compounddrug', UpdateDrugCompound.compounddrug, 'nydvscode', UpdateDrugCompound.nydvscode, 'activedrug', UpdateDrugCompound.activedrug, 'printeducmsg', UpdateDrugCompound.printeducmsg, 'b_drug', UpdateDrugCompound.b_drug, 'remark', UpdateDrugCompound.remark, 'sideeffect', UpdateDrugCompound.sideeffect, 'drugdosageform', UpdateDrugCompound.drugdosageform, 'drugstrength', UpdateDrugCompound.drugstrength, 'drugroute', UpdateDrugCompound.drugroute, 'potunitcode', UpdateDrugCompound.potunitcode, 'drugshape', UpdateDrugCompound.drugshape, 'drugcolour', UpdateDrugCompound.drugcolour, 'drugbcolour', UpdateDrugCompound.drugbcolour, 'drugimprint', UpdateDrugCompound.drugimprint, 'drugbackid', UpdateDrugCompound.drugbackid, 'status', UpdateDrugCompound.status, 'recordid', UpdateDrugCompound.recordid, 'searchdrugname', UpdateDrugCompound.searchdrugname))) s $$;
+
+-- DeleteDrugCompoundDetail / AddDrugCompoundIngredient: a formula's ingredient rows are replaced on each save.
+create or replace function DeleteDrugCompoundDetail(drugid text) returns setof integer language plpgsql as $$
+begin delete from rx_drugcmddtlcost where refrecordid = tonum(DeleteDrugCompoundDetail.drugid); end $$;
+create or replace function AddDrugCompoundIngredient(drugid text, ingredientdrugid text, drugname text default null, awp text default null,
+  acqcost text default null, lotno text default null, lotexpdate text default null, dpqualifierid text default null, qty text default null,
+  cmpbasiccost text default null, modifiercode text default null) returns setof integer language plpgsql as $$
+begin
+  insert into rx_drugcmddtlcost (refrecordid, drugid, cost, acqcost, lotno, lotexpdate, productidqualif, quantity, basisofcost, modifiercode)
+  values (tonum(drugid), tonum(ingredientdrugid), tonum(awp), tonum(acqcost), lotno, lotexpdate, tonum(dpqualifierid), qty, tonum(cmpbasiccost), modifiercode);
+end $$;
+
+-- SearchDrugCompDetail: the compound fields of a formula (ids of RX_Master rows, as the combos' values).
+create or replace function SearchDrugCompDetail(drugid text) returns table ("CompoundType" text, "Dos_fr_des_code" text, "Dis_unit_form" text,
+  "Route_admin" text) language sql as $$
+  select c.compoundtype::text, c.dos_fr_des_code::text, c.dis_unit_form::text, c.route_admin::text
+  from rx_drugcmddtl c where c.refrecordid = tonum(SearchDrugCompDetail.drugid) order by c.recordid desc limit 1 $$;
+
+-- SearchDrugCompDetailCost: the ingredient grid of a formula (the save reads DrugID, AWP, AcqCost, LotNo, LotExpDate,
+-- DPQualifierId, Qty, ModifierCode and CmpBasisCost back from it).
+create or replace function SearchDrugCompDetailCost(drugid text) returns table ("RecordID" bigint, "DrugID" bigint, "Drug Name" text, "NDC" text,
+  "Qty" text, "AWP" numeric, "AcqCost" numeric, "LotNo" text, "LotExpDate" text, "DPQualifierId" text, "CmpBasisCost" text, "ModifierCode" text)
+language sql as $$
+  select c.recordid, c.drugid, d.drug_name::text, FormatNDC(d.ndc_productid), coalesce(c.quantity, '0')::text, coalesce(c.cost, 0)::numeric,
+    coalesce(c.acqcost, 0)::numeric, coalesce(c.lotno, '')::text, coalesce(c.lotexpdate, '')::text, coalesce(c.productidqualif::text, ''),
+    coalesce(c.basisofcost::text, '0'), coalesce(c.modifiercode, '')::text
+  from rx_drugcmddtlcost c left join rx_drug d on d.recordid = c.drugid
+  where c.refrecordid = tonum(SearchDrugCompDetailCost.drugid) order by c.recordid $$;
+
+-- The compound formulas' list (the screen's grid); condition is the screen's "and ..." filter on D (rx_drug),
+-- possibly followed by its order by.
+create or replace function drug_compound_list(condition text) returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint, "Drug Name" text,
+  "ParrentDrug" text, "NDC" text, "Product ID Qualifier" text, "Manufacturer" text, "DrugType" text, "Generic" text, "Pkg Size" numeric,
+  "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text) language plpgsql as $$
+begin
+  return query execute 'select row_number() over (), false, D.RecordID, D.Drug_Name::text, P.Drug_Name::text, FormatNDC(D.NDC_ProductID),
+    m.Code::text, D.Manufacturer::text, case coalesce(D.Drug_Type, 0) when 1 then ''Rx'' when 2 then ''OTC'' else '''' end,
+    case coalesce(D.Generic_Drug, 0) when 1 then ''Y'' else ''N'' end, tonum(D.Pkg_Size), D.Drug_AWP::numeric, D.Acquisition_Cost::numeric,
+    D.Qty_In_Hand::numeric, case coalesce(D.Active_Drug, 0) when 1 then ''Y'' else ''N'' end, case coalesce(D.Active_Drug, 0) when 1 then ''0'' else ''1'' end
+    from rx_drug D left join rx_drug P on P.RecordID = D.ParentDrugID left join rx_master m on m.RecordID = D.ProductIDQualifier
+    where coalesce(D.Compound_Drug, 0) = 1 and coalesce(D.Status, 1) <> 2 ' || coalesce(condition, '');
+end $$;
+create or replace function ListAddedCompoundFilter(condition text) returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint,
+  "Drug Name" text, "ParrentDrug" text, "NDC" text, "Product ID Qualifier" text, "Manufacturer" text, "DrugType" text, "Generic" text,
+  "Pkg Size" numeric, "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text) language sql as $$
+  select * from drug_compound_list(ListAddedCompoundFilter.condition) $$;
+-- SearchDrugByCompoundFilters: the formulas the search text and the screen's filter find (the text is in the filter).
+create or replace function SearchDrugByCompoundFilters(searchtext text, condition text) returns table ("SNo" bigint, "Select" boolean,
+  "RecordId" bigint, "Drug Name" text, "ParrentDrug" text, "NDC" text, "Product ID Qualifier" text, "Manufacturer" text, "DrugType" text,
+  "Generic" text, "Pkg Size" numeric, "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text)
+language sql as $$ select * from drug_compound_list(SearchDrugByCompoundFilters.condition) $$;
+-- SearchDrugCompoundFilter: the formula the search box picked (its id is in the filter).
+create or replace function SearchDrugCompoundFilter(drugid text, condition text) returns table ("SNo" bigint, "Select" boolean,
+  "RecordId" bigint, "Drug Name" text, "ParrentDrug" text, "NDC" text, "Product ID Qualifier" text, "Manufacturer" text, "DrugType" text,
+  "Generic" text, "Pkg Size" numeric, "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text)
+language sql as $$ select * from drug_compound_list(SearchDrugCompoundFilter.condition) $$;
+
+-- GetTempDrug: a drug as the formula screen copies it.
+create or replace function GetTempDrug(drugid text) returns table ("Drug_Name" text, "NDC_ProductID" text, "Lexi_Drug_ID" text,
+  "Lexi_Genproduct_ID" text, "DrugImage" text) language sql as $$
+  select drug_name, ndc_productid, lexi_drug_id, lexi_genproduct_id, drugimage from rx_drug where recordid = tonum(GetTempDrug.drugid) $$;
+
+-- RXP_DrugActiveHistory: records who made the drugs (ids, comma separated) active or inactive and from where.
+create or replace function RXP_DrugActiveHistory(drugid text, active_drug text, createdby text default null, createdfrom text default null)
+  returns setof integer language plpgsql as $$
+begin
+  insert into rx_drugactivehistory (drugid, active_drug, createdby, createdfrom)
+  select tonum(x), tonum(active_drug), createdby, createdfrom from unnest(string_to_array(drugid, ',')) x where tonum(x) is not null;
+end $$;
+
+-- Returns of stock to vendors (GARLADOR.Inventory.ReturnInventory): SearchInventory lists a drug's purchases (or, with
+-- Kind "Returned", its returns), GetIDInventory one of them with what was already returned of it, ReturnInventory
+-- saves, edits or deletes a return and moves the drug's quantity on hand.
+create or replace function SearchInventory(drugid text, kind text default '') returns table ("SNo" bigint, "RecordID" bigint, "Drug Name" text,
+  "NDC #" text, "Invoice No." text, "Dated" text, "QTY" numeric, "QOH" numeric, "Type" text, "InvType" bigint, "InventoryType" text)
+language sql as $$
+  select row_number() over (order by u.createddate desc, u.recordid desc), u.recordid, d.drug_name::text, d.ndc_productid::text, u.invoiceno::text,
+    to_char(coalesce(u.purchasedate, u.createddate), 'MM/DD/YYYY'), case u.type when 'Returned' then u.qtydebited else u.qtycredited end,
+    d.qty_in_hand, u.type::text, u.invtype, t.invtype::text
+  from rx_inventoryupdate u left join rx_drug d on d.recordid = u.drugid left join rx_inventorytype t on t.recordid = u.invtype
+  where u.drugid = tonum(SearchInventory.drugid) and u.type = case SearchInventory.kind when 'Returned' then 'Returned' else 'Purchased' end $$;
+create or replace function GetIDInventory(recordid text) returns table ("Recordid" bigint, "DrugID" bigint, "DrugName" text, "NDC_ProductID" text,
+  "InvoiceNo" text, "VendorID" text, "VendorName" text, "AcqCost" numeric, "QTYCredited" numeric, "QTYDebited" numeric, "ReturnedQty" numeric,
+  "Perticular" text, "Qty_In_Hand" numeric) language sql as $$
+  select u.recordid, u.drugid, d.drug_name::text, d.ndc_productid::text, u.invoiceno::text, u.vendorid::text, v.vendorname::text, u.acqcost,
+    coalesce(p.qtycredited, u.qtycredited), u.qtydebited,
+    (select coalesce(sum(r.qtydebited), 0) from rx_inventoryupdate r where r.type = 'Returned' and r.refrecordid = coalesce(p.recordid, u.recordid)),
+    u.perticular::text, d.qty_in_hand
+  from rx_inventoryupdate u left join rx_inventoryupdate p on p.recordid = u.refrecordid left join rx_drug d on d.recordid = u.drugid
+    left join rx_vendor v on v.recordid = tonum(u.vendorid)
+  where u.recordid = tonum(GetIDInventory.recordid) $$;
+create or replace function ReturnInventory(vendorid text default null, drugname text default null, drugndc text default null, perticular text default null,
+  invoiceno text default null, qtydebited text default null, recordid text default null, acqcost text default null, createdby text default null,
+  iseditmode text default '0', isdelete text default '0', inventorytype text default '0') returns table (errorcode text) language plpgsql as $$
+declare old numeric := 0; qty numeric := coalesce(tonum(qtydebited), 0); id bigint := tonum(recordid);
+begin
+  if iseditmode = '1' then
+    select coalesce(u.qtydebited, 0) into old from rx_inventoryupdate u where u.recordid = id;
+    if isdelete = '1' then
+      delete from rx_inventoryupdate u where u.recordid = id;
+      qty := 0;
+    else
+      update rx_inventoryupdate u set qtydebited = qty, perticular = ReturnInventory.perticular, acqcost = tonum(ReturnInventory.acqcost) where u.recordid = id;
+    end if;
+  else
+    insert into rx_inventoryupdate (type, drugid, vendorid, invoiceno, qtydebited, acqcost, perticular, refrecordid, invtype, createdby)
+    values ('Returned', tonum(drugndc), ReturnInventory.vendorid, ReturnInventory.invoiceno, qty, tonum(ReturnInventory.acqcost), ReturnInventory.perticular,
+      id, tonum(inventorytype), ReturnInventory.createdby);
+  end if;
+  update rx_drug set qty_in_hand = coalesce(qty_in_hand, 0) + coalesce(old, 0) - qty where rx_drug.recordid = tonum(drugndc);
+  return query select 'Success'::text;
+end $$;
+
+-- rxp_InventoryUpDateMaster: renames an inventory type (ColName) and sets its description and status (Check "True"/"False");
+-- answers the message the screen shows.
+create or replace function rxp_InventoryUpDateMaster(colname text, colid text, "desc" text, "check" text) returns table (result text)
+language plpgsql as $$
+begin
+  if exists (select 1 from rx_inventorytype t where upper(t.invtype) = upper(colname) and t.recordid <> tonum(colid)) then
+    return query select 'InventoryType does not update: ' || colname || ' already exists..!!';
+    return;
+  end if;
+  update rx_inventorytype set invtype = colname, invdesc = rxp_InventoryUpDateMaster."desc",
+    status = case lower(rxp_InventoryUpDateMaster."check") when 'true' then '1' when '1' then '1' else '0' end
+  where recordid = tonum(colid);
+  return query select 'InventoryType updated successfully..!!'::text;
+end $$;
+
+-- The refills left of an Rx (ParentRxID: its first fill): its latest fill's quantity and what remains after it.
+create or replace function rx_lastfill(parentrxid text) returns setof rx_process language sql stable as $$
+  select * from rx_process where coalesce(parentrxid, recordid) = tonum(rx_lastfill.parentrxid) order by rxrefillid desc nulls last, recordid desc limit 1 $$;
+-- RXP_RefillQtyAllowed: the latest fill's quantity (QTYFilled), the quantity left to fill (TotalQTYRem) and the refills left.
+create or replace function RXP_RefillQtyAllowed(parentrxid text) returns table ("QTYFilled" numeric, "TotalQTYRem" numeric, "RefillReM" numeric)
+language sql as $$ select qtyfilled, coalesce(qtyrem, 0), coalesce(refills, 0) from rx_lastfill(RXP_RefillQtyAllowed.parentrxid) $$;
+-- RXP_RefillCalculate: the next fill: the quantity left (qtyReM), the refills left after it (RefillReM) and whether it is the
+-- last one (LastRefillStaus 1: the quantity left is no more than a fill, or no refill follows).
+create or replace function RXP_RefillCalculate(parentrxid text) returns table ("qtyReM" numeric, "RefillReM" numeric, "LastRefillStaus" int)
+language sql as $$
+  select coalesce(qtyrem, 0), greatest(coalesce(refills, 0) - 1, 0),
+    case when coalesce(qtyrem, 0) <= coalesce(qtyfilled, 0) or coalesce(refills, 0) <= 1 then 1 else 0 end
+  from rx_lastfill(RXP_RefillCalculate.parentrxid) $$;
+
+-- ManageMarRx: an Rx (or the fills of a parent Rx) that changed is sent again to the facility's eMAR: as inactive
+-- (RxSentStatus 3) when it was made inactive, else as changed (2).
+create or replace function ManageMarRx(rxid text) returns setof integer language plpgsql as $$
+begin
+  update rx_eldermarrx e set rxsentstatus = case coalesce(p.status, 1) when 0 then 3 else 2 end, issent = 0
+  from rx_process p where p.recordid = e.rxrecordid and (p.recordid = tonum(rxid) or p.parentrxid = tonum(rxid));
+end $$;
+
+-- rxp_setRxHistory (type, Rx id or parent Rx id, user, pharmacist): keeps the Rx's fills as they stand before a change.
+create or replace function rxp_setRxHistory(htransid text, hrxid text, huserid text default null, hrphid text default null) returns setof integer
+language plpgsql as $$
+begin
+  insert into rx_history (recordid, rxprintid, parentrxid, patientid, drugid, prescriberid, qtyfilled, refills, rxstatus, status, fill_date, transid, createdby, rphid)
+  select recordid, rxprintid, parentrxid, patientid, drugid, prescriberid, qtyfilled, refills, rxstatus, status, fill_date, tonum(htransid), huserid, hrphid
+  from rx_process where recordid = tonum(hrxid) or parentrxid = tonum(hrxid);
+end $$;
+
+-- GetRxHistory: what was done to an Rx (its TTransactions), oldest first.
+create or replace function GetRxHistory(rxid text) returns table ("Description" text, "Details" text, "CreatedDate" timestamp) language sql as $$
+  select t."desc"::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), t.createddate
+  from ttransactions t left join rx_user u on u.recordid::text = t.createdby
+  where t.refid = tonum(GetRxHistory.rxid) order by t.createddate, t.recordid $$;
+
+-- dbo.fn_IsNonZeroNumeric: 1 when the value is a number other than 0.
+create or replace function fn_IsNonZeroNumeric(value anyelement) returns integer language sql immutable as $$
+  select case when tonum(value::text) is not null and tonum(value::text) <> 0 then 1 else 0 end $$;
+
+-- Charge accounts (RX_ChargeAccTransaction: AmtDebited charges, AmtCredited payments). ChargeAccOverdueBalance: each
+-- patient's balance before the month (Due), what was paid in it and what stays overdue; of a nursing home's patients
+-- (0 all) and a billing type (0 all); the second result holds each patient's payments of the month.
+create or replace function chargeacc_overdue(month text, year text, nursinghomeid text default '0', patienttype text default '0')
+  returns table ("Patientid" bigint, "PatientName" text, "Due" numeric, "AmountPaidThisMonth" numeric, "TotalOverdue" numeric) language sql as $$
+  with m as (select make_date(tonum(chargeacc_overdue.year)::int, tonum(chargeacc_overdue.month)::int, 1)::timestamp s),
+  t as (select c.patientid, sum(case when c.transactiondate < m.s then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric due,
+      sum(case when c.transactiondate >= m.s and c.transactiondate < m.s + interval '1 month' then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c cross join m left join rx_billing b on b.recordid = c.billingid
+    where coalesce(c.status, '1') = '1' and (coalesce(chargeacc_overdue.patienttype, '0') in ('0', '') or b.billingtype = chargeacc_overdue.patienttype)
+    group by c.patientid)
+  select t.patientid, p.pname::text, round(t.due, 2), round(t.paid, 2), round(t.due - t.paid, 2)
+  from t left join rx_patient p on p.recordid = t.patientid
+  where coalesce(chargeacc_overdue.nursinghomeid, '0') in ('0', '') or p.nursingid = tonum(chargeacc_overdue.nursinghomeid)
+  order by p.pname $$;
+create or replace function ChargeAccOverdueBalance(month text, year text, nursinghomeid text default '0', patienttype text default '0')
+  returns setof refcursor language plpgsql as $$
+declare due refcursor; paid refcursor;
+begin
+  open due for select * from chargeacc_overdue(month, year, nursinghomeid, patienttype);
+  return next due;
+  open paid for select "Patientid", "AmountPaidThisMonth" from chargeacc_overdue(month, year, nursinghomeid, patienttype);
+  return next paid;
+end $$;
+-- Rxp_GetPatientoverdueBalance: one patient's balance before the month that ends on TillLastMonthDate, the month's
+-- payments and what stays due.
+create or replace function Rxp_GetPatientoverdueBalance(patientid text, tilllastmonthdate timestamp, billingid text default '0')
+  returns table (pname text, "LastMonthBalance" numeric, "ThisMonthPayment" numeric, "Due" numeric) language sql as $$
+  with m as (select date_trunc('month', Rxp_GetPatientoverdueBalance.tilllastmonthdate) s),
+  t as (select sum(case when c.transactiondate < m.s then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric bal,
+      sum(case when c.transactiondate >= m.s and c.transactiondate < m.s + interval '1 month' then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c cross join m left join rx_billing b on b.recordid = c.billingid
+    where c.patientid = tonum(Rxp_GetPatientoverdueBalance.patientid) and coalesce(c.status, '1') = '1'
+      and (coalesce(Rxp_GetPatientoverdueBalance.billingid, '0') in ('0', '') or b.billingtype = Rxp_GetPatientoverdueBalance.billingid))
+  select p.pname::text, round(coalesce(t.bal, 0), 2), round(coalesce(t.paid, 0), 2), round(coalesce(t.bal, 0) - coalesce(t.paid, 0), 2)
+  from rx_patient p cross join t where p.recordid = tonum(Rxp_GetPatientoverdueBalance.patientid) $$;
+
+-- ChargeAccountStatement: each charge account of the patients (ids, comma separated; all when empty or 0), of a nursing
+-- home and a patient type (0 all): the balance before FromDate, the charges and payments to ToDate and the balance.
+create or replace function ChargeAccountStatement(patientids text, ltcid text, patienttype text, fromdate text, todate text, creditcardonfile text default '0')
+  returns table ("SNo" bigint, "select" boolean, "PatientID" bigint, "Patient Name" text, "BillingID" bigint, "BillingType" text, "EmailID" text,
+  "SendBillingInfoAsMail" boolean, "LastStatementBalance" numeric, "Charges" numeric, "Payment" numeric, "Balance" numeric, "Remark" text,
+  "StatementDate" text, "BillNo" text) language sql as $$
+  with t as (select c.patientid, c.billingid,
+      sum(case when c.transactiondate < ChargeAccountStatement.fromdate::timestamp then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric prev,
+      sum(case when c.transactiondate >= ChargeAccountStatement.fromdate::timestamp then coalesce(c.amtdebited, 0) else 0 end)::numeric charges,
+      sum(case when c.transactiondate >= ChargeAccountStatement.fromdate::timestamp then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c
+    where coalesce(c.status, '1') = '1' and c.transactiondate < ChargeAccountStatement.todate::timestamp + interval '1 day'
+      and (coalesce(ChargeAccountStatement.patientids, '') in ('', '0') or c.patientid::text = any (string_to_array(replace(ChargeAccountStatement.patientids, ' ', ''), ',')))
+    group by c.patientid, c.billingid)
+  select row_number() over (order by p.pname), false, t.patientid, p.pname::text, t.billingid, b.billingtype::text, coalesce(b.emailid, p.emailid)::text,
+    coalesce(b.sendbillinginfoasmail, 0) = 1, round(t.prev, 2), round(t.charges, 2), round(t.paid, 2), round(t.prev + t.charges - t.paid, 2), b.remark::text,
+    to_char(ChargeAccountStatement.todate::timestamp, 'MM/DD/YYYY'), t.billingid::text
+  from t left join rx_patient p on p.recordid = t.patientid left join rx_billing b on b.recordid = t.billingid
+  where (coalesce(ChargeAccountStatement.ltcid, '0') in ('0', '') or p.nursingid = tonum(ChargeAccountStatement.ltcid))
+    and (coalesce(ChargeAccountStatement.patienttype, '0') in ('0', '') or p.patienttype = tonum(ChargeAccountStatement.patienttype)) $$;
+-- ChargeAccountGroupStatementForPayment: the balance (TotalDue) to the date of each account of a charge account group,
+-- with the amount to pay entered on the grid.
+create or replace function ChargeAccountGroupStatementForPayment(tilldate text, groupid text) returns table ("SNo" bigint, "Select" boolean,
+  "recordid" bigint, "PatientID" bigint, "Patient Name" text, "BillingID" bigint, "Billing Type" text, "TotalDue" numeric, "Amount Paid" numeric,
+  "Balance" numeric, "Remark" text) language sql as $$
+  select row_number() over (order by p.pname), false, b.recordid, b.patientid, p.pname::text, b.recordid, b.billingtype::text, round(coalesce(t.due, 0), 2), 0::numeric,
+    round(coalesce(t.due, 0), 2), ''::text
+  from rx_billing b left join rx_patient p on p.recordid = b.patientid
+    left join lateral (select sum(coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0))::numeric due from rx_chargeacctransaction c
+      where c.billingid = b.recordid and coalesce(c.status, '1') = '1' and c.transactiondate < ChargeAccountGroupStatementForPayment.tilldate::timestamp + interval '1 day') t on true
+  where b.groupid = tonum(ChargeAccountGroupStatementForPayment.groupid) $$;
+
+-- RXP_GetPayments / RXP_GetGroupPayments: the payments made to a charge account (group), newest first.
+create or replace function RXP_GetPayments(billingid text) returns table ("SNo" bigint, "RecordID" bigint, "Dated" text, "Particular" text,
+  "transtype" text, "Amount" numeric, "Remark" text, "RoutID" text) language sql as $$
+  select row_number() over (order by c.transactiondate desc, c.recordid desc), c.recordid, to_char(c.transactiondate, 'MM/DD/YYYY'), c.perticular::text,
+    c.transtype::text, c.amtcredited::numeric, c.remark::text, c.ccrouteid::text
+  from rx_chargeacctransaction c where c.billingid = tonum(RXP_GetPayments.billingid) and coalesce(c.amtcredited, 0) <> 0 and coalesce(c.status, '1') = '1' $$;
+create or replace function RXP_GetGroupPayments(billingid text) returns table ("SNo" bigint, "RecordID" bigint, "Dated" text, "Particular" text,
+  "transtype" text, "Amount" numeric, "Remark" text, "RoutID" text) language sql as $$
+  select row_number() over (order by c.transactiondate desc, c.recordid desc), c.recordid, to_char(c.transactiondate, 'MM/DD/YYYY'), c.perticular::text,
+    c.transtype::text, c.amtcredited::numeric, c.remark::text, ''::text
+  from rx_chargeaccgrouptransaction c where c.billingid = tonum(RXP_GetGroupPayments.billingid) and coalesce(c.amtcredited, 0) <> 0 and coalesce(c.status, '1') = '1' $$;
+
+-- Patientpayment (BLL.AccReceivable): credits a payment to the patient's charge account, against the given Rxs.
+create or replace function Patientpayment(rxid_adjusted text default null, rxidstotaladustedamt text default null, amountunadjusted text default null,
+  amountcredited text default null, perticular text default null, patientid text default null, payremark text default null, paydate text default null,
+  paymode text default null, billingid text default null, createdby text default null, creditcardtransinfo text default null, ccrouteid text default null,
+  rxids text default null, rphid text default null) returns table (errorcode text) language sql as $$
+  insert into rx_chargeacctransaction (billingid, patientid, perticular, transactiondate, amtcredited, remark, status, transtype, createdby, ispayment,
+    ccrouteid, rxidsadjusted)
+  values (tonum(Patientpayment.billingid), tonum(Patientpayment.patientid), coalesce(nullif(Patientpayment.perticular, ''), 'Payment'),
+    coalesce(nullif(Patientpayment.paydate, '')::timestamp, localtimestamp), tonum(Patientpayment.amountcredited), Patientpayment.payremark, '1',
+    Patientpayment.paymode, Patientpayment.createdby, 1, Patientpayment.ccrouteid, coalesce(nullif(Patientpayment.rxids, ''), Patientpayment.rxid_adjusted))
+  returning 'Success'::text $$;
+
+-- SetCopaytoChargeAccount: a charge-account patient's Rx (whose claim was reversed by hand) is charged to the account at
+-- its copay, once.
+create or replace function SetCopaytoChargeAccount(rxid text, currentdate text) returns setof integer language plpgsql as $$
+begin
+  delete from rx_chargeacctransaction c where c.rxid = tonum(SetCopaytoChargeAccount.rxid) and coalesce(c.ispayment, 0) = 0;
+  insert into rx_chargeacctransaction (rxid, billingid, patientid, perticular, transactiondate, amtdebited, status, ispayment)
+  select p.recordid, (select b.recordid from rx_billing b where b.patientid = p.patientid order by b.recordid limit 1), p.patientid,
+    'New Rx# ' || coalesce(p.rxprintid, ''), currentdate::timestamp, coalesce(p.copay, 0), '1', 0
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid
+  where p.recordid = tonum(SetCopaytoChargeAccount.rxid) and coalesce(pt.chargeaccount, '0') in ('1', 'Y', 'True');
+end $$;
+
+-- POS_ReturnRx: the Rx's POS sale is returned: the Rx is unpaid again and, when it was charged to the patient's
+-- account, the amount is credited back there; the return is recorded with its reason.
+create or replace function POS_ReturnRx(rxid text, transactionid text, userid text, amount text, reason text, isreturntochargeaccount text,
+  remarks text default null, rphid text default null, businessdate timestamp default localtimestamp) returns setof integer language plpgsql as $$
+begin
+  update rx_process set paymentstatus = '0', modifieddate = localtimestamp where recordid = tonum(POS_ReturnRx.rxid);
+  if isreturntochargeaccount = '1' then
+    insert into rx_chargeacctransaction (rxid, billingid, patientid, perticular, transactiondate, amtcredited, remark, status, ispayment, createdby)
+    select p.recordid, (select c.billingid from rx_chargeacctransaction c where c.rxid = p.recordid order by c.recordid limit 1), p.patientid,
+      'Return Rx# ' || coalesce(p.rxprintid, ''), POS_ReturnRx.businessdate, tonum(POS_ReturnRx.amount), POS_ReturnRx.reason, '1', 1,
+      POS_ReturnRx.userid
+    from rx_process p where p.recordid = tonum(POS_ReturnRx.rxid);
+  end if;
+  insert into ttransactions (rphid, transid, refid, claimid, "desc", createddate, createdby)
+  values (POS_ReturnRx.rphid, 0, tonum(POS_ReturnRx.rxid), transactionid, 'Returned from POS: ' || coalesce(reason, '') || coalesce(' ' || nullif(remarks, ''), ''),
+    businessdate, userid);
+end $$;
+
+-- PaidPrescriptionLogDetail: the Rxs of the given statuses (1,3,5 ...) filled between the dates, of a plan (0 all): the
+-- rows, their totals and each plan's summary.
+create or replace function rx_paidrows(insuranceplanid text, fromdate timestamp, todate timestamp, rxstatus text)
+  returns table ("SNo" bigint, "Rx#" text, "Fill Date" text, "Dated" text, "Patient Name" text, "Drug Name" text, "Qty" numeric, "Plan" text,
+  "InsPaid" numeric, "PatPaid" numeric, "Fee" numeric, "AcqCost" numeric, "Total" numeric, "NetProfit" numeric, "RxStatus" text, "Iscob" text)
+language sql as $$
+  select row_number() over (order by p.fill_date, p.recordid), p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), to_char(p.createddate, 'MM/DD/YYYY'),
+    pt.pname::text, d.drug_name::text, p.qtyfilled, coalesce(i.plancode, 'CASH')::text, coalesce(p.approvedbyins, 0), coalesce(p.copay, 0),
+    coalesce(p.dispensefees, 0), round(coalesce(p.ingredientcost, d.acquisition_cost * p.qtyfilled, 0), 2), coalesce(p.total, 0),
+    round(coalesce(p.total, 0) - coalesce(p.ingredientcost, d.acquisition_cost * p.qtyfilled, 0), 2), s.shortdesc::text,
+    case when exists (select 1 from rx_claimtransmission c where c.rxid = p.recordid and coalesce(c.iscob, 0) = 1) then 'Y' else 'N' end
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+    left join mrxstatus s on s.id = p.rxstatus
+  where p.fill_date >= rx_paidrows.fromdate::date and p.fill_date < rx_paidrows.todate::date + 1
+    and p.rxstatus::text = any (string_to_array(replace(rx_paidrows.rxstatus, ' ', ''), ','))
+    and (coalesce(tonum(rx_paidrows.insuranceplanid), 0) = 0 or ip.plan_id = tonum(rx_paidrows.insuranceplanid)) $$;
+create or replace function PaidPrescriptionLogDetail(insuranceplanid text, fromdate timestamp, todate timestamp, rxstatus text)
+  returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor; plans refcursor;
+begin
+  open rows for select * from rx_paidrows(insuranceplanid, fromdate, todate, rxstatus);
+  return next rows;
+  open total for select count(*) "Rx #", sum("InsPaid") "InsPaid", sum("PatPaid") "PatPaid", sum("Total") "Total", sum("AcqCost") "AcqCost",
+    sum("NetProfit") "NetProfit", sum("Fee") "Fee" from rx_paidrows(insuranceplanid, fromdate, todate, rxstatus);
+  return next total;
+  open plans for select "Plan", count(*) "Rx #", sum("InsPaid") "InsPaid", sum("PatPaid") "PatPaid", sum("Total") "Total", sum("NetProfit") "NetProfit"
+    from rx_paidrows(insuranceplanid, fromdate, todate, rxstatus) group by "Plan" order by "Plan";
+  return next plans;
+end $$;
+
+-- InactivePatient: the active patients with no Rx filled between the dates.
+create or replace function InactivePatient(fromdate timestamp, todate timestamp) returns table ("SNo" bigint, "RecordId" bigint, "Patient" text,
+  "Address" text, "City" text, "State" text, "Zip" text, "Phone" text, "DOB" text, "Gender" text, "EmailID" text) language sql as $$
+  select row_number() over (order by pt.pname), pt.recordid, pt.pname::text, pt.address::text, pt.city::text, st.code::text, pt.zip::text, pt.phone::text,
+    to_char(pt.dob, 'MM/DD/YYYY'), g.code::text, pt.emailid::text
+  from rx_patient pt left join rx_master st on st.recordid = pt.state left join rx_master g on g.recordid = pt.gender
+  where coalesce(pt.status, 1) = 1 and not exists (select 1 from rx_process p where p.patientid = pt.recordid
+    and p.fill_date >= InactivePatient.fromdate::date and p.fill_date < InactivePatient.todate::date + 1) $$;
+
+-- PaymentRecon: the accepted claims not reversed between the dates (DynamicQuery: the screen's where clause over them):
+-- those still to reconcile, their totals, and those reconciled (ReconcileStatus 1 paid, 2 over paid, 3 under paid).
+create or replace function PaymentRecon(fromdate timestamp, todate timestamp, dynamicquery text) returns setof refcursor language plpgsql as $$
+declare claims text := 'select a.RecordID, a.RxID, p.RxPrintID, p.Fill_Date, c.CreatedDate, pt.PName, coalesce(i.PlanCode, ''CASH'') PlanCode, ip.Plan_ID,
+    a.ClaimTransmitID, coalesce(p.IngredientCost, 0) AcqCost, coalesce(a.CopayAmt, 0) CopayAmt, coalesce(a.AmtApprovedByIns, 0) AmtApprovedByIns,
+    coalesce(a.TotalClaimAmt, 0) TotalClaimAmt, coalesce(c.IsCOB, 0) IsCOB, p.RxGroupID::text RxGroupID, p.RxSearchID, a.IsReversed,
+    coalesce(a.ReconcileStatus, ''0'') ReconcileStatus
+  from Rx_AcceptedClaimTransmission a join RX_Process p on p.RecordID = a.RxID left join Rx_ClaimTransmission c on c.RecordID = a.ClaimTransmitID
+    left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID
+    left join RX_Insurance i on i.RecordID = ip.Plan_ID';
+  cols text := 'false "Select", row_number() over (order by Fill_Date, RecordID) "SNo", RxID "RxID", RecordID "RecordID", RxPrintID "Rx#",
+    to_char(Fill_Date, ''MM/DD/YYYY'') "Fill_Date", to_char(CreatedDate, ''MM/DD/YYYY'') "Date", PName "PatientName", PlanCode "Plan",
+    ClaimTransmitID::text "Ref#", AcqCost "Acq.Cost", CopayAmt "Copay", AmtApprovedByIns "PaidByIns", TotalClaimAmt "Total", IsCOB "IsCOB"';
+  q text := 'from (' || claims || ') s ' || coalesce(dynamicquery, '');
+  pending refcursor; total refcursor; done refcursor;
+begin
+  open pending for execute 'select ' || cols || ' ' || q || ' and ReconcileStatus in (''0'', '''')';
+  return next pending;
+  open total for execute 'select sum(CopayAmt) "Copay", sum(AmtApprovedByIns) "PaidByIns", sum(TotalClaimAmt) "Total", sum(AcqCost) "Acq.Cost" '
+    || q || ' and ReconcileStatus in (''0'', '''')';
+  return next total;
+  open done for execute 'select ' || cols || ' ' || q || ' and ReconcileStatus not in (''0'', '''')';
+  return next done;
+end $$;
+-- PaymentReconChangeStatus: the claim is reconciled as over (2) or under (3) paid.
+create or replace function PaymentReconChangeStatus(recordid text, status text, rxno text) returns setof integer language plpgsql as $$
+begin
+  update rx_acceptedclaimtransmission a set reconcilestatus = PaymentReconChangeStatus.status where a.recordid = tonum(PaymentReconChangeStatus.recordid);
+end $$;
+
+-- PMPSendedReport: the PDMP files sent between the dates (or those holding one Rx): their Rxs' fill dates, when sent,
+-- how many Rxs, the kind of report and whether the state accepted it.
+create or replace function PMPSendedReport(fromdate timestamp, todate timestamp, rxid text default '') returns table ("SNo" bigint,
+  "Transaction Control No." text, "From Date" text, "To Date" text, "Sent Date" text, "Total Rx" bigint, "TransType" text, "IsAccepted" text,
+  "AllRxId" text) language sql as $$
+  select row_number() over (order by max(m.createddate) desc), m.transcontrolno::text, to_char(min(p.fill_date), 'MM/DD/YYYY'),
+    to_char(max(p.fill_date), 'MM/DD/YYYY'), to_char(max(m.createddate), 'MM/DD/YYYY HH12:MI AM'), count(distinct m.rxid),
+    case max(m.type) when '04' then 'Void' when '05' then 'Revised' else 'New' end, case max(coalesce(m.isaccepted, 0)) when 1 then 'Yes' else 'No' end,
+    string_agg(distinct m.rxid::text, ',')
+  from rx_pmpprocess m left join rx_process p on p.recordid = m.rxid
+  where coalesce(m.issent, 0) = 1 and m.createddate >= PMPSendedReport.fromdate::date and m.createddate < PMPSendedReport.todate::date + 1
+    and (coalesce(PMPSendedReport.rxid, '') = '' or m.transcontrolno in (select x.transcontrolno from rx_pmpprocess x where x.rxid = tonum(PMPSendedReport.rxid)))
+  group by m.transcontrolno $$;
+
+-- GetRetailTempReport: the retail delivery slip of the Rxs (ids, comma separated; else those filled between the dates):
+-- the patient's address and what to collect.
+create or replace function GetRetailTempReport(fromdate text, todate text, rxids text default '') returns table ("RxID" bigint, "Rx#" text,
+  "Fill_Date" text, "PatientID" bigint, "PName" text, "Address" text, "City" text, "State" text, "Zip" text, "Phone" text, "Drug_Name" text,
+  "QtyFilled" numeric, "Copay" numeric) language sql as $$
+  select p.recordid, p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), p.patientid, pt.pname::text, pt.address::text, pt.city::text, st.code::text,
+    pt.zip::text, pt.phone::text, d.drug_name::text, p.qtyfilled, (select amount from GetRxAmount(p.recordid::text))
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_master st on st.recordid = pt.state
+    left join rx_drug d on d.recordid = p.drugid
+  where case when coalesce(GetRetailTempReport.rxids, '') <> '' then p.recordid::text = any (string_to_array(replace(GetRetailTempReport.rxids, ' ', ''), ','))
+    else p.fill_date >= GetRetailTempReport.fromdate::date and p.fill_date < GetRetailTempReport.todate::date + 1 end
+  order by pt.pname, p.rxprintid $$;
+
+-- A drug's class as the screens show it (Control_Class 1 regular, 2 to 7 C1 to C6).
+create or replace function drug_class(controlclass int) returns text language sql immutable as $$
+  select case controlclass when 2 then 'C1' when 3 then 'C2' when 4 then 'C3' when 5 then 'C4' when 6 then 'C5' when 7 then 'C6' else 'Regular' end $$;
+-- The drugs of the inventory reports' filters: one drug (its id) or all, the classes' ids (comma separated, all when
+-- empty), on hand (0 all, 1 more than zero, 2 less, 3 zero), type (0 all, 1 brand, 2 generic, 3 OTC) and status (0 all,
+-- 1 active, 2 inactive).
+create or replace function drug_filtered(drugid text, drugclasses text, quantity text, drugtype text default '0', drugstatus text default '0')
+  returns setof rx_drug language sql stable as $$
+  select * from rx_drug d
+  where coalesce(d.status, 1) <> 2 and (coalesce(drugid, '') = '' or d.recordid = tonum(drugid))
+    and (coalesce(trim(drugclasses), '') = '' or coalesce(d.control_class, 1)::text = any (string_to_array(replace(drugclasses, ' ', ''), ',')))
+    and case coalesce(quantity, '0') when '1' then coalesce(d.qty_in_hand, 0) > 0 when '2' then coalesce(d.qty_in_hand, 0) < 0
+      when '3' then coalesce(d.qty_in_hand, 0) = 0 else true end
+    and case coalesce(drugtype, '0') when '1' then coalesce(d.generic_drug, 0) = 0 when '2' then coalesce(d.generic_drug, 0) = 1
+      when '3' then coalesce(d.drug_type, 0) = 2 else true end
+    and case coalesce(drugstatus, '0') when '1' then coalesce(d.active_drug, 1) = 1 when '2' then coalesce(d.active_drug, 1) = 0 else true end $$;
+
+-- NonMovingInvendoryReport: the drugs of the filters not dispensed in the last Days days, with their stock's value.
+create or replace function NonMovingInvendoryReport(drugid text, drugclasses text, quantity text, drugtype text, drugstatus text, days text)
+  returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint, "Drug Name" text, "NDC" text, "Manufacturer" text, "DoseForm" text,
+  "Class" text, "Pkg" text, "QOH" numeric, "AcqCost" numeric, "Total" numeric, "LastPurchase" text) language sql as $$
+  select row_number() over (order by d.drug_name), false, d.recordid, d.drug_name::text, FormatNDC(d.ndc_productid), d.manufacturer::text,
+    d.unit_of_measure::text, drug_class(d.control_class), d.pkg_size::text, coalesce(d.qty_in_hand, 0), coalesce(d.acquisition_cost, 0),
+    round(coalesce(d.qty_in_hand, 0) * coalesce(d.acquisition_cost, 0), 2),
+    (select to_char(max(coalesce(u.purchasedate, u.createddate)), 'MM/DD/YYYY') from rx_inventoryupdate u where u.drugid = d.recordid and u.type = 'Purchased')
+  from drug_filtered(NonMovingInvendoryReport.drugid, NonMovingInvendoryReport.drugclasses, NonMovingInvendoryReport.quantity,
+    NonMovingInvendoryReport.drugtype, NonMovingInvendoryReport.drugstatus) d
+  where not exists (select 1 from rx_process p where p.drugid = d.recordid and p.fill_date >= current_date - coalesce(tonum(NonMovingInvendoryReport.days), 0)::int) $$;
+
+-- A drug's stock as it stood at the start of a day: today's on hand less what came in since, plus what went out
+-- (returns and fills).
+create or replace function drug_stock_at(drugid bigint, day timestamp) returns numeric language sql stable as $$
+  select coalesce((select qty_in_hand from rx_drug where recordid = drug_stock_at.drugid), 0)
+    - coalesce((select sum(coalesce(qtycredited, 0) - coalesce(qtydebited, 0)) from rx_inventoryupdate u
+      where u.drugid = drug_stock_at.drugid and u.createddate >= drug_stock_at.day), 0)
+    + coalesce((select sum(coalesce(qtyfilled, 0)) from rx_process p where p.drugid = drug_stock_at.drugid and p.fill_date >= drug_stock_at.day), 0) $$;
+-- StockInHandReportByDateRange: each drug's quantity and value at the start of FromDate and at the end of ToDate.
+create or replace function StockInHandReportByDateRange(drugid text, quantity text, drugclasses text, fromdate text, todate text)
+  returns table ("SNo" bigint, "Select" boolean, "RecordId" bigint, "Drug Name" text, "NDC" text, "Manufacturer" text, "DoseForm" text,
+  "Class" text, "Pkg" text, "AWP" numeric, "AcqCost" numeric, "QtyOpening" numeric, "OpeningTotal" numeric, "QtyClosing" numeric,
+  "ClosingTotal" numeric, "QOH" numeric, "Total" numeric) language sql as $$
+  select row_number() over (order by d.drug_name), false, d.recordid, d.drug_name::text, FormatNDC(d.ndc_productid), d.manufacturer::text,
+    d.unit_of_measure::text, drug_class(d.control_class), d.pkg_size::text, coalesce(d.drug_awp, 0), coalesce(d.acquisition_cost, 0),
+    o.qty, round(o.qty * coalesce(d.acquisition_cost, 0), 2), c.qty, round(c.qty * coalesce(d.acquisition_cost, 0), 2),
+    coalesce(d.qty_in_hand, 0), round(coalesce(d.qty_in_hand, 0) * coalesce(d.acquisition_cost, 0), 2)
+  from drug_filtered(StockInHandReportByDateRange.drugid, StockInHandReportByDateRange.drugclasses, StockInHandReportByDateRange.quantity) d
+    cross join lateral (select drug_stock_at(d.recordid, StockInHandReportByDateRange.fromdate::date) qty) o
+    cross join lateral (select drug_stock_at(d.recordid, StockInHandReportByDateRange.todate::date + 1) qty) c $$;
+
+-- DrugBiennialReport: the controlled drugs (ids, comma separated) with their stock at the start and end of the period.
+create or replace function DrugBiennialReport(rxids text, startdate text, enddate text) returns table ("SNo" bigint, "DrugID" bigint,
+  "DrugName" text, "NDC" text, "Manufacturer" text, "Class" text, "Pkg" text, "StartDate" text, "EndDate" text, "QtyOpening" numeric,
+  "QtyClosing" numeric, "QOH" numeric) language sql as $$
+  select row_number() over (order by d.drug_name), d.recordid, d.drug_name::text, FormatNDC(d.ndc_productid), d.manufacturer::text,
+    drug_class(d.control_class), d.pkg_size::text, to_char(DrugBiennialReport.startdate::date, 'MM/DD/YYYY'), to_char(DrugBiennialReport.enddate::date, 'MM/DD/YYYY'),
+    drug_stock_at(d.recordid, DrugBiennialReport.startdate::date), drug_stock_at(d.recordid, DrugBiennialReport.enddate::date + 1), coalesce(d.qty_in_hand, 0)
+  from rx_drug d where d.recordid::text = any (string_to_array(replace(DrugBiennialReport.rxids, ' ', ''), ',')) $$;
+
+-- ReOrderInventoryReport: the drugs dispensed between the dates (with how much), those below their reorder level, and
+-- the order queue; of the given drugs (ids, comma separated) or all.
+create or replace function ReOrderInventoryReport(fromdate text, todate text, vendorid text default '') returns setof refcursor language plpgsql as $$
+declare sale refcursor; rol refcursor; orderq refcursor;
+  ids text[] := string_to_array(nullif(replace(coalesce(vendorid, ''), ' ', ''), ''), ',');
+begin
+  open sale for select row_number() over (order by d.drug_name) "SNo", d.recordid "drugid", d.drug_name::text "Drug Name", FormatNDC(d.ndc_productid) "NDC",
+      d.gcn_seqno::text "GCN_SEQNO", case coalesce(d.generic_drug, 0) when 1 then 'Y' else 'N' end "Generic", drug_class(d.control_class) "Class",
+      d.pkg_size::text "Pkg Size", coalesce(d.drug_awp, 0) "AWP", coalesce(d.qty_in_hand, 0) "QOH", u.qty "QtyUsed", ''::text "McKItemNo"
+    from rx_drug d join (select p.drugid, sum(coalesce(p.qtyfilled, 0)) qty from rx_process p
+      where p.fill_date >= fromdate::date and p.fill_date < todate::date + 1 group by p.drugid) u on u.drugid = d.recordid
+    where ids is null or d.recordid::text = any (ids);
+  return next sale;
+  open rol for select row_number() over (order by d.drug_name) "SNo", d.recordid "drugid", d.drug_name::text "Drug Name", FormatNDC(d.ndc_productid) "NDC",
+      d.gcn_seqno::text "GCN_SEQNO", case coalesce(d.generic_drug, 0) when 1 then 'Y' else 'N' end "Generic", drug_class(d.control_class) "Class",
+      d.pkg_size::text "Pkg Size", coalesce(d.drug_awp, 0) "AWP", coalesce(d.qty_in_hand, 0) "QOH", d.min_qty_on_hand "MinQty", d.max_qty_on_hand "MaxQty",
+      ''::text "McKItemNo"
+    from rx_drug d where coalesce(d.status, 1) <> 2 and d.min_qty_on_hand is not null and coalesce(d.qty_in_hand, 0) < d.min_qty_on_hand
+      and (ids is null or d.recordid::text = any (ids));
+  return next rol;
+  open orderq for select false "Select", row_number() over (order by q.recordid) "SNo", q.recordid "Recordid", q.drugid "drugid", q.ndc::text "NDC",
+      q.gcn_seqno::text "GCN_SEQNO", q.drugname::text "DrugName", q.pkgsize "PkgSize", q.orderqty "OrderQty", q.acqcost "AcqCost", q.supplier::text "Supplier",
+      to_char(q.createddate, 'MM/DD/YYYY') "CreatedDate", u.username::text "CreatedBy"
+    from rx_orderq q left join rx_user u on u.recordid::text = q.createdby;
+  return next orderq;
+end $$;
+
+-- TransferOutRx: the Rx's remaining quantity (all, or the quantity given) goes to another pharmacy: the transfer is
+-- recorded (Rx_TransferIn, type out) and taken off the Rx's latest fill; Result 1 with the transfer's id.
+create or replace function TransferOutRx(rxid text, transferqty text, isallrefills text, userid text, pharmacyid text, userremarks text, rph text,
+  lastpharmacyqtyfilled text default '0', rphid text default null) returns table ("Result" text, "NewRecordID" text) language plpgsql as $$
+declare rx rx_process; last rx_process; qty numeric; id bigint;
+begin
+  select * into rx from rx_process p where p.recordid = tonum(TransferOutRx.rxid);
+  if rx.recordid is null then
+    return query select '0'::text, '0'::text;
+    return;
+  end if;
+  select * into last from rx_lastfill(coalesce(rx.parentrxid, rx.recordid)::text);
+  qty := case when isallrefills = '1' then coalesce(last.qtyrem, 0) else least(coalesce(tonum(transferqty), 0), coalesce(last.qtyrem, 0)) end;
+  insert into rx_transferin (rxid, parentrxid, pharmacyid, type, dateoftransfer, qtytransfered, qtyrem, userremarks, rph, createdby, rphid)
+  values (rx.recordid, coalesce(rx.parentrxid, rx.recordid), tonum(pharmacyid), 'out', localtimestamp, qty, coalesce(last.qtyrem, 0) - qty, userremarks,
+    TransferOutRx.rph, userid, TransferOutRx.rphid)
+  returning recordid into id;
+  update rx_process p set qtyrem = coalesce(p.qtyrem, 0) - qty, refills = case when isallrefills = '1' then 0 else p.refills end,
+    istransferout = case when coalesce(p.qtyrem, 0) - qty <= 0 then 1 else p.istransferout end, modifieddate = localtimestamp
+  where p.recordid = last.recordid;
+  insert into ttransactions (rphid, transid, refid, "desc", createdby) values (TransferOutRx.rphid, 0, rx.recordid,
+    'Transferred out ' || qty || ' to pharmacy ' || coalesce(pharmacyid, '') || coalesce(' - ' || nullif(userremarks, ''), ''), userid);
+  return query select '1'::text, id::text;
+end $$;
+
+-- rxp_IVR_LT (reply class, Rx number, store, pickup store, PIN, reserved, request code, incoming message id): the IVR's
+-- phone lookup of an Rx: the request's fields are kept on its message; the reply's class and the Rx's reply fields.
+create or replace function rxp_IVR_LT(classcode text, rxnumber text, storeno text, pickupstoreno text, pin text, reserved text, reqcode text,
+  incomingid text) returns setof refcursor language plpgsql as $$
+declare cls refcursor; reply refcursor;
+begin
+  update ivrincomingmessage m set messagetype = reqcode, rxnumber = rxp_IVR_LT.rxnumber, storeid = storeno, pickupstoreid = pickupstoreno,
+    pin = rxp_IVR_LT.pin, reserved = rxp_IVR_LT.reserved where m.recordid = tonum(incomingid);
+  open cls for select c.recordid "recordID", c.classname "ClassName", c.totalsize "TotalSize" from ivrtransactionclass c where c.code = classcode;
+  return next cls;
+  open reply for
+  with rx as (select * from rx_process p where p.rxgroupid = tonum(rxp_IVR_LT.rxnumber) order by p.recordid desc limit 1),
+  first as (select f.* from rx_process f join rx rx on f.recordid = coalesce(rx.parentrxid, rx.recordid))
+  select case when rx.recordid is null then 'R' else 'A' end "Status", rxp_IVR_LT.rxnumber "RxNumber", ''::text "ReassignRxNumber",
+    coalesce(rx.refills, 0)::int::text "RefillRemaining", coalesce(rx.qtyrem, 0)::int::text "QtyRemaining",
+    coalesce(to_char(coalesce(first.written_date, first.fill_date) + interval '1 year', 'YYYYMMDD'), '0') "ExpireDate",
+    coalesce(to_char(rx.fill_date, 'YYYYMMDD'), '0') "LastFillDate", coalesce(rx.days, 0)::text "LastFillDaySupply",
+    coalesce(rx.qtyfilled, 0)::int::text "LastFillQty", coalesce(rx.total, 0)::text "LastFillPrice", coalesce(first.qtyfilled, 0)::int::text "FirstFillQty",
+    coalesce(to_char(first.fill_date, 'YYYYMMDD'), '0') "FirstFillDate", coalesce(first.refills, 0)::int::text "OriginalRefillsAuthorized",
+    coalesce(s.shortdesc, '')::text "LastFillstatus", ''::text "StatusInQueue", ''::text "NoneSafetyCaps", coalesce(i.plancode, '')::text "ThirdPartyProvider1",
+    ''::text "ThirdPartyProvider2", ''::text "Directions", coalesce(pt.socialsecurityno, '')::text "SSN", coalesce(pt.pname, '')::text "CustomerName",
+    coalesce(to_char(pt.dob, 'YYYYMMDD'), '0') "CustomerBirthDate", coalesce(nullif(regexp_replace(pt.phone, '\D', '', 'g'), ''), '0') "CustomerPhone1",
+    coalesce(nullif(regexp_replace(pt.work_phone, '\D', '', 'g'), ''), '0') "CustomerPhone2", coalesce(pt.address, '')::text "CustomerStreetAddress",
+    coalesce(pt.city, '')::text "CustomerCity", coalesce(st.code, '')::text "CustomerState", coalesce(nullif(regexp_replace(pt.zip, '\D', '', 'g'), ''), '0') "CustomerZip",
+    coalesce(pt.chargeaccount, '')::text "CustomerStoreChargeAcc", coalesce(d.drug_name, '')::text "DrugName", coalesce(d.ndc_productid, '')::text "DrugNDC",
+    coalesce(greatest(d.control_class - 1, 0), 0)::text "DrugSchedule", coalesce(d.manufacturer, '')::text "DrugManufacture",
+    coalesce(d.qty_in_hand, 0)::int::text "DrugQtyInHand", ''::text "DrugSubstitutedForNDC", coalesce(pr.prescribername, '')::text "DoctorName",
+    coalesce(nullif(regexp_replace(pr.office_phone, '\D', '', 'g'), ''), '0') "DoctorPhone", coalesce(nullif(regexp_replace(pr.fax_phone, '\D', '', 'g'), ''), '0') "DoctorFaxNo",
+    coalesce(pr.address, '')::text "DoctorStreetAddress", coalesce(pr.city, '')::text "DoctorCity", coalesce(pr.state, '')::text "DoctorState",
+    coalesce(nullif(regexp_replace(pr.zip, '\D', '', 'g'), ''), '0') "DoctorZip", coalesce(pt.emailid, '')::text "CustomerEmail",
+    coalesce(nullif(regexp_replace(pt.cell_phone, '\D', '', 'g'), ''), '0') "CustomerCellNo", ''::text "CustomerCellSVCProvider",
+    coalesce(g.code, '')::text "CustomerGender", ''::text "CustomerRxCallAutoNotifyProfileSetting", '0'::text "CustomerRxCallAutoNotifyProfileDate",
+    ''::text "DoctorPreferredContactMethod", '0'::text "RefillInQueue", ''::text "DrugOfferGenericSub", 'Y'::text "DrugTransferAllowIndicator", ''::text "DrugReserved"
+  from (select 1) one left join rx on true left join first on true left join rx_patient pt on pt.recordid = rx.patientid
+    left join rx_master st on st.recordid = pt.state left join rx_master g on g.recordid = pt.gender left join rx_drug d on d.recordid = rx.drugid
+    left join rx_prescriber pr on pr.recordid = rx.prescriberid left join mrxstatus s on s.id = rx.rxstatus
+    left join rx_insuranceplan ip on ip.recordid = rx.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id;
+  return next reply;
+end $$;
+
+-- GetDrugInteraction: the interactions of two drugs (Lexi ids, either way round) of the given severity or worse.
+create or replace function GetDrugInteraction(lexi_drug_id_1 text, lexi_drug_id_2 text, servity text default '3') returns table
+  ("SEVERITY_DESCRIPTION" text, "INTERACTION_DESCRIPTION" text) language sql as $$
+  select x.severity_description::text, x.interaction_description::text from lexi_druginteraction x
+  where ((x.lexi_drug_id_1 = GetDrugInteraction.lexi_drug_id_1 and x.lexi_drug_id_2 = GetDrugInteraction.lexi_drug_id_2)
+    or (x.lexi_drug_id_1 = GetDrugInteraction.lexi_drug_id_2 and x.lexi_drug_id_2 = GetDrugInteraction.lexi_drug_id_1))
+    and coalesce(x.severity, 0) <= coalesce(tonum(GetDrugInteraction.servity), 3) order by x.severity $$;
+-- rxp_GetFDBLabelWarning (GCN_SEQNO): the drug's label warnings, most important first.
+create or replace function rxp_GetFDBLabelWarning(gcnseqno text) returns table ("ENGLISH_SHORT_TEXT" text) language sql as $$
+  select w.english_short_text::text from fdb_labelwarning w where w.gcn_seqno = rxp_GetFDBLabelWarning.gcnseqno order by w.priority $$;
+
+-- RXP_Alert (func): Alert.Send and MissedRx.Send send an alert; Alert.DeleteAlert sets the status of the alerts (ids in
+-- value); Alert.ReadAlert reads one alert and sets its status; Alert.ReadNewAlert lists a receiver's alerts of a status.
+create or replace function RXP_Alert(func text, recordid text default null, receiverid text default null, senderid text default null,
+  subject text default null, alertcontent text default null, status text default null, createddate timestamp default null, value text default null)
+  returns table (errorcode text, "RecordID" bigint, "SenderID" text, "ReceiverID" text, "Subject" text, "AlertContent" text, "Status" text,
+  "CreatedDate" timestamp) language plpgsql as $$
+begin
+  if func in ('Alert.Send', 'MissedRx.Send') then
+    insert into rx_alert (senderid, receiverid, subject, alertcontent, alerttype, status, createddate)
+    values (RXP_Alert.senderid, RXP_Alert.receiverid, RXP_Alert.subject, RXP_Alert.alertcontent, split_part(func, '.', 1), RXP_Alert.status,
+      coalesce(RXP_Alert.createddate, localtimestamp));
+  elsif func = 'Alert.DeleteAlert' then
+    update rx_alert a set status = RXP_Alert.status where a.recordid::text = any (string_to_array(replace(value, ' ', ''), ','));
+  elsif func = 'Alert.ReadAlert' then
+    update rx_alert a set status = RXP_Alert.status where a.recordid = tonum(RXP_Alert.recordid);
+    return query select 'Success'::text, a.recordid, a.senderid::text, a.receiverid::text, a.subject::text, a.alertcontent::text, a.status::text, a.createddate
+      from rx_alert a where a.recordid = tonum(RXP_Alert.recordid);
+    return;
+  elsif func = 'Alert.ReadNewAlert' then
+    return query select 'Success'::text, a.recordid, a.senderid::text, a.receiverid::text, a.subject::text, a.alertcontent::text, a.status::text, a.createddate
+      from rx_alert a where a.receiverid = RXP_Alert.receiverid and a.status = RXP_Alert.status order by a.createddate desc;
+    return;
+  end if;
+  return query select 'Success'::text, null::bigint, null::text, null::text, null::text, null::text, null::text, null::timestamp;
+end $$;
+
+-- RXP_DrugRefill (func): DrugRefill.NewRequest records a facility's refill request; DrugRefill.RequestResponce the
+-- pharmacy's reply to it (status, comment, date).
+create or replace function RXP_DrugRefill(func text, recordid text default null, drug_name text default null, ltccode text default null,
+  pharmacycode text default null, requestedon timestamp default null, refilledon timestamp default null, comment text default null,
+  status text default null) returns table (errorcode text) language plpgsql as $$
+begin
+  if func = 'DrugRefill.NewRequest' then
+    insert into rx_drugrefill (drug_name, ltccode, pharmacycode, requestedon, comment, status)
+    values (RXP_DrugRefill.drug_name, RXP_DrugRefill.ltccode, RXP_DrugRefill.pharmacycode, coalesce(RXP_DrugRefill.requestedon, localtimestamp),
+      RXP_DrugRefill.comment, coalesce(RXP_DrugRefill.status, '0'));
+  elsif func = 'DrugRefill.RequestResponce' then
+    update rx_drugrefill r set refilledon = coalesce(RXP_DrugRefill.refilledon, localtimestamp), comment = RXP_DrugRefill.comment,
+      status = RXP_DrugRefill.status where r.recordid = tonum(RXP_DrugRefill.recordid);
+  end if;
+  return query select 'Success'::text;
+end $$;
+
+-- RXP_Drug (func): Drug.Add and Drug.Update save a drug of the facilities' list.
+create or replace function RXP_Drug(func text, recordid text default null, generic_drug text default null, drug_name text default null,
+  mono text default null, drug_description text default null, created_date timestamp default null, modified_date timestamp default null,
+  createdby text default null, modifiedby text default null, status text default null) returns table (errorcode text) language plpgsql as $$
+begin
+  if func = 'Drug.Add' then
+    insert into ezmar_drug (generic_drug, drug_name, mono, drug_description, created_date, createdby, status)
+    values (RXP_Drug.generic_drug, RXP_Drug.drug_name, RXP_Drug.mono, RXP_Drug.drug_description, coalesce(RXP_Drug.created_date, localtimestamp),
+      RXP_Drug.createdby, RXP_Drug.status);
+  elsif func = 'Drug.Update' then
+    update ezmar_drug d set generic_drug = RXP_Drug.generic_drug, drug_name = RXP_Drug.drug_name, mono = RXP_Drug.mono,
+      drug_description = RXP_Drug.drug_description, modified_date = coalesce(RXP_Drug.modified_date, localtimestamp), modifiedby = RXP_Drug.modifiedby,
+      status = RXP_Drug.status where d.recordid = tonum(RXP_Drug.recordid);
+  end if;
+  return query select 'Success'::text;
+end $$;
+
+-- RXP_GetData (func, argument1 to 3; the refill screen hands them as value to value3): the EzMAR lookups of alerts, refill
+-- requests and the facilities' drug list.
+create or replace function RXP_GetData(func text, argument1 text default null, argument2 text default null, argument3 text default null,
+  value text default null, value1 text default null, value2 text default null, value3 text default null, pname text default null, fcode text default null)
+  returns setof refcursor language plpgsql as $$
+declare c refcursor; a1 text := coalesce(argument1, value); a2 text := coalesce(argument2, value1); a3 text := coalesce(argument3, nullif(value2, ''));
+begin
+  case func
+  when 'Alert.CountAlert' then open c for select count(*) "Count" from rx_alert a where a.receiverid = a1 and a.status = '1';
+  when 'Alert.GetTopOne' then open c for select * from rx_alert a where a.receiverid = a1 and a.status = '1' order by a.createddate desc limit 1;
+  when 'Alert.AlertInbox' then open c for select row_number() over (order by a.createddate desc) "SNo", a.recordid "RecordID", a.senderid "From",
+      a.subject "Subject", a.alertcontent "AlertContent", a.status "Status", a.createddate "CreatedDate" from rx_alert a where a.receiverid = a1;
+  when 'Alert.ReadAlert' then open c for select * from rx_alert a where a.recordid = tonum(a1);
+  when 'DrugRefill.getAllMyLTCRequest' then open c for select r.recordid "EzMarID", r.* from rx_drugrefill r
+      where r.ltccode = a1 and (coalesce(a2, '') in ('', '-1') or r.status = a2) and (a3 is null or r.requestedon >= a3::timestamp) order by r.requestedon desc;
+  when 'DrugRefill.getDrugName' then open c for select r.drug_name "Drug_Name", r.* from rx_drugrefill r where r.recordid = tonum(a1);
+  when 'DrugRefill.getAllMyPHRequest' then open c for select r.recordid "EzMarID", r.drug_name "Drug_Name", r.requestedon "RequestedOn",
+      case r.status when '1' then 'Refilled' else 'Pending' end "Status", r.comment "Comment", r.refilledon "RefilledOn", r.ltccode "LTCCode"
+      from rx_drugrefill r where r.pharmacycode = a1 and (coalesce(a2, '') in ('', '-1') or r.status = a2)
+        and (coalesce(a3, '') = '' or r.ltccode = a3) order by r.requestedon desc;
+  when 'DrugRefill.CountPendingRequest' then open c for select count(*) "Count" from rx_drugrefill r where r.ltccode = a1 and coalesce(r.status, '0') = '0';
+  when 'DrugRefill.GetTopOne' then open c for select * from rx_drugrefill r where r.ltccode = a1 and coalesce(r.status, '0') = '0' order by r.requestedon desc limit 1;
+  when 'Drugs.SearchByName' then open c for select * from ezmar_drug d where d.drug_name ilike '%' || a1 || '%' order by d.drug_name;
+  when 'Drugs.SearchByRecordID' then open c for select * from ezmar_drug d where d.recordid = tonum(a1);
+  when 'Drugs.GetMedlists' then open c for select d.recordid "RecordID", d.drug_name "Drug_Name" from ezmar_drug d where d.drug_name ilike '%' || a1 || '%' order by 2;
+  when 'Drugs.GetMedlistsStartingWith' then open c for select d.recordid "RecordID", d.drug_name "Drug_Name" from ezmar_drug d where d.drug_name ilike a1 || '%' order by 2;
+  else open c for select d.recordid "RecordID", d.drug_name "Drug_Name", d.generic_drug "Generic_Drug" from ezmar_drug d order by 2;
+  end case;
+  return next c;
+end $$;
+
+-- The central EzMAR server's mail and alert boxes (WinRx_*, run through its web service): a pharmacy's or facility's
+-- inbox (ReceiverID) and sent box (SenderID), all or those not deleted (status 2), and the unread count.
+create or replace function ezmar_mail(code text, sent boolean, everything boolean) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "ParentID" bigint, "From" text, "SenderID" text, "To" text, "ReceiverID" text, "Subject" text, "sub" text, "MailContent" text, "RStatus" text,
+  "SStatus" text, "IsDownloaded" int, "CreatedDate" timestamp) language sql as $$
+  select false, row_number() over (order by m.createddate desc), m.recordid, m.parentid, coalesce(fs.nursing_homename, m.senderid)::text, m.senderid::text,
+    coalesce(fr.nursing_homename, m.receiverid)::text, m.receiverid::text, m.subject::text, left(m.subject, 50)::text, m.mailcontent::text, m.rstatus::text,
+    m.sstatus::text, m.isdownloaded, m.createddate
+  from rx_mail m left join rx_nursinghome fs on fs.facilitycode = m.senderid left join rx_nursinghome fr on fr.facilitycode = m.receiverid
+  where case when sent then m.senderid = code and (everything or coalesce(m.sstatus, '1') <> '2')
+    else m.receiverid = code and (everything or coalesce(m.rstatus, '1') <> '2') end $$;
+create or replace function WinRx_Inbox(receiverid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from ezmar_mail(receiverid, false, false); return next c; end $$;
+create or replace function WinRx_InboxAll(receiverid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from ezmar_mail(receiverid, false, true); return next c; end $$;
+create or replace function WinRx_Sentbox(senderid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from ezmar_mail(senderid, true, false); return next c; end $$;
+create or replace function WinRx_SentboxAll(senderid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from ezmar_mail(senderid, true, true); return next c; end $$;
+create or replace function WinRx_InboxCount(receiverid text) returns table ("Count" bigint) language sql as $$
+  select count(*) from rx_mail m where m.receiverid = WinRx_InboxCount.receiverid and coalesce(m.rstatus, '1') = '1' $$;
+create or replace function WinRx_AlertInbox(receiverid text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint, "From" text,
+  "SenderID" text, "ReceiverID" text, "Subject" text, "Sub" text, "AlertContent" text, "Status" text, "IsDownloaded" int, "CreatedDate" timestamp)
+language sql as $$
+  select false, row_number() over (order by a.createddate desc), a.recordid, coalesce(n.nursing_homename, a.senderid)::text, a.senderid::text,
+    a.receiverid::text, a.subject::text, left(a.subject, 50)::text, a.alertcontent::text, a.status::text, a.isdownloaded, a.createddate
+  from rx_alert a left join rx_nursinghome n on n.facilitycode = a.senderid
+  where a.receiverid = WinRx_AlertInbox.receiverid and coalesce(a.status, '1') <> '2' $$;
+create or replace function WinRx_AlertInboxAll(receiverid text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint, "From" text,
+  "SenderID" text, "ReceiverID" text, "Subject" text, "Sub" text, "AlertContent" text, "Status" text, "IsDownloaded" int, "CreatedDate" timestamp)
+language sql as $$
+  select false, row_number() over (order by a.createddate desc), a.recordid, coalesce(n.nursing_homename, a.senderid)::text, a.senderid::text,
+    a.receiverid::text, a.subject::text, left(a.subject, 50)::text, a.alertcontent::text, a.status::text, a.isdownloaded, a.createddate
+  from rx_alert a left join rx_nursinghome n on n.facilitycode = a.senderid where a.receiverid = WinRx_AlertInboxAll.receiverid $$;
+create or replace function WinRx_AlertInboxCount(receiverid text) returns table ("Count" bigint) language sql as $$
+  select count(*) from rx_alert a where a.receiverid = WinRx_AlertInboxCount.receiverid and coalesce(a.status, '1') = '1' $$;
+-- WinRx_GetNursingHomes: the pharmacy's facilities on EzMAR (NHName, FacilityCode).
+create or replace function WinRx_GetNursingHomes(pharmacycode text) returns table ("NHName" text, "FacilityCode" text) language sql as $$
+  select n.nursing_homename::text, n.facilitycode::text from rx_nursinghome n
+  where coalesce(n.facilitycode, '') <> '' and coalesce(n.status, 1) = 1 order by 1 $$;

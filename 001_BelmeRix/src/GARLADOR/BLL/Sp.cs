@@ -33,12 +33,14 @@ namespace GARLADOR.BLL
             return DB.GetData(cmd);
         }
 
-        /// <summary>The procedure's rows as the one table of a DataSet (the stand-in's procedures return one result).</summary>
+        /// <summary>Every result set of the procedure.</summary>
         public static DataSet Set(string name, params object[] nameValues)
         {
-            DataSet ds = new DataSet();
-            ds.Tables.Add(Table(name, nameValues).Copy());
-            return ds;
+            SqlCommand cmd = new SqlCommand(name);
+            cmd.CommandType = CommandType.StoredProcedure;
+            for (int i = 0; i + 1 < nameValues.Length; i += 2)
+                cmd.Parameters.AddWithValue(nameValues[i].ToString(), nameValues[i + 1] ?? DBNull.Value);
+            return DB.GetDataSet(cmd);
         }
 
         /// <summary>The first field of the procedure's first row, "" when there is none.</summary>
@@ -50,7 +52,7 @@ namespace GARLADOR.BLL
 
         /// <summary>
         /// Runs a save procedure with every public property of the object as "@Property" and the
-        /// given pairs; returns its @ErrorCode output (the name of the Result, "Success" when the row was saved).
+        /// given pairs (a pair takes the place of the property of its name); returns its @ErrorCode output (the name of the Result, "Success" when the row was saved).
         /// </summary>
         public static string Save(string name, object values, params object[] nameValues)
         {
@@ -58,7 +60,7 @@ namespace GARLADOR.BLL
             cmd.CommandType = CommandType.StoredProcedure;
             foreach (PropertyInfo p in values.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
             {
-                if (!IsValue(p))
+                if (!IsValue(p) || Array.Exists(nameValues, n => string.Equals(n as string, "@" + p.Name, StringComparison.OrdinalIgnoreCase)))
                     continue;
                 cmd.Parameters.AddWithValue("@" + p.Name, p.GetValue(values, null) ?? DBNull.Value);
             }
