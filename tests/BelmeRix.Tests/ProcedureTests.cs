@@ -169,7 +169,7 @@ namespace BelmeRix.Tests
                     Scalar("insert into IVRTransClassField (TransClassID, FieldName, FieldSize) values (@ID, @F, @S) returning RecordID",
                         "@ID", Convert.ToInt64(id), "@F", field.Split(':')[0], "@S", Convert.ToInt32(field.Split(':')[1]));
             }
-            string reply = new IVR.TransactionFunction().GetRequest("R0400LT000000000101" + "000000770077" + "0001" + "0001" + "1234" + "     ");
+            string reply = new global::IVR.TransactionFunction().GetRequest("R0400LT000000000101" + "000000770077" + "0001" + "0001" + "1234" + "     ");
             Assert.Equal("R0400LR000000000101" + "A" + "770077      " + "2 " + "IVRDRUG   " + "0", reply);
         }
     }
