@@ -127,10 +127,10 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
   MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
-  SMS int NULL, MName varchar(100) NULL, AddressLine2 varchar(200) NULL, LabelLanguage varchar(50) NULL, ShippingFName varchar(100) NULL, ShippingLName varchar(100) NULL,
-  ShippingAddress varchar(200) NULL, ShippingAddress2 varchar(200) NULL, ShippingCity varchar(100) NULL, ShippingState bigint NULL,
-  ShippingZip varchar(20) NULL, ShippingPhone varchar(30) NULL, ShippingEmail varchar(200) NULL);
-  LabelLanguage varchar(10) NULL);
+  SMS int NULL, MName varchar(100) NULL, AddressLine2 varchar(200) NULL, LabelLanguage varchar(10) NULL,
+  ShippingFName varchar(100) NULL, ShippingLName varchar(100) NULL, ShippingAddress varchar(200) NULL,
+  ShippingAddress2 varchar(200) NULL, ShippingCity varchar(100) NULL, ShippingState bigint NULL, ShippingZip varchar(20) NULL,
+  ShippingPhone varchar(30) NULL, ShippingEmail varchar(200) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -152,9 +152,8 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
   Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
   RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL,
-  DrugDosageForm varchar(100) NULL, DrugStrength varchar(100) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL);
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL);
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
+  DrugDosageForm varchar(100) NULL, DrugStrength varchar(100) NULL);
 -- A compound formula (an rx_drug row) and its ingredients with their costs.
 CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
   Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
@@ -291,19 +290,18 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL,
-  TrackingNumber varchar(50) NULL, ShippoProvider varchar(50) NULL, ShippoTransactionID varchar(100) NULL, ShippingLabel varchar(200) NULL,
-  ShippingCost varchar(20) NULL, ShippingCollectAmount varchar(20) NULL, ShippingTotal varchar(20) NULL, ShippingDate datetime NULL,
-  ShippedBy bigint NULL, ShippingLabelPrinted int NULL, ShippingPayMode varchar(50) NULL, PBTText int NULL, PBTPayment int NULL,
-  nimblerx int NULL, AlbenorUpload int NULL, DriverID bigint NULL, ReceipentName varchar(100) NULL,
-  EsignImage varchar(200) NULL, PatientAccepted int NULL, VirtualRPHAck int NULL, IsTransferOut int NULL, SureScriptMsgID varchar(100) NULL,
-  MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL, MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL,
-  MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL, StatOvernightOrderUUID varchar(100) NULL,
-  StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL, StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL);
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL);
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, ParataPassware int NULL);
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL,
+  TrackingNumber varchar(50) NULL, ShippoProvider varchar(50) NULL, ShippoTransactionID varchar(100) NULL,
+  ShippingLabel varchar(200) NULL, ShippingCost varchar(20) NULL, ShippingCollectAmount varchar(20) NULL,
+  ShippingTotal varchar(20) NULL, ShippingDate datetime NULL, ShippedBy bigint NULL, ShippingLabelPrinted int NULL,
+  ShippingPayMode varchar(50) NULL, PBTText int NULL, PBTPayment int NULL, nimblerx int NULL, AlbenorUpload int NULL,
+  DriverID bigint NULL, ReceipentName varchar(100) NULL, EsignImage varchar(200) NULL, PatientAccepted int NULL,
+  VirtualRPHAck int NULL, SureScriptMsgID varchar(100) NULL, MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL,
+  MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL, MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL,
+  StatOvernightOrderUUID varchar(100) NULL, StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL,
+  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -489,8 +487,8 @@ CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
+  BCCTo varchar(200) NULL,
   MedzoomerAPIKey varchar(200) NULL, MedzoomerURL varchar(500) NULL);
-  BCCTo varchar(200) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
@@ -586,55 +584,6 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
-
--- src/BelmeRix/Administration (payments, shipping) and SureScript: the virtual payments and their pay-by-text links,
--- the cash ledger the shipping payments post to, the e-prescribing messages received, the texts sent and the start user's rights to
--- these queues.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 211, 1, 0), ('1', 280, 1, 0), ('1', 438, 1, 0), ('1', 450, 1, 0),
-  ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 531, 1, 0), ('1', 534, 1, 0);
-CREATE TABLE Rx_VirtualPayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, FirstName varchar(100) NULL,
-  LastName varchar(100) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL, City varchar(100) NULL, State varchar(50) NULL,
-  Zip varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, PaymentAmount decimal(18,2) NULL, TrackingNumber varchar(50) NULL,
-  PayMode varchar(50) NULL, PaymentDate datetime NULL, PaymentReceived int NULL, ApprovalNo varchar(50) NULL, CreatedBy bigint NULL);
-CREATE TABLE pos_cashledger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID varchar(50) NULL, Description int NULL, ItemDesc varchar(100) NULL,
-  PaymentModeDesc varchar(50) NULL, Debit decimal(18,2) NULL, Credit decimal(18,2) NULL, Remark varchar(500) NULL, CreatedDate datetime NULL,
-  CreatedBy varchar(50) NULL);
-CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, MsgID varchar(100) NULL, RelatesToMsgID varchar(100) NULL,
-  MsgType varchar(50) NULL, [From] varchar(50) NULL, ResponseMsg varchar(max) NULL, IsXml int NULL, EPCS int NULL, RefilledFromRxID varchar(50) NULL,
-  PatientName varchar(200) NULL, DOB varchar(20) NULL, PrescriberName varchar(200) NULL, NDC varchar(20) NULL, DrugName varchar(200) NULL,
-  Notes varchar(1000) NULL, DeniedReason varchar(1000) NULL, IsDenied int NULL, IsRead int NULL, IsDeleted int NULL, IsPrint int NULL,
-  PrintedBy varchar(50) NULL, IsOther int NULL, SentDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
--- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
-CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
-  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
-  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
-  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL);
-CREATE TABLE Rx_SMSSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Url varchar(500) NULL, UserName varchar(100) NULL, APIKey varchar(200) NULL,
-  SMSPhoneNo varchar(30) NULL, Active int NULL, TextMessageServiceName varchar(50) NULL, RingRxPhoneNo varchar(30) NULL,
-  IsTransferoutMessage int NULL, TransferoutMessage varchar(1000) NULL, TransferoutMessageDefault varchar(1000) NULL);
-CREATE TABLE Rx_SMSMessageType (ID bigint IDENTITY(1,1) PRIMARY KEY, MessageType varchar(100) NULL, Active int NULL);
-CREATE TABLE Rx_SentSMS (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
-  RxID bigint NULL, FirstName varchar(100) NULL, LastName varchar(100) NULL, MobilePhone varchar(30) NULL, SentExternalID varchar(50) NULL,
-  ExternalID varchar(50) NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
-  ToPhoneNumber varchar(30) NULL, MessageText varchar(max) NULL, MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL,
-  IsSent int NULL, IsRead int NULL, ErrorText varchar(500) NULL, DateCreated datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
--- src/BelmeRix/HL7 (the incoming message queue): the refill requests that came by HL7, nursing home, phone or portal,
--- the phone system's (NexIPTel, Medtel) requests and settings, and the patients who signed up on the web portal.
-CREATE TABLE rx_NexiptelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, transactionType varchar(50) NULL, rxNumber varchar(50) NULL,
-  lastName varchar(100) NULL, firstName varchar(100) NULL, phoneNumber varchar(30) NULL, lastPrescriptionFillDate varchar(20) NULL,
-  Notes varchar(1000) NULL, callBackPhoneNumber varchar(30) NULL, callBackPhoneNumberType varchar(5) NULL,
-  updatePhoneNumberInPatientProfile varchar(5) NULL, sendRefillRequestToPrescriber varchar(5) NULL, Saved int NULL,
-  ActionDate datetime NULL, ActionBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_NexiptelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Url varchar(500) NULL, apiKey varchar(200) NULL, Active int NULL);
-CREATE TABLE rx_MedtelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CmdID varchar(10) NULL, MsgID varchar(100) NULL, RXNum varchar(50) NULL,
-  AuthID varchar(50) NULL, DeliveryMethod varchar(50) NULL, Request varchar(max) NULL, Response varchar(max) NULL, Saved int NULL,
-  Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_MedtelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SendToIP varchar(50) NULL, SendToPortNo varchar(10) NULL, Active int NULL);
-CREATE TABLE AdvancedConnect_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LastName varchar(100) NULL, FirstName varchar(100) NULL,
-  DOB varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, Saved int NULL, Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
--- The claim reversal queue the virtual pharmacist and custom log screens fill (RxReveverse lists it).
-CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
@@ -650,6 +599,11 @@ CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bi
 CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
   CompleteRequest varchar(max) NULL, [Type] varchar(10) NULL, IsSent int NULL, IsReveresed int NULL DEFAULT 0, Active int NULL DEFAULT 1,
   IsAccepted int NULL, Response varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
+  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
+  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
+  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
+  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
 -- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
 CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
   CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -700,6 +654,46 @@ CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug
 CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
   Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
 CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);
--- The label print queue (GARLADOR.PrintQueue) and the label print log: the labels printed, by Rx, user and label type.
-CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
-  LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- src/BelmeRix/Administration (payments, shipping) and SureScript: the virtual payments and their pay-by-text links,
+-- the cash ledger the shipping payments post to, the e-prescribing messages received, the texts sent and the start user's rights to
+-- these queues.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 211, 1, 0), ('1', 280, 1, 0), ('1', 438, 1, 0), ('1', 450, 1, 0),
+  ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 531, 1, 0), ('1', 534, 1, 0);
+CREATE TABLE Rx_VirtualPayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, FirstName varchar(100) NULL,
+  LastName varchar(100) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL, City varchar(100) NULL, State varchar(50) NULL,
+  Zip varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, PaymentAmount decimal(18,2) NULL, TrackingNumber varchar(50) NULL,
+  PayMode varchar(50) NULL, PaymentDate datetime NULL, PaymentReceived int NULL, ApprovalNo varchar(50) NULL, CreatedBy bigint NULL);
+CREATE TABLE pos_cashledger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID varchar(50) NULL, Description int NULL, ItemDesc varchar(100) NULL,
+  PaymentModeDesc varchar(50) NULL, Debit decimal(18,2) NULL, Credit decimal(18,2) NULL, Remark varchar(500) NULL, CreatedDate datetime NULL,
+  CreatedBy varchar(50) NULL);
+CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, MsgID varchar(100) NULL, RelatesToMsgID varchar(100) NULL,
+  MsgType varchar(50) NULL, [From] varchar(50) NULL, ResponseMsg varchar(max) NULL, IsXml int NULL, EPCS int NULL, RefilledFromRxID varchar(50) NULL,
+  PatientName varchar(200) NULL, DOB varchar(20) NULL, PrescriberName varchar(200) NULL, NDC varchar(20) NULL, DrugName varchar(200) NULL,
+  Notes varchar(1000) NULL, DeniedReason varchar(1000) NULL, IsDenied int NULL, IsRead int NULL, IsDeleted int NULL, IsPrint int NULL,
+  PrintedBy varchar(50) NULL, IsOther int NULL, SentDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_SMSSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Url varchar(500) NULL, UserName varchar(100) NULL, APIKey varchar(200) NULL,
+  SMSPhoneNo varchar(30) NULL, Active int NULL, TextMessageServiceName varchar(50) NULL, RingRxPhoneNo varchar(30) NULL,
+  IsTransferoutMessage int NULL, TransferoutMessage varchar(1000) NULL, TransferoutMessageDefault varchar(1000) NULL);
+CREATE TABLE Rx_SMSMessageType (ID bigint IDENTITY(1,1) PRIMARY KEY, MessageType varchar(100) NULL, Active int NULL);
+CREATE TABLE Rx_SentSMS (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
+  RxID bigint NULL, FirstName varchar(100) NULL, LastName varchar(100) NULL, MobilePhone varchar(30) NULL, SentExternalID varchar(50) NULL,
+  ExternalID varchar(50) NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
+  ToPhoneNumber varchar(30) NULL, MessageText varchar(max) NULL, MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL,
+  IsSent int NULL, IsRead int NULL, ErrorText varchar(500) NULL, DateCreated datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- src/BelmeRix/HL7 (the incoming message queue): the phone system's (NexIPTel, Medtel) requests and settings and the
+-- patients who signed up on the web portal (the refill requests are Rx_RefillResponse above).
+CREATE TABLE rx_NexiptelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, transactionType varchar(50) NULL, rxNumber varchar(50) NULL,
+  lastName varchar(100) NULL, firstName varchar(100) NULL, phoneNumber varchar(30) NULL, lastPrescriptionFillDate varchar(20) NULL,
+  Notes varchar(1000) NULL, callBackPhoneNumber varchar(30) NULL, callBackPhoneNumberType varchar(5) NULL,
+  updatePhoneNumberInPatientProfile varchar(5) NULL, sendRefillRequestToPrescriber varchar(5) NULL, Saved int NULL,
+  ActionDate datetime NULL, ActionBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_NexiptelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Url varchar(500) NULL, apiKey varchar(200) NULL, Active int NULL);
+CREATE TABLE rx_MedtelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CmdID varchar(10) NULL, MsgID varchar(100) NULL, RXNum varchar(50) NULL,
+  AuthID varchar(50) NULL, DeliveryMethod varchar(50) NULL, Request varchar(max) NULL, Response varchar(max) NULL, Saved int NULL,
+  Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_MedtelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SendToIP varchar(50) NULL, SendToPortNo varchar(10) NULL, Active int NULL);
+CREATE TABLE AdvancedConnect_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LastName varchar(100) NULL, FirstName varchar(100) NULL,
+  DOB varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, Saved int NULL, Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- The claim reversal queue the virtual pharmacist and custom log screens fill (RxReveverse lists it).
+CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());

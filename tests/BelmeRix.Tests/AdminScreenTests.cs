@@ -25,6 +25,27 @@ namespace BelmeRix.Tests
                 + type.ToUpper() + "', 'SPI" + id + "', '" + string.Format(NewRx, id, type, patient) + "', 1, '" + patient + ", ANN', '01/02/1950', 'LISINOPRIL 10 MG TAB', getdate(), getdate()); select scope_identity()");
         }
 
+        [Theory]
+        [InlineData("BelmeRix.Administration.ShippingOrderQ")]
+        [InlineData("BelmeRix.Administration.ShippoShippingQ")]
+        [InlineData("BelmeRix.Administration.Medzoomer")]
+        [InlineData("BelmeRix.Administration.StatOvernight")]
+        [InlineData("BelmeRix.Administration.VirtualPayment")]
+        [InlineData("BelmeRix.Administration.OmnicellQ")]
+        [InlineData("BelmeRix.Administration.BonsaQ")]
+        [InlineData("BelmeRix.Administration.PharmacyCommunication")]
+        [InlineData("BelmeRix.TransferIn.frmInterStoreTransfer")]
+        public void ScreenOpens(string name)
+        {
+            Form f = null;
+            Assert.Empty(Popups(() =>
+            {
+                f = (Form)Activator.CreateInstance(typeof(Program).Assembly.GetType(name));
+                f.Show();
+            }));
+            f.Dispose();
+        }
+
         [Fact]
         public void ERxHistoryListsThePatientsMessagesAndAttachesOneAsTheRxImage()
         {
