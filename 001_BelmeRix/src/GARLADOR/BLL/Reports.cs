@@ -29,6 +29,20 @@ namespace GARLADOR.BLL
         public string DrugClass { get; set; }
         public int CompoundType { get; set; }
         public string PatientType { get; set; }
+        public string DrugID { get; set; }
+        public string Active_drug { get; set; }
+        public string DrugType { get; set; }
+
+        /// <summary>
+        /// The Rxs the virtual pharmacist checks, filled between the dates, of the plan ("": all,
+        /// "casx": cash, "all": every plan, else its id), patient type, nursing home, drug, drug
+        /// status and type; Ack "0" those not acknowledged yet, "1" those acknowledged, "" all.
+        /// </summary>
+        public DataSet VirtualRPHReport(string Ack)
+        {
+            return Sp.Set("VirtualRPHReport", "@FromDate", FromDate, "@ToDate", ToDate, "@InsurancePlanID", InsurancePlanID, "@PatientType", PatientType,
+                "@NursingHomeID", NursingHomeID, "@DrugID", DrugID, "@Active", Active_drug, "@DrugType", DrugType, "@Ack", Ack);
+        }
 
         /// <summary>The custom Rx log with the screen's filters, query parts and sort.</summary>
         public DataSet CustomLogNew()
@@ -125,6 +139,30 @@ namespace GARLADOR.BLL
                 "from (select p.Fill_Date, p.PrescriberID, p.InsurancePlanID PlanID, p.IsRefill, pr.PrescriberName, pr.Address, pr.City, pr.State, pr.Zip, pr.Office_Phone Phone " +
                 "from RX_Process p join RX_Prescriber pr on pr.RecordID=p.PrescriberID) s " + DynamicQuery + " group by PrescriberID, PrescriberName, Address, City, State, Zip, Phone").Copy());
             return ds;
+        }
+
+        /// <summary>The claims of a plan ("0": all) between the dates, of the given Rx statuses; then their totals.</summary>
+        public DataSet AllRxReport(string planID, DateTime fromDate, DateTime toDate, string rxStatus)
+        {
+            return Sp.Set("AllRxReport", "@PlanID", planID, "@FromDate", fromDate, "@ToDate", toDate, "@RxStatus", rxStatus);
+        }
+
+        /// <summary>The deleted Rxs; DynamicQuery holds the screen's filters.</summary>
+        public DataSet DeletedRx()
+        {
+            return Sp.Set("DeletedRx", "@DynamicQuery", DynamicQuery);
+        }
+
+        /// <summary>The Rxs on hold filled between the dates; query holds the screen's filters.</summary>
+        public DataSet HoldRxReport(DateTime fromDate, DateTime toDate, string query)
+        {
+            return Sp.Set("HoldRxReport", "@FromDate", fromDate, "@ToDate", toDate, "@Query", query);
+        }
+
+        /// <summary>The unbilled (or, with transmitQ, queued for transmission) Rxs of the patient types, user ("0": all) and patient ("0": all); then the patients, retail and LTC.</summary>
+        public DataSet UnbilledRx(DateTime fromDate, DateTime toDate, bool transmitQ, string patientType, string userType, string patientID)
+        {
+            return Sp.Set("UnbilledRx", "@FromDate", fromDate, "@ToDate", toDate, "@TransmitQ", transmitQ, "@PatientType", patientType, "@UserType", userType, "@PatientID", patientID);
         }
     }
 }
