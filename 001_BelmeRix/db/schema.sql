@@ -838,6 +838,7 @@ INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (3, 'CREDIT CARD');
 -- The screens compare a nursing home's Status with numbers (Status = 1) as with quoted ones: a number.
 ALTER TABLE RX_NursingHome DROP COLUMN [Status];
+ALTER TABLE RX_NursingHome ADD [Status] int NULL;
 -- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings, transfer-to pharmacies, the fax queue.
 -- The start's user may open these screens (Rx lookup, transfer out, mass mail, sig codes).
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 188, 1, 0), ('1', 240, 1, 0), ('1', 417, 1, 0), ('1', 430, 1, 0);

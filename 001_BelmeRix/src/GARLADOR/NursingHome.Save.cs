@@ -327,7 +327,7 @@ namespace GARLADOR
                 { "Phone", txtNurPhone.Text.Trim() }, { "EmailID", txtEmailId.Text.Trim() }, { "Remark", txtNurRemark.Text.Trim() },
                 { "Indicate_Refills_Number", txtIndicateRefillDue.Text.Trim() }, { "Indicate_Control_Refills_Number", txtIndicateControlRefillDue.Text.Trim() },
                 { "Techid", Selected(cmbTech) }, { "eMarID", Selected(cmbEmarID) }, { "RefeMarID", txtrefEmarID.Text.Trim() },
-                { "Cycleid", Selected(cmbCycle) }, { "Status", chkStatus.Checked ? "1" : "0" }, { "MARTimeFormat", cmbMArfromat.Text },
+                { "Cycleid", Selected(cmbCycle) }, { "Status", chkStatus.Checked ? 1 : 0 }, { "MARTimeFormat", cmbMArfromat.Text },
                 { "DispenseUsing", Selected(cmbPDisUsing) }, { "ChargeAccMaxCopayLimit", txtChargAccMaxCopayLimit.Text.Trim() },
                 { "CashRxMaxLimit", txtCashRxMaxLimit.Text.Trim() }, { "HighCopaylimit", txtHighCopayLimit.Text.Trim() },
                 { "DrugEducation", chkDrugEducation.Checked ? 1 : 0 }, { "LtcBilling", chkLtcBilling.Checked ? 1 : 0 },
