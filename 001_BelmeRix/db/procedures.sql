@@ -1402,3 +1402,49 @@ create or replace function WinRx_AlertInboxCount(receiverid text) returns table 
 create or replace function WinRx_GetNursingHomes(pharmacycode text) returns table ("NHName" text, "FacilityCode" text) language sql as $$
   select n.nursing_homename::text, n.facilitycode::text from rx_nursinghome n
   where coalesce(n.facilitycode, '') <> '' and coalesce(n.status, 1) = 1 order by 1 $$;
+
+-- fn_ParseDelimitedStrings: the parts of a delimited list (the screens' "in (select value from ...)" filters).
+create or replace function fn_ParseDelimitedStrings(string text, delimiter text) returns table (value text) language sql immutable as $$
+  select trim(x) from unnest(string_to_array(string, delimiter)) x where trim(x) <> '' $$;
+
+-- The LTC patients' Rx (PR) the nursing home screens list, filtering condition "and ..." on PR (NursingID, RxStatus as text, ...).
+create or replace function nh_rx(filteringcondition text) returns text language sql immutable as $$
+  select 'from (select p.RecordID, p.RxPrintID, p.PatientID, p.Fill_Date, p.QtyFilled, p.Refills, p.RxStatus::text RxStatus, p.IsPRN, p.PrintOnMAR,
+    p.IsTreatment, p.ParataPassware, p.eMarID, p.Status, p.CreatedDate, p.RxRefillID, pt.NursingID, pt.PName, d.Drug_Name, d.Generic_Drug
+    from rx_process p join rx_patient pt on pt.RecordID = p.PatientID left join rx_drug d on d.RecordID = p.DrugID where pt.PatientType = 234) PR
+    left join rx_nursinghome n on n.RecordID = PR.NursingID left join mrxstatus m on m.ID::text = PR.RxStatus
+    where coalesce(PR.Status::text, ''1'') = ''1'' ' || coalesce(filteringcondition, '') $$;
+create or replace function nh_rx_columns() returns text language sql immutable as $$
+  select 'row_number() over (order by PR.PName, PR.Fill_Date, PR.RecordID) "SNo", PR.RecordID "RecordId", PR.PatientID "PatientID",
+    PR.PName::text "Patient Name", PR.RxPrintID::text "Rx #", to_char(PR.Fill_Date, ''MM/DD/YYYY'') "Fill Date", PR.Drug_Name::text "Drug Name",
+    case coalesce(PR.Generic_Drug::text, ''0'') when ''1'' then ''Generic'' else ''Brand'' end "DrugType", PR.QtyFilled "Qty", PR.Refills "Refills",
+    m.ShortDesc::text "RxS", case coalesce(PR.IsPRN::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PRN",
+    case coalesce(PR.IsTreatment::text, ''0'') when ''1'' then ''Y'' else ''N'' end "MaintMAR",
+    case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "emarid", ''''::text "eMarType",
+    to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate"' $$;
+
+-- NHRxLog: the nursing home Rx log: the Rx, their count, and the Rx count of each patient.
+create or replace function NHRxLog(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor; patients refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', case coalesce(PR.PrintOnMAR::text, ''0'') when ''1'' then ''Y'' else ''N'' end "Mar",
+    n.Nursing_HomeName::text "LTC", case when exists (select 1 from rx_labelprintlog l where l.RxID = PR.RecordID) then ''Y'' else ''N'' end "LP",
+    case when coalesce(PR.eMarID, 0) <> 0 then ''Y'' else ''N'' end "eMar", case coalesce(PR.Status::text, ''1'') when ''1'' then ''Y'' else ''N'' end "Active" '
+    || nh_rx(filteringcondition);
+  return next rows;
+  open total for execute 'select count(*) "Total" ' || nh_rx(filteringcondition);
+  return next total;
+  open patients for execute 'select PR.PatientID "PatientID", max(PR.PName)::text "Patient", count(*) "RxCount", ''LTC''::text "PatType" '
+    || nh_rx(filteringcondition) || ' group by PR.PatientID order by 2';
+  return next patients;
+end $$;
+
+-- LTCProductionQReport: the LTC Rx to produce, with their home, its e-mail and what was sent back.
+create or replace function LTCProductionQReport(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', n.Nursing_HomeName::text "NH_Name", n.EmailID::text "LTCEmail",
+    case when coalesce(PR.RxRefillID, 0) = 0 then ''New'' else ''Refill'' end "LTCRx", ''''::text "Notes", ''N''::text "RxImg", ''''::text "ScanRx",
+    ''N''::text "SentToLTC", ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate" ' || nh_rx(filteringcondition);
+  return next rows;
+end $$;

@@ -127,6 +127,32 @@ namespace BelmeRix.Tests
             Assert.Equal("1", Scalar("select count(*) from Rx_DispillTiming where RxID = " + rx));
         }
 
+        [Fact]
+        public void LtcRxAreLoggedAndQueuedForProduction()
+        {
+            string rxNo = new Random().Next(100000, 999999).ToString();
+            string home = Scalar("insert into RX_NursingHome (Nursing_HomeName, Status, EmailID) values ('LOG HOME " + rxNo + "', 1, 'home@example.com'); select scope_identity()");
+            string patient = Scalar("insert into RX_Patient (PName, PatientType, NursingID) values ('LTC " + rxNo + "', 234, " + home + "); select scope_identity()");
+            string drug = Scalar("insert into RX_Drug (Drug_Name) values ('ASPIRIN 81MG'); select scope_identity()");
+            Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, Fill_Date, QtyFilled, Status, IsPRN) values ('" + rxNo + "', " + patient + ", " + drug + ", getdate(), 30, 1, 1); select 1");
+            using (NursingHomeRxLog f = new NursingHomeRxLog())
+            {
+                Popups(f.Show);
+                Assert.Equal(new string[0], Popups(() => Call(f, "btnGenReport_Click_1")));
+                DataGridViewRow row = Get<DataGridView>(f, "dgvSearch").Rows.Cast<DataGridViewRow>().First(r => r.Cells["Rx #"].Value.ToString() == rxNo);
+                Assert.Equal("ASPIRIN 81MG", row.Cells["Drug Name"].Value);
+                Assert.Equal("Y", row.Cells["PRN"].Value);
+            }
+            using (BelmeRix.NursingHome.LTCProductionQReport f = new BelmeRix.NursingHome.LTCProductionQReport())
+            {
+                Popups(f.Show);
+                Assert.Equal(new string[0], Popups(() => Call(f, "btnGenReport_Click_1")));
+                DataGridViewRow row = Get<DataGridView>(f, "dgvSearch").Rows.Cast<DataGridViewRow>().First(r => r.Cells["Rx #"].Value.ToString() == rxNo);
+                Assert.Equal("home@example.com", row.Cells["LTCEmail"].Value);
+                Assert.Equal("Rx Add", row.Cells["LTCRx"].Value);
+            }
+        }
+
         static void DB(string name)
         {
             GARLADOR.BLL.DB.ExecuteQuery("insert into RX_NursingHome (Nursing_HomeName, Status) values ('" + name + "', '1')");
