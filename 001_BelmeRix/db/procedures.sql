@@ -1420,7 +1420,7 @@ create or replace function nh_rx_columns() returns text language sql immutable a
     case coalesce(PR.Generic_Drug::text, ''0'') when ''1'' then ''Generic'' else ''Brand'' end "DrugType", PR.QtyFilled "Qty", PR.Refills "Refills",
     m.ShortDesc::text "RxS", case coalesce(PR.IsPRN::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PRN",
     case coalesce(PR.IsTreatment::text, ''0'') when ''1'' then ''Y'' else ''N'' end "MaintMAR",
-    case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "emarid", ''''::text "eMarType",
+    case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "eMarID", ''''::text "eMarType",
     to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate"' $$;
 
 -- NHRxLog: the nursing home Rx log: the Rx, their count, and the Rx count of each patient.
@@ -1429,7 +1429,7 @@ declare rows refcursor; total refcursor; patients refcursor;
 begin
   open rows for execute 'select ' || nh_rx_columns() || ', case coalesce(PR.PrintOnMAR::text, ''0'') when ''1'' then ''Y'' else ''N'' end "Mar",
     n.Nursing_HomeName::text "LTC", case when exists (select 1 from rx_labelprintlog l where l.RxID = PR.RecordID) then ''Y'' else ''N'' end "LP",
-    case when coalesce(PR.eMarID, 0) <> 0 then ''Y'' else ''N'' end "eMar", case coalesce(PR.Status::text, ''1'') when ''1'' then ''Y'' else ''N'' end "Active" '
+    case when coalesce(PR.eMarID::text, '''') not in (''0'', '''') then ''Y'' else ''N'' end "eMar", case coalesce(PR.Status::text, ''1'') when ''1'' then ''Y'' else ''N'' end "Active" '
     || nh_rx(filteringcondition);
   return next rows;
   open total for execute 'select count(*) "Total" ' || nh_rx(filteringcondition);
@@ -1444,7 +1444,7 @@ create or replace function LTCProductionQReport(filteringcondition text) returns
 declare rows refcursor;
 begin
   open rows for execute 'select ' || nh_rx_columns() || ', n.Nursing_HomeName::text "NH_Name", n.EmailID::text "LTCEmail",
-    case when coalesce(PR.RxRefillID, 0) = 0 then ''New'' else ''Refill'' end "LTCRx", ''''::text "Notes", ''N''::text "RxImg", ''''::text "ScanRx",
+    case when coalesce(PR.RxRefillID::text, ''0'') = ''0'' then ''New'' else ''Refill'' end "LTCRx", ''''::text "Notes", ''N''::text "RxImg", ''''::text "ScanRx",
     ''N''::text "SentToLTC", ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate" ' || nh_rx(filteringcondition);
   return next rows;
 end $$;

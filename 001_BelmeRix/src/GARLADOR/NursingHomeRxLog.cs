@@ -302,7 +302,7 @@ namespace GARLADOR
                 ClsGeneral.DgvSetting(dgvSearch, true, "Rx #,Qty,Refills", "Select,SNo,PRN,MaintMAR,RxS,PP,Active,Mar,eMar,LP");
 
                 dgvSearch.Columns["RecordId"].Visible = false;
-                dgvSearch.Columns["emarid"].Visible = false;
+                dgvSearch.Columns["eMarID"].Visible = false;
                 dgvSearch.Columns["PatientID"].Visible = false;
                 dgvSearch.Columns["Patient Name"].Visible = false;
 

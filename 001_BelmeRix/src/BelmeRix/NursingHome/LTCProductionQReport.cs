@@ -335,7 +335,7 @@ namespace BelmeRix.NursingHome
                 dgvSearch.ScrollBars = ScrollBars.Both;
                 dgvSearch.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
                 dgvSearch.Columns["RecordId"].Visible = false;
-                dgvSearch.Columns["emarid"].Visible = false;
+                dgvSearch.Columns["eMarID"].Visible = false;
                 dgvSearch.Columns["PP"].Visible = false;
                 dgvSearch.Columns["ProcessDate"].Visible = false;
                 dgvSearch.Columns["eMarType"].Visible = false;
