@@ -309,7 +309,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   ParentRxID bigint NULL, RxRefillID int NULL, PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
   InsurancePlanID bigint NULL, Fill_Date datetime NULL, Due_Date datetime NULL, Days int NULL, QtyFilled decimal(18,4) NULL,
   QtyRem decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL, Dispense_Status int NULL, [Status] int NULL,
-  IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
+  IsTreatment int NULL, IsPRN int NULL, PrintOnMAR int NULL, AutoRefill int NULL, IsRefill int NULL,
   ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
   Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL,
@@ -330,7 +330,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   VirtualRPHAck int NULL, SureScriptMsgID varchar(100) NULL, MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL,
   MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL, MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL,
   StatOvernightOrderUUID varchar(100) NULL, StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL,
-  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL, ParataPassware int NULL);
+  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL, ParataPassware int NULL, isSentParataPassware int NULL, SigInfo varchar(500) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);

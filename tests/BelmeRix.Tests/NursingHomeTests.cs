@@ -153,6 +153,23 @@ namespace BelmeRix.Tests
             }
         }
 
+        [Fact]
+        public void RxForThePackagingMachineAreListed()
+        {
+            string rxNo = new Random().Next(100000, 999999).ToString();
+            string patient = Scalar("insert into RX_Patient (PName, PatientType) values ('PACK " + rxNo + "', 234); select scope_identity()");
+            Scalar("insert into RX_Process (RxPrintID, PatientID, Fill_Date, QtyFilled, Status, PrintOnMAR, ParataPassware, InsurancePlanId) values ('" + rxNo + "', " + patient + ", convert(datetime, convert(varchar(10), getdate(), 101)), 28, 1, 1, 1, 0); select 1");
+            Scalar("insert into RX_Process (RxPrintID, PatientID, Fill_Date, QtyFilled, Status, PrintOnMAR, ParataPassware, InsurancePlanId) values ('S" + rxNo + "', " + patient + ", convert(datetime, convert(varchar(10), getdate(), 101)), 28, 1, 1, 0, 0); select 1");
+            using (BelmeRix.RxSafeRapidPack f = new BelmeRix.RxSafeRapidPack())
+            {
+                Assert.Equal(new string[0], Popups(f.Show));
+                Assert.Equal(new string[0], Popups(() => Call(f, "btnGenReport_Click")));
+                List<string> listed = Get<DataGridView>(f, "dgvSearch").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()).ToList();
+                Assert.Contains(rxNo, listed);
+                Assert.DoesNotContain("S" + rxNo, listed);
+            }
+        }
+
         static void DB(string name)
         {
             GARLADOR.BLL.DB.ExecuteQuery("insert into RX_NursingHome (Nursing_HomeName, Status) values ('" + name + "', '1')");
