@@ -294,10 +294,9 @@ namespace GARLADOR
             SaveGrid(dgvRxExpiryDateSettings, "Rx_RxExpiryDateSetting");
         }
 
-        /// <summary>The password settings (manager password skip) are boxes of RX_Miscellaneous: loaded and saved with it.</summary>
+        /// <summary>The auto-run service tab's settings are boxes of RX_Miscellaneous: loaded at the start and saved with the others.</summary>
         private void PasswordTypeSetting()
         {
-            LoadSettings("RX_Miscellaneous");
         }
 
         private void SavePasswordTypeSetting()
