@@ -116,6 +116,9 @@ create or replace function Insurance_Add(plancode text default null, recordid bi
   medicaidagencyno text default null, medicaidsubrogationinternalcontrolno text default null,
   genericfee text default null, brandfee text default null)
 returns table(errorcode text) language plpgsql as $$ begin
+  if exists (select 1 from rx_insurance r where upper(r.plancode) = upper(insurance_add.plancode) and coalesce(r."status", 1) <> 2) then
+    return query select 'AlreadyExists'::text; return;
+  end if;
   insert into rx_insurance (plancode, planname, alt_phone_1, "340b_plan_type", plan_bin, "status",
   usualandcustomarychargeforbrand, usualandcustomarychargeforgeneric, dirfeeforbrand, dirfeeforgeneric, applywithltc,
   totaltype, pricetype, maxallowedamountwithinhouseplan, overrideawp, overrideawpamount, autogenerateclaimresponse,
@@ -417,8 +420,9 @@ begin return (select refills from rx_process where recordid = rxid); end $$;
 create or replace function ChangeRxStatus(rphid text, rxid text, status text, copay text, insamount text, dispensefee text, ingredientcost text,
   userid text) returns setof integer language plpgsql as $$
 begin
-  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = ChangeRxStatus.copay::numeric, approvedbyins = ChangeRxStatus.insamount::numeric,
-    dispensefees = ChangeRxStatus.dispensefee::numeric, ingredientcost = ChangeRxStatus.ingredientcost::numeric, modifieddate = localtimestamp
+  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = tonum(ChangeRxStatus.copay), approvedbyins = tonum(ChangeRxStatus.insamount),
+    dispensefees = tonum(ChangeRxStatus.dispensefee), ingredientcost = tonum(ChangeRxStatus.ingredientcost), rphid = ChangeRxStatus.rphid,
+    modifieddate = localtimestamp
     where recordid = ChangeRxStatus.rxid::bigint;
 end $$;
 
@@ -536,15 +540,6 @@ $$;
 create or replace function DeliveryLogByRxID(rxno text) returns setof rx_deliverytransaction language sql as $$
   select d.* from rx_deliverytransaction d join rx_process p on p.recordid = d.rxno where p.rxprintid = DeliveryLogByRxID.rxno order by d.id;
 $$;
-
--- ChangeRxStatus: the Rx's status set by hand with the copay and the plan's paid amount (RX_Process holds no
--- dispensing fee or ingredient cost columns yet).
-create or replace function ChangeRxStatus(rphid text, rxid text, status text, copay text, insamount text, dispensefee text,
-  ingredientcost text, userid text) returns setof integer language plpgsql as $$ begin
-  update rx_process set rxstatus = ChangeRxStatus.status::int, copay = nullif(ChangeRxStatus.copay, '')::numeric,
-    approvedbyins = nullif(insamount, '')::numeric, rphid = ChangeRxStatus.rphid, modifieddate = localtimestamp
-   where recordid = ChangeRxStatus.rxid::bigint;
-end $$;
 
 -- GARLADOR screens E to P. EzMAR deliveries: a facility's (FacilityCode nhid) active patients; the MAR
 -- medications of its patients, by timing for cassettes and by drug for bingo cards.
@@ -778,10 +773,10 @@ create or replace function SearchDrugCompoundFilter(drugid text, condition text)
   "Generic" text, "Pkg Size" numeric, "AWP" numeric, "Acquisition_Cost" numeric, "QOH" numeric, "Status" text, "ChangeActiveStatus" text)
 language sql as $$ select * from drug_compound_list(SearchDrugCompoundFilter.condition) $$;
 
--- GetTempDrug: a drug as the formula screen copies it.
+-- GetTempDrug: a drug imported from an Rx and not saved yet (Temp_RX_Drug), as the formula screen copies it.
 create or replace function GetTempDrug(drugid text) returns table ("Drug_Name" text, "NDC_ProductID" text, "Lexi_Drug_ID" text,
   "Lexi_Genproduct_ID" text, "DrugImage" text) language sql as $$
-  select drug_name, ndc_productid, lexi_drug_id, lexi_genproduct_id, drugimage from rx_drug where recordid = tonum(GetTempDrug.drugid) $$;
+  select drug_name, ndc_productid, lexi_drug_id, lexi_genproduct_id, drugimage from temp_rx_drug where recordid = tonum(GetTempDrug.drugid) $$;
 
 -- RXP_DrugActiveHistory: records who made the drugs (ids, comma separated) active or inactive and from where.
 create or replace function RXP_DrugActiveHistory(drugid text, active_drug text, createdby text default null, createdfrom text default null)
@@ -1448,3 +1443,545 @@ begin
     ''N''::text "SentToLTC", ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate" ' || nh_rx(filteringcondition);
   return next rows;
 end $$;
+
+-- The claims of the transmission screens (BLL.RxTransmission). GetAllTransmission: the patients with Rxs waiting in the
+-- transmission queue (RxStatus 2), with the screen's filter (condition) on Rxv: the Rx with its patient's type.
+create or replace function GetAllTransmission(queue text, condition text default '') returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for execute 'select row_number() over (order by max(Rxv.PName)) "SNo", false "Select", Rxv.PatientID "PatientID", max(Rxv.PName)::text "Patient",
+      case max(coalesce(Rxv.PatientType, 233)) when 234 then ''LTC'' else ''Retail'' end "PatType", count(*) "RxCount"
+    from (select p.*, pt.PName, pt.PatientType from RX_Process p left join RX_Patient pt on pt.RecordID = p.PatientID) Rxv
+    where Rxv.RxStatus = 2 ' || coalesce(condition, '') || ' group by Rxv.PatientID';
+  return next c;
+end $$;
+-- The accepted claims not reversed: of an Rx number (GetAllTransmitQ, "ReversalbyRxId") or of a patient
+-- (GetAllReversalTransmission, "ReversalbyPatientName"), newest first.
+create or replace function claims_transmitted(rxno text, patientid text) returns table ("SNo" bigint, "Select" boolean, "RecordID" bigint,
+  "RxID" bigint, "Rx#" text, "PatientID" bigint, "Patient" text, "PatType" text, "Transmit Date" text, "Transmit Time" text, "IsCOB" int,
+  "IsPartialFill" int, "Status" text) language sql as $$
+  select row_number() over (order by c.createddate desc), false, c.recordid, p.recordid, p.rxprintid::text, p.patientid, pt.pname::text,
+    case coalesce(pt.patienttype, 233) when 234 then 'LTC' else 'Retail' end, to_char(c.createddate, 'MM/DD/YYYY'), to_char(c.createddate, 'HH12:MI AM'),
+    coalesce(c.iscob, 0), coalesce(c.ispartialfill, 0), s.shortdesc::text
+  from rx_claimtransmission c join rx_process p on p.recordid = c.rxid left join rx_patient pt on pt.recordid = p.patientid
+    left join mrxstatus s on s.id = p.rxstatus
+  where coalesce(c.isclaimaccepted, 0) = 1 and coalesce(c.isreversed, 0) <> 1
+    and (coalesce(claims_transmitted.rxno, '') = '' or p.rxprintid = claims_transmitted.rxno or p.rxgroupid::text = claims_transmitted.rxno)
+    and (coalesce(tonum(claims_transmitted.patientid), 0) = 0 or p.patientid = tonum(claims_transmitted.patientid)) $$;
+create or replace function GetAllTransmitQ(searchby text, rxno text, patientid text default '0') returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from claims_transmitted(rxno, patientid); return next c; end $$;
+create or replace function GetAllReversalTransmission(searchby text, value text) returns table ("SNo" bigint, "Select" boolean, "RecordID" bigint,
+  "RxID" bigint, "Rx#" text, "PatientID" bigint, "Patient" text, "PatType" text, "Transmit Date" text, "Transmit Time" text, "IsCOB" int,
+  "IsPartialFill" int, "Status" text) language sql as $$
+  select * from claims_transmitted(case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then GetAllReversalTransmission.value end,
+    case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then '0' else GetAllReversalTransmission.value end) $$;
+
+-- AddRxTransmission: queues the Rx for transmission (once).
+create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
+  authorizationno text default null, createdby text default null, rphid text default null, patientname text default null, drugname text default null)
+  returns table (errorcode text) language plpgsql as $$
+begin
+  insert into rx_autotransmitqueue (rxid, status, tobeprocesseddate)
+  select tonum(AddRxTransmission.rxid), tonum(AddRxTransmission.status), localtimestamp
+  where not exists (select 1 from rx_autotransmitqueue q where q.rxid = tonum(AddRxTransmission.rxid));
+  return query select 'Success'::text;
+end $$;
+-- UpdateClaimTransID: the Rx takes the claim's result (Status); the claim (ClaimTransID) is accepted with its authorization
+-- number, and a claim it replaces (ClaimTransRecordID, 0 none) is reversed by it.
+create or replace function UpdateClaimTransID(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
+  authorizationno text default null, createdby text default null, rphid text default null, patientname text default null, drugname text default null,
+  claimtransrecordid text default '0') returns table (errorcode text) language plpgsql as $$
+begin
+  update rx_process p set rxstatus = tonum(UpdateClaimTransID.status), modifieddate = localtimestamp where p.recordid = tonum(UpdateClaimTransID.rxid);
+  update rx_claimtransmission c set isclaimaccepted = 1, authorizationno = UpdateClaimTransID.authorizationno where c.recordid = tonum(claimtransid);
+  update rx_claimtransmission c set isreversed = 1, reversedclaimtransmitid = tonum(claimtransid)
+  where c.recordid = tonum(claimtransrecordid) and tonum(claimtransrecordid) <> 0;
+  return query select 'Success'::text;
+end $$;
+-- UpdateClaimMultipleTransmissionID: one Rx of a multi-Rx claim (RecordID) takes its result; a reversal reverses its accepted claim.
+create or replace function UpdateClaimMultipleTransmissionID(checkedrecordids text, rxid text, status text, recordid text, userid text,
+  isreversal text default '0', rphid text default null) returns setof integer language plpgsql as $$
+begin
+  update rx_process p set rxstatus = tonum(UpdateClaimMultipleTransmissionID.status), modifieddate = localtimestamp
+  where p.recordid = tonum(UpdateClaimMultipleTransmissionID.rxid);
+  if isreversal = '1' then
+    update rx_acceptedclaimtransmission a set isreversed = 1 where a.rxid = tonum(UpdateClaimMultipleTransmissionID.rxid)
+      and a.claimtransmitid = tonum(UpdateClaimMultipleTransmissionID.recordid);
+  end if;
+end $$;
+
+
+-- The fills of a parent Rx (DisplayProfileHistoryInfo), or a patient's fills of a drug (DisplayProfileDrugHistoryInfo), newest
+-- first, as the profile history shows them.
+create or replace function rx_fillrows(parentrxid text, drugid text, patientid text) returns table ("recordid" bigint, "rxid" bigint,
+  "parentrxid" bigint, "RxPrintID" text, "patient" text, "DrugID" bigint, "GenericDrug" text, "PrescriberID" bigint, "FillDate" text, "Qty" numeric,
+  "Orderedqty" numeric, "Status" text, "reason" text, "PRN" text, "AutoRef" text, "SuspendRx" text, "IsOtherTime" text, "AI" text,
+  "Automation" text, "SRR" text, "pendingstatus" text, "sortdate" timestamp) language sql as $$
+  select p.recordid, p.recordid, coalesce(p.parentrxid, p.recordid), p.rxprintid::text, pt.pname::text, p.drugid, d.drug_name::text, p.prescriberid,
+    to_char(p.fill_date, 'MM/DD/YYYY'), p.qtyfilled, p.orderedqty, case coalesce(p.status, 1) when 0 then 'N' else 'Y' end, p.reason::text,
+    case coalesce(p.isprn, 0) when 1 then 'Y' else 'N' end, case coalesce(p.autorefill, 0) when 1 then 'Y' else 'N' end,
+    case coalesce(o.suspendrx, 0) when 1 then 'Y' else 'N' end, coalesce(p.isothertime, '0')::text, ''::text, ''::text,
+    case coalesce(o.isautorefillrequest, 0) when 1 then 'Y' else 'N' end, coalesce(p.pendingstatus, 0)::text, p.fill_date
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_rxother o on o.rxid = p.recordid
+  where case when coalesce(tonum(rx_fillrows.parentrxid), 0) <> 0 then coalesce(p.parentrxid, p.recordid) = tonum(rx_fillrows.parentrxid)
+    else p.drugid = tonum(rx_fillrows.drugid) and p.patientid = tonum(rx_fillrows.patientid) end
+  order by p.fill_date desc, p.recordid desc $$;
+create or replace function DisplayProfileHistoryInfo(parentrxid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from rx_fillrows(parentrxid, null, null); return next c; end $$;
+create or replace function DisplayProfileDrugHistoryInfo(drugid text, patientid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from rx_fillrows(null, drugid, patientid); return next c; end $$;
+
+-- GetRxClaimdata: the claims sent for an Rx number, with their requests and responses.
+create or replace function GetRxClaimdata(rxno text) returns table ("SNo" bigint, "RecordId" bigint, "Rx#" text, "Date" text, "TransactionType" text,
+  "PatientName" text, "Request" text, "Response" text) language sql as $$
+  select row_number() over (order by c.createddate desc), c.recordid, p.rxprintid::text, to_char(c.createddate, 'MM/DD/YYYY HH12:MI AM'),
+    c.transactiontype::text, c.patientname::text, coalesce(c.fullrequest, c.request)::text, c.response::text
+  from rx_claimtransmission c join rx_process p on p.recordid = c.rxid
+  where p.rxprintid = GetRxClaimdata.rxno or p.rxgroupid::text = GetRxClaimdata.rxno $$;
+
+-- DeletedRxHistory: the deleted Rxs (kept in Rx_History, gone from RX_Process) of an Rx number; GetDeletedHistory: the
+-- states kept of a deleted Rx.
+create or replace function DeletedRxHistory(rxno text) returns table ("Recordid" bigint, "Rx#" text) language sql as $$
+  select distinct h.recordid, h.rxprintid::text from rx_history h
+  where h.rxprintid = DeletedRxHistory.rxno and not exists (select 1 from rx_process p where p.recordid = h.recordid) $$;
+create or replace function GetDeletedHistory(rxid text) returns table ("TransId" bigint, "Rx#" text, "Recordid" bigint, "ModifiedBy" text,
+  "ModifiedDate" text) language sql as $$
+  select h.historyid, h.rxprintid::text, h.recordid, u.username::text, to_char(h.createddate, 'MM/DD/YYYY HH12:MI AM')
+  from rx_history h left join rx_user u on u.recordid::text = h.createdby where h.recordid = tonum(GetDeletedHistory.rxid) order by h.historyid $$;
+-- CheckRxHistory: the Rx of an Rx number as it stands (TransId 0, "Current Data") and each state kept before a change.
+create or replace function CheckRxHistory(rxno text) returns table ("Recordid" bigint, "RxID" bigint, "TransId" bigint, "ModifiedBy" text,
+  "ModifiedDate" text, "DrugID" bigint, "DrugImage" text, "ScanRx" text, "ManualPatientEducation" text) language sql as $$
+  select p.recordid, p.recordid, 0::bigint, u.username::text, 'Current Data'::text, p.drugid, d.drugimage::text, p.scanrx::text, ''::text
+  from rx_process p left join rx_user u on u.recordid::text = coalesce(p.modifiedby, p.createdby) left join rx_drug d on d.recordid = p.drugid
+  where p.rxprintid = CheckRxHistory.rxno
+  union all
+  select h.recordid, h.recordid, h.historyid, u.username::text, to_char(h.createddate, 'MM/DD/YYYY HH12:MI AM'), h.drugid, d.drugimage::text, ''::text, ''::text
+  from rx_history h left join rx_user u on u.recordid::text = h.createdby left join rx_drug d on d.recordid = h.drugid
+  where h.rxprintid = CheckRxHistory.rxno $$;
+
+-- Charge account statements (BLL.AccReceivable): each account's heading (patient, billing address, the balance before
+-- the period and at its end) and its charges and payments in the period; billingids: one id or ids comma separated.
+create or replace function chargeacc_heading(billingids text, fromdate timestamp, todate timestamp) returns table ("BillingId" bigint,
+  "PatientID" bigint, "PatientName" text, "ContactName" text, "Address" text, "GroupName" text, "FromDate" text, "ToDate" text,
+  "PreviousBalance" numeric, "Balance" numeric) language sql as $$
+  select b.recordid, b.patientid, p.pname::text, coalesce(b.pname, p.pname)::text,
+    concat_ws(', ', coalesce(b.address, p.address), coalesce(b.city, p.city), st.code, coalesce(b.zip, p.zip)), g.groupname::text,
+    to_char(chargeacc_heading.fromdate, 'MM/DD/YYYY'), to_char(chargeacc_heading.todate, 'MM/DD/YYYY'),
+    round(coalesce((select sum(coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0)) from rx_chargeacctransaction c
+      where c.billingid = b.recordid and coalesce(c.status, '1') = '1' and c.transactiondate < chargeacc_heading.fromdate::date), 0)::numeric, 2),
+    round(coalesce((select sum(coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0)) from rx_chargeacctransaction c
+      where c.billingid = b.recordid and coalesce(c.status, '1') = '1' and c.transactiondate < chargeacc_heading.todate::date + 1), 0)::numeric, 2)
+  from rx_billing b left join rx_patient p on p.recordid = b.patientid left join rx_master st on st.recordid = coalesce(b.state, p.state)
+    left join rx_chargeaccountgroup g on g.recordid = b.groupid
+  where b.recordid::text = any (string_to_array(replace(chargeacc_heading.billingids, ' ', ''), ',')) $$;
+create or replace function chargeacc_lines(billingids text, fromdate timestamp, todate timestamp) returns table ("BillingId" bigint,
+  "PatientID" bigint, "PatientName" text, "ContactName" text, "Address" text, "GroupName" text, "FromDate" text, "ToDate" text,
+  "PreviousBalance" numeric, "Balance" numeric, "Dated" text, "Particular" text, "RxNo" text, "AmtBilled" numeric, "AmtReceived" numeric)
+language sql as $$
+  select h.*, to_char(c.transactiondate, 'MM/DD/YYYY'), c.perticular::text, r.rxprintid::text, coalesce(c.amtdebited, 0)::numeric, coalesce(c.amtcredited, 0)::numeric
+  from chargeacc_heading(chargeacc_lines.billingids, chargeacc_lines.fromdate, chargeacc_lines.todate) h
+    join rx_chargeacctransaction c on c.billingid = h."BillingId" left join rx_process r on r.recordid = c.rxid
+  where coalesce(c.status, '1') = '1' and c.transactiondate >= chargeacc_lines.fromdate::date and c.transactiondate < chargeacc_lines.todate::date + 1
+  order by h."PatientName", c.transactiondate, c.recordid $$;
+create or replace function ChargeAccReport(billingid text, patientid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_lines(billingid, fromdate, todate); return next c; end $$;
+create or replace function ChargeAccReportBlank(billingid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_heading(billingid, fromdate, todate); return next c; end $$;
+create or replace function ChargeAccVFIStatement(billingid text, patientid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_lines(billingid, fromdate, todate); return next c; end $$;
+create or replace function ChargeAccVFIStatementReportBlank(billingid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_heading(billingid, fromdate, todate); return next c; end $$;
+-- ChargeAccGroupReport: the statement lines of a group's accounts (ids).
+create or replace function ChargeAccGroupReport(billingids text, groupid text, fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_lines(billingids, fromdate, todate); return next c; end $$;
+
+-- ChargeAccountGroupStatement_New: the accounts of a charge account group with their balance brought forward from before
+-- the month of the date, the month's charges and payments and the balance.
+create or replace function chargeacc_balances(billingids text, groupid text, ltcid text, todate text) returns table ("SNo" bigint, "Select" boolean,
+  "RecordID" bigint, "BillingID" bigint, "Billing Type" text, "PatientID" bigint, "Patient Name" text, "PreviousBalance" numeric, "Charges" numeric,
+  "Payment" numeric, "Balance" numeric, "AmountPaid" numeric, "LastPayment" text, "Suspended" int, "ViewRemark" text) language sql as $$
+  select row_number() over (order by p.pname), false, b.recordid, b.recordid, b.billingtype::text, b.patientid, p.pname::text,
+    round(coalesce(t.prev, 0), 2), round(coalesce(t.charges, 0), 2), round(coalesce(t.paid, 0), 2), round(coalesce(t.prev, 0) + coalesce(t.charges, 0) - coalesce(t.paid, 0), 2),
+    0::numeric, to_char(t.lastpay, 'MM/DD/YYYY'), coalesce(p.suspended, 0), coalesce(b.remark, '')::text
+  from rx_billing b left join rx_patient p on p.recordid = b.patientid
+    left join lateral (select sum(case when c.transactiondate < date_trunc('month', chargeacc_balances.todate::timestamp) then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric prev,
+      sum(case when c.transactiondate >= date_trunc('month', chargeacc_balances.todate::timestamp) then coalesce(c.amtdebited, 0) else 0 end)::numeric charges,
+      sum(case when c.transactiondate >= date_trunc('month', chargeacc_balances.todate::timestamp) then coalesce(c.amtcredited, 0) else 0 end)::numeric paid,
+      max(case when coalesce(c.amtcredited, 0) <> 0 then c.transactiondate end) lastpay
+      from rx_chargeacctransaction c where c.billingid = b.recordid and coalesce(c.status, '1') = '1'
+        and c.transactiondate < chargeacc_balances.todate::date + 1) t on true
+  where (coalesce(chargeacc_balances.billingids, '') in ('', '0') or b.recordid::text = any (string_to_array(replace(chargeacc_balances.billingids, ' ', ''), ',')))
+    and (coalesce(tonum(chargeacc_balances.groupid), 0) = 0 or b.groupid = tonum(chargeacc_balances.groupid))
+    and (coalesce(tonum(chargeacc_balances.ltcid), 0) = 0 or p.nursingid = tonum(chargeacc_balances.ltcid)) $$;
+create or replace function ChargeAccountGroupStatement_New(todate text, groupid text) returns setof refcursor language plpgsql as $$
+declare c refcursor; begin open c for select * from chargeacc_balances('', groupid, '0', todate) where tonum(groupid) is not null; return next c; end $$;
+-- ChargeAccountStatement_New: the statement list of the charge account screen, one row per active billing account
+-- (those of the ids given, comma separated; all when empty) of a charge account / nursing home (0: all), with its
+-- balance brought forward from before the month of the statement date, the month's charges and payments to the date
+-- and what is due; suspended patients only when asked for. The other choices (0: all) keep every account.
+create or replace function ChargeAccountStatement_New(billingids text default null, chargeaccid text default null, ltcid text default null,
+  todate text default null, previousbalance text default null, charges text default null, payment text default null, suspended text default '0',
+  lastpayment text default null, referencetypeid text default null)
+  returns table ("SNo" bigint, "RecordID" bigint, "BillingID" bigint, "Billing Type" bigint, "Patient Name" text, "ContactName" text,
+  "Address" text, "BillingType" text, "Description" text, "PatType" text, "ChargeAccGroup" text, "Remark" text, "ViewRemark" text, "Previous" numeric,
+  "Charges" numeric, "Payment" numeric, "Balance" numeric, "TotalDue" numeric, "PatientID" bigint) language sql as $$
+  with d as (select date_trunc('month', ChargeAccountStatement_New.todate::timestamp) m, ChargeAccountStatement_New.todate::timestamp + interval '1 day' t),
+  tr as (select c.billingid,
+      sum(case when c.transactiondate < d.m then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric prev,
+      sum(case when c.transactiondate >= d.m then coalesce(c.amtdebited, 0) else 0 end)::numeric chg,
+      sum(case when c.transactiondate >= d.m then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c, d where coalesce(c.status, '1') = '1' and c.transactiondate < d.t group by c.billingid)
+  select row_number() over (order by p.pname), p.recordid, b.recordid, b.billingmode, p.pname::text, b.pname::text,
+    trim(coalesce(b.address, '') || ', ' || coalesce(b.city, '') || ' ' || coalesce(b.zip, ''))::text, coalesce(m.code, b.billingtype)::text, m.description::text,
+    case when coalesce(p.nursingid, 0) = 0 then 'Retail' else 'LTC' end, g.groupname::text, coalesce(b.remark, '')::text, coalesce(b.remark, '')::text,
+    round(coalesce(tr.prev, 0), 2), round(coalesce(tr.chg, 0), 2), round(coalesce(tr.paid, 0), 2),
+    round(coalesce(tr.prev + tr.chg - tr.paid, 0), 2), round(coalesce(tr.prev + tr.chg - tr.paid, 0), 2), p.recordid
+  from rx_billing b join rx_patient p on p.recordid = b.patientid left join tr on tr.billingid = b.recordid
+    left join rx_master m on m.recordid = b.billingmode left join rx_chargeaccountgroup g on g.recordid = b.groupid
+  where coalesce(b.status, 1) = 1
+    and (coalesce(ChargeAccountStatement_New.billingids, '') in ('', '0') or b.recordid::text = any (string_to_array(replace(ChargeAccountStatement_New.billingids, ' ', ''), ',')))
+    and (coalesce(ChargeAccountStatement_New.ltcid, '0') in ('0', '') or p.nursingid = tonum(ChargeAccountStatement_New.ltcid))
+    and (coalesce(ChargeAccountStatement_New.suspended, '0') = '1' or coalesce(p.suspended, 0) = 0) $$;
+
+-- AccBalanceReport / AccBalanceGroupReport: each account's balance aged by the dates given (Before1Month ... Before4Month):
+-- current, 30, 60, 90 and 120 days and over; of an account (or all of a group, or all).
+create or replace function chargeacc_aged(billingid text, groupid text, todate timestamp, b1 timestamp, b2 timestamp, b3 timestamp, b4 timestamp)
+  returns table ("BillingID" bigint, "PatientID" bigint, "PatientName" text, "GroupName" text, "Current" numeric, "Days30" numeric, "Days60" numeric,
+  "Days90" numeric, "Days120" numeric, "Total" numeric) language sql as $$
+  select b.recordid, b.patientid, p.pname::text, g.groupname::text,
+    round(sum(case when c.transactiondate >= chargeacc_aged.b1 then x.amt else 0 end), 2),
+    round(sum(case when c.transactiondate < chargeacc_aged.b1 and c.transactiondate >= chargeacc_aged.b2 then x.amt else 0 end), 2),
+    round(sum(case when c.transactiondate < chargeacc_aged.b2 and c.transactiondate >= chargeacc_aged.b3 then x.amt else 0 end), 2),
+    round(sum(case when c.transactiondate < chargeacc_aged.b3 and c.transactiondate >= chargeacc_aged.b4 then x.amt else 0 end), 2),
+    round(sum(case when c.transactiondate < chargeacc_aged.b4 then x.amt else 0 end), 2), round(sum(x.amt), 2)
+  from rx_billing b join rx_chargeacctransaction c on c.billingid = b.recordid left join rx_patient p on p.recordid = b.patientid
+    left join rx_chargeaccountgroup g on g.recordid = b.groupid
+    cross join lateral (select (coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0))::numeric amt) x
+  where coalesce(c.status, '1') = '1' and c.transactiondate < chargeacc_aged.todate::date + 1
+    and (coalesce(tonum(chargeacc_aged.billingid), 0) = 0 or b.recordid = tonum(chargeacc_aged.billingid))
+    and (coalesce(tonum(chargeacc_aged.groupid), 0) = 0 or b.groupid = tonum(chargeacc_aged.groupid))
+  group by b.recordid, b.patientid, p.pname, g.groupname order by p.pname $$;
+create or replace function AccBalanceReport(billingid text, groupid text, fromdate timestamp, todate timestamp, before1month timestamp, before2month timestamp,
+  before3month timestamp, before4month timestamp, ispatient text default '1') returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin open c for select * from chargeacc_aged(billingid, groupid, todate, before1month, before2month, before3month, before4month); return next c; end $$;
+create or replace function AccBalanceGroupReport(billingid text, groupid text, fromdate timestamp, todate timestamp, before1month timestamp, before2month timestamp,
+  before3month timestamp, before4month timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin open c for select * from chargeacc_aged(billingid, groupid, todate, before1month, before2month, before3month, before4month); return next c; end $$;
+
+-- The Rx logs of the reports (BLL.Reports): the fills between the dates with their patient, drug, plan, amounts and who
+-- filled them.
+create or replace function rx_logrows(fromdate timestamp, todate timestamp) returns table (rxid bigint, patientid bigint, prescriberid bigint,
+  planid bigint, nursingid bigint, patienttype bigint, controlclass int, rxstatus int, chargeaccount text, "SNo" bigint, "Rx#" text, "Fill Date" text,
+  "Patient Name" text, "Drug Name" text, "NDC" text, "Qty" numeric, "Days" int, "Plan" text, "Prescriber" text, "Copay" numeric, "InsPaid" numeric,
+  "Total" numeric, "AcqCost" numeric, "Profit" numeric, "RPH/Tech" text, "RxStatus" text, "Class" text) language sql as $$
+  select p.recordid, p.patientid, p.prescriberid, ip.plan_id, pt.nursingid, pt.patienttype, d.control_class, p.rxstatus, pt.chargeaccount::text,
+    row_number() over (order by p.fill_date, p.recordid), p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), pt.pname::text, d.drug_name::text,
+    FormatNDC(d.ndc_productid), p.qtyfilled, p.days, coalesce(i.plancode, 'CASH')::text, pr.prescribername::text, coalesce(p.copay, 0),
+    coalesce(p.approvedbyins, 0), coalesce(p.total, 0), round(coalesce(p.ingredientcost, d.acquisition_cost * p.qtyfilled, 0), 2),
+    round(coalesce(p.total, 0) - coalesce(p.ingredientcost, d.acquisition_cost * p.qtyfilled, 0), 2),
+    concat_ws('/', nullif(ur.rph_initials, ''), nullif(p.tech, '')), s.shortdesc::text, drug_class(d.control_class)
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_prescriber pr on pr.recordid = p.prescriberid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id left join mrxstatus s on s.id = p.rxstatus left join rx_user ur on ur.recordid::text = p.rphid
+  where p.fill_date >= rx_logrows.fromdate::date and p.fill_date < rx_logrows.todate::date + 1 $$;
+-- DailyLogReport: the day's Rx log with the report settings' filters: cash Rxs only (CashRx 1) or not (2), charge-account
+-- patients only (ChargeAcc 1) or not (0; 2 all), one plan, nursing home or patient (empty all) and the drug classes
+-- (control class codes, comma separated).
+create or replace function DailyLogReport(fromdate timestamp, todate timestamp, cashrx text default '0', chargeacc text default '2',
+  insuranceplanid text default '', nursinghomeid text default '', patientid text default '', selection text default '0', labeltype text default '',
+  ltcbilling text default '', drugclass text default '', compoundtype text default '0') returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for select "SNo", "Rx#", "Fill Date", "Patient Name", "Drug Name", "NDC", "Qty", "Days", "Plan", "Prescriber", "Copay", "InsPaid", "Total",
+      "RPH/Tech", "RxStatus", "Class"
+    from rx_logrows(DailyLogReport.fromdate, DailyLogReport.todate) r
+    where case coalesce(DailyLogReport.cashrx, '0') when '1' then r.planid is null when '2' then r.planid is not null else true end
+      and case coalesce(DailyLogReport.chargeacc, '2') when '1' then r.chargeaccount in ('1', 'Y') when '0' then coalesce(r.chargeaccount, '0') not in ('1', 'Y') else true end
+      and (coalesce(tonum(DailyLogReport.insuranceplanid), 0) = 0 or r.planid = tonum(DailyLogReport.insuranceplanid))
+      and (coalesce(tonum(DailyLogReport.nursinghomeid), 0) = 0 or r.nursingid = tonum(DailyLogReport.nursinghomeid))
+      and (coalesce(tonum(DailyLogReport.patientid), 0) = 0 or r.patientid = tonum(DailyLogReport.patientid))
+      and (coalesce(DailyLogReport.drugclass, '') = '' or coalesce(r.controlclass, 0)::text = any (string_to_array(replace(DailyLogReport.drugclass, ' ', ''), ',')));
+  return next c;
+end $$;
+-- LossMakingItems: the Rxs filled below their cost between the dates (of a plan, patient type and nursing home; empty all)
+-- and their totals; filter is the screen's extra "and ..." on r (the row's columns), sortby its order.
+create or replace function LossMakingItems(fromdate timestamp, todate timestamp, insuranceplanid text default '', patienttype text default '',
+  nursinghomeid text default '', filter text default '', sortby text default '') returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor;
+  q text := 'from rx_logrows($1, $2) r where r."Profit" < 0 and (coalesce(tonum($3), 0) = 0 or r.planid = tonum($3))
+    and (coalesce(tonum($4), 0) = 0 or r.patienttype = tonum($4)) and (coalesce(tonum($5), 0) = 0 or r.nursingid = tonum($5)) ' || coalesce(filter, '');
+begin
+  open rows for execute 'select "SNo", "Rx#", "Fill Date", "Patient Name", "Drug Name", "Qty", "Plan", "Copay", "InsPaid", "Total", "AcqCost", "Profit" ' || q
+    || coalesce(nullif(sortby, ''), ' order by "SNo"') using fromdate, todate, insuranceplanid, patienttype, nursinghomeid;
+  return next rows;
+  open total for execute 'select count(*) "TotalRx", sum("Total") "Total", sum("AcqCost") "AcqCost", sum("Profit") "Profit" ' || q
+    using fromdate, todate, insuranceplanid, patienttype, nursinghomeid;
+  return next total;
+end $$;
+
+-- CustomLogNew: the custom Rx log: the fills between the dates of a drug name or NDC, patient, prescriber, plan, nursing
+-- home (empty or 0 all) and statuses (ids, comma separated); DynamicQuery is the screen's "and ..." on Pr (the Rx with its
+-- drug), P (the patient) and nh (the nursing home), AmountQuery its "and ..." on the amounts, SortBy its order by on abc.
+create or replace function CustomLogNew(fromdate timestamp, todate timestamp, nameorndc text default '', patientid text default '', prescriberid text default '',
+  insuranceplanid text default '', rxstatus text default '', nursinghomeid text default '', dynamicquery text default '', amountquery text default '',
+  sortby text default '') returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for execute 'select row_number() over () "SNo", recordid "RecordId", rxno "Rx#", rxgroupid "RxGroupID", filldate "FillDate", written "Written", patient_name "Patient Name",
+      patientid "PatientID", dob "DOB", address "Address", city "City", state "State", zip "Zip", phone "Phone", ltc "LTC", drugname "DrugName",
+      ndc "NDC", qty "Qty", prescribedqty "PrescribedQty", days "Days", plan "Plan", plan_id "Plan_ID", prescriber "Prescriber", npi "NPI", dea "DEA",
+      inspaid "InsPaid", patpaid "PatPaid", fee "Fee", acqcost "AcqCost", total "Total", netprofit "NetProfit", rxs "RxS", rx_origin "Rx_Origin",
+      drugclass "DrugClass", drugtype "DrugType", sig "Sig", ref "Ref", rph "RPH", vrph "VRPH"
+    from (select Pr.RecordID recordid, Pr.RxPrintID::text rxno, Pr.RxGroupID rxgroupid, Pr.Fill_Date filldate, to_char(Pr.Written_Date, ''MM/DD/YYYY'') written,
+      P.PName::text patient_name, P.RecordID patientid, to_char(P.DOB, ''MM/DD/YYYY'') dob, P.Address::text address, P.City::text city,
+      st.Code::text state, P.Zip::text zip, P.Phone::text phone, nh.Nursing_HomeName::text ltc, Pr.Drug_Name::text drugname,
+      FormatNDC(Pr.NDC_ProductID) ndc, Pr.QtyFilled qty, Pr.OrderedQty prescribedqty, Pr.Days days, coalesce(Pr.PlanCode, ''CASH'')::text plan,
+      Pr.Plan_ID plan_id, pres.PrescriberName::text prescriber, pres.NPI::text npi, pres.DEA_Number::text dea, coalesce(Pr.ApprovedByIns, 0) inspaid,
+      coalesce(Pr.Copay, 0) patpaid, coalesce(Pr.DispenseFees, 0) fee,
+      round(coalesce(Pr.IngredientCost, Pr.Acquisition_Cost * Pr.QtyFilled, 0), 2) acqcost, coalesce(Pr.Total, 0) total,
+      round(coalesce(Pr.Total, 0) - coalesce(Pr.IngredientCost, Pr.Acquisition_Cost * Pr.QtyFilled, 0), 2) netprofit,
+      s.ShortDesc::text rxs, Pr.Rx_Origin rx_origin, drug_class(Pr.RxControlClass) drugclass,
+      case coalesce(Pr.Generic_Drug, 0) when 1 then ''Generic'' else ''Brand'' end drugtype, Pr.SigInfo::text sig, Pr.Refills ref, Pr.Tech::text rph,
+      ''''::text vrph
+    from (select p.*, d.Drug_Name, d.NDC_ProductID, d.Generic_Drug, d.Drug_Type, d.Vaccine, d.Acquisition_Cost, 0 MFP,
+        coalesce(o.RxControlClass, d.Control_Class, 1) RxControlClass, ip.Plan_ID, i.PlanCode, ''0''::text PlanGroupID
+      from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join Rx_RxOther o on o.RxID = p.RecordID
+        left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID left join RX_Insurance i on i.RecordID = ip.Plan_ID) Pr
+      join RX_Patient P on P.RecordID = Pr.PatientID left join RX_NursingHome nh on nh.RecordID = P.NursingID
+      left join RX_Prescriber pres on pres.RecordID = Pr.PrescriberID left join RX_Master st on st.RecordID = P.State left join MRxStatus s on s.ID = Pr.RxStatus
+    where Pr.Fill_Date >= $1::date and Pr.Fill_Date < $2::date + 1
+      and (coalesce($3, '''') = '''' or Pr.Drug_Name ilike $3 || ''%'' or Pr.NDC_ProductID like replace($3, ''-'', '''') || ''%'')
+      and (coalesce(tonum($4), 0) = 0 or Pr.PatientID = tonum($4)) and (coalesce(tonum($5), 0) = 0 or Pr.PrescriberID = tonum($5))
+      and (coalesce(tonum($6), 0) = 0 or Pr.Plan_ID = tonum($6)) and (coalesce($7, '''') = '''' or Pr.RxStatus::text = any (string_to_array(replace($7, '' '', ''''), '','')))
+      and (coalesce(tonum($8), 0) = 0 or P.NursingID = tonum($8)) ' || coalesce(dynamicquery, '') || ') abc where 1 = 1 ' || coalesce(amountquery, '')
+    || ' ' || coalesce(nullif(sortby, ''), 'order by abc.filldate desc')
+    using fromdate, todate, nameorndc, patientid, prescriberid, insuranceplanid, rxstatus, nursinghomeid;
+  return next c;
+end $$;
+
+-- InsuranceBilling: the claims accepted between the dates (of every switch: the claims keep none) and their totals.
+create or replace function InsuranceBilling(fromdate timestamp, todate timestamp, switch text default '') returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor;
+begin
+  open rows for select row_number() over (order by c.createddate) "SNo", p.rxprintid::text "Rx#", to_char(p.fill_date, 'MM/DD/YYYY') "FillDate",
+      pt.pname::text "Patient Name", coalesce(i.plancode, '')::text "Plan", ip.bin::text "BIN", to_char(c.createddate, 'MM/DD/YYYY') "TransmitDate",
+      coalesce(a.amtapprovedbyins, p.approvedbyins, 0) "InsPaid", coalesce(a.copayamt, p.copay, 0) "PatPaid", coalesce(a.totalclaimamt, p.total, 0) "Total"
+    from rx_claimtransmission c join rx_process p on p.recordid = c.rxid left join rx_acceptedclaimtransmission a on a.claimtransmitid = c.recordid
+      left join rx_patient pt on pt.recordid = p.patientid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+      left join rx_insurance i on i.recordid = ip.plan_id
+    where coalesce(c.isclaimaccepted, 0) = 1 and coalesce(c.isreversed, 0) <> 1 and c.createddate >= fromdate::date and c.createddate < todate::date + 1;
+  return next rows;
+  open total for select count(*) "TotalRx", sum(coalesce(a.amtapprovedbyins, p.approvedbyins, 0)) "InsPaid", sum(coalesce(a.copayamt, p.copay, 0)) "PatPaid",
+      sum(coalesce(a.totalclaimamt, p.total, 0)) "Total"
+    from rx_claimtransmission c join rx_process p on p.recordid = c.rxid left join rx_acceptedclaimtransmission a on a.claimtransmitid = c.recordid
+    where coalesce(c.isclaimaccepted, 0) = 1 and coalesce(c.isreversed, 0) <> 1 and c.createddate >= fromdate::date and c.createddate < todate::date + 1;
+  return next total;
+end $$;
+
+-- RejVerifiedQ: the Rxs the pharmacist rejected at verification (IsVerified 2) between the dates.
+create or replace function RejVerifiedQ(fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for select row_number() over (order by v.createddate desc) "SNo", p.recordid "RecordID", p.rxprintid::text "Rx#", pt.pname::text "Patient Name",
+      d.drug_name::text "DrugName", to_char(p.fill_date, 'MM/DD/YYYY') "FillDate", to_char(v.createddate, 'MM/DD/YYYY') "RejectedDate", p.remarks::text "Remarks"
+    from rx_verificationqueue v join rx_process p on p.recordid = v.rxid left join rx_patient pt on pt.recordid = p.patientid
+      left join rx_drug d on d.recordid = p.drugid
+    where v.isverified = 2 and v.createddate >= fromdate::date and v.createddate < todate::date + 1;
+  return next c;
+end $$;
+
+-- GetAllRecordNorcotic: a (narcotic) drug's stock movements, newest first, with the quantity on hand.
+create or replace function GetAllRecordNorcotic(drugid text) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for select row_number() over (order by u.createddate desc, u.recordid desc) "SNo", u.recordid "RecordID", to_char(u.createddate, 'MM/DD/YYYY') "Dated",
+      coalesce(u.perticular, u.type)::text "Particular", u.type::text "Action", u.invtype "InvType", t.invtype::text "InventoryType",
+      coalesce(u.qtycredited, 0) - coalesce(u.qtydebited, 0) "AuditQty", d.qty_in_hand "Qty in Hand", u.invoiceno::text "222Form#"
+    from rx_inventoryupdate u left join rx_drug d on d.recordid = u.drugid left join rx_inventorytype t on t.recordid = u.invtype
+    where u.drugid = tonum(GetAllRecordNorcotic.drugid);
+  return next c;
+end $$;
+
+-- The nursing homes' Rxs (BLL.NursingHomeReports): NHRxLog and LTCProductionQReport list them with the screen's filter
+-- (FilteringCondition, "and ..." on PR: the Rx, and the patient's NursingID).
+create or replace function nh_rxrows(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for execute 'select row_number() over (order by nh.Nursing_HomeName, P.PName, PR.Fill_Date) "SNo", false "Select", PR.RecordID "RecordId",
+      PR.RxPrintID::text "Rx #", P.PName::text "Patient Name", P.RecordID "PatientID", nh.Nursing_HomeName::text "LTC", nh.Nursing_HomeName::text "NH_Name",
+      ''''::text "LTCEmail", d.Drug_Name::text "Drug Name", case coalesce(d.Generic_Drug, 0) when 1 then ''Generic'' else ''Brand'' end "DrugType",
+      to_char(PR.Fill_Date, ''MM/DD/YYYY'') "Fill Date", to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate", PR.QtyFilled "Qty", PR.Refills "Refills",
+      s.ShortDesc::text "RxS", case coalesce(PR.IsPRN, 0) when 1 then ''Y'' else ''N'' end "PRN", coalesce(PR.PrintOnMAR, ''0'')::text "Mar",
+      coalesce(PR.IsMaintainMar, ''0'')::text "MaintMAR", coalesce(PR.ParataPassware, 0)::text "PP", ''''::text "LP",
+      case coalesce(PR.Status, 1) when 0 then ''N'' else ''Y'' end "Active", coalesce(PR.EMarID, ''0'')::text "eMar", em.Name::text "eMarType",
+      coalesce(P.EMarID, 0) "emarid", PR.ScanRx::text "ScanRx", ''''::text "RxImg", PR.Remarks::text "Notes", ''''::text "LTCRx", ''''::text "SentToLTC",
+      ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate"
+    from RX_Process PR join RX_Patient P on P.RecordID = PR.PatientID left join RX_NursingHome nh on nh.RecordID = P.NursingID
+      left join RX_Drug d on d.RecordID = PR.DrugID left join MRxStatus s on s.ID = PR.RxStatus left join Rx_Emar em on em.RecordID = P.EMarID
+    where coalesce(P.NursingID, 0) <> 0 ' || coalesce(filteringcondition, '');
+  return next c;
+end $$;
+
+-- PatientMgmtProgramQ: the management program's assessments of the Rxs filled between the dates (of a patient type,
+-- nursing home, patient; 0 all; compound 1: compounds only): the initial assessments, the patients with their count,
+-- the refill assessments and the annual reassessments.
+create or replace function mgmt_rows(kind text, fromdate timestamp, todate timestamp, patienttype text, nursinghomeid text, patientid text, compound text)
+  returns table ("SNo" bigint, "Select" boolean, "RxID" bigint, "RxNo" text, "PatientID" bigint, "Patient" text, "LTC" text, "DrugID" bigint, "Drug" text,
+  "Prescriber" text, "PlanName" text, "FillDate" text, "RxS" text, "DisS" text, "LogDate" text, "LoggedBy" text, "RPHApproved" text, "SignedBy" text,
+  "SignedDate" text, "InitialAssessmentDate" text, "AnnualReassessmentDate" text, "His" text, "ViewHistory" text) language sql as $$
+  select row_number() over (order by pt.pname, p.fill_date), false, p.recordid, p.rxprintid::text, p.patientid, pt.pname::text, nh.nursing_homename::text,
+    p.drugid, d.drug_name::text, pr.prescribername::text, coalesce(i.planname, 'CASH')::text, to_char(p.fill_date, 'MM/DD/YYYY'), s.shortdesc::text,
+    ds.shortdesc::text, to_char(a.createddate, 'MM/DD/YYYY'), u.username::text, a.rphapproved::text, r.username::text,
+    case when a.electronicallysigned::text in ('1', 'True') then to_char(a.createddate, 'MM/DD/YYYY') end,
+    (select to_char(min(x.createddate), 'MM/DD/YYYY') from rx_patientinitialassessment x where x.rxid = p.recordid::text),
+    (select to_char(max(x.createddate), 'MM/DD/YYYY') from rx_patientannualreassessment x where x.rxid = p.recordid::text), 'His'::text, 'View'::text
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_nursinghome nh on nh.recordid = pt.nursingid
+    left join rx_drug d on d.recordid = p.drugid left join rx_prescriber pr on pr.recordid = p.prescriberid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+    left join mrxstatus s on s.id = p.rxstatus left join mrxdeliverystatus ds on ds.id = p.dispense_status
+    left join lateral (select x.createddate, x.createdby::text, x.rphapproved::text, x.approvedbyrph::text, x.electronicallysigned::text from rx_patientinitialassessment x
+        where mgmt_rows.kind = 'initial' and x.rxid = p.recordid::text
+      union all select x.createddate, x.createdby::text, x.rphapproved::text, x.approvedbyrph::text, x.electronicallysigned::text from rx_patientrefillassessment x
+        where mgmt_rows.kind = 'refill' and x.rxid = p.recordid::text
+      union all select x.createddate, x.createdby::text, x.rphapproved::text, x.approvedbyrph::text, x.electronicallysigned::text from rx_patientannualreassessment x
+        where mgmt_rows.kind = 'annual' and x.rxid = p.recordid::text
+      order by 1 desc limit 1) a on true
+    left join rx_user u on u.recordid::text = a.createdby::text left join rx_user r on r.recordid::text = a.approvedbyrph::text
+  where p.fill_date >= mgmt_rows.fromdate::date and p.fill_date < mgmt_rows.todate::date + 1
+    and (coalesce(tonum(mgmt_rows.patienttype), 0) = 0 or pt.patienttype = tonum(mgmt_rows.patienttype))
+    and (coalesce(tonum(mgmt_rows.nursinghomeid), 0) = 0 or pt.nursingid = tonum(mgmt_rows.nursinghomeid))
+    and (coalesce(tonum(mgmt_rows.patientid), 0) = 0 or p.patientid = tonum(mgmt_rows.patientid))
+    and (coalesce(mgmt_rows.compound, '0') <> '1' or coalesce(d.compound_drug, 0) = 1) $$;
+create or replace function PatientMgmtProgramQ(fromdate timestamp, todate timestamp, patienttype text default '0', programid text default '0',
+  nursinghomeid text default '0', patientid text default '0', compound text default '0', status text default '0') returns setof refcursor language plpgsql as $$
+declare initial refcursor; patients refcursor; refill refcursor; annual refcursor;
+begin
+  open initial for select * from mgmt_rows('initial', fromdate, todate, patienttype, nursinghomeid, patientid, compound);
+  return next initial;
+  open patients for select "PatientID", "Patient", count(*) "RxCount" from mgmt_rows('initial', fromdate, todate, patienttype, nursinghomeid, patientid, compound)
+    group by "PatientID", "Patient" order by "Patient";
+  return next patients;
+  open refill for select * from mgmt_rows('refill', fromdate, todate, patienttype, nursinghomeid, patientid, compound) where "LogDate" is not null;
+  return next refill;
+  open annual for select * from mgmt_rows('annual', fromdate, todate, patienttype, nursinghomeid, patientid, compound) where "LogDate" is not null;
+  return next annual;
+end $$;
+
+-- DisplayProfileSaved: the Rxs saved to the refill list of this computer (Rx_Refill, by its hard disk id; all when empty).
+create or replace function DisplayProfileSaved(harddiskid text) returns setof refcursor language plpgsql as $$
+declare c refcursor;
+begin
+  open c for select r.* from (select distinct p.rxprintid from rx_refill f join rx_process p on p.recordid::text = f.rxid
+      where coalesce(harddiskid, '') = '' or f.machinekey = harddiskid) f cross join lateral ProfileRxRows(null, f.rxprintid) r;
+  return next c;
+end $$;
+
+-- ProfileRx and DisplayProfileByRxID: the Rxs of a patient (or of an Rx number) as the profile's grid shows them.
+create or replace function ProfileRxRows(patid bigint, rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int)
+language sql as $$
+  select false, row_number() over (order by p.Fill_Date desc, p.RecordID desc), p.RecordID, p.RecordID, coalesce(p.ParentRxID, p.RecordID),
+    p.DrugID, p.PrescriberID, p.RxPrintID::text, p.Fill_Date, d.Drug_Name::text, p.QtyFilled, p.Refills, p.QtyRem, p.Days,
+    coalesce(i.PlanCode, 'CASH')::text, p.Total, p.Copay, coalesce(s.ShortDesc, '')::text, coalesce(ds.ShortDesc, '')::text,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), case when p.PrintOnMAR = '1' then 'YES' else '0' end,
+    coalesce(p.Status, 1), p.RxStatus, coalesce(o.RxControlClass, 0), case when coalesce(p.QtyRem, 0) > 0 then 1 else 0 end, coalesce(o.SuspendRx, 0)
+  from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
+    left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID left join RX_Insurance i on i.RecordID = ip.Plan_ID
+    left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
+    left join Rx_RxOther o on o.RxID = p.RecordID
+  where (patid is null or p.PatientID = patid) and (rxno is null or p.RxPrintID = rxno or p.RxSearchID = rxno) $$;
+create or replace function DisplayProfileByRxID(rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(null, rxno) $$;
+create or replace function ProfileRx(patientid text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(nullif(patientid, '')::bigint, null) $$;
+
+-- RefillReminderRows: the Rxs falling due for refill between two dates (by due or fill date), of one patient when
+-- given, as the refill reminder's grids show them (Ref > 0: refillable now; else a refill request is needed).
+create or replace function RefillReminderRows(fromdate timestamp, todate timestamp, byfilldate int, patientid text)
+returns table ("Select" boolean, "SNo" bigint, "RecordId" bigint, "Rx#" text, "PatientId" bigint, "PatientName" text, "Phone" text,
+  "DrugName" text, "Sig" text, "PRN" text, "LastFill" text, "Qty" numeric, "days" int, "Ref" numeric, "QtyRem" numeric, "Plan" text,
+  "InsPaid" numeric, "PatPaid" numeric, "Total" numeric, "AcqCost" numeric, "NetCost" numeric, "NetProfit" numeric, "DueDate" text,
+  "DueDays" int, "RxS" text, "DiS" text, "Prescriber" text, "PrescriberID" bigint, "parentrxid" bigint, "RxStatus" int, "SPI" text,
+  "ReqSent" text, "IsAutoRefill" text, "Type" text, "Mar" text, "Active" text, "Class" text, "LTC" text, "Age" int, "DOB" text,
+  "LastPickup" text, "RefExp" text, "RemoveFromRefReq" text, "Remarks" text)
+language sql as $$
+  select false, row_number() over (order by pt.PName, p.Due_Date), p.RecordID, p.RxPrintID::text, p.PatientID, pt.PName::text, pt.Phone::text,
+    d.Drug_Name::text, ''::text, case when p.IsPRN = 1 then 'Y' else 'N' end, to_char(p.Fill_Date, 'MM/DD/YYYY'), p.QtyFilled, p.Days,
+    coalesce(p.Refills, 0), p.QtyRem, coalesce(i.PlanCode, 'CASH')::text, p.ApprovedByIns, p.Copay, p.Total, d.Acquisition_Cost,
+    d.Acquisition_Cost * p.QtyFilled, coalesce(p.Total, 0) - coalesce(d.Acquisition_Cost * p.QtyFilled, 0), to_char(p.Due_Date, 'MM/DD/YYYY'),
+    (p.Due_Date::date - localtimestamp::date), coalesce(s.ShortDesc, '')::text, coalesce(ds.ShortDesc, '')::text,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), p.PrescriberID, coalesce(p.ParentRxID, p.RecordID), p.RxStatus,
+    pr.Sure_Scripts_SPI::text, case when exists (select 1 from Rx_RefillRequestLog l where l.RxID = p.RecordID) then 'Y' else 'N' end,
+    case when p.AutoRefill = 1 then 'Y' else 'N' end, case when pt.NursingID > 0 then 'LTC' else 'Retail' end,
+    case when p.PrintOnMAR = '1' then 'Y' else 'N' end, case when coalesce(p.Status, 1) = 0 then 'N' else 'Y' end,
+    coalesce(o.RxControlClass, 0)::text, n.Nursing_HomeName::text, date_part('year', age(pt.DOB))::int, to_char(pt.DOB, 'MM/DD/YYYY'),
+    ''::text, ''::text, case when o.RemoveFromRefReq = 1 then 'Y' else 'N' end, p.Remarks::text
+  from RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Drug d on d.RecordID = p.DrugID
+    left join RX_Prescriber pr on pr.RecordID = p.PrescriberID left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID
+    left join RX_Insurance i on i.RecordID = ip.Plan_ID left join MRxStatus s on s.ID = p.RxStatus
+    left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status left join Rx_RxOther o on o.RxID = p.RecordID
+    left join RX_NursingHome n on n.RecordID = pt.NursingID
+  where coalesce(p.Status, 1) <> 0 and not exists (select 1 from RX_Process c where c.ParentRxID = coalesce(p.ParentRxID, p.RecordID) and c.RecordID > p.RecordID)
+    and (case when byfilldate = 1 then p.Fill_Date else p.Due_Date end)::date between fromdate::date and todate::date
+    and (coalesce(RefillReminderRows.patientid, '') = '' or p.PatientID = RefillReminderRows.patientid::bigint) $$;
+
+-- RXP_Process_Delete: the profile's Delete Rx takes the Rx out (its other settings with it).
+create or replace function RXP_Process_Delete(recordid text, userid text default null, rphid text default null) returns setof integer
+language plpgsql as $$ begin
+  delete from Rx_RxOther where RxID = RXP_Process_Delete.recordid::bigint;
+  delete from RX_Process where RX_Process.RecordID = RXP_Process_Delete.recordid::bigint;
+end $$;
+
+-- RXP_GetSyncRx: each day between two dates with its patients who have an Rx due (med sync enrolled when sync is 1),
+-- their Rxs with refills left (RefillDue) and without (RefillRequest); RXP_GetSyncRxPatient: those patients of a day;
+-- RXP_GetSyncRxRefillDue: the day's Rxs without refills, for a refill request.
+create or replace function RXP_GetSyncRx(start text, "end" text, sync text default '0') returns table ("AllDate" text, "Patient" bigint,
+  "RefillDue" bigint, "RefillRequest" bigint) language sql as $$
+  select to_char(d, 'MM/DD/YYYY'), count(distinct p.PatientID), count(p.RecordID) filter (where coalesce(p.Refills, 0) > 0),
+    count(p.RecordID) filter (where coalesce(p.Refills, 0) <= 0)
+  from generate_series(start::timestamp, "end"::timestamp, interval '1 day') d
+    left join (RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID and (sync <> '1' or pt.MedSync = 1))
+      on p.Due_Date::date = d::date and coalesce(p.Status, 1) <> 0
+  group by d order by d $$;
+create or replace function RXP_GetSyncRxPatient(duedate text, sync text default '0') returns table ("Select" boolean, "SNo" bigint,
+  "RecordID" bigint, "Patient" text, "Age" int, "Phone" text, "RefillDue" bigint, "RefillReq" bigint, "AutoRef" text, "MedSync" text,
+  "PatType" text, "Active" text, "NoRefill" bigint) language sql as $$
+  select false, row_number() over (order by pt.PName), pt.RecordID, pt.PName::text, date_part('year', age(pt.DOB))::int, pt.Phone::text,
+    count(*) filter (where coalesce(p.Refills, 0) > 0), count(*) filter (where coalesce(p.Refills, 0) <= 0),
+    case when pt.AutoRefill = 1 then 'Y' else 'N' end, case when pt.MedSync = 1 then 'Y' else 'N' end,
+    case when pt.NursingID > 0 then 'LTC' else 'Retail' end, case when coalesce(pt.Status, 1) = 1 then 'Y' else 'N' end,
+    count(*) filter (where coalesce(p.Refills, 0) <= 0)
+  from RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID
+  where p.Due_Date::date = duedate::timestamp::date and coalesce(p.Status, 1) <> 0 and (sync <> '1' or pt.MedSync = 1)
+  group by pt.RecordID, pt.PName, pt.DOB, pt.Phone, pt.AutoRefill, pt.MedSync, pt.NursingID, pt.Status $$;
+create or replace function RXP_GetSyncRxRefillDue(duedate text) returns table ("Select" boolean, "SNo" bigint, "RecordId" bigint, "Rx#" text,
+  "PatientID" bigint, "PatientName" text, "Phone" text, "DrugName" text, "Qty" numeric, "days" int, "Ref" numeric, "DueDate" text,
+  "Prescriber" text, "PrescriberID" bigint, "parentrxid" bigint, "RxStatus" int, "RemoveFromRefReq" text) language sql as $$
+  select false, row_number() over (order by r."PatientName"), r."RecordId", r."Rx#", r."PatientId", r."PatientName", r."Phone", r."DrugName",
+    r."Qty", r."days", r."Ref", r."DueDate", r."Prescriber", r."PrescriberID", r."parentrxid", r."RxStatus", r."RemoveFromRefReq"
+  from RefillReminderRows(duedate::timestamp, duedate::timestamp, 0, null) r where r."Ref" <= 0 $$;
+
+-- Rxp_ReportMultiDrugPatientProfile: the Rxs (a list of ids) of a refill request sheet with their patient and prescriber.
+create or replace function Rxp_ReportMultiDrugPatientProfile(rxid text, orderby text default null) returns table ("RxID" bigint, "RxPrintID" text,
+  "Rx" text, "Drug_Name" text, "Drug" text, "QtyFilled" numeric, "Qty" numeric, "Fill_Date" timestamp, "LastFill" text, "Written" text,
+  "Sig" text, "ProSig" text, "PrescriberID" bigint, "PrescriberName" text, "PrAddress" text, "PrCity" text, "PrDEA" text, "PrNPI" text,
+  "Office_Phone" text, "Fax_Phone" text, "State_License" text, "PaName" text, "Patient" text, "PaAddress" text, "PatAddress" text,
+  "PaCity" text, "PaDOB" text, "DOB" text, "PaGender" text, "Gender" text, "PaPhone" text, "Phone" text) language sql as $$
+  select p.RecordID, p.RxPrintID::text, p.RxPrintID::text, d.Drug_Name::text, d.Drug_Name::text, p.QtyFilled, p.QtyFilled, p.Fill_Date,
+    to_char(p.Fill_Date, 'MM/DD/YYYY'), to_char(p.Written_Date, 'MM/DD/YYYY'), ''::text, ''::text, p.PrescriberID,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), pr.Address::text, pr.City::text, pr.DEA_Number::text, pr.NPI::text,
+    pr.Office_Phone::text, pr.Fax_Phone::text, pr.State_License::text, pt.PName::text, pt.PName::text, pt.Address::text, pt.Address::text,
+    pt.City::text, to_char(pt.DOB, 'MM/DD/YYYY'), to_char(pt.DOB, 'MM/DD/YYYY'), coalesce(g.Code, '')::text, coalesce(g.Code, '')::text,
+    pt.Phone::text, pt.Phone::text
+  from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
+    left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Master g on g.RecordID = pt.Gender
+  where p.RecordID::text = any(string_to_array(replace(Rxp_ReportMultiDrugPatientProfile.rxid, ' ', ''), ',')) order by p.PrescriberID, p.RecordID $$;

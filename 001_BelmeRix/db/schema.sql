@@ -8,7 +8,8 @@ CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varc
   OHMUser varchar(200) NULL, OHMPassword varchar(200) NULL, OHMUrl varchar(500) NULL, SendInsuranceInfoInKareTransfer int NULL,
   KareDiscountCardBIN varchar(50) NULL, KareDiscountCardPCN varchar(50) NULL, KareDiscountCardCardID varchar(50) NULL,
   KareDiscountCardGroupNo varchar(50) NULL, SS_ActiveStartTime datetime NULL, SS_ActiveEndTime datetime NULL,
-  SoftwareVendorID varchar(50) NULL, StoreNumber varchar(50) NULL, SS_ServiceLevel varchar(200) NULL, IsSurescript int NULL);
+  SoftwareVendorID varchar(50) NULL, StoreNumber varchar(50) NULL, SS_ServiceLevel varchar(200) NULL, IsSurescript int NULL,
+  MOT int NULL);
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
   AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
@@ -20,12 +21,14 @@ CREATE TABLE PrintingLog (RecordId bigint IDENTITY(1,1) PRIMARY KEY, [No] varcha
 CREATE TABLE Rx_UserActivityLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NULL, ModuleName varchar(200) NULL,
   Remarks varchar(max) NULL, ComputerName varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_RefillRequestLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RefReqType int NULL, SentVia varchar(50) NULL,
-  Note varchar(max) NULL, ResponseStatus int NULL, UserID varchar(50) NULL, TechID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  Note varchar(max) NULL, ResponseStatus int NULL, UserID varchar(50) NULL, TechID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  Remarks varchar(500) NULL);
 CREATE TABLE Rx_ClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ActiveTransmission varchar(50) NULL, IsCOB int NULL,
   TransactionType varchar(10) NULL, PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL,
   Request varchar(max) NULL, FullRequest varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, IsClaimAccepted int NULL,
   IsReversed int NULL, ReversedClaimTransmitID bigint NULL, IsPartialFill int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
+  CreatedDate datetime NULL DEFAULT getdate(), AuthorizationNo varchar(50) NULL,
+  ParticularRequest varchar(max) NULL, AlbenorUpload int NULL);
 CREATE TABLE Rx_EligibilityTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsCOB int NULL, TransactionType varchar(10) NULL,
   PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL, SingleRequest varchar(max) NULL,
   Request varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
@@ -49,13 +52,15 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   NCPDP_Version varchar(200) NULL, Provider_ID_Qualifier varchar(200) NULL, PlanGroupID varchar(200) NULL,
   PrescriberStatement varchar(200) NULL, MedicaidAgencyNo varchar(200) NULL,
   MedicaidSubrogationInternalControlNo varchar(200) NULL, GenericFee varchar(200) NULL, BrandFee varchar(200) NULL,
-  Provider_Id varchar(50) NULL);
+  Provider_Id varchar(50) NULL,
+  Created_Date datetime NULL, Modified_Date datetime NULL, Address varchar(500) NULL, Pharmacy_No varchar(200) NULL,
+  Precriber_ID_To_Transmit varchar(200) NULL, IsEVP int NULL, AlbenorUpload int NULL);
 CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, Plan_ID bigint NULL,
   PrimaryPlan int NULL, BIN varchar(100) NULL, Cardholder_Name varchar(100) NULL, CardID varchar(50) NULL, Copay_Per_Brand varchar(20) NULL,
   Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
   ProcessWithPrimaryNCPDP varchar(10) NULL, Status varchar(10) NULL, OP_ID varchar(50) NULL, OP_ID_quali varchar(20) NULL, PCH varchar(50) NULL,
   PersonCode varchar(20) NULL, Relation varchar(20) NULL, MediGapId varchar(50) NULL, CouponType varchar(20) NULL, CouponNumber varchar(50) NULL,
-  CouponvalueAmount varchar(20) NULL);
+  CouponvalueAmount varchar(20) NULL, CreatedDate datetime NULL);
 CREATE TABLE RX_ChargeAccountGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   Address varchar(200) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
   Phone varchar(200) NULL, DispenseFee varchar(200) NULL, CvvNo varchar(200) NULL, CreditCard varchar(200) NULL,
@@ -93,7 +98,8 @@ CREATE TABLE RX_Prescriber (RecordID bigint IDENTITY(1,1) PRIMARY KEY, FName var
   Active_Presciber varchar(200) NULL, Sure_Scripts_SPI varchar(200) NULL, Clinic_Name varchar(200) NULL,
   VerbalAuthBy varchar(200) NULL, AMA_Speciality_Code varchar(200) NULL, [Status] int NULL,
   Service_Level_New varchar(200) NULL, Service_Level_Ref varchar(200) NULL, Service_Level_Cng varchar(200) NULL,
-  Service_Level_Rxf varchar(200) NULL);
+  Service_Level_Rxf varchar(200) NULL,
+  AlbenorUpload int NULL, MOT int NULL);
 CREATE TABLE RX_DeliveryDriver (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DriverName varchar(100) NULL,
   [Status] int NULL);
 CREATE TABLE Rx_DeliveryReconcile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DriverID bigint NULL, PayMode bigint NULL,
@@ -112,7 +118,7 @@ CREATE TABLE Rx_Cob (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200
   OP_Id_Qualifier varchar(200) NULL, OP_Id varchar(200) NULL, [Status] varchar(200) NULL,
   IsClaimAcceptedUpdated varchar(200) NULL, IsCob varchar(200) NULL, CreatedBy varchar(200) NULL,
   AuthorizationNo varchar(200) NULL, Fees varchar(200) NULL, Cost varchar(200) NULL, Copay varchar(200) NULL,
-  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL);
+  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_CobDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
   AmtPaidQualifier varchar(200) NULL, OPAmountPaid varchar(200) NULL, OPResponsibilityAmtQuali varchar(200) NULL,
   OPResponsibilityAmt varchar(200) NULL, BenifitStageQualifier varchar(200) NULL, BenifitStageAmt varchar(200) NULL,
@@ -134,7 +140,11 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   LabelLanguage varchar(10) NULL, NexIpTel int NULL, NimbleRx int NULL, SMS int NULL, eMarID bigint NULL, MName varchar(100) NULL, AddressLine2 varchar(200) NULL,
   ShippingFName varchar(100) NULL, ShippingLName varchar(100) NULL, ShippingAddress varchar(200) NULL,
   ShippingAddress2 varchar(200) NULL, ShippingCity varchar(100) NULL, ShippingState bigint NULL, ShippingZip varchar(20) NULL,
-  ShippingPhone varchar(30) NULL, ShippingEmail varchar(200) NULL);
+  ShippingPhone varchar(30) NULL, ShippingEmail varchar(200) NULL, LocationCode varchar(200) NULL, Delivery_Driver varchar(200) NULL,
+  MaritalStatus varchar(200) NULL, IsSmoker int NULL, IsPregnant int NULL, FloorNo varchar(200) NULL, RoomNo varchar(200) NULL,
+  BedNo varchar(200) NULL, Weight varchar(200) NULL, HeightFt varchar(200) NULL, HeightInch varchar(200) NULL,
+  AttendingPhysician varchar(200) NULL, AlternatePhysician varchar(200) NULL, Diet varchar(200) NULL, BillingType varchar(200) NULL,
+  IsPrintOnMar int NULL, PaymentType varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL, KarePatient int NULL, Reference varchar(200) NULL, Remarks varchar(500) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -166,7 +176,8 @@ CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_
   NonCashNarcoticRx int NULL, NonCashControlledRx int NULL, CycleBilling int NULL, StandingOrder int NULL,
   CycleDayOfMonth int NULL, LtcGroupID int NULL, DispillDay varchar(200) NULL, DispillDaysToPrint int NULL,
   NexIpTel int NULL, Medzoomer int NULL, SMS int NULL, NimbleRx int NULL, NCPDP varchar(200) NULL,
-  PharmacyServiceType int NULL, CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, IsCsms int NULL);
+  PharmacyServiceType int NULL, CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, IsCsms int NULL,
+  Address varchar(500) NULL, AlbenorUpload int NULL, MOT int NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL,
   ParentRxProfileID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
@@ -182,7 +193,12 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
   RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
   AutoRefill int NULL, AutoTransmit int NULL, CompoundingFee varchar(50) NULL,
-  DrugDosageForm varchar(100) NULL, DrugStrength varchar(100) NULL);
+  DrugDosageForm varchar(100) NULL, DrugStrength varchar(100) NULL,
+  ModifiedBy varchar(50) NULL, ScanRx varchar(max) NULL,
+  DrugRoute varchar(200) NULL, DrugShape varchar(200) NULL, DrugColour varchar(200) NULL, DrugBColor varchar(200) NULL,
+  DrugImprint varchar(200) NULL, BackID varchar(200) NULL, IsManualDrugWarning int NULL, Warning1 varchar(200) NULL,
+  Warning2 varchar(200) NULL, Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL,
+  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine int NULL, AlbenorUpload int NULL, MOT int NULL);
 -- A compound formula (an rx_drug row) and its ingredients with their costs.
 CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
   Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
@@ -330,9 +346,15 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   VirtualRPHAck int NULL, SureScriptMsgID varchar(100) NULL, MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL,
   MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL, MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL,
   StatOvernightOrderUUID varchar(100) NULL, StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL,
-  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL, ParataPassware int NULL, isSentParataPassware int NULL, SigInfo varchar(500) NULL);
+  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL, ParataPassware int NULL, isSentParataPassware int NULL, SigInfo varchar(500) NULL,
+  ModifiedBy varchar(50) NULL, Sig varchar(500) NULL, Lbls int NULL, IsWorkmen int NULL, IsEsigned int NULL,
+  Basic_of_cost int NULL, IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, Prior_Auth varchar(200) NULL,
+  SplPackingIndicator varchar(200) NULL, Rx_Override varchar(200) NULL, Rx_Override2 varchar(200) NULL, Rx_Override3 varchar(200) NULL,
+  Other_cov_Code int NULL, PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL, isSentToPrescribeWellness int NULL, AcqCost decimal(18,4) NULL, Cost decimal(18,4) NULL,
+  Fee decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, Refill_Exp_Date datetime NULL, DiscontinueDate datetime NULL,
+  CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, Atrium int NULL, DispillQty varchar(200) NULL, UrgentRx int NULL, UrgentRxCompleted int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
-  IsAutoRefillRequest int NULL);
+  IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(100) NULL);
 CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
@@ -410,7 +432,8 @@ CREATE TABLE RX_PrescriberSPI (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Prescr
   CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_AcceptedClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ClaimTransmitID bigint NULL,
   AmtApprovedByIns decimal(18,2) NULL, CopayAmt decimal(18,2) NULL, FeesAmt decimal(18,2) NULL, CostAmt decimal(18,2) NULL,
-  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0, ReconcileStatus varchar(10) NULL);
+  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0, ReconcileStatus varchar(10) NULL,
+  PatInsPlanID bigint NULL, IsCOB int NULL, CreatedDate datetime NULL, ReimbBasis varchar(200) NULL);
 CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID varchar(50) NULL, TransID int NULL, RefID bigint NULL,
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
@@ -465,20 +488,27 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 -- Drug, Inventory, DispenceDelivery, VendorFile, Supplier, Reports, AccountReceivables (src/BelmeRix): the vendors and
 -- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
-  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
+  City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1,
+  VendorAccNo varchar(200) NULL);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
 -- A drug's stock movement: [Type] Purchased (QtyCredited) or Returned (QtyDebited, RefRecordID: the purchase), InvType its inventory.
 CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL,
   [Type] varchar(50) NULL, InvType bigint NULL, InvoiceNo varchar(50) NULL, PurchaseDate datetime NULL, QtyCredited decimal(18,2) NULL,
   QtyDebited decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Perticular varchar(200) NULL, RefRecordID bigint NULL,
-  Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  AlbenorUpload int NULL);
 CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
   [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
 -- A drug's stock in each inventory (a column inv_<id> per Rx_InventoryType, added when the type is saved).
 CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
-CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
-CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
+CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL,
+  DrugID bigint NULL, OrderNo varchar(50) NULL, ItemNo varchar(50) NULL, NDC varchar(200) NULL, UPC varchar(200) NULL,
+  DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, IsSubmitted int NULL, IsInvoiced int NULL,
+  IsOTC int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL, ModifiedDate datetime NULL);
+CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL,
+  OrderNo varchar(50) NULL, MsgType varchar(200) NULL, POFileName varchar(200) NULL, Request varchar(max) NULL, Response varchar(max) NULL,
+  IsSubmitted int NULL, IsInvoiced int NULL, CreatedDate datetime NULL, CreatedBy varchar(50) NULL);
 CREATE TABLE RX_PurchaseOrder (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
 CREATE TABLE Rx_PatientReferialMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
@@ -604,10 +634,13 @@ CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailF
   eRxValidatorPrompt varchar(500) NULL, CreatedDate datetime NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
-  DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
+  DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL,
+  [Status] int NULL, State_License_DPS varchar(200) NULL, Remark varchar(500) NULL, AlbenorUpload int NULL);
 CREATE TABLE Rx_FaxSentDetails (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RXID varchar(50) NULL, Batch varchar(50) NULL, IsMultiple int NULL,
   [Type] varchar(50) NULL, Status int NULL, FileName varchar(500) NULL, PrFax varchar(50) NULL, PrName varchar(200) NULL,
-  CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL);
+  CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL,
+  AutoFaxSentDateTime datetime NULL, FaxStatus varchar(200) NULL, Attempts int NULL, ScheduleTime datetime NULL, JobID varchar(50) NULL,
+  UpdatedDate datetime NULL, IsDelted int NULL, BatchID varchar(50) NULL);
 CREATE TABLE EzMar_Delivery (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryID varchar(50) NULL, PharmacyID varchar(50) NULL,
   LTCID varchar(50) NULL, PatientID bigint NULL, CycleType varchar(10) NULL, SStatus varchar(10) NULL, RStatus varchar(10) NULL,
   DeliveryDate varchar(20) NULL, CreatedDate datetime NULL, ReceivingDate varchar(20) NULL, ReceivedBy varchar(50) NULL,
@@ -619,11 +652,13 @@ CREATE TABLE RX_ChargeAccTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL, IsPayment int NULL, CCRouteID varchar(50) NULL,
-  RxIDsAdjusted varchar(max) NULL);
+  RxIDsAdjusted varchar(max) NULL,
+  ModifiedDate datetime NULL, ModifyBy varchar(50) NULL, ChargeAccEditType varchar(200) NULL);
 CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
-  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL,
+  ModifiedDate datetime NULL, ModifyBy varchar(50) NULL, ChargeAccEditType varchar(200) NULL);
 
 -- GARLADOR.Miscellaneous (the settings screen): its boxes are columns of RX_Miscellaneous and RX_PhrmRxProsessing (one row
 -- each); the devices, services, scan and Rx expiry settings are rows of their own tables; the auto-printed reports.
@@ -634,7 +669,8 @@ CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Cre
   SureScriptMailBoxID varchar(500) NULL, SureScriptPassword varchar(500) NULL, [Status] int NULL,
   PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
   PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL);
+  PMPEmail varchar(200) NULL,
+  Indicate_Refills_Number varchar(10) NULL, Indicate_Control_Refills_Number varchar(10) NULL);
 CREATE TABLE Rx_SMSSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
   TextMessageServiceName int NULL, RingRxUserName varchar(1000) NULL, RingRxPassword varchar(1000) NULL,
   RingRxPhoneNo varchar(1000) NULL, Active int NULL, UserName varchar(1000) NULL, SMSPhoneNo varchar(1000) NULL,
@@ -682,17 +718,25 @@ CREATE TABLE Rx_LTCDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientI
 CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Address] varchar(200) NULL, City varchar(100) NULL,
   [State] bigint NULL, Zip varchar(20) NULL, [Status] int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL);
 -- BelmeRix.NursingHome.EditDispillTiming: the sig and drug form the dispill prints for an Rx.
-CREATE TABLE Rx_DispillTiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Sig varchar(500) NULL, DrugForm varchar(20) NULL);
+CREATE TABLE Rx_DispillTiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Sig varchar(500) NULL, DrugForm varchar(20) NULL, days1 varchar(200) NULL, days2 varchar(200) NULL,
+  days3 varchar(200) NULL, days4 varchar(200) NULL, days5 varchar(200) NULL, days6 varchar(200) NULL, alternatedaysstartdate datetime NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL, IsAlternateDays int NULL);
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
-  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  [Status] int NULL DEFAULT 1, IsPrimary int NULL, BillingMode bigint NULL);
 -- The Rxs sent to an EzMAR (eMAR) facility: RxSentStatus 1 new, 2 changed, 3 inactive; IsSent once sent.
 CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordID bigint NULL, RxSentStatus int NULL, IsSent int NULL DEFAULT 0);
 -- An Rx as it stood before a change (RecordID: the Rx's id), by whom.
 CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, RxPrintID varchar(50) NULL, ParentRxID bigint NULL,
   PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL, QtyFilled decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL,
-  [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  InsurancePlanID bigint NULL, SigInfo varchar(500) NULL, Lbls int NULL, PrintOnMAR varchar(200) NULL, IsPRN int NULL, IsOtherTime int NULL,
+  IsTreatment int NULL, IsWorkmen int NULL, AutoRefill int NULL, ProfileOnly int NULL, IsEsigned int NULL, PaymentStatus varchar(200) NULL,
+  ModifiedDate datetime NULL, ModifiedBy varchar(50) NULL, Rx_Origin int NULL, DAW int NULL, Basic_of_cost int NULL,
+  IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, SplPackingIndicator varchar(200) NULL, Rx_Override varchar(200) NULL,
+  Rx_Override2 varchar(200) NULL, Rx_Override3 varchar(200) NULL, Prior_Auth varchar(200) NULL, Other_cov_Code int NULL,
+  PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL);
 -- PDMP (prescription monitoring) reports sent, one row per Rx of each file (TransControlNo), and the pharmacy's
 -- SureScripts, PDMP upload and scanned-Rx settings and default fees.
 CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
@@ -727,7 +771,7 @@ CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigi
   [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
   UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate(), Remarks varchar(500) NULL);
 -- The drugs queued to order from a supplier.
 CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
   DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
@@ -788,6 +832,120 @@ CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint
 -- The label print queue (GARLADOR.PrintQueue) and the label print log: the labels printed, by Rx, user and label type.
 CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
   LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- The other tables the screens in the build read and write (settings of the dispensing machines, SMS and file
+-- uploads; queues, logs, label layouts and masters), with the columns their queries name.
+CREATE TABLE MRxPendingStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
+CREATE TABLE mRxRejectedCode (ID int NULL, Code varchar(20) NULL, [Description] varchar(200) NULL, [Status] varchar(50) NULL);
+CREATE TABLE Atrium_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, islive int NULL, SFTPUrl varchar(200) NULL,
+  SFTPLogin varchar(200) NULL, SFTPPassword varchar(200) NULL);
+CREATE TABLE FDB_PatientEducation (RecordID bigint IDENTITY(1,1) PRIMARY KEY, pemtxtei varchar(max) NULL, gcn_seqno varchar(200) NULL);
+CREATE TABLE iMedicare_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SFTPUrl varchar(200) NULL, SFTPLogin varchar(200) NULL,
+  SFTPPassword varchar(200) NULL, SFTPSendingDir varchar(200) NULL);
+CREATE TABLE Lexi_Ref_Warning_Label (RecordID bigint IDENTITY(1,1) PRIMARY KEY, warning_label_id varchar(100) NULL,
+  genproduct_id varchar(100) NULL, english_short_text varchar(max) NULL);
+CREATE TABLE Lexi_Ref_Warning_Label_GenProduct (RecordID bigint IDENTITY(1,1) PRIMARY KEY, genproduct_id varchar(100) NULL);
+CREATE TABLE NetRx_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsLive int NULL, SFTPUrl varchar(200) NULL,
+  SFTPLogin varchar(200) NULL, SFTPPassword varchar(200) NULL, SFTPSendingDir varchar(200) NULL);
+CREATE TABLE Pharmacy_Inventory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, gcn_seqno varchar(200) NULL, ndc varchar(200) NULL,
+  drugname varchar(200) NULL, pkgsize decimal(18,4) NULL, acqcost decimal(18,4) NULL, supplier varchar(200) NULL,
+  createddate datetime NULL DEFAULT getdate());
+CREATE TABLE POS_Department (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Dept_Name varchar(200) NULL);
+CREATE TABLE POS_OneClickCategoryMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryname varchar(200) NULL, active int NULL);
+CREATE TABLE POS_OneClickItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryid bigint NULL);
+CREATE TABLE POS_POSDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, discount decimal(18,4) NULL, totalamount decimal(18,4) NULL,
+  rxid bigint NULL, posid bigint NULL, description varchar(max) NULL, createddate datetime NULL DEFAULT getdate(), returnstatus int NULL,
+  Qty decimal(18,4) NULL, UnitPrice decimal(18,4) NULL, Tax decimal(18,4) NULL, CreatedBy varchar(100) NULL, otcrecordid bigint NULL);
+CREATE TABLE POS_TTransation (RecordID bigint IDENTITY(1,1) PRIMARY KEY, refid bigint NULL, TransationId varchar(100) NULL,
+  Description varchar(max) NULL, CreateDate datetime NULL DEFAULT getdate(), CreateBy varchar(100) NULL, RphID varchar(100) NULL);
+CREATE TABLE PrescribeWellness_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsLive int NULL, SFTPUrl varchar(200) NULL,
+  SFTPLogin varchar(200) NULL, SFTPPassword varchar(200) NULL);
+CREATE TABLE ReportType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, reportname varchar(200) NULL, [status] int NULL,
+  StoredProcedure varchar(max) NULL, RecordFunc varchar(200) NULL, CountFunc varchar(200) NULL, TotalFunc varchar(200) NULL);
+CREATE TABLE Rx_Apdmarsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, prn varchar(200) NULL, Item varchar(200) NULL, LeftAlign int NULL,
+  TopAlign int NULL, [Font] int NULL, Rx_SectionGap int NULL, Rx_HorGap int NULL, SigLineBreak int NULL, DrugLength int NULL,
+  OrderLineBreak int NULL, PrescriberLength int NULL, FontFamily varchar(200) NULL, IsVisible int NULL, IsBold int NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Automationsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL);
+CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, modifieddate datetime NULL,
+  OriginalAmt decimal(18,4) NULL, NewAmt decimal(18,4) NULL, [user] varchar(200) NULL, patientid bigint NULL);
+CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount varchar(20) NULL,
+  reportfromdate varchar(20) NULL, reporttodate varchar(20) NULL, invoiceno varchar(200) NULL, id bigint NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), PatientID bigint NULL, billingID bigint NULL, ReportType varchar(200) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
+CREATE TABLE Rx_Chargeaccpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ChargeAccEditType int NULL, RxID bigint NULL,
+  BillingID bigint NULL, PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL,
+  AmtCredited money NULL, Remark varchar(max) NULL, [Status] int NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
+  Transtype varchar(200) NULL, createdBy varchar(100) NULL, Modifieddate datetime NULL, modifyby varchar(100) NULL);
+CREATE TABLE Rx_Configsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CompuntDrugModCodeURL varchar(200) NULL);
+CREATE TABLE Rx_Dailyactivitylog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogType int NULL, Description varchar(max) NULL);
+CREATE TABLE Rx_Drug_History (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, Created_Date datetime NULL,
+  Modified_Date datetime NULL, createdBy varchar(100) NULL, ModifiedBy varchar(100) NULL, drugeditrecordid bigint NULL);
+CREATE TABLE Rx_Drugtrackinglist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, drugid bigint NULL, CreatedBy varchar(100) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Eyeconsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE Rx_Eyeconsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
+  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL, NDC varchar(200) NULL, Drug varchar(200) NULL, LName varchar(200) NULL,
+  Fname varchar(200) NULL, RxNo varchar(200) NULL, FillQty decimal(18,4) NULL, FillNo varchar(200) NULL, rxbarcode varchar(200) NULL);
+CREATE TABLE Rx_Faxreceived (RecordID bigint IDENTITY(1,1) PRIMARY KEY, messageid varchar(100) NULL, CallerId varchar(100) NULL,
+  CSID varchar(100) NULL, SenderName varchar(200) NULL, SenderFaxNumber varchar(200) NULL, Subject varchar(max) NULL, NoOfPages int NULL,
+  PageSize varchar(200) NULL, FileName varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Gendrugbrand (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drugid bigint NULL, RefRecordID bigint NULL);
+CREATE TABLE Rx_Insurancegroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, groupname varchar(200) NULL, active int NULL,
+  planname varchar(200) NULL, plancode varchar(200) NULL, phone varchar(200) NULL, plan_bin varchar(200) NULL);
+CREATE TABLE Rx_Motsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE Rx_Netrx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsSent int NULL, Rxid bigint NULL, TransmissionDate datetime NULL,
+  AcceptedClaimID bigint NULL, SentDate datetime NULL);
+CREATE TABLE Rx_Ohmdatalog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataType varchar(200) NULL, RefID bigint NULL,
+  Request varchar(max) NULL, Response varchar(max) NULL, Remark varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Onceautorefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, processdate datetime NULL, rxid bigint NULL, [status] int NULL);
+CREATE TABLE Rx_Pdrdata (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, PdrRequest varchar(max) NULL,
+  PdrResponse varchar(max) NULL, ConfirmationRequest varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Responsereport (RecordID bigint IDENTITY(1,1) PRIMARY KEY, isdisplay int NULL);
+CREATE TABLE Rx_Rtslabeldesign (RecordID bigint IDENTITY(1,1) PRIMARY KEY, itemid bigint NULL, itemname varchar(200) NULL, CrTop int NULL,
+  CrLeft int NULL, [font] int NULL, IsVisible int NULL, IsBold int NULL, IsVertical int NULL, createddate datetime NULL DEFAULT getdate(),
+  DrugBarcodeHeight int NULL, DrugBarcodeWidth int NULL);
+CREATE TABLE Rx_Scriptprosentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE Rx_Suspendpatientmaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
+CREATE TABLE Rx_Todoaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, actionname varchar(200) NULL, active int NULL);
+CREATE TABLE Rx_Todolist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ActionID bigint NULL, Note varchar(max) NULL,
+  ToBeProcessDate datetime NULL, CreatedBy varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Transferrxtopharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxNo varchar(200) NULL,
+  PharmacyName varchar(200) NULL, NCPDP varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Vividsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
+  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
+CREATE TABLE SS_MsgType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
+CREATE TABLE SS_PrescriberMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, spi varchar(200) NULL, activestarttime datetime NULL,
+  activeendtime datetime NULL, servicelevel varchar(200) NULL, city varchar(200) NULL, npi varchar(200) NULL,
+  statelicensenumber varchar(200) NULL, primarytelephone varchar(200) NULL, fax varchar(200) NULL);
+CREATE TABLE SS_Request (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(), rxid bigint NULL,
+  Req_MsgID varchar(100) NULL, Res_MsgID varchar(100) NULL, [to] varchar(200) NULL, msgtype varchar(200) NULL);
+CREATE TABLE Sup_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorAccountNumber varchar(200) NULL, IsActive int NULL);
+CREATE TABLE Temp_RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
+  Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(200) NULL);
+CREATE TABLE TransferRxToPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReceivingPharmacyNCPDP varchar(200) NULL, RxID bigint NULL,
+  RxNo varchar(200) NULL, PharmacyName varchar(200) NULL, NCPDP varchar(200) NULL, NPI varchar(200) NULL, Address varchar(200) NULL,
+  City varchar(200) NULL, State varchar(200) NULL, Zip varchar(200) NULL, Phone varchar(200) NULL, Fax varchar(200) NULL,
+  EmailID varchar(200) NULL, PharmacistName varchar(200) NULL, BelmeRixPMS varchar(200) NULL, CancelRx varchar(200) NULL,
+  CancelReason varchar(200) NULL);
+-- The Rxs saved to a computer's refill list (MachineKey: its hard disk id).
+CREATE TABLE Rx_Refill (RxID varchar(50) NULL, MachineKey varchar(100) NULL);
+
+-- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
+-- log's settings, the charge account statements' receiving addresses and the statements sent.
+CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
+  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
+CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
 ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
 ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
 ALTER TABLE RX_Process ADD PickupDate datetime NULL;
@@ -881,6 +1039,7 @@ INSERT INTO SS_Master (Code, [Description], [Type]) VALUES ('Retail', 'Retail', 
 -- these queues.
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 211, 1, 0), ('1', 280, 1, 0), ('1', 438, 1, 0), ('1', 450, 1, 0),
   ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 531, 1, 0), ('1', 534, 1, 0);
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
 CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
@@ -890,3 +1049,64 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+-- The Rx with its patient, drug and prescriber as the labels and the dispensing machines read it.
+CREATE VIEW RXV_LabelDesign AS SELECT
+  p.RecordID RecordID, p.RecordID RxID, p.PatientID PatientID, p.InsurancePlanId InsurancePlanId, p.PrescriberId PrescriberId,
+  p.DrugId DrugId, p.Orderedqty Orderedqty, p.QtyFilled QtyFilled, p.Cost Cost, p.Fee Fee, p.total total, p.Basic_of_cost Basic_of_cost,
+  CAST(NULL AS varchar(50)) U_C_Charges, p.Refill_Exp_Date Refill_Exp_Date, p.Prior_Auth_Type Prior_Auth_Type, p.Prior_Auth Prior_Auth,
+  p.Dispense_Status Dispense_Status, pt.Delivery Delivery, pt.Delivery_Driver Delivery_Driver, p.Other_cov_Code Other_cov_Code,
+  CAST(NULL AS varchar(50)) Ad, p.Lbls Lbls, p.Rx_Origin Rx_Origin, p.Rx_Override Rx_Override, p.[Status] [Status],
+  CAST(NULL AS varchar(50)) LongRemark, p.CreatedDate CreatedDate, p.ModifiedDate ModifiedDate, pt.FName FName, pt.LName LName,
+  CAST(NULL AS varchar(50)) [Patient Name], pt.[Address] [Address], pt.DOB DOB, pt.Phone Phone, d.Drug_Name Drug_Name,
+  d.NDC_ProductID NDC_ProductID, d.Control_Class Control_Class, d.Drug_AWP Drug_AWP, d.Pkg_Size Pkg_Size,
+  d.Acquisition_Cost Acquisition_Cost, CAST(NULL AS varchar(50)) Last_Price_Update, CAST(NULL AS varchar(50)) Default_Daw,
+  CAST(NULL AS varchar(50)) Price_Code, d.Qty_In_Hand Qty_In_Hand, CAST(NULL AS varchar(50)) FamilyID, p.RxStatus RxStatus,
+  p.Refills Refills, p.Tech Tech, p.Rph Rph, p.ScanRx ScanRx, p.Due_Date Due_Date, p.Days Days, p.Written_Date Written_Date,
+  p.Fill_Date Fill_Date, p.SigInfo Sig, p.IsPRN IsPRN, p.IsTreatment IsTreatment, p.Timings Timings, CAST(NULL AS varchar(50)) FormType,
+  p.DiscontinueDate DiscontinueDate, p.DAW DAW, pt.Zip Zip, pt.City City, CAST(NULL AS varchar(50)) Signature,
+  CAST(NULL AS varchar(50)) EKey, pt.PatientType PatientType, p.Copay Copay, CAST(NULL AS varchar(50)) IsCMSPartDbenefit,
+  CAST(NULL AS varchar(50)) MedicaidIDNumber, CAST(NULL AS varchar(50)) IsMedicadSubrogate, pt.PatientIDQaulifier PatientIDQaulifier,
+  pt.SocialSecurityNo SocialSecurityNo, pt.Gender Gender, pt.[State] [State], pt.IsPregnant IsPregnant, pt.EmailID EmailID,
+  pt.IsSmoker IsSmoker, CAST(NULL AS varchar(50)) Expr1, CAST(NULL AS varchar(50)) PrimaryCareProviderIDQual,
+  CAST(NULL AS varchar(50)) PrimaryCareProviderID, CAST(NULL AS varchar(50)) PrimaryCareProviderLastName, p.IsRefill IsRefill,
+  p.ParentRxID ParentRxID, d.Compound_Drug Compound_Drug, d.Unit_Of_Measure Unit_Of_Measure, CAST(NULL AS varchar(50)) LevelOfService,
+  p.IntermediateAuthTypeID IntermediateAuthTypeID, CAST(NULL AS varchar(50)) IntermediateAuthID,
+  CAST(NULL AS varchar(50)) Product_ID_Qualifier, p.IsWorkmen IsWorkmen, pt.NursingID NursingID, p.RxPrintID RxPrintID,
+  CAST(NULL AS varchar(50)) Reference_Qualifier, d.DrugDosageForm DrugDosageForm, d.DrugStrength DrugStrength, d.DrugRoute DrugRoute,
+  d.DrugColour DrugColour, d.DrugShape DrugShape, d.DrugImprint DrugImprint, d.DrugImage DrugImage, d.AWPUpdatedDate AWPUpdatedDate,
+  CAST(NULL AS varchar(50)) Fed_Mec_Price, CAST(NULL AS varchar(50)) WholeSaleUpdatedDate, CAST(NULL AS varchar(50)) Direct_Price,
+  d.RetailCashPrice RetailCashPrice, CAST(NULL AS varchar(50)) RetailPrice, CAST(NULL AS varchar(50)) Quick_Code,
+  d.Manufacturer Manufacturer, d.Drug_Type Drug_Type, d.Min_Qty_On_Hand Min_Qty_On_Hand, d.Qty_In_Hand Current_Qty_On_Hand_old,
+  CAST(NULL AS varchar(50)) Maximum_Refills, CAST(NULL AS varchar(50)) Refills_Expire_In, d.Lot_Exp_Date Lot_Exp_Date,
+  CAST(NULL AS varchar(50)) Others, d.Lot Lot, d.Generic_Drug Generic_Drug, CAST(NULL AS varchar(50)) GenericCode,
+  CAST(NULL AS varchar(50)) TherapeuticClass, CAST(NULL AS varchar(50)) NY_DVS_Code, CAST(NULL AS varchar(50)) Category_Of_Service,
+  CAST(NULL AS varchar(50)) [340B_Drug], CAST(NULL AS varchar(50)) Remark, d.Active_Drug Active_Drug, CAST(NULL AS varchar(50)) Expr2,
+  d.Created_Date Created_Date, d.Modified_Date Modified_Date, pt.PName PName, pt.Work_Phone Work_Phone, pt.Cell_Phone Cell_Phone,
+  pt.ChargeAccount ChargeAccount, pt.LabelLanguage LabelLanguage, CAST(NULL AS varchar(50)) DispenseMethod, pt.LocationCode LocationCode,
+  CAST(NULL AS varchar(50)) Expr3, CAST(NULL AS varchar(50)) Expr4, CAST(NULL AS varchar(50)) AlergyCode1,
+  CAST(NULL AS varchar(50)) AlergyCode2, CAST(NULL AS varchar(50)) AlergyCode3, CAST(NULL AS varchar(50)) AlergyCode5,
+  CAST(NULL AS varchar(50)) AlergyCode4, CAST(NULL AS varchar(50)) DiagnosisCode1, CAST(NULL AS varchar(50)) DiagnosisCode2,
+  pt.RefiilRemind RefiilRemind, CAST(NULL AS varchar(50)) DiagnosisCode3, CAST(NULL AS varchar(50)) QuickCode,
+  CAST(NULL AS varchar(50)) [340BPatient], CAST(NULL AS varchar(50)) Expr5, CAST(NULL AS varchar(50)) ShortRemark,
+  CAST(NULL AS varchar(50)) Expr6, pt.MaritalStatus MaritalStatus, CAST(NULL AS varchar(50)) FamilyName,
+  CAST(NULL AS varchar(50)) Family_Fax, CAST(NULL AS varchar(50)) Family_Email, CAST(NULL AS varchar(50)) Expr7,
+  CAST(NULL AS varchar(50)) Expr8, pt.RoomNo RoomNo, CAST(NULL AS varchar(50)) AdmissionDate, pt.FloorNo FloorNo, pt.BedNo BedNo,
+  pt.HeightInch HeightInch, pt.Weight Weight, pt.HeightFt HeightFt, pt.AttendingPhysician AttendingPhysician,
+  pt.AlternatePhysician AlternatePhysician, pt.Diet Diet, pt.BillingType BillingType, CAST(NULL AS varchar(50)) Expr9,
+  CAST(NULL AS varchar(50)) Expr10, CAST(NULL AS varchar(50)) DateSigned, CAST(NULL AS varchar(50)) HIPAARemark,
+  CAST(NULL AS varchar(50)) SigImage, pr.PrescriberName PrescriberName, CAST(NULL AS varchar(50)) Expr11, CAST(NULL AS varchar(50)) Expr12,
+  pr.DEA_Number DEA_Number, pr.State_License State_License, pr.Profession_Code Profession_Code, pr.NPI NPI, CAST(NULL AS varchar(50)) Expr13,
+  CAST(NULL AS varchar(50)) DPS, CAST(NULL AS varchar(50)) Expr14, pr.Active_Presciber Active_Presciber,
+  pr.Sure_Scripts_SPI Sure_Scripts_SPI, pr.Clinic_Name Clinic_Name, pr.AMA_Speciality_Code AMA_Speciality_Code,
+  CAST(NULL AS varchar(50)) [Version], pr.Service_Level_New Service_Level_New, pr.Service_Level_Ref Service_Level_Ref,
+  pr.Service_Level_Cng Service_Level_Cng, pr.Service_Level_Rxf Service_Level_Rxf, CAST(NULL AS varchar(50)) Expr15,
+  CAST(NULL AS varchar(50)) Expr16, CAST(NULL AS varchar(50)) Expr17, CAST(NULL AS varchar(50)) Expr18, pr.AssPresciber AssPresciber,
+  pr.Office_Phone Office_Phone, CAST(NULL AS varchar(50)) Expr19, CAST(NULL AS varchar(50)) Expr20, pr.Fax_Phone Fax_Phone,
+  pr.Alt_Phone Alt_Phone, p.DAW daw1, CASE WHEN pt.LabelLanguage ~ '^[0-9]+$' THEN CAST(pt.LabelLanguage AS bigint) END MonographLanguage
+  FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber pr ON pr.RecordID = p.PrescriberID;
+-- The PRN (as needed) Rxs with their patient, drug and prescriber, as the APD form samples print them.
+CREATE VIEW RXV_PRNReport AS SELECT p.RecordID RxID, p.RxGroupID, p.RxPrintID, p.PatientID, pt.PName, pt.NursingID, p.DrugID, d.Drug_Name,
+  d.Generic_Drug, p.SigInfo, p.Written_Date, p.Fill_Date, p.Timings, pr.PrescriberName, pr.DEA_Number
+  FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber pr ON pr.RecordID = p.PrescriberID WHERE coalesce(p.IsPRN, 0) = 1;
