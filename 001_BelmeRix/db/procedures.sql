@@ -609,7 +609,6 @@ create or replace function Rxp_GetdrugHistory(drugid text, pricetype text) retur
     h.AWPUpdatedDate::text, h.PriceChangedBy::text, h.CreatedDate
   from Rx_DrugPriceChangedHistory h where h.DrugID = Rxp_GetdrugHistory.drugid and h.PriceType = Rxp_GetdrugHistory.pricetype
   order by h.CreatedDate desc $$;
-
 -- Database gaps of the code in the build (issues 6 and 7).
 
 -- A number the screens hand over as text; null when it is none ('', 'calculate', ...).
@@ -816,9 +815,13 @@ begin
 end $$;
 
 -- GetRxHistory: what was done to an Rx (its TTransactions), oldest first.
-create or replace function GetRxHistory(rxid text) returns table ("Description" text, "Details" text, "CreatedDate" timestamp) language sql as $$
-  select t."desc"::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), t.createddate
-  from ttransactions t left join rx_user u on u.recordid::text = t.createdby
+create or replace function GetRxHistory(rxid text) returns table ("SNo" bigint, "Rx#" text, "Fill_Date" text, "Description" text,
+  "Details" text, "InsPlan" text, "RPH" text, "User" text, "Dated" text, "ClaimID" text, "CreatedDate" timestamp) language sql as $$
+  select row_number() over (order by t.createddate, t.recordid), p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), t."desc"::text,
+    to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), i.plancode::text,
+    t.rphid::text, u.username::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM'), t.claimid::text, t.createddate
+  from ttransactions t left join rx_user u on u.recordid::text = t.createdby left join rx_process p on p.recordid = t.refid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
   where t.refid = tonum(GetRxHistory.rxid) order by t.createddate, t.recordid $$;
 
 -- dbo.fn_IsNonZeroNumeric: 1 when the value is a number other than 0.
@@ -1476,16 +1479,22 @@ create or replace function Rxp_ReportMultiDrugPatientProfile(rxid text, orderby 
 create or replace function Cursor_RemoveFromPrintQ(id text) returns setof integer language sql as $$
   delete from PrintingLog where Cursor_RemoveFromPrintQ.id = '0' or "no" = Cursor_RemoveFromPrintQ.id returning 0 $$;
 
--- The claims of the transmission screens (BLL.RxTransmission). GetAllTransmission: the patients with Rxs waiting in the
--- transmission queue (RxStatus 2), with the screen's filter (condition) on Rxv: the Rx with its patient's type.
-create or replace function GetAllTransmission(queue text, condition text default '') returns setof refcursor language plpgsql as $$
-declare c refcursor;
-begin
-  open c for execute 'select row_number() over (order by max(Rxv.PName)) "SNo", false "Select", Rxv.PatientID "PatientID", max(Rxv.PName)::text "Patient",
-      case max(coalesce(Rxv.PatientType, 233)) when 234 then ''LTC'' else ''Retail'' end "PatType", count(*) "RxCount"
-    from (select p.*, pt.PName, pt.PatientType from RX_Process p left join RX_Patient pt on pt.RecordID = p.PatientID) Rxv
-    where Rxv.RxStatus = 2 ' || coalesce(condition, '') || ' group by Rxv.PatientID';
-  return next c;
+-- GetAllTransmission: the Rxs waiting in the transmission queue; condition is the screen's filter over Rxv (patient type,
+-- user, patient).
+create or replace function GetAllTransmission(queue text, condition text default '') returns table("SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "PatientID" bigint, "Rx#" varchar, "FillDate" text, "Patient" varchar, "Drug" varchar, "NDC" varchar, "Qty" numeric,
+  "Ins Plan" varchar, "Active" text, "AutoRef" text, "RPH" varchar, "Tech" varchar, "Type" text, "InsuranceID" bigint, "Status" int,
+  "Transmit Date" text, "Transmit Time" text) language plpgsql as $$ begin
+  return query execute 'select row_number() over (order by rxv.recordid), rxv.recordid, rxv.rxid, rxv.patientid, rxv.rxprintid,
+    to_char(rxv.fill_date, ''MM/DD/YYYY''), rxv.pname, rxv.drug_name, rxv.ndc_productid, rxv.qtyfilled, rxv.plancode,
+    case coalesce(rxv.status, 1) when 1 then ''Y'' else ''N'' end, case coalesce(rxv.autorefill, 0) when 1 then ''Y'' else ''N'' end,
+    rxv.rph, rxv.tech, case coalesce(rxv.isrefill, 0) when 1 then ''R'' else ''N'' end, rxv.insuranceplanid, rxv.status,
+    to_char(rxv.createddate, ''MM/DD/YYYY''), to_char(rxv.createddate, ''HH24:MI'') from (select t.recordid, t.rxid, p.patientid,
+    p.rxprintid, p.fill_date, pt.pname, d.drug_name, d.ndc_productid, p.qtyfilled, p.autorefill, p.isrefill, u.username rph, p.tech, coalesce(i.plancode, ''CASH'')::varchar plancode, p.insuranceplanid,
+    t.status, t.createddate, pt.patienttype, nullif(t.createdby, '''')::bigint createdby from transmissionlog t join rx_process p on
+    p.recordid = t.rxid left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+    left join rx_user u on u.recordid::text = p.rphid where coalesce(t.status, 1) in (1, 4)) rxv where 1 = 1 ' || coalesce(condition, '');
 end $$;
 -- The accepted claims not reversed: of an Rx number (GetAllTransmitQ, "ReversalbyRxId") or of a patient
 -- (GetAllReversalTransmission, "ReversalbyPatientName"), newest first.
@@ -1508,16 +1517,18 @@ create or replace function GetAllReversalTransmission(searchby text, value text)
   select * from claims_transmitted(case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then GetAllReversalTransmission.value end,
     case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then '0' else GetAllReversalTransmission.value end) $$;
 
--- AddRxTransmission: queues the Rx for transmission (once).
-create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
-  authorizationno text default null, createdby text default null, rphid text default null, patientname text default null, drugname text default null)
-  returns table (errorcode text) language plpgsql as $$
-begin
-  insert into rx_autotransmitqueue (rxid, status, tobeprocesseddate)
-  select tonum(AddRxTransmission.rxid), tonum(AddRxTransmission.status), localtimestamp
-  where not exists (select 1 from rx_autotransmitqueue q where q.rxid = tonum(AddRxTransmission.rxid));
+-- AddRxTransmission: queues the Rx for claim transmission (status 1, waiting) once.
+create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null,
+  claimtransid text default null, authorizationno text default null, createdby text default null, rphid text default null,
+  patientname text default null, drugname text default null) returns table(errorcode text) language plpgsql as $$ begin
+  if not exists (select 1 from transmissionlog t where t.rxid = AddRxTransmission.rxid::bigint and coalesce(t.status, 1) = 1) then
+    insert into transmissionlog (rxid, status, patientname, drugname, createdby, rphid)
+      values (AddRxTransmission.rxid::bigint, coalesce(nullif(AddRxTransmission.status, '')::int, 1), AddRxTransmission.patientname,
+        AddRxTransmission.drugname, AddRxTransmission.createdby, AddRxTransmission.rphid);
+  end if;
   return query select 'Success'::text;
 end $$;
+
 -- UpdateClaimTransID: the Rx takes the claim's result (Status); the claim (ClaimTransID) is accepted with its authorization
 -- number, and a claim it replaces (ClaimTransRecordID, 0 none) is reversed by it.
 create or replace function UpdateClaimTransID(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
@@ -1525,6 +1536,7 @@ create or replace function UpdateClaimTransID(status text default null, rxid tex
   claimtransrecordid text default '0') returns table (errorcode text) language plpgsql as $$
 begin
   update rx_process p set rxstatus = tonum(UpdateClaimTransID.status), modifieddate = localtimestamp where p.recordid = tonum(UpdateClaimTransID.rxid);
+  if UpdateClaimTransID.status = '2' then delete from transmissionlog t where t.rxid = tonum(UpdateClaimTransID.rxid); end if;
   update rx_claimtransmission c set isclaimaccepted = 1, authorizationno = UpdateClaimTransID.authorizationno where c.recordid = tonum(claimtransid);
   update rx_claimtransmission c set isreversed = 1, reversedclaimtransmitid = tonum(claimtransid)
   where c.recordid = tonum(claimtransrecordid) and tonum(claimtransrecordid) <> 0;
@@ -1810,9 +1822,9 @@ begin
   return next c;
 end $$;
 
--- dbo.fn_ParseDelimitedStrings: the values of a delimited list (the screens list Rx statuses, numbers).
-create or replace function fn_ParseDelimitedStrings(list text, delimiter text) returns table (value numeric) language sql immutable as $$
-  select tonum(x) from unnest(string_to_array(list, delimiter)) x where tonum(x) is not null $$;
+-- fn_ParseDelimitedStrings: the parts of a delimited list (the screens' "in (select value from ...)" filters).
+create or replace function fn_ParseDelimitedStrings(string text, delimiter text) returns table (value text) language sql immutable as $$
+  select trim(x) from unnest(string_to_array(string, delimiter)) x where trim(x) <> '' $$;
 
 -- The nursing homes' Rxs (BLL.NursingHomeReports): NHRxLog and LTCProductionQReport list them with the screen's filter
 -- (FilteringCondition, "and ..." on PR: the Rx, and the patient's NursingID).
@@ -1833,9 +1845,32 @@ begin
     where coalesce(P.NursingID, 0) <> 0 ' || coalesce(filteringcondition, '');
   return next c;
 end $$;
-create or replace function NHRxLog(filteringcondition text) returns setof refcursor language sql as $$ select nh_rxrows(NHRxLog.filteringcondition) $$;
-create or replace function LTCProductionQReport(filteringcondition text) returns setof refcursor language sql as $$
-  select nh_rxrows(LTCProductionQReport.filteringcondition) $$;
+
+-- NHRxLog: the nursing home Rx log: the Rx, their count, and the Rx count of each patient.
+create or replace function NHRxLog(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor; patients refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', case coalesce(PR.PrintOnMAR::text, ''0'') when ''1'' then ''Y'' else ''N'' end "Mar",
+    n.Nursing_HomeName::text "LTC", case when exists (select 1 from rx_labelprintlog l where l.RxID = PR.RecordID) then ''Y'' else ''N'' end "LP",
+    case when coalesce(PR.eMarID::text, '''') not in (''0'', '''') then ''Y'' else ''N'' end "eMar", case coalesce(PR.Status::text, ''1'') when ''1'' then ''Y'' else ''N'' end "Active" '
+    || nh_rx(filteringcondition);
+  return next rows;
+  open total for execute 'select count(*) "Total" ' || nh_rx(filteringcondition);
+  return next total;
+  open patients for execute 'select PR.PatientID "PatientID", max(PR.PName)::text "Patient", count(*) "RxCount", ''LTC''::text "PatType" '
+    || nh_rx(filteringcondition) || ' group by PR.PatientID order by 2';
+  return next patients;
+end $$;
+
+-- LTCProductionQReport: the LTC Rx to produce, with their home, its e-mail and what was sent back.
+create or replace function LTCProductionQReport(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', n.Nursing_HomeName::text "NH_Name", n.EmailID::text "LTCEmail",
+    case when coalesce(PR.RxRefillID::text, ''0'') = ''0'' then ''New'' else ''Refill'' end "LTCRx", ''''::text "Notes", ''N''::text "RxImg", ''''::text "ScanRx",
+    ''N''::text "SentToLTC", ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate" ' || nh_rx(filteringcondition);
+  return next rows;
+end $$;
 
 -- PatientMgmtProgramQ: the management program's assessments of the Rxs filled between the dates (of a patient type,
 -- nursing home, patient; 0 all; compound 1: compounds only): the initial assessments, the patients with their count,
@@ -1890,3 +1925,99 @@ begin
       where coalesce(harddiskid, '') = '' or f.machinekey = harddiskid) f cross join lateral ProfileRxRows(null, f.rxprintid) r;
   return next c;
 end $$;
+
+-- Rxp_PendingQ: the Rxs whose fill is pending (PendingStatus set): what was dispensed and remains, and the drug's quantity in hand.
+create or replace function Rxp_PendingQ() returns table("Recordid" bigint, "FillDate" timestamp, "Rx#" varchar, "PatientName" varchar, "Drug" varchar,
+  "Status" varchar, "Dis" numeric, "Rem" numeric, "QtyInHand" numeric, "Pendingstatus" int) language sql as $$
+  select p.recordid, p.fill_date, p.rxprintid, pt.pname, d.drug_name, m.shortdesc, p.qtyfilled, p.qtyrem, d.qty_in_hand, p.pendingstatus
+    from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join mrxstatus m on m.id = p.rxstatus where coalesce(p.pendingstatus, 0) <> 0 order by p.fill_date desc;
+$$;
+
+-- Rx_RemoveFromTransmitQ: takes the Rx off the claim transmission queue.
+create or replace function Rx_RemoveFromTransmitQ(rxid text) returns setof integer language plpgsql as $$ begin
+  delete from transmissionlog t where t.rxid = Rx_RemoveFromTransmitQ.rxid::bigint;
+end $$;
+
+-- The delivery queues of src/BelmeRix/Administration: the Rxs filled between the dates (MM/dd/yyyy) that are
+-- still to go out by the given way (kind: 'ship' with no tracking number yet, 'medzoomer' / 'statovernight' with
+-- no courier order yet), of a patient ("": all), a shipping state ("0": all), a nursing home ("": all) and retail
+-- or LTC patients (islt "1": LTC only); one row an Rx, the patient's name and shipping address beside it.
+create or replace function rxp_deliveryq(fromdate text, todate text, patientid text, state text, nursinghomeid text, isltc text, kind text)
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text)
+  language sql as $$
+  select (row_number() over (order by pt.pname, p.recordid))::text, p.rxprintid, d.ndc_productid, d.drug_name, p.qtyfilled::text,
+    to_char(p.fill_date, 'MM/DD/YYYY'), ltrim(coalesce(pr.lname, '') || ', ' || coalesce(pr.fname, ''), ', '), p.rphid,
+    p.rxstatus::text, p.dispense_status::text, pt.pname,
+    ltrim(rtrim(coalesce(pt.shippingaddress, pt.address, '') || ' ' || coalesce(pt.shippingaddress2, ''))),
+    coalesce(pt.shippingcity, pt.city), m.code, coalesce(pt.shippingzip, pt.zip),
+    case when coalesce(pt.nursingid, 0) = 0 then 'Retail' else 'LTC' end, pt.recordid::text, p.recordid::text,
+    coalesce(pt.nursingid, 0)::text, '', coalesce(p.copay, 0)::text, coalesce(p.rxtotal, p.total, 0)::text, '0'
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_prescriber pr on pr.recordid = p.prescriberid left join rx_master m on m.recordid = coalesce(pt.shippingstate, pt.state)
+  where p.fill_date::date between to_date(rxp_deliveryq.fromdate, 'MM/DD/YYYY') and to_date(rxp_deliveryq.todate, 'MM/DD/YYYY')
+    and (coalesce(rxp_deliveryq.patientid, '') = '' or pt.recordid::text = rxp_deliveryq.patientid)
+    and (coalesce(rxp_deliveryq.state, '0') in ('', '0') or coalesce(pt.shippingstate, pt.state)::text = rxp_deliveryq.state)
+    and (coalesce(rxp_deliveryq.nursinghomeid, '') in ('', '0') or pt.nursingid::text = rxp_deliveryq.nursinghomeid)
+    and (rxp_deliveryq.isltc is null or rxp_deliveryq.isltc = '' or (rxp_deliveryq.isltc = '1') = (coalesce(pt.nursingid, 0) <> 0))
+    and case rxp_deliveryq.kind when 'ship' then coalesce(p.trackingnumber, '') = '' when 'medzoomer' then coalesce(p.medzoomerorderid, '') = ''
+      else coalesce(p.statovernightorderid, '') = '' end $$;
+create or replace function RXP_ShippingPendingQ(fromdate text, todate text, patientid text, state text, inbound text default '0',
+  rxid text default '', nursingid text default '')
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$
+  select * from rxp_deliveryq(fromdate, todate, patientid, state, nursingid, null, 'ship') $$;
+create or replace function RXP_MedzoomerQ(fromdate text, todate text, patientid text, state text, isltc text, nursinghomeid text default '')
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$ select * from rxp_deliveryq(fromdate, todate, patientid, state, nursinghomeid, isltc, 'medzoomer') $$;
+create or replace function RXP_StatOvernightQ(fromdate text, todate text, patientid text, state text, isltc text)
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$ select * from rxp_deliveryq(fromdate, todate, patientid, state, '', isltc, 'statovernight') $$;
+
+-- VirtualRPHReport (VirtualRPHQ): the Rxs filled between the dates for the virtual pharmacist, of a plan ('': all,
+-- 'casx': cash only, 'all': insured only, else the plan's id), a patient type (233 retail, 234 LTC), nursing home,
+-- drug and drug type (1 brand, 2 generic, 3 OTC; the drug status is kept on no drug, so it does not filter); ack '0' not acknowledged, '1' acknowledged.
+create or replace function VirtualRPHReport(fromdate timestamp, todate timestamp, insuranceplanid text, patienttype text, nursinghomeid text,
+  drugid text, active text, drugtype text, ack text)
+  returns table ("SNo" bigint, "RecordId" bigint, "RxId" bigint, "RxPrintID" text, "Patient Name" text, "DOB" text, "DrugName" text,
+    "NDC" text, "Qty" numeric, "Days" int, "FillDate" text, "Plan" text, "Prescriber" text, "DEA#" text, "PatType" text, "RxS" int,
+    "DiS" int, "Total" numeric, "InsPaid" numeric, "PatPaid" numeric, "Ref" numeric, "RefAuth" numeric, "RPH/Tech" text,
+    "control_class" int, "parentrxid" bigint, "Timings" text)
+  language sql as $$
+  select row_number() over (order by p.fill_date, p.recordid), p.recordid, p.recordid, p.rxprintid, pt.pname, to_char(pt.dob, 'MM/DD/YYYY'),
+    d.drug_name, d.ndc_productid, p.qtyfilled, p.days, to_char(p.fill_date, 'MM/DD/YYYY'), coalesce(i.plancode, 'CASH'),
+    ltrim(coalesce(pr.lname, '') || ', ' || coalesce(pr.fname, ''), ', '), pr.dea_number,
+    case when coalesce(pt.nursingid, 0) = 0 then 'Retail' else 'LTC' end, p.rxstatus, p.dispense_status, p.total, p.approvedbyins,
+    p.copay, p.qtyrem, p.refills, coalesce(p.tech, '') || '/' || coalesce(p.rphid, ''), d.control_class, p.parentrxid, p.timings
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_prescriber pr on pr.recordid = p.prescriberid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id
+  where p.fill_date::date between VirtualRPHReport.fromdate::date and VirtualRPHReport.todate::date
+    and (coalesce(VirtualRPHReport.insuranceplanid, '') = '' or (VirtualRPHReport.insuranceplanid = 'casx' and coalesce(p.insuranceplanid, 0) = 0)
+      or (VirtualRPHReport.insuranceplanid = 'all' and coalesce(p.insuranceplanid, 0) <> 0) or ip.plan_id::text = VirtualRPHReport.insuranceplanid)
+    and (coalesce(VirtualRPHReport.patienttype, '') = '' or (VirtualRPHReport.patienttype = '234') = (coalesce(pt.nursingid, 0) <> 0))
+    and (coalesce(VirtualRPHReport.nursinghomeid, '') in ('', '0') or pt.nursingid::text = VirtualRPHReport.nursinghomeid)
+    and (coalesce(VirtualRPHReport.drugid, '') = '' or d.recordid::text = VirtualRPHReport.drugid)
+    and (coalesce(VirtualRPHReport.drugtype, '0') in ('', '0') or d.drug_type::text = VirtualRPHReport.drugtype)
+    and (coalesce(VirtualRPHReport.ack, '') = '' or coalesce(p.virtualrphack, 0)::text = VirtualRPHReport.ack) $$;
+
+-- The LTC patients' Rx (PR) the nursing home screens list, filtering condition "and ..." on PR (NursingID, RxStatus as text, ...).
+create or replace function nh_rx(filteringcondition text) returns text language sql immutable as $$
+  select 'from (select p.RecordID, p.RxPrintID, p.PatientID, p.Fill_Date, p.QtyFilled, p.Refills, p.RxStatus::text RxStatus, p.IsPRN, p.PrintOnMAR,
+    p.IsTreatment, p.ParataPassware, p.eMarID, p.Status, p.CreatedDate, p.RxRefillID, pt.NursingID, pt.PName, d.Drug_Name, d.Generic_Drug
+    from rx_process p join rx_patient pt on pt.RecordID = p.PatientID left join rx_drug d on d.RecordID = p.DrugID where pt.PatientType = 234) PR
+    left join rx_nursinghome n on n.RecordID = PR.NursingID left join mrxstatus m on m.ID::text = PR.RxStatus
+    where coalesce(PR.Status::text, ''1'') = ''1'' ' || coalesce(filteringcondition, '') $$;
+create or replace function nh_rx_columns() returns text language sql immutable as $$
+  select 'row_number() over (order by PR.PName, PR.Fill_Date, PR.RecordID) "SNo", PR.RecordID "RecordId", PR.PatientID "PatientID",
+    PR.PName::text "Patient Name", PR.RxPrintID::text "Rx #", to_char(PR.Fill_Date, ''MM/DD/YYYY'') "Fill Date", PR.Drug_Name::text "Drug Name",
+    case coalesce(PR.Generic_Drug::text, ''0'') when ''1'' then ''Generic'' else ''Brand'' end "DrugType", PR.QtyFilled "Qty", PR.Refills "Refills",
+    m.ShortDesc::text "RxS", case coalesce(PR.IsPRN::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PRN",
+    case coalesce(PR.IsTreatment::text, ''0'') when ''1'' then ''Y'' else ''N'' end "MaintMAR",
+    case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "eMarID", ''''::text "eMarType",
+    to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate"' $$;
