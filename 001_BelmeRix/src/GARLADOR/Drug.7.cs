@@ -533,7 +533,7 @@ namespace GARLADOR
                 Dec(txtDIDrugAWP.textBox1.Text), Dec(txtDirectPrice.textBox1.Text), Dec(txtDIFedMacPrice.textBox1.Text), Dec(txtAcquisitionCost.textBox1.Text),
                 Dec(txtRetailCashPrice.textBox1.Text), Dec(txtCP30.textBox1.Text), Dec(txtCP60.textBox1.Text), Dec(txtCP90.textBox1.Text), Dec(txtCP120.textBox1.Text),
                 txtPriceCode.textBox1.Text.Trim(), Dec(txtDICurrentQtyOnHand.Text), Dec(txtDIMinQtyOnHand.Text), Dec(txtDrugMaxQty.textBox1.Text),
-                txtDIManufacturer.Text.Trim(), txtDILot.Text.Trim(), DtpLotExpDate.Value.Date, txtDINyDvsCode.Text.Trim(), txtRemark.Text.Trim(), txtSideEffect.Text.Trim(),
+                txtDIManufacturer.Text.Trim(), txtDILot.Text.Trim(), DtpLotExpDate.Value.ToString("MM/dd/yyyy"), txtDINyDvsCode.Text.Trim(), txtRemark.Text.Trim(), txtSideEffect.Text.Trim(),
                 txtTherapeuticClass.Text.Trim(), txtColor.Text.Trim(), txtBackColor.Text.Trim(), txtShape.Text.Trim(), txtImprint.Text.Trim(), txtBackID.Text.Trim(),
                 txtdrugstrength.Text.Trim(), txtDrugDosageForm.Text.Trim(), txtDrugRoute.Text.Trim(), txtPotUnitCode.Text.Trim(), txtWarning1.Text.Trim(),
                 txtWarning2.Text.Trim(), txtWarning3.Text.Trim(), txtWarning4.Text.Trim(), txtWarning5.Text.Trim(), chkManualWarning.Checked ? "1" : "0",
