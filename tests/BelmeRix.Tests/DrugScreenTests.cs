@@ -18,6 +18,9 @@ namespace BelmeRix.Tests
         [InlineData("BelmeRix.Supplier.VendorDrugPriceFullCatalougeList")]
         [InlineData("BelmeRix.Reports.DrugAwpAcqReport")]
         [InlineData("BelmeRix.Drug.DrugFormulaList")]
+        [InlineData("BelmeRix.Drug.VIVIDQ")]
+        [InlineData("BelmeRix.Drug.ParataPassware")]
+        [InlineData("GARLADOR.DURCodes")]
         public void ScreenOpens(string name)
         {
             Form f = null;
