@@ -681,6 +681,18 @@ namespace BelmeRix
             }
         }
 
+        /// <summary>The same dispense status upload under the portal's other name.</summary>
+        public void UpdateRxDispenseStatusToBellavanPortal(string RxID)
+        {
+            UpdateRxDispenseStatusToKarePortal(RxID);
+        }
+
+        /// <summary>The same Rx upload under the platform's other name.</summary>
+        public String RxSyviRoPlatform(String ID, String Deleted, String IsTransferAllowed, String PreferredNCPDP, bool IsSendToPortal, ref bool ApiStatus)
+        {
+            return RxDataKarePlatform(ID, Deleted, IsTransferAllowed, PreferredNCPDP, IsSendToPortal, ref ApiStatus);
+        }
+
         public void UpdateDrugQOHToKarePortal(string DrugID)
         {
             try
