@@ -25,6 +25,55 @@ namespace BelmeRix.Tests
                 + type.ToUpper() + "', 'SPI" + id + "', '" + string.Format(NewRx, id, type, patient) + "', 1, '" + patient + ", ANN', '01/02/1950', 'LISINOPRIL 10 MG TAB', getdate(), getdate()); select scope_identity()");
         }
 
+        /// <summary>Runs act; a popup of type T is handed to fill (once), every other modal popup closed; gives back the closed popups' texts.</summary>
+        static System.Collections.Generic.List<string> With<T>(Action act, Action<T> fill) where T : Form
+        {
+            System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.HashSet<Form> seen = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !seen.Contains(f)).ToList())
+                    {
+                        seen.Add(f);
+                        if (f is T) f.BeginInvoke((Action)(() => fill((T)f)));
+                        else { shown.Add(Texts(f).Trim()); f.Close(); }
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void AShippingLabelIsBoughtForTheTickedRxsAndWrittenOnThem()
+        {
+            string name = "SHIP" + Unique();
+            string patient = Scalar("insert into RX_Patient (PName, ShippingFName, ShippingLName, ShippingAddress, ShippingCity, ShippingZip) values ('" + name
+                + "', 'ANN', '" + name + "', '1 MAIN ST', 'TROY', '12180'); select scope_identity()");
+            string rx = Scalar("insert into RX_Process (RxPrintID, PatientID, Fill_Date, Copay) values ('81', " + patient + ", getdate(), 12.50); select scope_identity()");
+            GlobalVariables.BarcodededRxPath = Path.Combine(Path.GetTempPath(), "rx" + Unique());
+            Directory.CreateDirectory(Path.Combine(GlobalVariables.BarcodededRxPath, "ShippingLabel"));
+            using (ShippoShippingQ form = new ShippoShippingQ())
+            {
+                Assert.Empty(Popups(form.Show));
+                foreach (DataGridViewRow r in Get<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["PatientID"].Value.ToString() == patient))
+                    r.Cells["Select"].Value = true;
+                Get<TextBox>(form, "txtWeight").Text = "2";
+                Assert.Single(With<ShippingLabelShippo>(() => Call(form, "btnShippingLabel_Click"), label =>
+                {
+                    Get<TextBox>(label, "txtCost").Text = "7.50";
+                    Call(label, "btnCreateLabel_Click");
+                }), m => m.StartsWith("SHIPPING LABEL CREATED"));
+            }
+            DataTable shipped = DB.GetData("select TrackingNumber, ShippoProvider, ShippingCollectAmount, ShippingTotal, ShippingLabel from RX_Process where RecordID = " + rx);
+            Assert.StartsWith("SHIPPO", shipped.Rows[0]["TrackingNumber"].ToString());
+            Assert.Equal(new[] { "UPS", "12.50", "20.00" }, new[] { "ShippoProvider", "ShippingCollectAmount", "ShippingTotal" }.Select(c => shipped.Rows[0][c].ToString()));
+            Assert.True(File.Exists(Path.Combine(GlobalVariables.BarcodededRxPath, "ShippingLabel", shipped.Rows[0]["ShippingLabel"].ToString())));
+        }
+
         [Theory]
         [InlineData("BelmeRix.Administration.ShippingOrderQ")]
         [InlineData("BelmeRix.Administration.ShippoShippingQ")]
