@@ -604,6 +604,72 @@ create or replace function AutoRefillQueue(duedate text) returns table ("RecordI
     left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
   where coalesce(p.AutoRefill, 0) = 1 and coalesce(p.QtyRem, 0) > 0 and p.Due_Date < AutoRefillQueue.duedate::timestamp + interval '1 day' $$;
 
+-- The delivery queues of src/BelmeRix/Administration: the Rxs filled between the dates (MM/dd/yyyy) that are
+-- still to go out by the given way (kind: 'ship' with no tracking number yet, 'medzoomer' / 'statovernight' with
+-- no courier order yet), of a patient ("": all), a shipping state ("0": all), a nursing home ("": all) and retail
+-- or LTC patients (islt "1": LTC only); one row an Rx, the patient's name and shipping address beside it.
+create or replace function rxp_deliveryq(fromdate text, todate text, patientid text, state text, nursinghomeid text, isltc text, kind text)
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text)
+  language sql as $$
+  select (row_number() over (order by pt.pname, p.recordid))::text, p.rxprintid, d.ndc_productid, d.drug_name, p.qtyfilled::text,
+    to_char(p.fill_date, 'MM/DD/YYYY'), ltrim(coalesce(pr.lname, '') || ', ' || coalesce(pr.fname, ''), ', '), p.rphid,
+    p.rxstatus::text, p.dispense_status::text, pt.pname,
+    ltrim(rtrim(coalesce(pt.shippingaddress, pt.address, '') || ' ' || coalesce(pt.shippingaddress2, ''))),
+    coalesce(pt.shippingcity, pt.city), m.code, coalesce(pt.shippingzip, pt.zip),
+    case when coalesce(pt.nursingid, 0) = 0 then 'Retail' else 'LTC' end, pt.recordid::text, p.recordid::text,
+    coalesce(pt.nursingid, 0)::text, '', coalesce(p.copay, 0)::text, coalesce(p.rxtotal, p.total, 0)::text, '0'
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_prescriber pr on pr.recordid = p.prescriberid left join rx_master m on m.recordid = coalesce(pt.shippingstate, pt.state)
+  where p.fill_date::date between to_date(rxp_deliveryq.fromdate, 'MM/DD/YYYY') and to_date(rxp_deliveryq.todate, 'MM/DD/YYYY')
+    and (coalesce(rxp_deliveryq.patientid, '') = '' or pt.recordid::text = rxp_deliveryq.patientid)
+    and (coalesce(rxp_deliveryq.state, '0') in ('', '0') or coalesce(pt.shippingstate, pt.state)::text = rxp_deliveryq.state)
+    and (coalesce(rxp_deliveryq.nursinghomeid, '') in ('', '0') or pt.nursingid::text = rxp_deliveryq.nursinghomeid)
+    and (rxp_deliveryq.isltc is null or rxp_deliveryq.isltc = '' or (rxp_deliveryq.isltc = '1') = (coalesce(pt.nursingid, 0) <> 0))
+    and case rxp_deliveryq.kind when 'ship' then coalesce(p.trackingnumber, '') = '' when 'medzoomer' then coalesce(p.medzoomerorderid, '') = ''
+      else coalesce(p.statovernightorderid, '') = '' end $$;
+create or replace function RXP_ShippingPendingQ(fromdate text, todate text, patientid text, state text, inbound text default '0',
+  rxid text default '', nursingid text default '')
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$
+  select * from rxp_deliveryq(fromdate, todate, patientid, state, nursingid, null, 'ship') $$;
+create or replace function RXP_MedzoomerQ(fromdate text, todate text, patientid text, state text, isltc text, nursinghomeid text default '')
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$ select * from rxp_deliveryq(fromdate, todate, patientid, state, nursinghomeid, isltc, 'medzoomer') $$;
+create or replace function RXP_StatOvernightQ(fromdate text, todate text, patientid text, state text, isltc text)
+  returns table ("SNo" text, "Rx#" text, "NDC" text, "Drug" text, "Qty" text, "FillDate" text, "Prescriber" text, "RPH" text,
+    "RxS" text, "DiS" text, "Patient" text, "Address" text, "City" text, "State" text, "Zip" text, "Type" text, "PatientID" text,
+    "RxID" text, "NursingID" text, "Inbound" text, "Amt_Collect" text, "RxTotal" text, "Call" text) language sql as $$ select * from rxp_deliveryq(fromdate, todate, patientid, state, '', isltc, 'statovernight') $$;
+
+-- VirtualRPHReport (VirtualRPHQ): the Rxs filled between the dates for the virtual pharmacist, of a plan ('': all,
+-- 'casx': cash only, 'all': insured only, else the plan's id), a patient type (233 retail, 234 LTC), nursing home,
+-- drug and drug type (1 brand, 2 generic, 3 OTC; the drug status is kept on no drug, so it does not filter); ack '0' not acknowledged, '1' acknowledged.
+create or replace function VirtualRPHReport(fromdate timestamp, todate timestamp, insuranceplanid text, patienttype text, nursinghomeid text,
+  drugid text, active text, drugtype text, ack text)
+  returns table ("SNo" bigint, "RecordId" bigint, "RxId" bigint, "RxPrintID" text, "Patient Name" text, "DOB" text, "DrugName" text,
+    "NDC" text, "Qty" numeric, "Days" int, "FillDate" text, "Plan" text, "Prescriber" text, "DEA#" text, "PatType" text, "RxS" int,
+    "DiS" int, "Total" numeric, "InsPaid" numeric, "PatPaid" numeric, "Ref" numeric, "RefAuth" numeric, "RPH/Tech" text,
+    "control_class" int, "parentrxid" bigint, "Timings" text)
+  language sql as $$
+  select row_number() over (order by p.fill_date, p.recordid), p.recordid, p.recordid, p.rxprintid, pt.pname, to_char(pt.dob, 'MM/DD/YYYY'),
+    d.drug_name, d.ndc_productid, p.qtyfilled, p.days, to_char(p.fill_date, 'MM/DD/YYYY'), coalesce(i.plancode, 'CASH'),
+    ltrim(coalesce(pr.lname, '') || ', ' || coalesce(pr.fname, ''), ', '), pr.dea_number,
+    case when coalesce(pt.nursingid, 0) = 0 then 'Retail' else 'LTC' end, p.rxstatus, p.dispense_status, p.total, p.approvedbyins,
+    p.copay, p.qtyrem, p.refills, coalesce(p.tech, '') || '/' || coalesce(p.rphid, ''), d.control_class, p.parentrxid, p.timings
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_prescriber pr on pr.recordid = p.prescriberid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id
+  where p.fill_date::date between VirtualRPHReport.fromdate::date and VirtualRPHReport.todate::date
+    and (coalesce(VirtualRPHReport.insuranceplanid, '') = '' or (VirtualRPHReport.insuranceplanid = 'casx' and coalesce(p.insuranceplanid, 0) = 0)
+      or (VirtualRPHReport.insuranceplanid = 'all' and coalesce(p.insuranceplanid, 0) <> 0) or ip.plan_id::text = VirtualRPHReport.insuranceplanid)
+    and (coalesce(VirtualRPHReport.patienttype, '') = '' or (VirtualRPHReport.patienttype = '234') = (coalesce(pt.nursingid, 0) <> 0))
+    and (coalesce(VirtualRPHReport.nursinghomeid, '') in ('', '0') or pt.nursingid::text = VirtualRPHReport.nursinghomeid)
+    and (coalesce(VirtualRPHReport.drugid, '') = '' or d.recordid::text = VirtualRPHReport.drugid)
+    and (coalesce(VirtualRPHReport.drugtype, '0') in ('', '0') or d.drug_type::text = VirtualRPHReport.drugtype)
+    and (coalesce(VirtualRPHReport.ack, '') = '' or coalesce(p.virtualrphack, 0)::text = VirtualRPHReport.ack) $$;
 -- Database gaps of the code in the build (issues 6 and 7).
 
 -- A number the screens hand over as text; null when it is none ('', 'calculate', ...).
@@ -1474,3 +1540,46 @@ create or replace function Rxp_ReportMultiDrugPatientProfile(rxid text, orderby 
   from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Master g on g.RecordID = pt.Gender
   where p.RecordID::text = any(string_to_array(replace(Rxp_ReportMultiDrugPatientProfile.rxid, ' ', ''), ',')) order by p.PrescriberID, p.RecordID $$;
+-- fn_ParseDelimitedStrings: the parts of a delimited list (the screens' "in (select value from ...)" filters).
+create or replace function fn_ParseDelimitedStrings(string text, delimiter text) returns table (value text) language sql immutable as $$
+  select trim(x) from unnest(string_to_array(string, delimiter)) x where trim(x) <> '' $$;
+
+-- The LTC patients' Rx (PR) the nursing home screens list, filtering condition "and ..." on PR (NursingID, RxStatus as text, ...).
+create or replace function nh_rx(filteringcondition text) returns text language sql immutable as $$
+  select 'from (select p.RecordID, p.RxPrintID, p.PatientID, p.Fill_Date, p.QtyFilled, p.Refills, p.RxStatus::text RxStatus, p.IsPRN, p.PrintOnMAR,
+    p.IsTreatment, p.ParataPassware, p.eMarID, p.Status, p.CreatedDate, p.RxRefillID, pt.NursingID, pt.PName, d.Drug_Name, d.Generic_Drug
+    from rx_process p join rx_patient pt on pt.RecordID = p.PatientID left join rx_drug d on d.RecordID = p.DrugID where pt.PatientType = 234) PR
+    left join rx_nursinghome n on n.RecordID = PR.NursingID left join mrxstatus m on m.ID::text = PR.RxStatus
+    where coalesce(PR.Status::text, ''1'') = ''1'' ' || coalesce(filteringcondition, '') $$;
+create or replace function nh_rx_columns() returns text language sql immutable as $$
+  select 'row_number() over (order by PR.PName, PR.Fill_Date, PR.RecordID) "SNo", PR.RecordID "RecordId", PR.PatientID "PatientID",
+    PR.PName::text "Patient Name", PR.RxPrintID::text "Rx #", to_char(PR.Fill_Date, ''MM/DD/YYYY'') "Fill Date", PR.Drug_Name::text "Drug Name",
+    case coalesce(PR.Generic_Drug::text, ''0'') when ''1'' then ''Generic'' else ''Brand'' end "DrugType", PR.QtyFilled "Qty", PR.Refills "Refills",
+    m.ShortDesc::text "RxS", case coalesce(PR.IsPRN::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PRN",
+    case coalesce(PR.IsTreatment::text, ''0'') when ''1'' then ''Y'' else ''N'' end "MaintMAR",
+    case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "eMarID", ''''::text "eMarType",
+    to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate"' $$;
+
+-- NHRxLog: the nursing home Rx log: the Rx, their count, and the Rx count of each patient.
+create or replace function NHRxLog(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor; patients refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', case coalesce(PR.PrintOnMAR::text, ''0'') when ''1'' then ''Y'' else ''N'' end "Mar",
+    n.Nursing_HomeName::text "LTC", case when exists (select 1 from rx_labelprintlog l where l.RxID = PR.RecordID) then ''Y'' else ''N'' end "LP",
+    case when coalesce(PR.eMarID::text, '''') not in (''0'', '''') then ''Y'' else ''N'' end "eMar", case coalesce(PR.Status::text, ''1'') when ''1'' then ''Y'' else ''N'' end "Active" '
+    || nh_rx(filteringcondition);
+  return next rows;
+  open total for execute 'select count(*) "Total" ' || nh_rx(filteringcondition);
+  return next total;
+  open patients for execute 'select PR.PatientID "PatientID", max(PR.PName)::text "Patient", count(*) "RxCount", ''LTC''::text "PatType" '
+    || nh_rx(filteringcondition) || ' group by PR.PatientID order by 2';
+  return next patients;
+
+-- LTCProductionQReport: the LTC Rx to produce, with their home, its e-mail and what was sent back.
+create or replace function LTCProductionQReport(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', n.Nursing_HomeName::text "NH_Name", n.EmailID::text "LTCEmail",
+    case when coalesce(PR.RxRefillID::text, ''0'') = ''0'' then ''New'' else ''Refill'' end "LTCRx", ''''::text "Notes", ''N''::text "RxImg", ''''::text "ScanRx",
+    ''N''::text "SentToLTC", ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate" ' || nh_rx(filteringcondition);
+  return next rows;
