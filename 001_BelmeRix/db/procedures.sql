@@ -116,6 +116,9 @@ create or replace function Insurance_Add(plancode text default null, recordid bi
   medicaidagencyno text default null, medicaidsubrogationinternalcontrolno text default null,
   genericfee text default null, brandfee text default null)
 returns table(errorcode text) language plpgsql as $$ begin
+  if exists (select 1 from rx_insurance r where upper(r.plancode) = upper(insurance_add.plancode) and coalesce(r."status", 1) <> 2) then
+    return query select 'AlreadyExists'::text; return;
+  end if;
   insert into rx_insurance (plancode, planname, alt_phone_1, "340b_plan_type", plan_bin, "status",
   usualandcustomarychargeforbrand, usualandcustomarychargeforgeneric, dirfeeforbrand, dirfeeforgeneric, applywithltc,
   totaltype, pricetype, maxallowedamountwithinhouseplan, overrideawp, overrideawpamount, autogenerateclaimresponse,
@@ -1402,3 +1405,181 @@ create or replace function WinRx_AlertInboxCount(receiverid text) returns table 
 create or replace function WinRx_GetNursingHomes(pharmacycode text) returns table ("NHName" text, "FacilityCode" text) language sql as $$
   select n.nursing_homename::text, n.facilitycode::text from rx_nursinghome n
   where coalesce(n.facilitycode, '') <> '' and coalesce(n.status, 1) = 1 order by 1 $$;
+
+-- ChargeAccountStatement_New: the statement list of the charge account screen, one row per active billing account
+-- (those of the ids given, comma separated; all when empty) of a charge account / nursing home (0: all), with its
+-- balance brought forward from before the month of the statement date, the month's charges and payments to the date
+-- and what is due; suspended patients only when asked for. The other choices (0: all) keep every account.
+create or replace function ChargeAccountStatement_New(billingids text default null, chargeaccid text default null, ltcid text default null,
+  todate text default null, previousbalance text default null, charges text default null, payment text default null, suspended text default '0',
+  lastpayment text default null, referencetypeid text default null)
+  returns table ("SNo" bigint, "RecordID" bigint, "BillingID" bigint, "Billing Type" bigint, "Patient Name" text, "ContactName" text,
+  "Address" text, "BillingType" text, "Description" text, "PatType" text, "ChargeAccGroup" text, "Remark" text, "ViewRemark" text, "Previous" numeric,
+  "Charges" numeric, "Payment" numeric, "Balance" numeric, "TotalDue" numeric, "PatientID" bigint) language sql as $$
+  with d as (select date_trunc('month', ChargeAccountStatement_New.todate::timestamp) m, ChargeAccountStatement_New.todate::timestamp + interval '1 day' t),
+  tr as (select c.billingid,
+      sum(case when c.transactiondate < d.m then coalesce(c.amtdebited, 0) - coalesce(c.amtcredited, 0) else 0 end)::numeric prev,
+      sum(case when c.transactiondate >= d.m then coalesce(c.amtdebited, 0) else 0 end)::numeric chg,
+      sum(case when c.transactiondate >= d.m then coalesce(c.amtcredited, 0) else 0 end)::numeric paid
+    from rx_chargeacctransaction c, d where coalesce(c.status, '1') = '1' and c.transactiondate < d.t group by c.billingid)
+  select row_number() over (order by p.pname), p.recordid, b.recordid, b.billingmode, p.pname::text, b.pname::text,
+    trim(coalesce(b.address, '') || ', ' || coalesce(b.city, '') || ' ' || coalesce(b.zip, ''))::text, coalesce(m.code, b.billingtype)::text, m.description::text,
+    case when coalesce(p.nursingid, 0) = 0 then 'Retail' else 'LTC' end, g.groupname::text, coalesce(b.remark, '')::text, coalesce(b.remark, '')::text,
+    round(coalesce(tr.prev, 0), 2), round(coalesce(tr.chg, 0), 2), round(coalesce(tr.paid, 0), 2),
+    round(coalesce(tr.prev + tr.chg - tr.paid, 0), 2), round(coalesce(tr.prev + tr.chg - tr.paid, 0), 2), p.recordid
+  from rx_billing b join rx_patient p on p.recordid = b.patientid left join tr on tr.billingid = b.recordid
+    left join rx_master m on m.recordid = b.billingmode left join rx_chargeaccountgroup g on g.recordid = b.groupid
+  where coalesce(b.status, 1) = 1
+    and (coalesce(ChargeAccountStatement_New.billingids, '') in ('', '0') or b.recordid::text = any (string_to_array(replace(ChargeAccountStatement_New.billingids, ' ', ''), ',')))
+    and (coalesce(ChargeAccountStatement_New.ltcid, '0') in ('0', '') or p.nursingid = tonum(ChargeAccountStatement_New.ltcid))
+    and (coalesce(ChargeAccountStatement_New.suspended, '0') = '1' or coalesce(p.suspended, 0) = 0) $$;
+
+-- ProfileRx and DisplayProfileByRxID: the Rxs of a patient (or of an Rx number) as the profile's grid shows them.
+create or replace function ProfileRxRows(patid bigint, rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int)
+language sql as $$
+  select false, row_number() over (order by p.Fill_Date desc, p.RecordID desc), p.RecordID, p.RecordID, coalesce(p.ParentRxID, p.RecordID),
+    p.DrugID, p.PrescriberID, p.RxPrintID::text, p.Fill_Date, d.Drug_Name::text, p.QtyFilled, p.Refills, p.QtyRem, p.Days,
+    coalesce(i.PlanCode, 'CASH')::text, p.Total, p.Copay, coalesce(s.ShortDesc, '')::text, coalesce(ds.ShortDesc, '')::text,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), case when p.PrintOnMAR = '1' then 'YES' else '0' end,
+    coalesce(p.Status, 1), p.RxStatus, coalesce(o.RxControlClass, 0), case when coalesce(p.QtyRem, 0) > 0 then 1 else 0 end, coalesce(o.SuspendRx, 0)
+  from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
+    left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID left join RX_Insurance i on i.RecordID = ip.Plan_ID
+    left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
+    left join Rx_RxOther o on o.RxID = p.RecordID
+  where (patid is null or p.PatientID = patid) and (rxno is null or p.RxPrintID = rxno or p.RxSearchID = rxno) $$;
+create or replace function ProfileRx(patientid text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(nullif(patientid, '')::bigint, null) $$;
+create or replace function DisplayProfileByRxID(rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(null, rxno) $$;
+
+-- RefillReminderRows: the Rxs falling due for refill between two dates (by due or fill date), of one patient when
+-- given, as the refill reminder's grids show them (Ref > 0: refillable now; else a refill request is needed).
+create or replace function RefillReminderRows(fromdate timestamp, todate timestamp, byfilldate int, patientid text)
+returns table ("Select" boolean, "SNo" bigint, "RecordId" bigint, "Rx#" text, "PatientId" bigint, "PatientName" text, "Phone" text,
+  "DrugName" text, "Sig" text, "PRN" text, "LastFill" text, "Qty" numeric, "days" int, "Ref" numeric, "QtyRem" numeric, "Plan" text,
+  "InsPaid" numeric, "PatPaid" numeric, "Total" numeric, "AcqCost" numeric, "NetCost" numeric, "NetProfit" numeric, "DueDate" text,
+  "DueDays" int, "RxS" text, "DiS" text, "Prescriber" text, "PrescriberID" bigint, "parentrxid" bigint, "RxStatus" int, "SPI" text,
+  "ReqSent" text, "IsAutoRefill" text, "Type" text, "Mar" text, "Active" text, "Class" text, "LTC" text, "Age" int, "DOB" text,
+  "LastPickup" text, "RefExp" text, "RemoveFromRefReq" text, "Remarks" text)
+language sql as $$
+  select false, row_number() over (order by pt.PName, p.Due_Date), p.RecordID, p.RxPrintID::text, p.PatientID, pt.PName::text, pt.Phone::text,
+    d.Drug_Name::text, ''::text, case when p.IsPRN = 1 then 'Y' else 'N' end, to_char(p.Fill_Date, 'MM/DD/YYYY'), p.QtyFilled, p.Days,
+    coalesce(p.Refills, 0), p.QtyRem, coalesce(i.PlanCode, 'CASH')::text, p.ApprovedByIns, p.Copay, p.Total, d.Acquisition_Cost,
+    d.Acquisition_Cost * p.QtyFilled, coalesce(p.Total, 0) - coalesce(d.Acquisition_Cost * p.QtyFilled, 0), to_char(p.Due_Date, 'MM/DD/YYYY'),
+    (p.Due_Date::date - localtimestamp::date), coalesce(s.ShortDesc, '')::text, coalesce(ds.ShortDesc, '')::text,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), p.PrescriberID, coalesce(p.ParentRxID, p.RecordID), p.RxStatus,
+    pr.Sure_Scripts_SPI::text, case when exists (select 1 from Rx_RefillRequestLog l where l.RxID = p.RecordID) then 'Y' else 'N' end,
+    case when p.AutoRefill = 1 then 'Y' else 'N' end, case when pt.NursingID > 0 then 'LTC' else 'Retail' end,
+    case when p.PrintOnMAR = '1' then 'Y' else 'N' end, case when coalesce(p.Status, 1) = 0 then 'N' else 'Y' end,
+    coalesce(o.RxControlClass, 0)::text, n.Nursing_HomeName::text, date_part('year', age(pt.DOB))::int, to_char(pt.DOB, 'MM/DD/YYYY'),
+    ''::text, ''::text, case when o.RemoveFromRefReq = 1 then 'Y' else 'N' end, p.Remarks::text
+  from RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Drug d on d.RecordID = p.DrugID
+    left join RX_Prescriber pr on pr.RecordID = p.PrescriberID left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID
+    left join RX_Insurance i on i.RecordID = ip.Plan_ID left join MRxStatus s on s.ID = p.RxStatus
+    left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status left join Rx_RxOther o on o.RxID = p.RecordID
+    left join RX_NursingHome n on n.RecordID = pt.NursingID
+  where coalesce(p.Status, 1) <> 0 and not exists (select 1 from RX_Process c where c.ParentRxID = coalesce(p.ParentRxID, p.RecordID) and c.RecordID > p.RecordID)
+    and (case when byfilldate = 1 then p.Fill_Date else p.Due_Date end)::date between fromdate::date and todate::date
+    and (coalesce(RefillReminderRows.patientid, '') = '' or p.PatientID = RefillReminderRows.patientid::bigint) $$;
+
+-- RXP_Process_Delete: the profile's Delete Rx takes the Rx out (its other settings with it).
+create or replace function RXP_Process_Delete(recordid text, userid text default null, rphid text default null) returns setof integer
+language plpgsql as $$ begin
+  delete from Rx_RxOther where RxID = RXP_Process_Delete.recordid::bigint;
+  delete from RX_Process where RX_Process.RecordID = RXP_Process_Delete.recordid::bigint;
+end $$;
+
+-- RXP_GetSyncRx: each day between two dates with its patients who have an Rx due (med sync enrolled when sync is 1),
+-- their Rxs with refills left (RefillDue) and without (RefillRequest); RXP_GetSyncRxPatient: those patients of a day;
+-- RXP_GetSyncRxRefillDue: the day's Rxs without refills, for a refill request.
+create or replace function RXP_GetSyncRx(start text, "end" text, sync text default '0') returns table ("AllDate" text, "Patient" bigint,
+  "RefillDue" bigint, "RefillRequest" bigint) language sql as $$
+  select to_char(d, 'MM/DD/YYYY'), count(distinct p.PatientID), count(p.RecordID) filter (where coalesce(p.Refills, 0) > 0),
+    count(p.RecordID) filter (where coalesce(p.Refills, 0) <= 0)
+  from generate_series(start::timestamp, "end"::timestamp, interval '1 day') d
+    left join (RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID and (sync <> '1' or pt.MedSync = 1))
+      on p.Due_Date::date = d::date and coalesce(p.Status, 1) <> 0
+  group by d order by d $$;
+create or replace function RXP_GetSyncRxPatient(duedate text, sync text default '0') returns table ("Select" boolean, "SNo" bigint,
+  "RecordID" bigint, "Patient" text, "Age" int, "Phone" text, "RefillDue" bigint, "RefillReq" bigint, "AutoRef" text, "MedSync" text,
+  "PatType" text, "Active" text, "NoRefill" bigint) language sql as $$
+  select false, row_number() over (order by pt.PName), pt.RecordID, pt.PName::text, date_part('year', age(pt.DOB))::int, pt.Phone::text,
+    count(*) filter (where coalesce(p.Refills, 0) > 0), count(*) filter (where coalesce(p.Refills, 0) <= 0),
+    case when pt.AutoRefill = 1 then 'Y' else 'N' end, case when pt.MedSync = 1 then 'Y' else 'N' end,
+    case when pt.NursingID > 0 then 'LTC' else 'Retail' end, case when coalesce(pt.Status, 1) = 1 then 'Y' else 'N' end,
+    count(*) filter (where coalesce(p.Refills, 0) <= 0)
+  from RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID
+  where p.Due_Date::date = duedate::timestamp::date and coalesce(p.Status, 1) <> 0 and (sync <> '1' or pt.MedSync = 1)
+  group by pt.RecordID, pt.PName, pt.DOB, pt.Phone, pt.AutoRefill, pt.MedSync, pt.NursingID, pt.Status $$;
+create or replace function RXP_GetSyncRxRefillDue(duedate text) returns table ("Select" boolean, "SNo" bigint, "RecordId" bigint, "Rx#" text,
+  "PatientID" bigint, "PatientName" text, "Phone" text, "DrugName" text, "Qty" numeric, "days" int, "Ref" numeric, "DueDate" text,
+  "Prescriber" text, "PrescriberID" bigint, "parentrxid" bigint, "RxStatus" int, "RemoveFromRefReq" text) language sql as $$
+  select false, row_number() over (order by r."PatientName"), r."RecordId", r."Rx#", r."PatientId", r."PatientName", r."Phone", r."DrugName",
+    r."Qty", r."days", r."Ref", r."DueDate", r."Prescriber", r."PrescriberID", r."parentrxid", r."RxStatus", r."RemoveFromRefReq"
+  from RefillReminderRows(duedate::timestamp, duedate::timestamp, 0, null) r where r."Ref" <= 0 $$;
+
+-- Rxp_ReportMultiDrugPatientProfile: the Rxs (a list of ids) of a refill request sheet with their patient and prescriber.
+create or replace function Rxp_ReportMultiDrugPatientProfile(rxid text, orderby text default null) returns table ("RxID" bigint, "RxPrintID" text,
+  "Rx" text, "Drug_Name" text, "Drug" text, "QtyFilled" numeric, "Qty" numeric, "Fill_Date" timestamp, "LastFill" text, "Written" text,
+  "Sig" text, "ProSig" text, "PrescriberID" bigint, "PrescriberName" text, "PrAddress" text, "PrCity" text, "PrDEA" text, "PrNPI" text,
+  "Office_Phone" text, "Fax_Phone" text, "State_License" text, "PaName" text, "Patient" text, "PaAddress" text, "PatAddress" text,
+  "PaCity" text, "PaDOB" text, "DOB" text, "PaGender" text, "Gender" text, "PaPhone" text, "Phone" text) language sql as $$
+  select p.RecordID, p.RxPrintID::text, p.RxPrintID::text, d.Drug_Name::text, d.Drug_Name::text, p.QtyFilled, p.QtyFilled, p.Fill_Date,
+    to_char(p.Fill_Date, 'MM/DD/YYYY'), to_char(p.Written_Date, 'MM/DD/YYYY'), ''::text, ''::text, p.PrescriberID,
+    trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), pr.Address::text, pr.City::text, pr.DEA_Number::text, pr.NPI::text,
+    pr.Office_Phone::text, pr.Fax_Phone::text, pr.State_License::text, pt.PName::text, pt.PName::text, pt.Address::text, pt.Address::text,
+    pt.City::text, to_char(pt.DOB, 'MM/DD/YYYY'), to_char(pt.DOB, 'MM/DD/YYYY'), coalesce(g.Code, '')::text, coalesce(g.Code, '')::text,
+    pt.Phone::text, pt.Phone::text
+  from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
+    left join RX_Patient pt on pt.RecordID = p.PatientID left join RX_Master g on g.RecordID = pt.Gender
+  where p.RecordID::text = any(string_to_array(replace(Rxp_ReportMultiDrugPatientProfile.rxid, ' ', ''), ',')) order by p.PrescriberID, p.RecordID $$;
+-- fn_ParseDelimitedStrings: the parts of a delimited list (the screens' "in (select value from ...)" filters).
+create or replace function fn_ParseDelimitedStrings(string text, delimiter text) returns table (value text) language sql immutable as $$
+  select trim(x) from unnest(string_to_array(string, delimiter)) x where trim(x) <> '' $$;
+
+-- The LTC patients' Rx (PR) the nursing home screens list, filtering condition "and ..." on PR (NursingID, RxStatus as text, ...).
+create or replace function nh_rx(filteringcondition text) returns text language sql immutable as $$
+  select 'from (select p.RecordID, p.RxPrintID, p.PatientID, p.Fill_Date, p.QtyFilled, p.Refills, p.RxStatus::text RxStatus, p.IsPRN, p.PrintOnMAR,
+    p.IsTreatment, p.ParataPassware, p.eMarID, p.Status, p.CreatedDate, p.RxRefillID, pt.NursingID, pt.PName, d.Drug_Name, d.Generic_Drug
+    from rx_process p join rx_patient pt on pt.RecordID = p.PatientID left join rx_drug d on d.RecordID = p.DrugID where pt.PatientType = 234) PR
+    left join rx_nursinghome n on n.RecordID = PR.NursingID left join mrxstatus m on m.ID::text = PR.RxStatus
+    where coalesce(PR.Status::text, ''1'') = ''1'' ' || coalesce(filteringcondition, '') $$;
+create or replace function nh_rx_columns() returns text language sql immutable as $$
+  select 'row_number() over (order by PR.PName, PR.Fill_Date, PR.RecordID) "SNo", PR.RecordID "RecordId", PR.PatientID "PatientID",
+    PR.PName::text "Patient Name", PR.RxPrintID::text "Rx #", to_char(PR.Fill_Date, ''MM/DD/YYYY'') "Fill Date", PR.Drug_Name::text "Drug Name",
+    case coalesce(PR.Generic_Drug::text, ''0'') when ''1'' then ''Generic'' else ''Brand'' end "DrugType", PR.QtyFilled "Qty", PR.Refills "Refills",
+    m.ShortDesc::text "RxS", case coalesce(PR.IsPRN::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PRN",
+    case coalesce(PR.IsTreatment::text, ''0'') when ''1'' then ''Y'' else ''N'' end "MaintMAR",
+    case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "eMarID", ''''::text "eMarType",
+    to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate"' $$;
+
+-- NHRxLog: the nursing home Rx log: the Rx, their count, and the Rx count of each patient.
+create or replace function NHRxLog(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor; patients refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', case coalesce(PR.PrintOnMAR::text, ''0'') when ''1'' then ''Y'' else ''N'' end "Mar",
+    n.Nursing_HomeName::text "LTC", case when exists (select 1 from rx_labelprintlog l where l.RxID = PR.RecordID) then ''Y'' else ''N'' end "LP",
+    case when coalesce(PR.eMarID::text, '''') not in (''0'', '''') then ''Y'' else ''N'' end "eMar", case coalesce(PR.Status::text, ''1'') when ''1'' then ''Y'' else ''N'' end "Active" '
+    || nh_rx(filteringcondition);
+  return next rows;
+  open total for execute 'select count(*) "Total" ' || nh_rx(filteringcondition);
+  return next total;
+  open patients for execute 'select PR.PatientID "PatientID", max(PR.PName)::text "Patient", count(*) "RxCount", ''LTC''::text "PatType" '
+    || nh_rx(filteringcondition) || ' group by PR.PatientID order by 2';
+  return next patients;
+
+-- LTCProductionQReport: the LTC Rx to produce, with their home, its e-mail and what was sent back.
+create or replace function LTCProductionQReport(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', n.Nursing_HomeName::text "NH_Name", n.EmailID::text "LTCEmail",
+    case when coalesce(PR.RxRefillID::text, ''0'') = ''0'' then ''New'' else ''Refill'' end "LTCRx", ''''::text "Notes", ''N''::text "RxImg", ''''::text "ScanRx",
+    ''N''::text "SentToLTC", ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate" ' || nh_rx(filteringcondition);
+  return next rows;

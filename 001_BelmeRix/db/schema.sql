@@ -4,7 +4,11 @@ CREATE TABLE RX_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(
   [Type] varchar(50) NULL, TransmitCode varchar(50) NULL, Status int NULL DEFAULT 1);
 CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(100) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, Fax varchar(20) NULL, NCPDP varchar(20) NULL,
-  NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
+  NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  OHMUser varchar(200) NULL, OHMPassword varchar(200) NULL, OHMUrl varchar(500) NULL, SendInsuranceInfoInKareTransfer int NULL,
+  KareDiscountCardBIN varchar(50) NULL, KareDiscountCardPCN varchar(50) NULL, KareDiscountCardCardID varchar(50) NULL,
+  KareDiscountCardGroupNo varchar(50) NULL, SS_ActiveStartTime datetime NULL, SS_ActiveEndTime datetime NULL,
+  SoftwareVendorID varchar(50) NULL, StoreNumber varchar(50) NULL, SS_ServiceLevel varchar(200) NULL, IsSurescript int NULL);
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
   AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
@@ -37,7 +41,7 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   PriceType varchar(200) NULL, MaxAllowedAmountWithInHousePlan varchar(200) NULL, OverrideAWP varchar(200) NULL,
   OverrideAWPAmount varchar(200) NULL, AutoGenerateClaimResponse varchar(200) NULL,
   ProcessPlanAsCash varchar(200) NULL, OverrideCopayToRetailPrice varchar(200) NULL,
-  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL,
+  WeeklyBillingWaring varchar(200) NULL, DirFeeType varchar(200) NULL, Active int NULL, IsEVP int NULL,
   ApplyRPHStateLic varchar(200) NULL, SendPatientIDinClaim varchar(200) NULL, Apply10digitFormat int NULL,
   ResidanceCode int NULL, EmailID varchar(200) NULL, Fax varchar(200) NULL, Phone varchar(200) NULL,
   Processor_Control varchar(200) NULL, CardID varchar(200) NULL, GroupNo varchar(200) NULL, Remark varchar(200) NULL,
@@ -51,7 +55,7 @@ CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Patien
   Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
   ProcessWithPrimaryNCPDP varchar(10) NULL, Status varchar(10) NULL, OP_ID varchar(50) NULL, OP_ID_quali varchar(20) NULL, PCH varchar(50) NULL,
   PersonCode varchar(20) NULL, Relation varchar(20) NULL, MediGapId varchar(50) NULL, CouponType varchar(20) NULL, CouponNumber varchar(50) NULL,
-  CouponvalueAmount varchar(20) NULL);
+  CouponvalueAmount varchar(20) NULL, CreatedDate datetime NULL);
 CREATE TABLE RX_ChargeAccountGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(200) NULL,
   Address varchar(200) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
   Phone varchar(200) NULL, DispenseFee varchar(200) NULL, CvvNo varchar(200) NULL, CreditCard varchar(200) NULL,
@@ -108,7 +112,7 @@ CREATE TABLE Rx_Cob (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200
   OP_Id_Qualifier varchar(200) NULL, OP_Id varchar(200) NULL, [Status] varchar(200) NULL,
   IsClaimAcceptedUpdated varchar(200) NULL, IsCob varchar(200) NULL, CreatedBy varchar(200) NULL,
   AuthorizationNo varchar(200) NULL, Fees varchar(200) NULL, Cost varchar(200) NULL, Copay varchar(200) NULL,
-  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL);
+  ApprovedByInsAmt varchar(200) NULL, ReimbBasis varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_CobDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(200) NULL,
   AmtPaidQualifier varchar(200) NULL, OPAmountPaid varchar(200) NULL, OPResponsibilityAmtQuali varchar(200) NULL,
   OPResponsibilityAmt varchar(200) NULL, BenifitStageQualifier varchar(200) NULL, BenifitStageAmt varchar(200) NULL,
@@ -127,7 +131,7 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
   MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
-  SMS int NULL, MName varchar(100) NULL, AddressLine2 varchar(200) NULL, LabelLanguage varchar(10) NULL,
+  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL, NexIpTel int NULL, NimbleRx int NULL, SMS int NULL, eMarID bigint NULL, MName varchar(100) NULL, AddressLine2 varchar(200) NULL,
   ShippingFName varchar(100) NULL, ShippingLName varchar(100) NULL, ShippingAddress varchar(200) NULL,
   ShippingAddress2 varchar(200) NULL, ShippingCity varchar(100) NULL, ShippingState bigint NULL, ShippingZip varchar(20) NULL,
   ShippingPhone varchar(30) NULL, ShippingEmail varchar(200) NULL);
@@ -138,7 +142,31 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL, RefiilRemind varchar(50) NULL, [Status] int NULL,
   CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
-  FacilityCode varchar(50) NULL);
+  FacilityCode varchar(50) NULL,
+  LoadMarFromSig int NULL, CycleInfo varchar(200) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL,
+  Alt_Phone1 varchar(200) NULL, Alt_Phone2 varchar(200) NULL, City varchar(200) NULL, AdminFName varchar(200) NULL,
+  AdminLName varchar(200) NULL, Fax varchar(200) NULL, Default_Attending_Phy varchar(200) NULL,
+  Default_Alternate_Phy varchar(200) NULL, Label_Number varchar(200) NULL, Phone varchar(200) NULL,
+  EmailID varchar(200) NULL, Remark varchar(200) NULL, Indicate_Refills_Number varchar(200) NULL,
+  Indicate_Control_Refills_Number varchar(200) NULL, Techid int NULL, eMarID int NULL, RefeMarID varchar(200) NULL,
+  Cycleid int NULL, MARTimeFormat varchar(200) NULL, DispenseUsing int NULL, ChargeAccMaxCopayLimit varchar(200) NULL,
+  CashRxMaxLimit varchar(200) NULL, HighCopaylimit varchar(200) NULL, DrugEducation int NULL, LtcBilling int NULL,
+  AutoGenerateStatement int NULL, MedzoomerFacilityOrder int NULL, AutoGenerateVerbalRx int NULL,
+  SendRxImageToLTC int NULL, BillingCycle int NULL, DefaultLabel int NULL, PrintOnMar int NULL, [Delivery] int NULL,
+  DefSplPkg int NULL, RefillReminder int NULL, DeliveryType int NULL, LocCode int NULL, [State] int NULL,
+  Zip varchar(200) NULL, IsPassMedicines varchar(200) NULL, DefaultForm int NULL, PrintMarType int NULL,
+  HighCopayTrackLimit varchar(200) NULL, HighCopayTrackLimitLock int NULL, TimeFormat varchar(200) NULL,
+  OneDay varchar(200) NULL, Morning varchar(200) NULL, Bedtime varchar(200) NULL, TwoDay varchar(200) NULL,
+  ThreeDay varchar(200) NULL, FourDay varchar(200) NULL, FiveDay varchar(200) NULL, SixDay varchar(200) NULL,
+  BeforeMeals varchar(200) NULL, AfterMeals varchar(200) NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
+  MorningTo varchar(200) NULL, NoonFrom varchar(200) NULL, NoonTo varchar(200) NULL, EveningFrom varchar(200) NULL,
+  EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, NONE varchar(200) NULL,
+  PRN varchar(200) NULL, CsmsStatus int NULL, IsAutoRefill int NULL, PackageType int NULL, ChargeAccount int NULL,
+  ParataPassware int NULL, CashRegRx int NULL, CashNarcoticRx int NULL, CashControlledRx int NULL, NonCashRegRx int NULL,
+  NonCashNarcoticRx int NULL, NonCashControlledRx int NULL, CycleBilling int NULL, StandingOrder int NULL,
+  CycleDayOfMonth int NULL, LtcGroupID int NULL, DispillDay varchar(200) NULL, DispillDaysToPrint int NULL,
+  NexIpTel int NULL, Medzoomer int NULL, SMS int NULL, NimbleRx int NULL, NCPDP varchar(200) NULL,
+  PharmacyServiceType int NULL, CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, IsCsms int NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL,
   ParentRxProfileID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
@@ -153,6 +181,7 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
   RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
   RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
+  AutoRefill int NULL, AutoTransmit int NULL, CompoundingFee varchar(50) NULL,
   DrugDosageForm varchar(100) NULL, DrugStrength varchar(100) NULL);
 -- A compound formula (an rx_drug row) and its ingredients with their costs.
 CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
@@ -179,7 +208,7 @@ CREATE TABLE Rx_BackendReason (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Reason
 CREATE TABLE RetailPriceStructure (PriceRange varchar(10) NULL, Price decimal(18,2) NULL, PriceType varchar(50) NULL,
   DrugType varchar(20) NULL, ItemType varchar(20) NULL);
 CREATE TABLE NaursingPriceStructure (NaursingID bigint NULL, PriceRange varchar(10) NULL, Price decimal(18,2) NULL,
-  PriceType varchar(50) NULL, DrugType varchar(20) NULL, ApplyToAll varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL);
+  PriceType varchar(50) NULL, DrugType varchar(20) NULL, ApplyToAll varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL, priceslab varchar(10) NULL, AmountFor varchar(20) NULL, apply varchar(10) NULL);
 CREATE TABLE Rx_PatientInitialAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PrimaryDiagnosis varchar(200) NULL, CounsellingStatus varchar(200) NULL,
   UnspecifiedViralHepatitis varchar(200) NULL, PersonSpokenTo varchar(200) NULL,
@@ -290,9 +319,9 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL,
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL,
   TrackingNumber varchar(50) NULL, ShippoProvider varchar(50) NULL, ShippoTransactionID varchar(100) NULL,
   ShippingLabel varchar(200) NULL, ShippingCost varchar(20) NULL, ShippingCollectAmount varchar(20) NULL,
   ShippingTotal varchar(20) NULL, ShippingDate datetime NULL, ShippedBy bigint NULL, ShippingLabelPrinted int NULL,
@@ -301,25 +330,11 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   VirtualRPHAck int NULL, SureScriptMsgID varchar(100) NULL, MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL,
   MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL, MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL,
   StatOvernightOrderUUID varchar(100) NULL, StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL,
-  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL);
+  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL, isSentParataPassware int NULL, SigInfo varchar(500) NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
-  IsAutoRefillRequest int NULL);
+  IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
 CREATE TABLE MRxDeliveryStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(100) NULL);
-CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
-  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
-CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
-  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
-  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.AutoRefill, ms.ShortDesc RxS, p.RecordID FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
-  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
-  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
-
--- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
--- vaccination requests and EZScript coverage history the administration screens read and write.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
-  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
 CREATE TABLE RX_DailyTemperatureLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogDate datetime NULL,
   RefrigeratorTemperatureOpening varchar(20) NULL, RefrigeratorTemperatureClosing varchar(20) NULL,
   AmbientRoomTemperatureOpening varchar(20) NULL, AmbientRoomTemperatureClosing varchar(20) NULL,
@@ -400,8 +415,6 @@ CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID var
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
   CreatedDate datetime NULL DEFAULT getdate(), ToBeProcessedDate datetime NULL);
-ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
-ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
 
 -- src/BelmeRix/RxProcess, RxBilling, TransferIn: what the batch scan, PA request and auto-billed invoice screens read and write
 -- (the Rx's search number, scan, destruction and invoice are columns of RX_Process above).
@@ -468,6 +481,329 @@ CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorI
 CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE RX_PurchaseOrder (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE POS_PaymentType (ID int NULL, [Type] varchar(50) NULL);
+CREATE TABLE Rx_PatientReferialMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
+CREATE TABLE DrugPriceUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug varchar(50) NULL, NDC varchar(20) NULL, AWP decimal(18,4) NULL,
+  AcqCost decimal(18,4) NULL, IsUpdate int NULL, CreatedDate datetime NULL);
+CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL, SigInfo varchar(500) NULL, Days varchar(50) NULL,
+  IsPRN int NULL, Timings varchar(200) NULL);
+CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
+  SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
+  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
+  BCCTo varchar(200) NULL,
+  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL, CCTo varchar(200) NULL,
+  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL,
+  ActiveAutoReport int NULL, AutoDeliveryLog int NULL, AutoPrintAutoRefillRequestFailedRx int NULL,
+  AutoPrintFaxError int NULL, AutoRefill int NULL, AutoSendeMar int NULL, AutoTransmit int NULL, LMQ int NULL,
+  PatRemarkPOS int NULL, PatRemarkRx int NULL, RefillPOPup int NULL, SendAutoRefReqExpRx int NULL,
+  SendRefillReqInPoint int NULL, Sequence int NULL, ShowDeliveryModule int NULL, [3rdPartyTransmission] int NULL,
+  AddAllRxToDeliveryLog int NULL, AddMaintenanceRxToAutoRefill int NULL, AllergyFreeTextWarning int NULL,
+  AllergyMandatory int NULL, AllergyWarning int NULL, AllergyWarningHardStop int NULL, AllergyWarningInRxEdit int NULL,
+  AllowFillQtyMoreThanOrderQty int NULL, ApplyFillDateOnMisLabel int NULL, ApplyLTCProductionQ int NULL,
+  ApplyProductVerificationQueue int NULL, ApplyRetailPriceWithLinkedDrug int NULL, ApplyVerificationQueue int NULL,
+  AttacheRxImageOnScan int NULL, AutoChangeDispenseStatus int NULL, AutoFllDURCodes int NULL,
+  AutoInActiveRenewalResponse int NULL, AutoLockAdvrx int NULL, AutoMedispanPriceUpdate int NULL,
+  AutoProcessSpecialityDrugeRxQ int NULL, AutoRefBrandDrug int NULL, AutoRefForMaintenanceRx int NULL,
+  AutoRefForPickupRx int NULL, AutoRefGenericDrug int NULL, AutoRefRV int NULL, AutoReport int NULL,
+  AutoSendDueForRefillToNexiptel int NULL, AutoSendNexiptelOutgoingRequest int NULL, AutoTransBrandDrug int NULL,
+  AutoTransGenericDrug int NULL, AutoTransInactiveNDC int NULL, AutoUpdateSigIs int NULL, AutomaticInactive int NULL,
+  BasisOfCost int NULL, BatchTransmitInTQ int NULL, BienialState int NULL, BilledAmount int NULL, BillingMode int NULL,
+  BrandDrugPurchaseWarning int NULL, CRxColumn int NULL, CalDaysSupply int NULL, CarePoint int NULL,
+  CashControlledRx int NULL, CashNarcoticRx int NULL, CashRegRx int NULL, ChangeNDCAI int NULL,
+  ChargeAccForRetailPatient int NULL, ChargeAccMandatoryForLtcPatient int NULL,
+  ChargeAccMultiplePaymentReceivingAddress int NULL, ChargeAccoutAutoPayInPatientMaster int NULL,
+  ChequeNoMandatory int NULL, CreateNewPatientAI int NULL, DURRefillAction int NULL, DaignosisCodeMandatory int NULL,
+  Daw int NULL, DayOfMonthAutoUploadVFIChargeAccAuto int NULL, DayOfMonthEmailChargeAccAuto int NULL,
+  DayOfMonthPrintChargeAccAuto int NULL, DefaulNimbleRxInPatientMaster int NULL,
+  DefaultDiscardAfterDateCompound int NULL, DefaultDiscardAfterDateLTC int NULL, DefaultDiscardAfterDateRetail int NULL,
+  DefaultFaxQueue int NULL, DefaultNexiptelInPatientMaster int NULL, DefaultPatientDeliveryIndicator int NULL,
+  DefaultPatientRefillRemindIndicator int NULL, DefaultRefillZeroOnRxprocessing int NULL,
+  DefaultSelectLongDrugEducationInDrugMaster int NULL, DefaultSelectThePatientLeafletInPatientMaster int NULL,
+  DefaultSelectTheShippingInPatientMaster int NULL, DefaultTextMessageInPatientMaster int NULL, DeliveryLogMsg int NULL,
+  DeliveryLogPreRx int NULL, DeliveryMandatoryForLTCPatent int NULL, DeviceAType int NULL, DeviceBType int NULL,
+  DeviceCType int NULL, DeviceDType int NULL, DiscDateMandatory int NULL, DispDefaultRxOriginCode int NULL,
+  DispDefaultWrittenDate int NULL, DisplayBackupWarning int NULL, DocumentCaptureImageWarning int NULL,
+  DrBarScanVfyQ int NULL, DrugIntraction int NULL, EmailChargeAccAuto int NULL, EmailmandatoryinPatientMaster int NULL,
+  EmarColumn int NULL, FaxSetting int NULL, FaxPrintMultipleRefillRequestOn int NULL, FaxRxAutoReadByAI int NULL,
+  FaxServiceName int NULL, FillControlledRxByAI int NULL, FillFaxRxByAIAuto int NULL, FillHardcopyRxByAI int NULL,
+  FillInterstoreRxAuto int NULL, FillNarcoticRxByAI int NULL, FillRxByAIAuto int NULL, FillRxByAIAutoTransmit int NULL,
+  FillRxIneRxQ int NULL, FillRxOnHoldAutoIneRxQ int NULL, Frequency int NULL, GPColumn int NULL, GPTotal int NULL,
+  GetExistingRxAutoByAI int NULL, HL7Route int NULL, HardStopExpiredRx int NULL, HardStopRefReqSurescript int NULL,
+  HardStopReversal int NULL, HoldRxInVerifyQ int NULL, HoldRxLink int NULL, HoldRxReasonMandatory int NULL,
+  InactiveReasonMandatory int NULL, cmbIndicateControlRefillDue int NULL, cmbIndicateRefillDue int NULL, InvC1 int NULL,
+  InvC2 int NULL, InvC3 int NULL, InvC4 int NULL, InvC5 int NULL, InvC6 int NULL, InvIntraction int NULL,
+  InvRegular int NULL, IsAutoFaxRefReq int NULL, IsAutoRxDisContinue int NULL, IsAutoSureScriptRefReq int NULL, IsDeliveryEsign int NULL, LP int NULL, LTCBrandInVerifyQ int NULL,
+  LTCGenericInVerifyQ int NULL, LTCProductionQForLTCRetail int NULL, LTCRxTypeColumn int NULL,
+  LabelReprintWarning int NULL, LanguageTranslator int NULL, LevelOfEffortMandatory int NULL,
+  LinkEscribeRxManually int NULL, LockCashRx int NULL, LongDrugEducationPrintWarningMessage int NULL,
+  LossMakingValidation int NULL, LtcCashRxInPrintQ int NULL, LtcNonCashRxInPrintQ int NULL, MTSWeakly int NULL,
+  Main_NonMain int NULL, Main_NonMainRetail int NULL, ManageInventoryOfCompoundIngredient int NULL, MarQty int NULL,
+  MedicaidTransmission int NULL, Medifriend int NULL, NHLabel int NULL, NarcoticDrugBackCount int NULL,
+  NdcPurchaseWarning int NULL, NegativeGPWarning int NULL, cmbNetCost int NULL, NetCostCalculationOnClaim int NULL,
+  NonCashControlledRx int NULL, NonCashNarcoticRx int NULL, NonCashRegRx int NULL, OBCDrugChangedHardStop int NULL,
+  OldRxOrder int NULL, OriginDateChangeWhenFillDateChange int NULL, OverdueBalShow int NULL, PDMPCheck int NULL,
+  PDMPCheckWarning int NULL, PDMPRxDispenseStatus int NULL, PDMPRxFilterDateBy int NULL, PDMPUploadMethod int NULL,
+  PDMPVersion int NULL, PMPDays int NULL, PP int NULL, PartialFill int NULL, PatientLeafletPrintWarningMessage int NULL,
+  PatientTypeRV int NULL, PdmpAutomatic int NULL, PdmpUploadAutoService int NULL, PharmacyLog int NULL,
+  PickupDateColumn int NULL, PreCheckQ int NULL, PrintChargeAccAuto int NULL, PrintDifferentPatienteRx int NULL,
+  PrintDropOffAlert int NULL, PrintMode int NULL, PrintRxLogLabel int NULL, PrintShippingLabel int NULL,
+  ProductVerifyForLTCRetail int NULL, ProductVerifyMessageWarning int NULL, ProfileCleanerAuto int NULL,
+  ProfileCleanerPatientType int NULL, QueuesUserWise int NULL, QuickRefillInProfile int NULL, RdaysEqualToTdays int NULL,
+  RefillAllowedForNarcoticDrug int NULL, RefillProfileOnlyRx int NULL, RefillValidatorByAIAuto int NULL,
+  ReimbursementOptimization int NULL, RemoveErxFromQ int NULL, ResetAllWithEscKey int NULL, ResidanceCode int NULL,
+  RetailBrandInVerifyQ int NULL, RetailCashRxInPrintQ int NULL, RetailGenericInVerifyQ int NULL,
+  RetailNonCashRxInPrintQ int NULL, RetailPriceMandatory int NULL, RxShownOnProfile int NULL,
+  RxSortingOnProfile int NULL, RxStatusInProfile int NULL, RxStuckWorkFlowWarning int NULL, RxTypeLTC int NULL,
+  RxVerifiedPrintQPopupWarning int NULL, RxVerifyForLTCRetail int NULL, SRRColumn int NULL, SaveLastUseDrug int NULL,
+  SaveNofLabels int NULL, ScanColumn int NULL, ScanOtherBottleInPVQ int NULL, ScanPreviousImageWarningMessage int NULL,
+  ScanRxQ int NULL, ScanRxStatus int NULL, SelectAllDoageForm int NULL, SendPaymentLinkAuto int NULL,
+  SendTrackingInfoAuto int NULL, ShippingCompany int NULL, ShowInactiveLtcOnReport int NULL,
+  ShowMaintenanceColumnOnProfile int NULL, ShowMarOnProfile int NULL, ShowRemark int NULL, ShowTdaysInProfile int NULL,
+  ShowTotalRefOnRxProcess int NULL, SigCodeMandatory int NULL, SkipManagerPassword int NULL,
+  SortingTypeInDrugSearch int NULL, StopCursorRxOriginCode int NULL, Theme int NULL, TransmitInactiveRx int NULL,
+  TransmitNegativeQOHRx int NULL, UnverifiedRxInDeliveryLog int NULL, UpdateDueDateByPickupDate int NULL,
+  UpdatePriceonlyifPriceisHigher int NULL, UploadVFIChargeAccAuto int NULL, UseSignaturePaid int NULL,
+  cmbUsualCustomaryMarkupForCash int NULL, cmbUsualCustomaryMarkupForCashGeneric int NULL,
+  VQColumn int NULL, ValidateNDC int NULL, ValidateServiceLevel int NULL, VerifyDataEntryOfBrandDrug int NULL,
+  VerifyRxByAI int NULL, VerifyRxStepWise int NULL, VerifyStatus int NULL, WrittenDateColumn int NULL,
+  AutoPriceStartTime datetime NULL, PDMPNotifyTime datetime NULL, ARFinanceCharge varchar(500) NULL,
+  AutoEmail varchar(500) NULL, AutoPrintFaxPrintAfter varchar(500) NULL, AutoPrintNexiptelPrintAfter varchar(500) NULL,
+  AutoRefReqDaysEarly varchar(500) NULL, AutoRefillQDateRageValue varchar(500) NULL,
+  AutoRunningServicePCID varchar(500) NULL, AutoRunningServicePCName varchar(500) NULL,
+  AutoTransmitQDateRageValue varchar(500) NULL, BillMessage varchar(500) NULL, CMMAPIKey varchar(500) NULL, CMMPassword varchar(500) NULL, CMMSecretKey varchar(500) NULL,
+  CMMUrl varchar(500) NULL, CMMUser varchar(500) NULL, ChargeAccDueDays varchar(500) NULL, CompName varchar(500) NULL,
+  CompoundingFee varchar(500) NULL, ComputerID varchar(500) NULL, ConcordFaxNo varchar(500) NULL,
+  ConcordPassword varchar(500) NULL, ConcordUserID varchar(500) NULL, Controlled varchar(500) NULL,
+  DataBasePath varchar(500) NULL, DateRange varchar(500) NULL, DefaultPriceCode varchar(500) NULL,
+  DeliveryDeviceBExportPath varchar(500) NULL, DeliveryDeviceBImportPath varchar(500) NULL,
+  DeliveryDeviceCExportPath varchar(500) NULL, DeliveryDeviceCImportPath varchar(500) NULL,
+  DeliveryDeviceDExportPath varchar(500) NULL, DeliveryDeviceDImportPath varchar(500) NULL,
+  DirectionCompare varchar(500) NULL, DrugImagePath varchar(500) NULL, EarlyDays120 varchar(500) NULL,
+  EarlyDays30 varchar(500) NULL, EarlyDays45 varchar(500) NULL, EarlyDays60 varchar(500) NULL,
+  EarlyDays90 varchar(500) NULL, EsignExportPath varchar(500) NULL, EsignImagePath varchar(500) NULL,
+  EzScriptPassword varchar(500) NULL, EzScriptURL varchar(500) NULL, EzScriptUserName varchar(500) NULL,
+  FTPPassword varchar(500) NULL, FTPPort varchar(500) NULL, FTPURL varchar(500) NULL, FTPUserName varchar(500) NULL,
+  FeeForThirdParty340BRx varchar(500) NULL, GroundShippingCharge varchar(500) NULL,
+  ImageValidatorPrompt varchar(500) NULL, EsignImportPath varchar(500) NULL, IndicateControlRefillDue varchar(500) NULL,
+  IndicateRefillDue varchar(500) NULL, InternetTransmissionWaitTime varchar(500) NULL, LMNetCostBrand varchar(500) NULL,
+  LMNetCostGeneric varchar(500) NULL, LSPediaAPIKey varchar(500) NULL, LtcCopayLimit varchar(500) NULL,
+  MarTimingPrompt varchar(500) NULL, MedifriendPassword varchar(500) NULL, MedifriendUrl varchar(500) NULL,
+  MedifriendUserName varchar(500) NULL, MedzoomerAPIKey varchar(500) NULL, MedzoomerPharmacyID varchar(500) NULL,
+  MedzoomerURL varchar(500) NULL, MedzoomerpickUpTimeId varchar(500) NULL, NarcRxPassword varchar(500) NULL,
+  NarcRxUserID varchar(500) NULL, Narcotics varchar(500) NULL, NexiptelFaxApiKey varchar(500) NULL,
+  NoOfOrderSheet varchar(500) NULL, OTCFee varchar(500) NULL, OpenAIAPIKey varchar(500) NULL,
+  OpenAIUrl varchar(500) NULL, PDMPCheckUrl varchar(500) NULL, PDMPDateRangeInDays varchar(500) NULL,
+  PMPEmail varchar(500) NULL, ParataPasswareSharedPath varchar(500) NULL, PdmpComputer varchar(500) NULL,
+  PdmpUploadDir varchar(500) NULL, PercentageMarkup varchar(500) NULL, PriceCode varchar(500) NULL, Rec varchar(500) NULL, Recno varchar(500) NULL,
+  RefillValidatorPrompt varchar(500) NULL, Regular varchar(500) NULL, ScanPreviousRx varchar(500) NULL,
+  ScanRxPath varchar(500) NULL, ShippoAccessToken varchar(500) NULL, StatOvernightAPIKey varchar(500) NULL,
+  StatOvernightURL varchar(500) NULL, UPSAccessLicenseNumber varchar(500) NULL, UPSPassword varchar(500) NULL,
+  UPSShipperNumber varchar(500) NULL, UPSUserId varchar(500) NULL, UnbilledDateValue varchar(500) NULL, UsualCustomaryMarkupForCash varchar(500) NULL,
+  UsualCustomaryMarkupForCashGeneric varchar(500) NULL,
+  eRxValidatorPrompt varchar(500) NULL, CreatedDate datetime NULL);
+CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
+  State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
+  DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
+CREATE TABLE Rx_FaxSentDetails (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RXID varchar(50) NULL, Batch varchar(50) NULL, IsMultiple int NULL,
+  [Type] varchar(50) NULL, Status int NULL, FileName varchar(500) NULL, PrFax varchar(50) NULL, PrName varchar(200) NULL,
+  CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL);
+CREATE TABLE EzMar_Delivery (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryID varchar(50) NULL, PharmacyID varchar(50) NULL,
+  LTCID varchar(50) NULL, PatientID bigint NULL, CycleType varchar(10) NULL, SStatus varchar(10) NULL, RStatus varchar(10) NULL,
+  DeliveryDate varchar(20) NULL, CreatedDate datetime NULL, ReceivingDate varchar(20) NULL, ReceivedBy varchar(50) NULL,
+  DeliveredBy bigint NULL, NoOfPacks int NULL, MedsName varchar(500) NULL, Timing varchar(200) NULL);
+-- The commands kept to send again when the EzMAR service can't be reached (SerializeIT.Save).
+CREATE TABLE InternetQueries (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ModuleID varchar(50) NULL, Query varchar(max) NULL);
+-- GARLADOR (A to D), Account_Receivables and DispenceDelivery screens: the tables they read and write.
+CREATE TABLE RX_ChargeAccTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
+  PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
+  Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL, IsPayment int NULL, CCRouteID varchar(50) NULL,
+  RxIDsAdjusted varchar(max) NULL);
+CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
+  PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
+  Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+-- A patient's charge account (billing address) and the group it belongs to.
+CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
+  City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
+  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  [Status] int NULL DEFAULT 1, IsPrimary int NULL, BillingMode bigint NULL);
+-- The Rxs sent to an EzMAR (eMAR) facility: RxSentStatus 1 new, 2 changed, 3 inactive; IsSent once sent.
+CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordID bigint NULL, RxSentStatus int NULL, IsSent int NULL DEFAULT 0);
+-- An Rx as it stood before a change (RecordID: the Rx's id), by whom.
+CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, RxPrintID varchar(50) NULL, ParentRxID bigint NULL,
+  PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL, QtyFilled decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL,
+  [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- PDMP (prescription monitoring) reports sent, one row per Rx of each file (TransControlNo), and the pharmacy's
+-- SureScripts, PDMP upload and scanned-Rx settings and default fees.
+CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
+  CompleteRequest varchar(max) NULL, [Type] varchar(10) NULL, IsSent int NULL, IsReveresed int NULL DEFAULT 0, Active int NULL DEFAULT 1,
+  IsAccepted int NULL, Response varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
+  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
+  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
+  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
+  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL,
+  Indicate_Refills_Number varchar(10) NULL, Indicate_Control_Refills_Number varchar(10) NULL, CreatedDate datetime NULL, NetCost varchar(500) NULL,
+  NetCostpercentGeneric varchar(500) NULL);
+-- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
+CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
+  CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE NetRx_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataTypeName varchar(100) NULL, Code varchar(50) NULL,
+  ShortDesc varchar(500) NULL, Active int NULL DEFAULT 1);
+CREATE TABLE NetRx_VendorFileList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(100) NULL, VendorFileName varchar(500) NULL,
+  VendorFileContent varchar(max) NULL, IsReadResponse int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE NetRx_FileContent (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataNode varchar(200) NULL, DataValue varchar(max) NULL, FileRecordID bigint NULL);
+CREATE TABLE NetRx_ClaimData (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
+  FileRecordID bigint NULL, Monetary_Amount varchar(100) NULL, Credit_or_Debit_Flag_Code varchar(100) NULL,
+  EFT_Trace_Number varchar(100) NULL, Payer_Identifier varchar(100) NULL, ID_Qualifier_Receiver varchar(100) NULL,
+  ID_Number_Receiver varchar(100) NULL, Production_Date varchar(100) NULL, Entity_Identifier_Code_Payer varchar(100) NULL,
+  Payer_Name_Payer varchar(100) NULL, Entity_Identifier_Code_Payee varchar(100) NULL, Payer_Name_Payee varchar(100) NULL,
+  ID_Qualifier_Payer varchar(100) NULL, Payer_Identifier_Payer varchar(100) NULL, ID_Qualifier_Payee varchar(100) NULL,
+  ID_Number_Payee varchar(100) NULL, ID_Qualifier_Federal_TaxpayerID varchar(100) NULL, ID_Number_Federal_TaxpayerID varchar(100) NULL,
+  Provider_Identifier varchar(100) NULL, Facility_Type_Code varchar(100) NULL, Fiscal_Period_Date varchar(100) NULL,
+  Total_Claim_Count varchar(100) NULL, Total_Claim_Amount varchar(100) NULL, Patient_Control_Number bigint NULL,
+  Claim_Status_Code varchar(100) NULL, Total_Claim_Charge_Amount varchar(100) NULL, Claim_Payment_Amount varchar(100) NULL,
+  Claim_Filing_Indicator_Code varchar(100) NULL, Payer_Claim_Control_Number varchar(100) NULL, Claim_Adjustment_Group_Code varchar(100) NULL,
+  Adjustment_Reason_Code1 varchar(100) NULL, Adjustment_Amount1 varchar(100) NULL, Adjustment_Reason_Code2 varchar(100) NULL,
+  Adjustment_Amount2 varchar(100) NULL, Entity_Identifier_Code varchar(100) NULL, Entity_Type_Qualifier varchar(100) NULL,
+  Last_Name varchar(100) NULL, First_Name varchar(100) NULL, ID_Qualifier_Medicaid_Recipient varchar(100) NULL,
+  Identifier_Medicaid_Recipient varchar(100) NULL, Date_Time_Qualifier varchar(100) NULL, Claim_Date varchar(100) NULL,
+  IsSentToClient int NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- Rxs transferred in from and out to other pharmacies ([Type] In / out), with the quantity transferred and what remains.
+CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ParentRxID bigint NULL, PharmacyID bigint NULL,
+  [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
+  UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, Remarks varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- The drugs queued to order from a supplier.
+CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
+  DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
+  CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- EzMAR: alerts and mail between the pharmacy and its facilities (ReceiverID/SenderID: their codes), and the facilities'
+-- refill requests and drug list.
+CREATE TABLE Rx_Alert (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SenderID varchar(50) NULL, ReceiverID varchar(50) NULL, Subject varchar(500) NULL,
+  AlertContent varchar(max) NULL, AlertType varchar(50) NULL, [Status] varchar(10) NULL, IsDownloaded int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Mail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ParentID bigint NULL, SenderID varchar(50) NULL, ReceiverID varchar(50) NULL,
+  Subject varchar(500) NULL, MailContent varchar(max) NULL, SStatus varchar(10) NULL DEFAULT '1', RStatus varchar(10) NULL DEFAULT '1',
+  IsDownloaded int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_DrugRefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, LTCCode varchar(50) NULL,
+  PharmacyCode varchar(50) NULL, RequestedOn datetime NULL, RefilledOn datetime NULL, Comment varchar(max) NULL, [Status] varchar(10) NULL);
+CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug varchar(200) NULL, Drug_Name varchar(200) NULL, Mono varchar(max) NULL,
+  Drug_Description varchar(500) NULL, Created_Date datetime NULL, Modified_Date datetime NULL, CreatedBy varchar(50) NULL, ModifiedBy varchar(50) NULL,
+  [Status] varchar(10) NULL);
+-- The drug knowledge base's interactions (Lexi drug ids) and FDB label warnings (by GCN_SEQNO); loaded from the vendor's data.
+CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
+  Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
+CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);
+-- The label print queue (GARLADOR.PrintQueue) and the label print log: the labels printed, by Rx, user and label type.
+CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
+  LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
+-- log's settings, the charge account statements' receiving addresses and the statements sent.
+CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
+  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
+CREATE TABLE Rx_InsuranceGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(100) NULL, Active int NULL);
+CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
+  [State] bigint NULL, Zip varchar(20) NULL, [Status] int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_ChargeAccountReportDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, BillingID bigint NULL, PatientID bigint NULL,
+  ReportFromDate varchar(20) NULL, ReportToDate varchar(20) NULL, ReportType varchar(20) NULL, CreatedDate datetime NULL, InvoiceNo varchar(50) NULL,
+  BillingAmount varchar(20) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
+-- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
+CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
+  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
+
+-- GARLADOR.profile and the screens it opens (RefillReminder, the to-do, urgent and sync queues): the refill settings
+-- saved, the claim reversal and automation queues; the start's user may edit, refill, delete and inactivate Rxs.
+CREATE TABLE Rx_Refill (RxID varchar(50) NULL);
+CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_SMSSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
+  TextMessageServiceName int NULL, RingRxUserName varchar(1000) NULL, RingRxPassword varchar(1000) NULL,
+  RingRxPhoneNo varchar(1000) NULL, Active int NULL, UserName varchar(1000) NULL, SMSPhoneNo varchar(1000) NULL,
+  APIKey varchar(1000) NULL, Url varchar(1000) NULL, WillCallRx varchar(1000) NULL, SMSPrintQText varchar(1000) NULL,
+  IsWillCallRx int NULL, AutoSendFromVQ int NULL, BirthdayMessage varchar(1000) NULL, IsBirthdayMessage int NULL,
+  PromotionalMessage varchar(1000) NULL, IsPromotionalMessage int NULL, PromotionalMessageSchedule varchar(1000) NULL,
+  NewPatient varchar(1000) NULL, TransferoutMessage varchar(1000) NULL, TransferoutMessageDefault varchar(1000) NULL,
+  IsTransferoutMessage int NULL, IsNewPatient int NULL, NoRefillsInRefillReminder varchar(1000) NULL,
+  RefillDueInRefillReminder varchar(1000) NULL, IsRefillDueInRefillReminder int NULL,
+  IsNoRefillInRefillReminder int NULL, MissingPatient varchar(1000) NULL, ChargeAccOverdueReminder varchar(1000) NULL,
+  ChargeAccOverdueReminderEmail varchar(1000) NULL, RxReadyToPickup varchar(1000) NULL,
+  CustomerReview varchar(1000) NULL, DaysAfterFill varchar(1000) NULL, TransferOutHours varchar(1000) NULL,
+  IsCustomerReview int NULL, IseRxOnHoldAutoSaved int NULL, eRxOnHoldAutoSaved varchar(1000) NULL,
+  IsAutoTransferOutMessage int NULL, AutoTransferOutMessage varchar(1000) NULL, ModifiedBy varchar(1000) NULL,
+  ModifiedDate datetime NULL);
+CREATE TABLE Rx_CloudBackupSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TranslateTextMessage int NULL,
+  TranslatePatientEducation int NULL, TranslateLabelWarning int NULL, GooleTranslater int NULL, GooleTranslaterKey varchar(500) NULL);
+CREATE TABLE Rx_DiscardAfterSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LabelName varchar(200) NULL, Days int NULL,
+  CotrolledRxDays int NULL, ApplyOnLabel int NULL);
+CREATE TABLE rx_AutoReportPrintSettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReportID varchar(20) NULL, ReportName varchar(200) NULL,
+  DateRange varchar(20) NULL, Frequency varchar(50) NULL, PrintMode varchar(50) NULL, EmailID varchar(500) NULL,
+  ComputerName varchar(200) NULL, ComputerID varchar(200) NULL, Status int NULL, PrintDate datetime NULL);
+CREATE TABLE Rx_eMar (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
+CREATE TABLE Rx_AutomationSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ServiceName varchar(100) NULL, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL);
+CREATE TABLE Rx_ScriptProSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ServiceName varchar(100) NULL, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL,
+  ReceivingIP varchar(100) NULL);
+CREATE TABLE Rx_VividSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ServiceName varchar(100) NULL, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL,
+  AutoSend int NULL);
+CREATE TABLE Rx_MOTSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ServiceName varchar(100) NULL, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL);
+CREATE TABLE Rx_NexiptelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, Url varchar(500) NULL,
+  apiKey varchar(500) NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL);
+CREATE TABLE Rx_MedtelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, Url varchar(500) NULL,
+  apiKey varchar(500) NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL);
+CREATE TABLE Rx_ScanSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ScanType varchar(100) NULL, Active int NULL);
+CREATE TABLE Rx_RxExpiryDateSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxControlClass varchar(50) NULL, ExpiryDays int NULL);
+-- GARLADOR.NursingHome: the lists the nursing home screen fills (store NCPDPs, billing and dispensing cycles) and a home's scanned documents.
+CREATE TABLE Rx_PhNcpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DisplayText varchar(200) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
+  Active int NULL);
+CREATE TABLE rx_billingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle varchar(100) NULL, Active int NULL);
+CREATE TABLE RX_NursingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CycleType varchar(100) NULL, [Status] varchar(10) NULL);
+CREATE TABLE Rx_LTCDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, [FileName] varchar(1000) NULL,
+  Active int NULL, CreatedDate datetime NULL, FileDesc varchar(500) NULL);
+-- GARLADOR.DBAdmin: the admin database's client stores and the queries queued for them.
+CREATE TABLE AdvRxClients (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NCPDP varchar(20) NULL, ClientName varchar(200) NULL, Active int NULL,
+  IsSSClientOnly int NULL);
+CREATE TABLE AdvRxDBExecuted (RecordID bigint IDENTITY(1,1) PRIMARY KEY, QueryID varchar(50) NULL, NCPDP varchar(20) NULL, IsExecuted int NULL,
+  Active int NULL);
+CREATE TABLE Rx_VirtualPayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, FirstName varchar(100) NULL,
+  LastName varchar(100) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL, City varchar(100) NULL, State varchar(50) NULL,
+  Zip varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, PaymentAmount decimal(18,2) NULL, TrackingNumber varchar(50) NULL,
+  PayMode varchar(50) NULL, PaymentDate datetime NULL, PaymentReceived int NULL, ApprovalNo varchar(50) NULL, CreatedBy bigint NULL);
+CREATE TABLE pos_cashledger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID varchar(50) NULL, Description int NULL, ItemDesc varchar(100) NULL,
+  PaymentModeDesc varchar(50) NULL, Debit decimal(18,2) NULL, Credit decimal(18,2) NULL, Remark varchar(500) NULL, CreatedDate datetime NULL,
+  CreatedBy varchar(50) NULL);
+CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, MsgID varchar(100) NULL, RelatesToMsgID varchar(100) NULL,
+  MsgType varchar(50) NULL, [From] varchar(50) NULL, ResponseMsg varchar(max) NULL, IsXml int NULL, EPCS int NULL, RefilledFromRxID varchar(50) NULL,
+  PatientName varchar(200) NULL, DOB varchar(20) NULL, PrescriberName varchar(200) NULL, NDC varchar(20) NULL, DrugName varchar(200) NULL,
+  Notes varchar(1000) NULL, DeniedReason varchar(1000) NULL, IsDenied int NULL, IsRead int NULL, IsDeleted int NULL, IsPrint int NULL,
+  PrintedBy varchar(50) NULL, IsOther int NULL, SentDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_SMSMessageType (ID bigint IDENTITY(1,1) PRIMARY KEY, MessageType varchar(100) NULL, Active int NULL);
+CREATE TABLE Rx_SentSMS (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
+  RxID bigint NULL, FirstName varchar(100) NULL, LastName varchar(100) NULL, MobilePhone varchar(30) NULL, SentExternalID varchar(50) NULL,
+  ExternalID varchar(50) NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
+  ToPhoneNumber varchar(30) NULL, MessageText varchar(max) NULL, MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL,
+  IsSent int NULL, IsRead int NULL, ErrorText varchar(500) NULL, DateCreated datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- src/BelmeRix/HL7 (the incoming message queue): the phone system's (NexIPTel, Medtel) requests and settings and the
+-- patients who signed up on the web portal (the refill requests are Rx_RefillResponse above).
+CREATE TABLE rx_NexiptelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, transactionType varchar(50) NULL, rxNumber varchar(50) NULL,
+  lastName varchar(100) NULL, firstName varchar(100) NULL, phoneNumber varchar(30) NULL, lastPrescriptionFillDate varchar(20) NULL,
+  Notes varchar(1000) NULL, callBackPhoneNumber varchar(30) NULL, callBackPhoneNumberType varchar(5) NULL,
+  updatePhoneNumberInPatientProfile varchar(5) NULL, sendRefillRequestToPrescriber varchar(5) NULL, Saved int NULL,
+  ActionDate datetime NULL, ActionBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE rx_MedtelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CmdID varchar(10) NULL, MsgID varchar(100) NULL, RXNum varchar(50) NULL,
+  AuthID varchar(50) NULL, DeliveryMethod varchar(50) NULL, Request varchar(max) NULL, Response varchar(max) NULL, Saved int NULL,
+  Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE AdvancedConnect_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LastName varchar(100) NULL, FirstName varchar(100) NULL,
+  DOB varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, Saved int NULL, Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
+-- vaccination requests and EZScript coverage history the administration screens read and write.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
+  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
+ALTER TABLE Rx_ClaimTransmission ADD PatInsPlanID bigint NULL;
+ALTER TABLE RX_Prescriber ADD SS_ServiceLevel varchar(200) NULL;
 
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (1, 'CASH');
 INSERT INTO POS_PaymentType (ID, [Type]) VALUES (2, 'CHECK');
@@ -476,25 +812,9 @@ ALTER TABLE RX_Process ADD PickupDate datetime NULL;
 -- The screens compare a nursing home's Status with numbers (Status = 1) as with quoted ones: a number.
 ALTER TABLE RX_NursingHome DROP COLUMN [Status];
 ALTER TABLE RX_NursingHome ADD [Status] int NULL;
-CREATE TABLE Rx_PatientReferialMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
-CREATE TABLE DrugPriceUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug varchar(50) NULL, NDC varchar(20) NULL, AWP decimal(18,4) NULL,
-  AcqCost decimal(18,4) NULL, IsUpdate int NULL, CreatedDate datetime NULL);
 -- src/GARLADOR (R to Z): sig codes, the store's mail and text message settings, transfer-to pharmacies, the fax queue.
 -- The start's user may open these screens (Rx lookup, transfer out, mass mail, sig codes).
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 188, 1, 0), ('1', 240, 1, 0), ('1', 417, 1, 0), ('1', 430, 1, 0);
-CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL, SigInfo varchar(500) NULL, Days varchar(50) NULL,
-  IsPRN int NULL, Timings varchar(200) NULL);
-CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
-  SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
-  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
-  BCCTo varchar(200) NULL,
-  MedzoomerAPIKey varchar(200) NULL, MedzoomerURL varchar(500) NULL);
-CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
-  State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
-  DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
-CREATE TABLE Rx_FaxSentDetails (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RXID varchar(50) NULL, Batch varchar(50) NULL, IsMultiple int NULL,
-  [Type] varchar(50) NULL, Status int NULL, FileName varchar(500) NULL, PrFax varchar(50) NULL, PrName varchar(200) NULL,
-  CreatedDate datetime NULL, UserID varchar(50) NULL, IsSeparate int NULL);
 
 -- The business layer's tables (GARLADOR.BLL): the columns its classes save and read.
 ALTER TABLE PrintingLog ADD PatientName varchar(200) NULL;
@@ -559,141 +879,25 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 12, 
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 272, 1, 0), ('1', 413, 1, 0), ('1', 415, 1, 0),
   ('1', 551, 1, 0), ('1', 598, 1, 0), ('1', 599, 1, 0), ('1', 600, 1, 0);
 
--- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
--- vaccination requests and EZScript coverage history the administration screens read and write.
-INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 295, 1, 0), ('1', 297, 1, 0), ('1', 434, 1, 0),
-  ('1', 521, 1, 0), ('1', 522, 1, 0), ('1', 523, 1, 0), ('1', 525, 1, 0), ('1', 527, 1, 0), ('1', 528, 1, 0), ('1', 533, 1, 0);
-
 -- GARLADOR screens E to P: the configured user's rights to them, and the EzMAR weekly deliveries (EzmarDelivery).
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 1, 0), ('1', 16, 1, 0), ('1', 172, 1, 0), ('1', 189, 1, 0),
   ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
   ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
-CREATE TABLE EzMar_Delivery (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryID varchar(50) NULL, PharmacyID varchar(50) NULL,
-  LTCID varchar(50) NULL, PatientID bigint NULL, CycleType varchar(10) NULL, SStatus varchar(10) NULL, RStatus varchar(10) NULL,
-  DeliveryDate varchar(20) NULL, CreatedDate datetime NULL, ReceivingDate varchar(20) NULL, ReceivedBy varchar(50) NULL,
-  DeliveredBy bigint NULL, NoOfPacks int NULL, MedsName varchar(500) NULL, Timing varchar(200) NULL);
--- The commands kept to send again when the EzMAR service can't be reached (SerializeIT.Save).
-CREATE TABLE InternetQueries (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ModuleID varchar(50) NULL, Query varchar(max) NULL);
--- GARLADOR (A to D), Account_Receivables and DispenceDelivery screens: the tables they read and write.
-CREATE TABLE RX_ChargeAccTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
-  PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
-  Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
-  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL, IsPayment int NULL, CCRouteID varchar(50) NULL,
-  RxIDsAdjusted varchar(max) NULL);
-CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
-  PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
-  Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
-  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
--- A patient's charge account (billing address) and the group it belongs to.
-CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
-  City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
-  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
--- The Rxs sent to an EzMAR (eMAR) facility: RxSentStatus 1 new, 2 changed, 3 inactive; IsSent once sent.
-CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordID bigint NULL, RxSentStatus int NULL, IsSent int NULL DEFAULT 0);
--- An Rx as it stood before a change (RecordID: the Rx's id), by whom.
-CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, RxPrintID varchar(50) NULL, ParentRxID bigint NULL,
-  PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL, QtyFilled decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL,
-  [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
--- PDMP (prescription monitoring) reports sent, one row per Rx of each file (TransControlNo), and the pharmacy's
--- SureScripts, PDMP upload and scanned-Rx settings and default fees.
-CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
-  CompleteRequest varchar(max) NULL, [Type] varchar(10) NULL, IsSent int NULL, IsReveresed int NULL DEFAULT 0, Active int NULL DEFAULT 1,
-  IsAccepted int NULL, Response varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
-CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
-  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
-  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
-  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
--- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
-CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
-  CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE NetRx_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataTypeName varchar(100) NULL, Code varchar(50) NULL,
-  ShortDesc varchar(500) NULL, Active int NULL DEFAULT 1);
-CREATE TABLE NetRx_VendorFileList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(100) NULL, VendorFileName varchar(500) NULL,
-  VendorFileContent varchar(max) NULL, IsReadResponse int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE NetRx_FileContent (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataNode varchar(200) NULL, DataValue varchar(max) NULL, FileRecordID bigint NULL);
-CREATE TABLE NetRx_ClaimData (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
-  FileRecordID bigint NULL, Monetary_Amount varchar(100) NULL, Credit_or_Debit_Flag_Code varchar(100) NULL,
-  EFT_Trace_Number varchar(100) NULL, Payer_Identifier varchar(100) NULL, ID_Qualifier_Receiver varchar(100) NULL,
-  ID_Number_Receiver varchar(100) NULL, Production_Date varchar(100) NULL, Entity_Identifier_Code_Payer varchar(100) NULL,
-  Payer_Name_Payer varchar(100) NULL, Entity_Identifier_Code_Payee varchar(100) NULL, Payer_Name_Payee varchar(100) NULL,
-  ID_Qualifier_Payer varchar(100) NULL, Payer_Identifier_Payer varchar(100) NULL, ID_Qualifier_Payee varchar(100) NULL,
-  ID_Number_Payee varchar(100) NULL, ID_Qualifier_Federal_TaxpayerID varchar(100) NULL, ID_Number_Federal_TaxpayerID varchar(100) NULL,
-  Provider_Identifier varchar(100) NULL, Facility_Type_Code varchar(100) NULL, Fiscal_Period_Date varchar(100) NULL,
-  Total_Claim_Count varchar(100) NULL, Total_Claim_Amount varchar(100) NULL, Patient_Control_Number bigint NULL,
-  Claim_Status_Code varchar(100) NULL, Total_Claim_Charge_Amount varchar(100) NULL, Claim_Payment_Amount varchar(100) NULL,
-  Claim_Filing_Indicator_Code varchar(100) NULL, Payer_Claim_Control_Number varchar(100) NULL, Claim_Adjustment_Group_Code varchar(100) NULL,
-  Adjustment_Reason_Code1 varchar(100) NULL, Adjustment_Amount1 varchar(100) NULL, Adjustment_Reason_Code2 varchar(100) NULL,
-  Adjustment_Amount2 varchar(100) NULL, Entity_Identifier_Code varchar(100) NULL, Entity_Type_Qualifier varchar(100) NULL,
-  Last_Name varchar(100) NULL, First_Name varchar(100) NULL, ID_Qualifier_Medicaid_Recipient varchar(100) NULL,
-  Identifier_Medicaid_Recipient varchar(100) NULL, Date_Time_Qualifier varchar(100) NULL, Claim_Date varchar(100) NULL,
-  IsSentToClient int NULL, CreatedDate datetime NULL DEFAULT getdate());
--- Rxs transferred in from and out to other pharmacies ([Type] In / out), with the quantity transferred and what remains.
-CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ParentRxID bigint NULL, PharmacyID bigint NULL,
-  [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
-  UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate());
--- The drugs queued to order from a supplier.
-CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
-  DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
-  CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
--- EzMAR: alerts and mail between the pharmacy and its facilities (ReceiverID/SenderID: their codes), and the facilities'
--- refill requests and drug list.
-CREATE TABLE Rx_Alert (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SenderID varchar(50) NULL, ReceiverID varchar(50) NULL, Subject varchar(500) NULL,
-  AlertContent varchar(max) NULL, AlertType varchar(50) NULL, [Status] varchar(10) NULL, IsDownloaded int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Mail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ParentID bigint NULL, SenderID varchar(50) NULL, ReceiverID varchar(50) NULL,
-  Subject varchar(500) NULL, MailContent varchar(max) NULL, SStatus varchar(10) NULL DEFAULT '1', RStatus varchar(10) NULL DEFAULT '1',
-  IsDownloaded int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_DrugRefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, LTCCode varchar(50) NULL,
-  PharmacyCode varchar(50) NULL, RequestedOn datetime NULL, RefilledOn datetime NULL, Comment varchar(max) NULL, [Status] varchar(10) NULL);
-CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug varchar(200) NULL, Drug_Name varchar(200) NULL, Mono varchar(max) NULL,
-  Drug_Description varchar(500) NULL, Created_Date datetime NULL, Modified_Date datetime NULL, CreatedBy varchar(50) NULL, ModifiedBy varchar(50) NULL,
-  [Status] varchar(10) NULL);
--- The drug knowledge base's interactions (Lexi drug ids) and FDB label warnings (by GCN_SEQNO); loaded from the vendor's data.
-CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
-  Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
-CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
+INSERT INTO SS_Master (Code, [Description], [Type]) VALUES ('Retail', 'Retail', 'SpecialtyID'), ('LongTermCare', 'Long Term Care', 'SpecialtyID');
 
 -- src/BelmeRix/Administration (payments, shipping) and SureScript: the virtual payments and their pay-by-text links,
 -- the cash ledger the shipping payments post to, the e-prescribing messages received, the texts sent and the start user's rights to
 -- these queues.
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 211, 1, 0), ('1', 280, 1, 0), ('1', 438, 1, 0), ('1', 450, 1, 0),
   ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 531, 1, 0), ('1', 534, 1, 0);
-CREATE TABLE Rx_VirtualPayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, FirstName varchar(100) NULL,
-  LastName varchar(100) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL, City varchar(100) NULL, State varchar(50) NULL,
-  Zip varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, PaymentAmount decimal(18,2) NULL, TrackingNumber varchar(50) NULL,
-  PayMode varchar(50) NULL, PaymentDate datetime NULL, PaymentReceived int NULL, ApprovalNo varchar(50) NULL, CreatedBy bigint NULL);
-CREATE TABLE pos_cashledger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID varchar(50) NULL, Description int NULL, ItemDesc varchar(100) NULL,
-  PaymentModeDesc varchar(50) NULL, Debit decimal(18,2) NULL, Credit decimal(18,2) NULL, Remark varchar(500) NULL, CreatedDate datetime NULL,
-  CreatedBy varchar(50) NULL);
-CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, MsgID varchar(100) NULL, RelatesToMsgID varchar(100) NULL,
-  MsgType varchar(50) NULL, [From] varchar(50) NULL, ResponseMsg varchar(max) NULL, IsXml int NULL, EPCS int NULL, RefilledFromRxID varchar(50) NULL,
-  PatientName varchar(200) NULL, DOB varchar(20) NULL, PrescriberName varchar(200) NULL, NDC varchar(20) NULL, DrugName varchar(200) NULL,
-  Notes varchar(1000) NULL, DeniedReason varchar(1000) NULL, IsDenied int NULL, IsRead int NULL, IsDeleted int NULL, IsPrint int NULL,
-  PrintedBy varchar(50) NULL, IsOther int NULL, SentDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_SMSSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Url varchar(500) NULL, UserName varchar(100) NULL, APIKey varchar(200) NULL,
-  SMSPhoneNo varchar(30) NULL, Active int NULL, TextMessageServiceName varchar(50) NULL, RingRxPhoneNo varchar(30) NULL,
-  IsTransferoutMessage int NULL, TransferoutMessage varchar(1000) NULL, TransferoutMessageDefault varchar(1000) NULL);
-CREATE TABLE Rx_SMSMessageType (ID bigint IDENTITY(1,1) PRIMARY KEY, MessageType varchar(100) NULL, Active int NULL);
-CREATE TABLE Rx_SentSMS (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
-  RxID bigint NULL, FirstName varchar(100) NULL, LastName varchar(100) NULL, MobilePhone varchar(30) NULL, SentExternalID varchar(50) NULL,
-  ExternalID varchar(50) NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
-  ToPhoneNumber varchar(30) NULL, MessageText varchar(max) NULL, MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL,
-  IsSent int NULL, IsRead int NULL, ErrorText varchar(500) NULL, DateCreated datetime NULL, CreatedDate datetime NULL DEFAULT getdate());
--- src/BelmeRix/HL7 (the incoming message queue): the phone system's (NexIPTel, Medtel) requests and settings and the
--- patients who signed up on the web portal (the refill requests are Rx_RefillResponse above).
-CREATE TABLE rx_NexiptelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, transactionType varchar(50) NULL, rxNumber varchar(50) NULL,
-  lastName varchar(100) NULL, firstName varchar(100) NULL, phoneNumber varchar(30) NULL, lastPrescriptionFillDate varchar(20) NULL,
-  Notes varchar(1000) NULL, callBackPhoneNumber varchar(30) NULL, callBackPhoneNumberType varchar(5) NULL,
-  updatePhoneNumberInPatientProfile varchar(5) NULL, sendRefillRequestToPrescriber varchar(5) NULL, Saved int NULL,
-  ActionDate datetime NULL, ActionBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_NexiptelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Url varchar(500) NULL, apiKey varchar(200) NULL, Active int NULL);
-CREATE TABLE rx_MedtelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CmdID varchar(10) NULL, MsgID varchar(100) NULL, RXNum varchar(50) NULL,
-  AuthID varchar(50) NULL, DeliveryMethod varchar(50) NULL, Request varchar(max) NULL, Response varchar(max) NULL, Saved int NULL,
-  Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_MedtelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SendToIP varchar(50) NULL, SendToPortNo varchar(10) NULL, Active int NULL);
-CREATE TABLE AdvancedConnect_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LastName varchar(100) NULL, FirstName varchar(100) NULL,
-  DOB varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, Saved int NULL, Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
--- The claim reversal queue the virtual pharmacist and custom log screens fill (RxReveverse lists it).
-CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
+CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
+  d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
+  isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
+  p.[Status], o.SuspendRx, p.UrgentRx, p.UrgentRxCompleted, p.AutoRefill, ms.ShortDesc RxS, p.Dispense_Status, p.Tech, p.RPHID Rph, prs.PrescriberName FROM RX_Process p
+  LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID
+  LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
+  LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
