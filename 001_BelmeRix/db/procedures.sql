@@ -1574,6 +1574,7 @@ begin
   open patients for execute 'select PR.PatientID "PatientID", max(PR.PName)::text "Patient", count(*) "RxCount", ''LTC''::text "PatType" '
     || nh_rx(filteringcondition) || ' group by PR.PatientID order by 2';
   return next patients;
+end $$;
 
 -- LTCProductionQReport: the LTC Rx to produce, with their home, its e-mail and what was sent back.
 create or replace function LTCProductionQReport(filteringcondition text) returns setof refcursor language plpgsql as $$
@@ -1583,3 +1584,4 @@ begin
     case when coalesce(PR.RxRefillID::text, ''0'') = ''0'' then ''New'' else ''Refill'' end "LTCRx", ''''::text "Notes", ''N''::text "RxImg", ''''::text "ScanRx",
     ''N''::text "SentToLTC", ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate" ' || nh_rx(filteringcondition);
   return next rows;
+end $$;
