@@ -74,6 +74,25 @@ namespace BelmeRix.Tests
             Assert.True(File.Exists(Path.Combine(GlobalVariables.BarcodededRxPath, "ShippingLabel", shipped.Rows[0]["ShippingLabel"].ToString())));
         }
 
+        [Fact]
+        public void MedzoomerListsTheDaysRxsAndRefusesToSendWithoutTheServicesKey()
+        {
+            string name = "MZ" + Unique();
+            string patient = Scalar("insert into RX_Patient (PName, Address, City, Zip) values ('" + name + "', '1 MAIN ST', 'TROY', '12180'); select scope_identity()");
+            string rx = Scalar("insert into RX_Process (RxPrintID, PatientID, Fill_Date, Copay) values ('91', " + patient + ", getdate(), 5); select scope_identity()");
+            GlobalVariables.BarcodededRxPath = Path.GetTempPath();
+            using (Medzoomer form = new Medzoomer())
+            {
+                Assert.Empty(Popups(form.Show));
+                Popups(() => Call(form, "btnGenerate_Click"));
+                DataGridViewRow[] rows = Get<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["PatientID"].Value.ToString() == patient).ToArray();
+                Assert.Equal("91", rows.Last().Cells["Rx#"].Value);
+                foreach (DataGridViewRow r in rows) r.Cells["Select"].Value = true;
+                Assert.Contains("API KEY IS NOT FOUND IN RX SETTING.", Popups(() => Call(form, "btnShippingLabel_Click")));
+            }
+            Assert.Equal("", Scalar("select isnull(MedzoomerOrderID, '') from RX_Process where RecordID = " + rx));
+        }
+
         [Theory]
         [InlineData("BelmeRix.Administration.ShippingOrderQ")]
         [InlineData("BelmeRix.Administration.ShippoShippingQ")]
