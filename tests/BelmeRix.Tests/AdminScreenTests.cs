@@ -47,8 +47,10 @@ namespace BelmeRix.Tests
             return shown;
         }
 
-        [Fact]
-        public void AShippingLabelIsBoughtForTheTickedRxsAndWrittenOnThem()
+        [Theory]
+        [InlineData("btnShippingLabel_Click", "UPS")]
+        [InlineData("btnCourier_Click", "Courier")]
+        public void AShippingLabelIsMadeForTheTickedRxsAndWrittenOnThem(string button, string provider)
         {
             string name = "SHIP" + Unique();
             string patient = Scalar("insert into RX_Patient (PName, ShippingFName, ShippingLName, ShippingAddress, ShippingCity, ShippingZip) values ('" + name
@@ -62,16 +64,19 @@ namespace BelmeRix.Tests
                 foreach (DataGridViewRow r in Get<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["PatientID"].Value.ToString() == patient))
                     r.Cells["Select"].Value = true;
                 Get<TextBox>(form, "txtWeight").Text = "2";
-                Assert.Single(With<ShippingLabelShippo>(() => Call(form, "btnShippingLabel_Click"), label =>
+                Assert.Single(With<ShippingLabelShippo>(() => Call(form, button), label =>
                 {
-                    Get<TextBox>(label, "txtCost").Text = "7.50";
-                    Call(label, "btnCreateLabel_Click");
+                    // The courier's popup is a ShippingLabelShippo: its controls and handlers are the base class's.
+                    const System.Reflection.BindingFlags own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    ((TextBox)typeof(ShippingLabelShippo).GetField("txtCost", own).GetValue(label)).Text = "7.50";
+                    typeof(ShippingLabelShippo).GetMethod("btnCreateLabel_Click", own).Invoke(label, new object[] { null, EventArgs.Empty });
                 }), m => m.StartsWith("SHIPPING LABEL CREATED"));
             }
             DataTable shipped = DB.GetData("select TrackingNumber, ShippoProvider, ShippingCollectAmount, ShippingTotal, ShippingLabel from RX_Process where RecordID = " + rx);
-            Assert.StartsWith("SHIPPO", shipped.Rows[0]["TrackingNumber"].ToString());
-            Assert.Equal(new[] { "UPS", "12.50", "20.00" }, new[] { "ShippoProvider", "ShippingCollectAmount", "ShippingTotal" }.Select(c => shipped.Rows[0][c].ToString()));
-            Assert.True(File.Exists(Path.Combine(GlobalVariables.BarcodededRxPath, "ShippingLabel", shipped.Rows[0]["ShippingLabel"].ToString())));
+            Assert.NotEqual("", shipped.Rows[0]["TrackingNumber"].ToString());
+            Assert.Equal(new[] { provider, "12.50", "20.00" }, new[] { "ShippoProvider", "ShippingCollectAmount", "ShippingTotal" }.Select(c => shipped.Rows[0][c].ToString()));
+            // A carrier's label is kept in the label folder; the pharmacy's own courier has none.
+            Assert.Equal(provider == "UPS", File.Exists(Path.Combine(GlobalVariables.BarcodededRxPath, "ShippingLabel", shipped.Rows[0]["ShippingLabel"].ToString())));
         }
 
         [Fact]
