@@ -108,6 +108,8 @@ namespace BelmeRix.Tests
         [InlineData("BelmeRix.Administration.BonsaQ")]
         [InlineData("BelmeRix.Administration.PharmacyCommunication")]
         [InlineData("BelmeRix.TransferIn.frmInterStoreTransfer")]
+        [InlineData("GARLADOR.RxProcess.SearchRxHistory")]
+        [InlineData("GARLADOR.RxProcess.CheckRxHistory")]
         public void ScreenOpens(string name)
         {
             Form f = null;
