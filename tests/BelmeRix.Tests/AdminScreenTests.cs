@@ -186,6 +186,13 @@ namespace BelmeRix.Tests
                 Popups(() => Call(form, "btnPayment_Click"));
             }
             Assert.Equal("CreditCard|1|20.00", Scalar("select PayMode + '|' + convert(varchar(5), PaymentReceived) + '|' + convert(varchar(20), PaymentAmount) from Rx_VirtualPayment where TrackingNumber = '" + tracking + "'"));
+            // The virtual payments of the day list it as paid.
+            using (VirtualPayment list = new VirtualPayment())
+            {
+                Assert.Empty(Popups(list.Show));
+                DataGridViewRow row = Get<DataGridView>(list, "dgvData").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TrackingNumber"].Value.ToString() == tracking);
+                Assert.Equal(new[] { "CreditCard", "Yes" }, new[] { row.Cells["PayMode"].Value.ToString(), row.Cells["Paid"].Value.ToString() });
+            }
             using (VirtualPaymentPBT form = new VirtualPaymentPBT())
             {
                 Popups(form.Show);
