@@ -137,12 +137,11 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
   MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
-  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL,
-  MName varchar(200) NULL, AddressLine2 varchar(500) NULL, LocationCode varchar(200) NULL, Delivery_Driver varchar(200) NULL,
+  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL, MName varchar(100) NULL, AddressLine2 varchar(200) NULL, LocationCode varchar(200) NULL, Delivery_Driver varchar(200) NULL,
   MaritalStatus varchar(200) NULL, IsSmoker int NULL, IsPregnant int NULL, FloorNo varchar(200) NULL, RoomNo varchar(200) NULL,
   BedNo varchar(200) NULL, Weight varchar(200) NULL, HeightFt varchar(200) NULL, HeightInch varchar(200) NULL,
   AttendingPhysician varchar(200) NULL, AlternatePhysician varchar(200) NULL, Diet varchar(200) NULL, BillingType varchar(200) NULL,
-  IsPrintOnMar int NULL, PaymentType varchar(200) NULL, EMarID int NULL, AlbenorUpload int NULL, MOT int NULL, KarePatient int NULL, Reference varchar(200) NULL, NexIpTel int NULL, NimbleRx int NULL, SMS int NULL,
+  IsPrintOnMar int NULL, PaymentType varchar(200) NULL, eMarID bigint NULL, AlbenorUpload int NULL, MOT int NULL, KarePatient int NULL, Reference varchar(200) NULL, NexIpTel int NULL, NimbleRx int NULL, SMS int NULL,
   ShippingFName varchar(100) NULL, ShippingLName varchar(100) NULL, ShippingAddress varchar(200) NULL,
   ShippingAddress2 varchar(200) NULL, ShippingCity varchar(100) NULL, ShippingState bigint NULL, ShippingZip varchar(20) NULL,
   ShippingPhone varchar(30) NULL, ShippingEmail varchar(200) NULL);
@@ -154,9 +153,8 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
   FacilityCode varchar(50) NULL,
-  Address varchar(500) NULL, Address2 varchar(500) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
-  Phone varchar(200) NULL, Fax varchar(200) NULL, Remark varchar(500) NULL, EMarID int NULL, CycleInfo varchar(500) NULL,
-  BillingCycle varchar(200) NULL, LtcBilling varchar(200) NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
+  Address varchar(500) NULL, Address2 varchar(200) NULL, City varchar(200) NULL, [State] int NULL,
+  Zip varchar(200) NULL, Phone varchar(200) NULL, Fax varchar(200) NULL, Remark varchar(200) NULL, eMarID int NULL, CycleInfo varchar(200) NULL, BillingCycle int NULL, LtcBilling int NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
   MorningTo varchar(200) NULL, NoonFrom varchar(200) NULL, NoonTo varchar(200) NULL, EveningFrom varchar(200) NULL,
   EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL,
   LoadMarFromSig int NULL, Address1 varchar(200) NULL,
@@ -194,7 +192,8 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
   RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
   RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
-  ModifiedBy varchar(50) NULL, ScanRx varchar(max) NULL, DrugDosageForm varchar(200) NULL, DrugStrength varchar(200) NULL,
+  ModifiedBy varchar(50) NULL, ScanRx varchar(max) NULL,
+  DrugDosageForm varchar(100) NULL, DrugStrength varchar(100) NULL,
   DrugRoute varchar(200) NULL, DrugShape varchar(200) NULL, DrugColour varchar(200) NULL, DrugBColor varchar(200) NULL,
   DrugImprint varchar(200) NULL, BackID varchar(200) NULL, IsManualDrugWarning int NULL, Warning1 varchar(200) NULL,
   Warning2 varchar(200) NULL, Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL,
@@ -326,11 +325,11 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   ModifiedBy varchar(50) NULL, Sig varchar(500) NULL, Lbls int NULL, IsWorkmen int NULL, IsEsigned int NULL,
   Basic_of_cost int NULL, IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, Prior_Auth varchar(200) NULL,
   SplPackingIndicator varchar(200) NULL, Rx_Override varchar(200) NULL, Rx_Override2 varchar(200) NULL, Rx_Override3 varchar(200) NULL,
-  Other_cov_Code int NULL, PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL, isSentToPrescribeWellness int NULL,
-  PBTPayment decimal(18,4) NULL, ShippingPayMode varchar(200) NULL, AcqCost decimal(18,4) NULL, Cost decimal(18,4) NULL,
+  Other_cov_Code int NULL, PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL, isSentToPrescribeWellness int NULL, PBTPayment int NULL,
+  ShippingPayMode varchar(50) NULL, AcqCost decimal(18,4) NULL, Cost decimal(18,4) NULL,
   Fee decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, Refill_Exp_Date datetime NULL, DiscontinueDate datetime NULL,
-  CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL, TrackingNumber varchar(200) NULL, AlbenorUpload int NULL,
-  SureScriptMsgID varchar(50) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, NimbleRx int NULL, Atrium int NULL,
+  CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL,
+  TrackingNumber varchar(50) NULL, AlbenorUpload int NULL, SureScriptMsgID varchar(100) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, nimblerx int NULL, Atrium int NULL,
   IsProductVerify int NULL, InsAuditVerify int NULL, AIAction varchar(10) NULL, AIActionDate datetime NULL, ShippoProvider varchar(50) NULL, ShippoTransactionID varchar(100) NULL,
   ShippingLabel varchar(200) NULL, ShippingCost varchar(20) NULL, ShippingCollectAmount varchar(20) NULL,
   ShippingTotal varchar(20) NULL, ShippingDate datetime NULL, ShippedBy bigint NULL, ShippingLabelPrinted int NULL, PBTText int NULL,
@@ -791,20 +790,20 @@ CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint
 CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
 -- src/BelmeRix/Drug: the machine queues (automation, ScriptPro, VIVID): what was sent to each machine and what it answered.
-CREATE TABLE Rx_AutomationSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
-  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+CREATE TABLE Rx_AutomationSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL, MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
   Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_AutomationReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
   MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
   Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_ScriptProSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
-  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+CREATE TABLE Rx_ScriptProSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL, MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
   Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_ScriptProReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
   MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
   Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_VividSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
-  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+CREATE TABLE Rx_VividSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL, MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
   Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_VividReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
   MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
@@ -826,9 +825,9 @@ CREATE TABLE NetRx_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsLive in
 CREATE TABLE Pharmacy_Inventory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, gcn_seqno varchar(200) NULL, ndc varchar(200) NULL,
   drugname varchar(200) NULL, pkgsize decimal(18,4) NULL, acqcost decimal(18,4) NULL, supplier varchar(200) NULL,
   createddate datetime NULL DEFAULT getdate());
-CREATE TABLE POS_CashLedger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, refid bigint NULL, PaymentModedesc varchar(200) NULL,
-  itemdesc varchar(max) NULL, Description varchar(max) NULL, Debit decimal(18,4) NULL, Credit decimal(18,4) NULL, Remark varchar(max) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL);
+CREATE TABLE POS_CashLedger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID varchar(50) NULL,
+  PaymentModeDesc varchar(50) NULL, ItemDesc varchar(100) NULL, Description int NULL, Debit decimal(18,2) NULL, Credit decimal(18,2) NULL, Remark varchar(500) NULL, CreatedDate datetime NULL,
+  CreatedBy varchar(50) NULL);
 CREATE TABLE POS_Department (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Dept_Name varchar(200) NULL);
 CREATE TABLE POS_OneClickCategoryMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryname varchar(200) NULL, active int NULL);
 CREATE TABLE POS_OneClickItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryid bigint NULL);
@@ -845,15 +844,13 @@ CREATE TABLE Rx_Apdmarsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, prn va
   TopAlign int NULL, [Font] int NULL, Rx_SectionGap int NULL, Rx_HorGap int NULL, SigLineBreak int NULL, DrugLength int NULL,
   OrderLineBreak int NULL, PrescriberLength int NULL, FontFamily varchar(200) NULL, IsVisible int NULL, IsBold int NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
+CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, ServiceName varchar(100) NULL);
 CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL,
   ProcessedDate datetime NULL);
-CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [status] int NULL, printdate datetime NULL,
-  reportid bigint NULL, reportname varchar(200) NULL, daterange varchar(50) NULL, frequency varchar(50) NULL, printmode int NULL,
-  ComputerID varchar(100) NULL, EmailID varchar(500) NULL,
+CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Status int NULL, PrintDate datetime NULL, ReportID varchar(20) NULL, ReportName varchar(200) NULL,
+  DateRange varchar(20) NULL, Frequency varchar(50) NULL, PrintMode varchar(50) NULL, ComputerID varchar(200) NULL, EmailID varchar(500) NULL,
   ComputerName varchar(200) NULL);
-CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle int NULL, Active int NULL);
+CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle varchar(100) NULL, Active int NULL);
 CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, modifieddate datetime NULL,
   OriginalAmt decimal(18,4) NULL, NewAmt decimal(18,4) NULL, [user] varchar(200) NULL, patientid bigint NULL);
 CREATE TABLE Rx_Chargeaccpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ChargeAccEditType int NULL, RxID bigint NULL,
@@ -876,14 +873,12 @@ CREATE TABLE Rx_Eyeconsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active
 CREATE TABLE Rx_Faxreceived (RecordID bigint IDENTITY(1,1) PRIMARY KEY, messageid varchar(100) NULL, CallerId varchar(100) NULL,
   CSID varchar(100) NULL, SenderName varchar(200) NULL, SenderFaxNumber varchar(200) NULL, Subject varchar(max) NULL, NoOfPages int NULL,
   PageSize varchar(200) NULL, FileName varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Medtelsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, Url varchar(500) NULL,
+CREATE TABLE Rx_Medtelsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, Url varchar(500) NULL,
   apiKey varchar(500) NULL);
 CREATE TABLE Rx_Motsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
   AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
   Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Motsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
+CREATE TABLE Rx_Motsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, ServiceName varchar(100) NULL);
 CREATE TABLE Rx_Netrx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsSent int NULL, Rxid bigint NULL, TransmissionDate datetime NULL,
   AcceptedClaimID bigint NULL, SentDate datetime NULL);
 CREATE TABLE Rx_Ohmdatalog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataType varchar(200) NULL, RefID bigint NULL,
@@ -891,22 +886,22 @@ CREATE TABLE Rx_Ohmdatalog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataType 
 CREATE TABLE Rx_Onceautorefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, processdate datetime NULL, rxid bigint NULL, [status] int NULL);
 CREATE TABLE Rx_Pdrdata (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, PdrRequest varchar(max) NULL,
   PdrResponse varchar(max) NULL, ConfirmationRequest varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Phncpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ncpdp varchar(200) NULL, DisplayText varchar(200) NULL, NPI varchar(20) NULL,
+CREATE TABLE Rx_Phncpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NCPDP varchar(20) NULL, DisplayText varchar(200) NULL, NPI varchar(20) NULL,
   Active int NULL);
 CREATE TABLE Rx_Responsereport (RecordID bigint IDENTITY(1,1) PRIMARY KEY, isdisplay int NULL);
 CREATE TABLE Rx_Rtslabeldesign (RecordID bigint IDENTITY(1,1) PRIMARY KEY, itemid bigint NULL, itemname varchar(200) NULL, CrTop int NULL,
   CrLeft int NULL, [font] int NULL, IsVisible int NULL, IsBold int NULL, IsVertical int NULL, createddate datetime NULL DEFAULT getdate(),
   DrugBarcodeHeight int NULL, DrugBarcodeWidth int NULL);
-CREATE TABLE Rx_Scriptprosetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL, ReceivingIP varchar(200) NULL);
-CREATE TABLE Rx_Sentsms (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
-  FirstName varchar(200) NULL, LastName varchar(200) NULL, MobilePhone varchar(200) NULL, SentExternalID varchar(100) NULL,
-  MessageBody varchar(max) NULL, MessageType varchar(200) NULL, IsManual int NULL, IsSent int NULL,
-  DateCreated datetime NULL DEFAULT getdate(), messagetext varchar(max) NULL, externalid varchar(100) NULL,
+CREATE TABLE Rx_Scriptprosetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, ServiceName varchar(100) NULL,
+  ReceivingIP varchar(100) NULL);
+CREATE TABLE Rx_Sentsms (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL, FirstName varchar(100) NULL, LastName varchar(100) NULL, MobilePhone varchar(30) NULL, SentExternalID varchar(50) NULL, MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL,
+  IsSent int NULL, DateCreated datetime NULL, MessageText varchar(max) NULL,
+  ExternalID varchar(50) NULL,
   RxID bigint NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
   ToPhoneNumber varchar(30) NULL, IsRead int NULL, ErrorText varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Smssetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, istransferoutmessage int NULL, Url varchar(200) NULL,
-  UserName varchar(200) NULL, APIKey varchar(200) NULL, SMSPhoneNo varchar(200) NULL,
+CREATE TABLE Rx_Smssetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL,
+  IsTransferoutMessage int NULL, Url varchar(1000) NULL, UserName varchar(1000) NULL,
+  APIKey varchar(1000) NULL, SMSPhoneNo varchar(1000) NULL,
   TextMessageServiceName int NULL, RingRxUserName varchar(1000) NULL, RingRxPassword varchar(1000) NULL,
   RingRxPhoneNo varchar(1000) NULL, WillCallRx varchar(1000) NULL, SMSPrintQText varchar(1000) NULL,
   IsWillCallRx int NULL, AutoSendFromVQ int NULL, BirthdayMessage varchar(1000) NULL, IsBirthdayMessage int NULL,
@@ -925,15 +920,13 @@ CREATE TABLE Rx_Todolist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint
   ToBeProcessDate datetime NULL, CreatedBy varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_Transferrxtopharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxNo varchar(200) NULL,
   PharmacyName varchar(200) NULL, NCPDP varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Vividsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL,
+CREATE TABLE Rx_Vividsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, ServiceName varchar(100) NULL,
   AutoSend int NULL);
 CREATE TABLE SS_MsgType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
 CREATE TABLE SS_PrescriberMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, spi varchar(200) NULL, activestarttime datetime NULL,
   activeendtime datetime NULL, servicelevel varchar(200) NULL, city varchar(200) NULL, npi varchar(200) NULL,
   statelicensenumber varchar(200) NULL, primarytelephone varchar(200) NULL, fax varchar(200) NULL);
-CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(),
-  msgid varchar(100) NULL, isother int NULL, RelatesToMsgID varchar(100) NULL,
+CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CreatedDate datetime NULL DEFAULT getdate(), MsgID varchar(100) NULL, IsOther int NULL, RelatesToMsgID varchar(100) NULL,
   MsgType varchar(50) NULL, [From] varchar(50) NULL, ResponseMsg varchar(max) NULL, IsXml int NULL, EPCS int NULL, RefilledFromRxID varchar(50) NULL,
   PatientName varchar(200) NULL, DOB varchar(20) NULL, PrescriberName varchar(200) NULL, NDC varchar(20) NULL, DrugName varchar(200) NULL,
   Notes varchar(1000) NULL, DeniedReason varchar(1000) NULL, IsDenied int NULL, IsRead int NULL, IsDeleted int NULL, IsPrint int NULL,

@@ -25,6 +25,79 @@ namespace BelmeRix.Tests
                 + type.ToUpper() + "', 'SPI" + id + "', '" + string.Format(NewRx, id, type, patient) + "', 1, '" + patient + ", ANN', '01/02/1950', 'LISINOPRIL 10 MG TAB', getdate(), getdate()); select scope_identity()");
         }
 
+        /// <summary>Runs act; a popup of type T is handed to fill (once), every other modal popup closed; gives back the closed popups' texts.</summary>
+        static System.Collections.Generic.List<string> With<T>(Action act, Action<T> fill) where T : Form
+        {
+            System.Collections.Generic.List<string> shown = new System.Collections.Generic.List<string>();
+            System.Collections.Generic.HashSet<Form> seen = new System.Collections.Generic.HashSet<Form>(Application.OpenForms.Cast<Form>());
+            using (Timer timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !seen.Contains(f)).ToList())
+                    {
+                        seen.Add(f);
+                        if (f is T) f.BeginInvoke((Action)(() => fill((T)f)));
+                        else { shown.Add(Texts(f).Trim()); f.Close(); }
+                    }
+                };
+                timer.Start();
+                act();
+            }
+            return shown;
+        }
+
+        [Theory]
+        [InlineData("btnShippingLabel_Click", "UPS")]
+        [InlineData("btnCourier_Click", "Courier")]
+        public void AShippingLabelIsMadeForTheTickedRxsAndWrittenOnThem(string button, string provider)
+        {
+            string name = "SHIP" + Unique();
+            string patient = Scalar("insert into RX_Patient (PName, ShippingFName, ShippingLName, ShippingAddress, ShippingCity, ShippingZip) values ('" + name
+                + "', 'ANN', '" + name + "', '1 MAIN ST', 'TROY', '12180'); select scope_identity()");
+            string rx = Scalar("insert into RX_Process (RxPrintID, PatientID, Fill_Date, Copay) values ('81', " + patient + ", getdate(), 12.50); select scope_identity()");
+            GlobalVariables.BarcodededRxPath = Path.Combine(Path.GetTempPath(), "rx" + Unique());
+            Directory.CreateDirectory(Path.Combine(GlobalVariables.BarcodededRxPath, "ShippingLabel"));
+            using (ShippoShippingQ form = new ShippoShippingQ())
+            {
+                Assert.Empty(Popups(form.Show));
+                foreach (DataGridViewRow r in Get<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["PatientID"].Value.ToString() == patient))
+                    r.Cells["Select"].Value = true;
+                Get<TextBox>(form, "txtWeight").Text = "2";
+                Assert.Single(With<ShippingLabelShippo>(() => Call(form, button), label =>
+                {
+                    // The courier's popup is a ShippingLabelShippo: its controls and handlers are the base class's.
+                    const System.Reflection.BindingFlags own = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    ((TextBox)typeof(ShippingLabelShippo).GetField("txtCost", own).GetValue(label)).Text = "7.50";
+                    typeof(ShippingLabelShippo).GetMethod("btnCreateLabel_Click", own).Invoke(label, new object[] { null, EventArgs.Empty });
+                }), m => m.StartsWith("SHIPPING LABEL CREATED"));
+            }
+            DataTable shipped = DB.GetData("select TrackingNumber, ShippoProvider, ShippingCollectAmount, ShippingTotal, ShippingLabel from RX_Process where RecordID = " + rx);
+            Assert.NotEqual("", shipped.Rows[0]["TrackingNumber"].ToString());
+            Assert.Equal(new[] { provider, "12.50", "20.00" }, new[] { "ShippoProvider", "ShippingCollectAmount", "ShippingTotal" }.Select(c => shipped.Rows[0][c].ToString()));
+            // A carrier's label is kept in the label folder; the pharmacy's own courier has none.
+            Assert.Equal(provider == "UPS", File.Exists(Path.Combine(GlobalVariables.BarcodededRxPath, "ShippingLabel", shipped.Rows[0]["ShippingLabel"].ToString())));
+        }
+
+        [Fact]
+        public void MedzoomerListsTheDaysRxsAndRefusesToSendWithoutTheServicesKey()
+        {
+            string name = "MZ" + Unique();
+            string patient = Scalar("insert into RX_Patient (PName, Address, City, Zip) values ('" + name + "', '1 MAIN ST', 'TROY', '12180'); select scope_identity()");
+            string rx = Scalar("insert into RX_Process (RxPrintID, PatientID, Fill_Date, Copay) values ('91', " + patient + ", getdate(), 5); select scope_identity()");
+            GlobalVariables.BarcodededRxPath = Path.GetTempPath();
+            using (Medzoomer form = new Medzoomer())
+            {
+                Assert.Empty(Popups(form.Show));
+                Popups(() => Call(form, "btnGenerate_Click"));
+                DataGridViewRow[] rows = Get<DataGridView>(form, "dgvDisplayPrint").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["PatientID"].Value.ToString() == patient).ToArray();
+                Assert.Equal("91", rows.Last().Cells["Rx#"].Value);
+                foreach (DataGridViewRow r in rows) r.Cells["Select"].Value = true;
+                Assert.Contains("API KEY IS NOT FOUND IN RX SETTING.", Popups(() => Call(form, "btnShippingLabel_Click")));
+            }
+            Assert.Equal("", Scalar("select isnull(MedzoomerOrderID, '') from RX_Process where RecordID = " + rx));
+        }
+
         [Theory]
         [InlineData("BelmeRix.Administration.ShippingOrderQ")]
         [InlineData("BelmeRix.Administration.ShippoShippingQ")]
@@ -35,6 +108,8 @@ namespace BelmeRix.Tests
         [InlineData("BelmeRix.Administration.BonsaQ")]
         [InlineData("BelmeRix.Administration.PharmacyCommunication")]
         [InlineData("BelmeRix.TransferIn.frmInterStoreTransfer")]
+        [InlineData("GARLADOR.RxProcess.SearchRxHistory")]
+        [InlineData("GARLADOR.RxProcess.CheckRxHistory")]
         public void ScreenOpens(string name)
         {
             Form f = null;
@@ -111,6 +186,13 @@ namespace BelmeRix.Tests
                 Popups(() => Call(form, "btnPayment_Click"));
             }
             Assert.Equal("CreditCard|1|20.00", Scalar("select PayMode + '|' + convert(varchar(5), PaymentReceived) + '|' + convert(varchar(20), PaymentAmount) from Rx_VirtualPayment where TrackingNumber = '" + tracking + "'"));
+            // The virtual payments of the day list it as paid.
+            using (VirtualPayment list = new VirtualPayment())
+            {
+                Assert.Empty(Popups(list.Show));
+                DataGridViewRow row = Get<DataGridView>(list, "dgvData").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["TrackingNumber"].Value.ToString() == tracking);
+                Assert.Equal(new[] { "CreditCard", "Yes" }, new[] { row.Cells["PayMode"].Value.ToString(), row.Cells["Paid"].Value.ToString() });
+            }
             using (VirtualPaymentPBT form = new VirtualPaymentPBT())
             {
                 Popups(form.Show);
