@@ -135,14 +135,38 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
   FacilityCode varchar(50) NULL);
-CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL);
+CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL,
+  ParentRxProfileID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
   AlergyType int NULL, AlergyText varchar(500) NULL, IsMar int NULL);
 CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Manufacturer varchar(200) NULL, Drug_AWP decimal(18,4) NULL, Acquisition_Cost decimal(18,4) NULL, AWPUpdatedDate datetime NULL,
-  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_drug int NULL, OverrideRetailPrice int NULL,
+  GCN_SEQNO varchar(50) NULL, Drug_Type int NULL, Generic_Drug int NULL, Active_Drug int NULL, [Status] int NULL, UPC varchar(50) NULL,
+  Barcode varchar(50) NULL, Pkg_Size varchar(20) NULL, Unit_Of_Measure varchar(50) NULL, Control_Class int NULL, Qty_In_Hand decimal(18,4) NULL,
+  Min_Qty_On_Hand decimal(18,2) NULL, Max_Qty_On_Hand decimal(18,2) NULL, Compound_Drug int NULL, ParentDrugID bigint NULL,
+  ProductIDQualifier bigint NULL, Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(500) NULL,
+  DrugShortName varchar(100) NULL, Lot varchar(50) NULL, Lot_Exp_Date varchar(20) NULL, Drug_Description varchar(500) NULL,
+  Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
   RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
-  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL, DrugImage varchar(200) NULL, Qty_In_Hand decimal(18,4) NULL);
+  RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL);
+-- A compound formula (an rx_drug row) and its ingredients with their costs.
+CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
+  Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
+  TimeToMake varchar(50) NULL, PricingCalculation varchar(200) NULL, TallMan varchar(200) NULL, Flavor varchar(100) NULL,
+  FlavorDescription varchar(200) NULL, QuantityMade varchar(20) NULL, BatchYield varchar(20) NULL, QtyRemaining varchar(20) NULL,
+  PCCAID varchar(50) NULL, FormulaID varchar(50) NULL, LogID varchar(50) NULL, Packaging varchar(200) NULL, Equipment varchar(200) NULL,
+  Labeling varchar(200) NULL, StabilityInformation varchar(500) NULL, BeyondUseDate varchar(20) NULL, BeyondUseDateDescription varchar(200) NULL,
+  Instructions varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
+  ProductIDQualif bigint NULL, Cost money NULL, AcqCost money NULL, Quantity varchar(20) NULL, BasisOfCost bigint NULL, DosagesForm bigint NULL,
+  LotNo varchar(50) NULL, LotExpDate varchar(20) NULL, ModifierCode varchar(50) NULL, ModifierCodeCount int NULL, IngredienProp varchar(20) NULL,
+  ChemicalCode varchar(50) NULL, Volume varchar(20) NULL, Potency varchar(20) NULL, QS int NULL, QSAmount varchar(20) NULL,
+  QSBalance varchar(20) NULL, Wholesaler varchar(100) NULL, BarcodeChecked int NULL, Purity varchar(20) NULL, Balance varchar(20) NULL,
+  ChemInvID varchar(50) NULL, ChemicalDescription varchar(200) NULL, [Status] int NULL DEFAULT 1, CreatedDate datetime NULL DEFAULT getdate(),
+  ModifiedDate datetime NULL);
+-- Who turned a drug active or inactive, from which screen.
+CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
+  CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -261,7 +285,9 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL);
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
+  IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -345,7 +371,8 @@ CREATE TABLE Rx_MultiDoseMonthlyLabelDefaultSetting (RecordID bigint IDENTITY(1,
   DateFormatOfLabel varchar(20) NULL, TimingFormatOFLabel varchar(20) NULL, NoOfDrugPerBlock varchar(20) NULL, VerticalSpaceBetweenBlock varchar(20) NULL,
   DrugLength varchar(20) NULL, StrengthLength varchar(20) NULL, PatientNameLength varchar(20) NULL);
 CREATE TABLE SS_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SS_Live int NULL, Production_Directory_UserName varchar(100) NULL,
-  Production_Directory_Password varchar(100) NULL, Stagging_Directory_UserName varchar(100) NULL, Stagging_Directory_Password varchar(100) NULL);
+  Production_Directory_Password varchar(100) NULL, Stagging_Directory_UserName varchar(100) NULL, Stagging_Directory_Password varchar(100) NULL,
+  Production_UserName varchar(100) NULL, Production_Password varchar(100) NULL);
 CREATE TABLE SS_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(50) NULL, [Description] varchar(200) NULL, [Type] varchar(50) NULL);
 CREATE TABLE RX_PrescriberSPI (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PrescriberID bigint NULL, Sure_Scripts_SPI varchar(50) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] varchar(50) NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
@@ -354,7 +381,7 @@ CREATE TABLE RX_PrescriberSPI (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Prescr
   CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_AcceptedClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ClaimTransmitID bigint NULL,
   AmtApprovedByIns decimal(18,2) NULL, CopayAmt decimal(18,2) NULL, FeesAmt decimal(18,2) NULL, CostAmt decimal(18,2) NULL,
-  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0);
+  TotalClaimAmt decimal(18,2) NULL, IsReversed int NULL DEFAULT 0, ReconcileStatus varchar(10) NULL);
 CREATE TABLE TTransactions (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RPHID varchar(50) NULL, TransID int NULL, RefID bigint NULL,
   ClaimID varchar(50) NULL, [Desc] varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
 CREATE TABLE Rx_AutoTransmitQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL,
@@ -374,10 +401,36 @@ CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID
   GroupNo varchar(100) NULL, FedID varchar(50) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- 003_IVR: the phone refill requests as they came and went, and the fixed-width classes the requests are cut into.
+-- The IVR's phone refill messages: the request's fields and the lookup reply's.
 CREATE TABLE IVRIncomingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingMessage varchar(max) NULL, MessageType varchar(10) NULL,
+  RxNumber varchar(200) NULL, StoreID varchar(200) NULL, PickupStoreID varchar(200) NULL, PIN varchar(200) NULL,
+  Reserved varchar(200) NULL, OrderQty varchar(200) NULL, PickupDate varchar(200) NULL, PickupTime varchar(200) NULL,
+  DeliveryMethod varchar(200) NULL, PaymentMethod varchar(200) NULL, CallBackPhoneNo varchar(200) NULL, Comment varchar(200) NULL,
+  AuthorizeAdditionalRefills varchar(200) NULL, UniqueID varchar(200) NULL, ReadyCallRequestInd varchar(200) NULL,
+  ReadyCallVia varchar(200) NULL, ReadyCallDestination varchar(200) NULL, ReadyCallCellularProvider varchar(200) NULL,
+  RxCallAutoNotfyProfileSetting varchar(200) NULL, FaxRequestID varchar(200) NULL, AuthorizegenericSubst varchar(200) NULL,
+  VoiceMailWaiting varchar(200) NULL, FaxStatus varchar(200) NULL, LanguageIndicator varchar(200) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingID bigint NULL, MessageType varchar(10) NULL,
+  Status varchar(200) NULL, RxNumber varchar(200) NULL, ReassingRXNumber varchar(200) NULL, RefillRemaining varchar(200) NULL,
+  QuantityRemaining varchar(200) NULL, ExpirationDate varchar(200) NULL, LastFillDate varchar(200) NULL,
+  LastFillDaySupply varchar(200) NULL, LastFillQuantity varchar(200) NULL, LastFillPrice varchar(200) NULL,
+  FirstFillQuantity varchar(200) NULL, FirstFillDate varchar(200) NULL, OriginalRefillsAuthorized varchar(200) NULL,
+  LastFillStatus varchar(200) NULL, StatusInQueue varchar(200) NULL, NonSafetyCap varchar(200) NULL, ThirdPartyProvider1 varchar(200) NULL,
+  ThirdPartyProvider2 varchar(200) NULL, Direction varchar(200) NULL, SSN varchar(200) NULL, CustomerName varchar(200) NULL,
+  CustomerBirthDate varchar(200) NULL, CustomerPhone1 varchar(200) NULL, CustomerPhone2 varchar(200) NULL,
+  CustomerStreetAddress varchar(200) NULL, CustomerCity varchar(200) NULL, CustomerState varchar(200) NULL, CustomerZip varchar(200) NULL,
+  CustomerStoreChargeAccount varchar(200) NULL, CustomerEmail varchar(200) NULL, CustomerCell varchar(200) NULL,
+  CustomerCellSVCProvider varchar(200) NULL, CustomerGender varchar(200) NULL, CustomerRxCallAutoNotifyProfileSetting varchar(200) NULL,
+  CustomerRxCallAutoNotifyProfileDate varchar(200) NULL, DrugName varchar(200) NULL, DrugNDC varchar(200) NULL,
+  DrugSchedule varchar(200) NULL, DrugManufacture varchar(200) NULL, DrugQtyOnHand varchar(200) NULL,
+  DrugSubstitutedForNDC varchar(200) NULL, DrugOfferGenericSubstitution varchar(200) NULL, DrugTranferAllowedIndicator varchar(200) NULL,
+  DoctorName varchar(200) NULL, DoctorPhone varchar(200) NULL, DoctorFaxNumber varchar(200) NULL, DoctorStreetAddress varchar(200) NULL,
+  DoctorCity varchar(200) NULL, DoctorState varchar(200) NULL, DoctorZip varchar(200) NULL, DoctorPreferredContactMethod varchar(200) NULL,
+  RefillInQueue varchar(200) NULL, Reserved varchar(200) NULL,
   OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID bigint NULL, SourceType int NULL, IsRead int NULL,
+  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
 CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
 
@@ -386,7 +439,15 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
-CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
+-- A drug's stock movement: [Type] Purchased (QtyCredited) or Returned (QtyDebited, RefRecordID: the purchase), InvType its inventory.
+CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL,
+  [Type] varchar(50) NULL, InvType bigint NULL, InvoiceNo varchar(50) NULL, PurchaseDate datetime NULL, QtyCredited decimal(18,2) NULL,
+  QtyDebited decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Perticular varchar(200) NULL, RefRecordID bigint NULL,
+  Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
+  [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
+-- A drug's stock in each inventory (a column inv_<id> per Rx_InventoryType, added when the type is saved).
+CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_PORequest (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
@@ -410,7 +471,8 @@ CREATE TABLE mSig (ID bigint IDENTITY(1,1) PRIMARY KEY, SigKey varchar(100) NULL
   IsPRN int NULL, Timings varchar(200) NULL);
 CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailFrom varchar(200) NULL, EmailPassword varchar(200) NULL,
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
-  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL);
+  SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
+  BCCTo varchar(200) NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL);
@@ -500,11 +562,79 @@ CREATE TABLE InternetQueries (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ModuleI
 CREATE TABLE RX_ChargeAccTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
-  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
+  Transtype varchar(50) NULL, CreatedBy varchar(50) NULL, IsPayment int NULL, CCRouteID varchar(50) NULL,
+  RxIDsAdjusted varchar(max) NULL);
 CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, BillingID bigint NULL,
   PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL, AmtCredited money NULL,
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL);
--- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
-CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
-CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
+-- A patient's charge account (billing address) and the group it belongs to.
+CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
+  City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
+  GroupID bigint NULL, SendBillingInfoAsMail int NULL, Remark varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- The Rxs sent to an EzMAR (eMAR) facility: RxSentStatus 1 new, 2 changed, 3 inactive; IsSent once sent.
+CREATE TABLE Rx_EldermarRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxRecordID bigint NULL, RxSentStatus int NULL, IsSent int NULL DEFAULT 0);
+-- An Rx as it stood before a change (RecordID: the Rx's id), by whom.
+CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, RxPrintID varchar(50) NULL, ParentRxID bigint NULL,
+  PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL, QtyFilled decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL,
+  [Status] int NULL, Fill_Date datetime NULL, TransID int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- PDMP (prescription monitoring) reports sent, one row per Rx of each file (TransControlNo), and the pharmacy's
+-- SureScripts, PDMP upload and scanned-Rx settings and default fees.
+CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
+  CompleteRequest varchar(max) NULL, [Type] varchar(10) NULL, IsSent int NULL, IsReveresed int NULL DEFAULT 0, Active int NULL DEFAULT 1,
+  IsAccepted int NULL, Response varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
+  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
+  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
+  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
+  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL);
+-- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
+CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
+  CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE NetRx_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataTypeName varchar(100) NULL, Code varchar(50) NULL,
+  ShortDesc varchar(500) NULL, Active int NULL DEFAULT 1);
+CREATE TABLE NetRx_VendorFileList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(100) NULL, VendorFileName varchar(500) NULL,
+  VendorFileContent varchar(max) NULL, IsReadResponse int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE NetRx_FileContent (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataNode varchar(200) NULL, DataValue varchar(max) NULL, FileRecordID bigint NULL);
+CREATE TABLE NetRx_ClaimData (RecordID bigint IDENTITY(1,1) PRIMARY KEY,
+  FileRecordID bigint NULL, Monetary_Amount varchar(100) NULL, Credit_or_Debit_Flag_Code varchar(100) NULL,
+  EFT_Trace_Number varchar(100) NULL, Payer_Identifier varchar(100) NULL, ID_Qualifier_Receiver varchar(100) NULL,
+  ID_Number_Receiver varchar(100) NULL, Production_Date varchar(100) NULL, Entity_Identifier_Code_Payer varchar(100) NULL,
+  Payer_Name_Payer varchar(100) NULL, Entity_Identifier_Code_Payee varchar(100) NULL, Payer_Name_Payee varchar(100) NULL,
+  ID_Qualifier_Payer varchar(100) NULL, Payer_Identifier_Payer varchar(100) NULL, ID_Qualifier_Payee varchar(100) NULL,
+  ID_Number_Payee varchar(100) NULL, ID_Qualifier_Federal_TaxpayerID varchar(100) NULL, ID_Number_Federal_TaxpayerID varchar(100) NULL,
+  Provider_Identifier varchar(100) NULL, Facility_Type_Code varchar(100) NULL, Fiscal_Period_Date varchar(100) NULL,
+  Total_Claim_Count varchar(100) NULL, Total_Claim_Amount varchar(100) NULL, Patient_Control_Number bigint NULL,
+  Claim_Status_Code varchar(100) NULL, Total_Claim_Charge_Amount varchar(100) NULL, Claim_Payment_Amount varchar(100) NULL,
+  Claim_Filing_Indicator_Code varchar(100) NULL, Payer_Claim_Control_Number varchar(100) NULL, Claim_Adjustment_Group_Code varchar(100) NULL,
+  Adjustment_Reason_Code1 varchar(100) NULL, Adjustment_Amount1 varchar(100) NULL, Adjustment_Reason_Code2 varchar(100) NULL,
+  Adjustment_Amount2 varchar(100) NULL, Entity_Identifier_Code varchar(100) NULL, Entity_Type_Qualifier varchar(100) NULL,
+  Last_Name varchar(100) NULL, First_Name varchar(100) NULL, ID_Qualifier_Medicaid_Recipient varchar(100) NULL,
+  Identifier_Medicaid_Recipient varchar(100) NULL, Date_Time_Qualifier varchar(100) NULL, Claim_Date varchar(100) NULL,
+  IsSentToClient int NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- Rxs transferred in from and out to other pharmacies ([Type] In / out), with the quantity transferred and what remains.
+CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ParentRxID bigint NULL, PharmacyID bigint NULL,
+  [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
+  UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- The drugs queued to order from a supplier.
+CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
+  DrugName varchar(200) NULL, PkgSize decimal(18,4) NULL, OrderQty decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Supplier varchar(100) NULL,
+  CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+-- EzMAR: alerts and mail between the pharmacy and its facilities (ReceiverID/SenderID: their codes), and the facilities'
+-- refill requests and drug list.
+CREATE TABLE Rx_Alert (RecordID bigint IDENTITY(1,1) PRIMARY KEY, SenderID varchar(50) NULL, ReceiverID varchar(50) NULL, Subject varchar(500) NULL,
+  AlertContent varchar(max) NULL, AlertType varchar(50) NULL, [Status] varchar(10) NULL, IsDownloaded int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Mail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ParentID bigint NULL, SenderID varchar(50) NULL, ReceiverID varchar(50) NULL,
+  Subject varchar(500) NULL, MailContent varchar(max) NULL, SStatus varchar(10) NULL DEFAULT '1', RStatus varchar(10) NULL DEFAULT '1',
+  IsDownloaded int NULL DEFAULT 0, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_DrugRefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, LTCCode varchar(50) NULL,
+  PharmacyCode varchar(50) NULL, RequestedOn datetime NULL, RefilledOn datetime NULL, Comment varchar(max) NULL, [Status] varchar(10) NULL);
+CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug varchar(200) NULL, Drug_Name varchar(200) NULL, Mono varchar(max) NULL,
+  Drug_Description varchar(500) NULL, Created_Date datetime NULL, Modified_Date datetime NULL, CreatedBy varchar(50) NULL, ModifiedBy varchar(50) NULL,
+  [Status] varchar(10) NULL);
+-- The drug knowledge base's interactions (Lexi drug ids) and FDB label warnings (by GCN_SEQNO); loaded from the vendor's data.
+CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
+  Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
+CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);

@@ -67,7 +67,16 @@ namespace SqlServerStandIn
         public StandInConnection() { }
         public StandInConnection(string connectionString) { ConnectionString = connectionString; }
 
-        public override string ConnectionString { get { return Inner.ConnectionString; } set { Inner.ConnectionString = value; } }
+        /// <summary>The environment's STANDIN_PORT, when set, takes the place of the string's port (a test run's own server).</summary>
+        public override string ConnectionString
+        {
+            get { return Inner.ConnectionString; }
+            set
+            {
+                string port = Environment.GetEnvironmentVariable("STANDIN_PORT");
+                Inner.ConnectionString = string.IsNullOrEmpty(port) ? value : new NpgsqlConnectionStringBuilder(value) { Port = int.Parse(port) }.ConnectionString;
+            }
+        }
         public override string Database { get { return Inner.Database; } }
         public override string DataSource { get { return Inner.DataSource; } }
         public override string ServerVersion { get { return Inner.ServerVersion; } }
@@ -141,6 +150,9 @@ namespace SqlServerStandIn
             return p.ParameterName.Trim().TrimStart('@', ':').ToLowerInvariant();
         }
 
+        // Parameters that hand a procedure T-SQL to run in its query (a where clause, an order by): rewritten as command text is.
+        private static readonly HashSet<string> SqlParameters = new HashSet<string> { "condition", "dynamicquery", "filteringcondition", "filter", "sortby", "amountquery" };
+
         /// <summary>
         /// The Npgsql command: the rewritten text (a stored procedure becomes "select * from name(p => @p, ...)")
         /// and the input values sent untyped, as text, so PostgreSQL converts them where they are used
@@ -157,6 +169,8 @@ namespace SqlServerStandIn
             {
                 object value = p.Value ?? DBNull.Value;
                 if (value is byte[]) cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Bytea) { Value = value });
+                else if (CommandType == CommandType.StoredProcedure && value is string && SqlParameters.Contains(Name(p)))
+                    cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Unknown) { Value = TSql.Rewrite("select 1 " + value).Substring("select 1 ".Length) });
                 else cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Unknown) { Value = value is DBNull ? value : Text(value) });
             }
             return cmd;
@@ -169,21 +183,54 @@ namespace SqlServerStandIn
             return System.Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// Runs the command. A stored procedure's results (or an exec's) are read whole, in a transaction of its own when none is open:
+        /// a procedure that returns several result sets (as SQL Server's can) returns their cursors (setof refcursor),
+        /// and each cursor is fetched as one result. Output parameters take the first row's values of the columns of
+        /// their names.
+        /// </summary>
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
         {
             NpgsqlCommand cmd = Build();
-            if (holder.Parameters.All(p => p.Direction == ParameterDirection.Input)) return cmd.ExecuteReader(behavior);
-            // Output parameters take the first row's values of the columns of their names.
+            bool procedure = CommandType == CommandType.StoredProcedure || Regex.IsMatch(CommandText ?? "", @"^\s*exec(ute)?\s", RegexOptions.IgnoreCase);
+            if (!procedure && holder.Parameters.All(p => p.Direction == ParameterDirection.Input)) return cmd.ExecuteReader(behavior);
+            NpgsqlTransaction own = procedure && cmd.Transaction == null ? connection.Inner.BeginTransaction() : null;
             List<DataTable> tables = new List<DataTable>();
-            using (NpgsqlDataReader reader = cmd.ExecuteReader())
+            try
             {
-                do
+                List<string> cursors = new List<string>();
+                using (NpgsqlDataReader reader = cmd.ExecuteReader())
                 {
-                    DataTable table = new DataTable();
-                    table.Load(reader);
-                    tables.Add(table);
+                    bool more = true;
+                    while (more && !reader.IsClosed)
+                    {
+                        if (reader.FieldCount == 1 && reader.GetDataTypeName(0) == "refcursor")
+                        {
+                            while (reader.Read()) cursors.Add(reader.GetString(0));
+                            more = reader.NextResult();
+                            continue;
+                        }
+                        DataTable table = new DataTable();
+                        table.Load(reader);
+                        tables.Add(table);
+                    }
                 }
-                while (!reader.IsClosed);
+                foreach (string cursor in cursors)
+                {
+                    using (NpgsqlCommand fetch = new NpgsqlCommand("fetch all from \"" + cursor.Replace("\"", "\"\"") + "\"", connection.Inner, own ?? cmd.Transaction))
+                    using (NpgsqlDataReader reader = fetch.ExecuteReader())
+                    {
+                        DataTable table = new DataTable();
+                        table.Load(reader);
+                        tables.Add(table);
+                    }
+                }
+                if (own != null) own.Commit();
+            }
+            catch
+            {
+                if (own != null) own.Rollback();
+                throw;
             }
             foreach (NpgsqlParameter p in holder.Parameters.Where(p => p.Direction != ParameterDirection.Input))
             {
