@@ -1,4 +1,6 @@
+using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR;
@@ -135,6 +137,41 @@ namespace BelmeRix.Tests
                 Assert.Same(main, screen.MdiParent);
                 Assert.Contains(screen, main.MdiChildren);
                 Assert.Same(main, main.OpenScreen("ProcessRx"));
+            }
+        }
+
+        [Fact]
+        public void PrescriberAddedFromTheRxEntryIsSavedAndListed()
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                string u = Unique().ToUpper();
+                GlobalVariables.PrescriberRID = "";
+                AddNewPrescriber pres = new AddNewPrescriber { FromRx = "Add" };
+                Popups(() => main.LoadForm(pres));
+                Call(pres, "btnAdd_Click");
+                pres.txtLastName.Text = "L" + u;
+                pres.txtFName.Text = "F" + u;
+                pres.txtDeaNumber.Text = "AB1234563";
+                List<string> shown = Popups(() => Call(pres, "btnSave_Click_1"));
+                Assert.Contains(shown, m => m.Contains("SAVED"));
+                string id = Scalar("select RecordID from RX_Prescriber where LName = 'L" + u + "'");
+                Assert.Equal(id, pres.FromRx);
+                Assert.Equal("L" + u + ",F" + u, Scalar("select PrescriberName from RX_Prescriber where RecordID = " + id).Trim());
+
+                // Listed, and opened again with its DEA.
+                Call(pres, "btnDisplay_Click");
+                Assert.Empty(Popups(() => Call(pres, "btnDisplayAll_Click")));
+                Assert.Contains(pres.dgvList.Rows.Cast<DataGridViewRow>(), r => r.Cells["RecordId"].Value.ToString() == id);
+                Call(pres, "btnCancel_Click_1");
+                Call(pres, "editprescriber", id);
+                Assert.Equal("L" + u, pres.txtLastName.Text);
+                Assert.Equal("AB1234563", pres.txtDeaNumber.Text);
+
+                // No last name: nothing is saved.
+                pres.txtLastName.Text = "";
+                Assert.Contains(Popups(() => Call(pres, "btnSave_Click_1")), m => m.Contains("LAST NAME"));
             }
         }
     }

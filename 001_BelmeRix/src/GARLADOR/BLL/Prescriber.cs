@@ -60,8 +60,9 @@ namespace GARLADOR.BLL
         /// <summary>The prescriber the search box picked (all when empty).</summary>
         public DataTable Search(string recordID)
         {
-            return Sp.Query("select row_number() over (order by PrescriberName) as SNo, RecordID as RecordId, PrescriberName as [Prescriber Name], Address, Dea_Number as [DEA#], " +
-                "NPI as PrescriberID, Sure_Scripts_SPI as SPI, State_License as [State License] from rx_prescriber where (@All = 1 or RecordID = @RecordID) order by PrescriberName", "@All", recordID.Trim() == "" ? 1 : 0, "@RecordID", Sp.Id(recordID));
+            return Sp.Query("select row_number() over (order by PrescriberName) as [SNo], recordid as [RecordId], PrescriberName as [Prescriber Name], Address as [Address], Dea_Number as [DEA#], " +
+                "NPI as [PrescriberID], Sure_Scripts_SPI as [SPI], State_License as [State License], " +
+                "isnull(Service_Level_New, '') + ' ' + isnull(Service_Level_Ref, '') + ' ' + isnull(Service_Level_Cng, '') + ' ' + isnull(Service_Level_Rxf, '') as [IsSureScript] from rx_prescriber where (@All = 1 or RecordID = @RecordID) order by PrescriberName", "@All", recordID.Trim() == "" ? 1 : 0, "@RecordID", Sp.Id(recordID));
         }
     }
 }
