@@ -1,0 +1,19 @@
+using System.Windows.Forms;
+
+namespace BelmeRix.Patients
+{
+    /// <summary>
+    /// The main window's "Patient Diagnosis" screen; no file holds it, so it stands with what the main
+    /// window uses of it.
+    /// </summary>
+    public class PatientDaignosis : Form
+    {
+        public string PatientID = "";
+
+        public PatientDaignosis()
+        {
+            ClientSize = new System.Drawing.Size(600, 400);
+            Text = "Patient Diagnosis";
+        }
+    }
+}

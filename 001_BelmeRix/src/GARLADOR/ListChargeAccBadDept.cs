@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+
+namespace GARLADOR
+{
+    /// <summary>
+    /// The main window's "Charge Account Bad Debt" screen; no file holds it, so it stands with what the main
+    /// window uses of it.
+    /// </summary>
+    public class ListChargeAccBadDept : Form
+    {
+        public ListChargeAccBadDept()
+        {
+            ClientSize = new System.Drawing.Size(600, 400);
+            Text = "Charge Account Bad Debt";
+        }
+    }
+}
