@@ -662,7 +662,7 @@ namespace GARLADOR
 
             try
             {
-                BelmeRix.Profile.AddNewPrescriber frmpres = new BelmeRix.Profile.AddNewPrescriber();
+                AddNewPrescriber frmpres = new AddNewPrescriber();
                 frmpres.FromRx = FromRx;
                 LoadForm(frmpres);
             }

@@ -42,6 +42,20 @@ namespace GARLADOR
             this.txtFees = new System.Windows.Forms.TextBox();
             this.lblTotal = new System.Windows.Forms.Label();
             this.txtTotal = new GARLADOR.Controls.NumGARLADORCtrl();
+            this.lblPrescriber = new System.Windows.Forms.Label();
+            this.txtPrescriber = new GARLADOR.Controls.SearchCombo();
+            this.lblSig = new System.Windows.Forms.Label();
+            this.txtSig = new System.Windows.Forms.TextBox();
+            this.lblAcqCost = new System.Windows.Forms.Label();
+            this.txt__AcqCost = new System.Windows.Forms.TextBox();
+            this.lblSize = new System.Windows.Forms.Label();
+            this.lblQty = new System.Windows.Forms.Label();
+            this.btnAddPatient = new System.Windows.Forms.Button();
+            this.btnAddDrug = new System.Windows.Forms.Button();
+            this.btnAddPres = new System.Windows.Forms.Button();
+            this.btnAddSig = new System.Windows.Forms.Button();
+            this.picDrugImage = new System.Windows.Forms.PictureBox();
+            this.DGVsearch = new System.Windows.Forms.DataGridView();
             this.panel__1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -70,6 +84,20 @@ namespace GARLADOR
             this.panel__1.Controls.Add(this.txtFees);
             this.panel__1.Controls.Add(this.lblTotal);
             this.panel__1.Controls.Add(this.txtTotal);
+            this.panel__1.Controls.Add(this.lblPrescriber);
+            this.panel__1.Controls.Add(this.txtPrescriber);
+            this.panel__1.Controls.Add(this.lblSig);
+            this.panel__1.Controls.Add(this.txtSig);
+            this.panel__1.Controls.Add(this.lblAcqCost);
+            this.panel__1.Controls.Add(this.txt__AcqCost);
+            this.panel__1.Controls.Add(this.lblSize);
+            this.panel__1.Controls.Add(this.lblQty);
+            this.panel__1.Controls.Add(this.btnAddPatient);
+            this.panel__1.Controls.Add(this.btnAddDrug);
+            this.panel__1.Controls.Add(this.btnAddPres);
+            this.panel__1.Controls.Add(this.btnAddSig);
+            this.panel__1.Controls.Add(this.picDrugImage);
+            this.panel__1.Controls.Add(this.DGVsearch);
             this.panel__1.Dock = System.Windows.Forms.DockStyle.Left;
             this.panel__1.Name = "panel__1";
             this.panel__1.Size = new System.Drawing.Size(300, 676);
@@ -188,6 +216,105 @@ namespace GARLADOR
             this.txtTotal.Size = new System.Drawing.Size(90, 20);
             this.txtTotal.TabIndex = 7;
             // 
+            // lblPrescriber
+            // 
+            this.lblPrescriber.AutoSize = true;
+            this.lblPrescriber.Location = new System.Drawing.Point(8, 252);
+            this.lblPrescriber.Name = "lblPrescriber";
+            this.lblPrescriber.Text = "Prescriber";
+            // 
+            // txtPrescriber
+            // 
+            this.txtPrescriber.Location = new System.Drawing.Point(100, 248);
+            this.txtPrescriber.Name = "txtPrescriber";
+            this.txtPrescriber.Size = new System.Drawing.Size(190, 20);
+            this.txtPrescriber.TabIndex = 8;
+            // 
+            // lblSig
+            // 
+            this.lblSig.AutoSize = true;
+            this.lblSig.Location = new System.Drawing.Point(8, 282);
+            this.lblSig.Name = "lblSig";
+            this.lblSig.Text = "Sig";
+            // 
+            // txtSig
+            // 
+            this.txtSig.Location = new System.Drawing.Point(100, 278);
+            this.txtSig.Name = "txtSig";
+            this.txtSig.Size = new System.Drawing.Size(190, 20);
+            this.txtSig.TabIndex = 9;
+            // 
+            // lblAcqCost
+            // 
+            this.lblAcqCost.AutoSize = true;
+            this.lblAcqCost.Location = new System.Drawing.Point(8, 312);
+            this.lblAcqCost.Name = "lblAcqCost";
+            this.lblAcqCost.Text = "Acq. Cost";
+            // 
+            // txt__AcqCost
+            // 
+            this.txt__AcqCost.Location = new System.Drawing.Point(100, 308);
+            this.txt__AcqCost.Name = "txt__AcqCost";
+            this.txt__AcqCost.ReadOnly = true;
+            this.txt__AcqCost.Size = new System.Drawing.Size(90, 20);
+            this.txt__AcqCost.TabStop = false;
+            // 
+            // lblSize
+            // 
+            this.lblSize.AutoSize = true;
+            this.lblSize.Location = new System.Drawing.Point(8, 338);
+            this.lblSize.Name = "lblSize";
+            this.lblSize.Text = "PKG SIZE : ";
+            // 
+            // lblQty
+            // 
+            this.lblQty.AutoSize = true;
+            this.lblQty.Location = new System.Drawing.Point(150, 338);
+            this.lblQty.Name = "lblQty";
+            this.lblQty.Visible = false;
+            // 
+            // btnAddPatient
+            // 
+            this.btnAddPatient.Location = new System.Drawing.Point(8, 362);
+            this.btnAddPatient.Name = "btnAddPatient";
+            this.btnAddPatient.Size = new System.Drawing.Size(66, 23);
+            this.btnAddPatient.Text = "Patient";
+            // 
+            // btnAddDrug
+            // 
+            this.btnAddDrug.Location = new System.Drawing.Point(78, 362);
+            this.btnAddDrug.Name = "btnAddDrug";
+            this.btnAddDrug.Size = new System.Drawing.Size(66, 23);
+            this.btnAddDrug.Text = "Drug";
+            // 
+            // btnAddPres
+            // 
+            this.btnAddPres.Location = new System.Drawing.Point(148, 362);
+            this.btnAddPres.Name = "btnAddPres";
+            this.btnAddPres.Size = new System.Drawing.Size(66, 23);
+            this.btnAddPres.Text = "Prescriber";
+            // 
+            // btnAddSig
+            // 
+            this.btnAddSig.Location = new System.Drawing.Point(218, 362);
+            this.btnAddSig.Name = "btnAddSig";
+            this.btnAddSig.Size = new System.Drawing.Size(66, 23);
+            this.btnAddSig.Text = "Sig";
+            // 
+            // picDrugImage
+            // 
+            this.picDrugImage.Location = new System.Drawing.Point(8, 392);
+            this.picDrugImage.Name = "picDrugImage";
+            this.picDrugImage.Size = new System.Drawing.Size(120, 90);
+            this.picDrugImage.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            // 
+            // DGVsearch
+            // 
+            this.DGVsearch.Location = new System.Drawing.Point(8, 490);
+            this.DGVsearch.Name = "DGVsearch";
+            this.DGVsearch.Size = new System.Drawing.Size(282, 150);
+            this.DGVsearch.Visible = false;
+            // 
             // ProcessRx
             // 
             this.ClientSize = new System.Drawing.Size(1000, 700);
@@ -223,5 +350,19 @@ namespace GARLADOR
         public System.Windows.Forms.TextBox txtFees;
         private System.Windows.Forms.Label lblTotal;
         public GARLADOR.Controls.NumGARLADORCtrl txtTotal;
+        private System.Windows.Forms.Label lblPrescriber;
+        public GARLADOR.Controls.SearchCombo txtPrescriber;
+        private System.Windows.Forms.Label lblSig;
+        public System.Windows.Forms.TextBox txtSig;
+        private System.Windows.Forms.Label lblAcqCost;
+        public System.Windows.Forms.TextBox txt__AcqCost;
+        public System.Windows.Forms.Label lblSize;
+        public System.Windows.Forms.Label lblQty;
+        public System.Windows.Forms.Button btnAddPatient;
+        public System.Windows.Forms.Button btnAddDrug;
+        public System.Windows.Forms.Button btnAddPres;
+        public System.Windows.Forms.Button btnAddSig;
+        public System.Windows.Forms.PictureBox picDrugImage;
+        public System.Windows.Forms.DataGridView DGVsearch;
     }
 }

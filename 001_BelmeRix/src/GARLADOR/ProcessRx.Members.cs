@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 
@@ -70,10 +73,68 @@ namespace GARLADOR
         public string oldplan = "0";
         public string oldpatient = "0";
 
+        // The drug's price lookup: whether it ran, the drug's retail price override and stock.
+        public int IsDrugPriceChanged;
+        public string OverrideRetailPrice = "0";
+        public decimal QtyInHand;
+        private Thread threadDrugImage;
+        // "1" when a drug without a retail cash price must be priced by hand (Miscellaneous setting).
+        public string RetailPriceMandatory = "0";
+        // The date after which the Rx can no longer be filled.
+        public DateTime ExpireDate;
+        public bool IsFormReadOnly;
+        public bool Sig_Leave;
+        public Rxprocessing objRxprocessing = new Rxprocessing();
+        // The patient's charge account the Rx is billed to ("" when none).
+        public string ChargeAccountBillingID = "";
+        private Rx_COBNew frmCOB;
+
         public ProcessRx()
         {
             InitializeComponent();
             DtDefaultRxSettings = DB.GetData("select * from RX_PhrmRxProsessing");
+            DataTable misc = DB.GetData("select * from RX_Miscellaneous");
+            if (misc.Columns.Contains("RetailPriceMandatory"))
+                RetailPriceMandatory = GetDataField(misc, "RetailPriceMandatory", 0);
+        }
+
+        /// <summary>A drug's price is looked up only once a drug is chosen.</summary>
+        private bool ValidateGetDrugPrice()
+        {
+            return txtDrug.Tag != null && txtDrug.Tag.ToString().Trim() != "" && txtDrug.Tag.ToString().Trim() != "0";
+        }
+
+        /// <summary>Shows the drug's picture (run on its own thread), or the blank one when the file is missing.</summary>
+        private void setDrugImage(object FileName)
+        {
+            string file = Convert.ToString(FileName);
+            picDrugImage.Image = File.Exists(file) ? Image.FromFile(file) : global::BelmeRix.Properties.Resources.noDrugImage;
+        }
+
+        /// <summary>An Rx can be filled for one year from today's fill.</summary>
+        private void CalculateExpireDate()
+        {
+            ExpireDate = DateTime.Today.AddYears(1);
+        }
+
+        /// <summary>
+        /// The acquisition cost of the quantity filled: the drug's acquisition cost (its AWP when it
+        /// has none) per unit of its package size, times the quantity.
+        /// </summary>
+        private void AcqCostCalculate(string DrugAWP, string AcquisitionCost, string PackageSize)
+        {
+            decimal cost = ClsGeneral.IsNumeric(AcquisitionCost) && Convert.ToDecimal(AcquisitionCost) > 0 ? Convert.ToDecimal(AcquisitionCost)
+                : ClsGeneral.IsNumeric(DrugAWP) ? Convert.ToDecimal(DrugAWP) : 0;
+            if (ClsGeneral.IsNumeric(PackageSize) && Convert.ToDecimal(PackageSize) > 0)
+                cost = cost / Convert.ToDecimal(PackageSize);
+            decimal qty = ClsGeneral.IsNumeric(txtQtyFilled.Text) ? Convert.ToDecimal(txtQtyFilled.Text) : 0;
+            txt__AcqCost.Text = string.Format("{0:0.00}", cost * qty);
+        }
+
+        /// <summary>The charge account billing id of a patient whose ChargeAccount is "1": the patient's own id.</summary>
+        private void GetChargeAccountBillingID(DataTable Dt, string PatientID)
+        {
+            ChargeAccountBillingID = Dt.Rows.Count > 0 && Dt.Rows[0]["ChargeAccount"].ToString() == "1" ? PatientID : "";
         }
 
         private string GetDataField(DataTable dt, string column, int row)
