@@ -352,7 +352,7 @@ namespace GARLADOR
 
         private void chargeAccountPaymentReportToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            LoadForm(new BelmeRix.AccountReceivables.ChargeAccountPaymentReport());
+            LoadForm(new BelmeRix.AccountReceivables.ChgAccPaymentReceiveReport());
         }
 
         private void chargeAccountPaymentHistoryToolStripMenuItem2_Click(object sender, EventArgs e)

@@ -88,6 +88,11 @@ namespace GARLADOR
         // The patient's charge account the Rx is billed to ("" when none).
         public string ChargeAccountBillingID = "";
         private Rx_COBNew frmCOB;
+        public PrintingLog objPrintingLog = new PrintingLog();
+        // Set while an Rx is being loaded into the entry, so its controls' events do nothing.
+        public bool lockEventWhileLoadingData;
+        // The scanned pages of the Rx, shown one at a time in picBoxScanRx.
+        public System.Collections.Generic.List<Image> arrScanedImages = new System.Collections.Generic.List<Image>();
 
         public ProcessRx()
         {
@@ -111,10 +116,63 @@ namespace GARLADOR
             picDrugImage.Image = File.Exists(file) ? Image.FromFile(file) : global::BelmeRix.Properties.Resources.noDrugImage;
         }
 
-        /// <summary>An Rx can be filled for one year from today's fill.</summary>
+        /// <summary>An Rx can be filled for one year from its fill date.</summary>
         private void CalculateExpireDate()
         {
-            ExpireDate = DateTime.Today.AddYears(1);
+            ExpireDate = dtFillDate.Value.Date.AddYears(1);
+        }
+
+        /// <summary>A new fill date moves the Rx's expiry with it.</summary>
+        private void FillDateValueChanged()
+        {
+            CalculateExpireDate();
+        }
+
+        /// <summary>A new Rx: the entry emptied, today's fill date, nothing handed over.</summary>
+        public void Addmode()
+        {
+            OpenMode = 1;
+            RxRecordIDForEdit = null;
+            RxRecordIDForCompare = null;
+            DeletedRestoreRxID = null;
+            IsFeeChangedManually = false;
+            foreach (Controls.SearchCombo box in new[] { txtPatient, txtDrug, txtPrescriber })
+            {
+                box.TextBox1.Text = "";
+                box.Tag = "";
+            }
+            cmbInsPlan.DataSource = null;
+            txtQtyOrdered.Text = txtQtyFilled.Text = txtFees.Text = txtSig.Text = txt__AcqCost.Text = "";
+            txtCost.textBox1.Text = txtTotal.textBox1.Text = "";
+            dtFillDate.Value = DateTime.Today;
+            OldTotal = OldqtyFilled = oldDrug = oldplan = oldpatient = "0";
+        }
+
+        /// <summary>The home screen: the screens opened inside the main window closed, and a new Rx.</summary>
+        public void LoadHome()
+        {
+            foreach (Form child in MdiChildren)
+                child.Close();
+            panel__1.BringToFront();
+            Addmode();
+        }
+
+        /// <summary>The patient in the entry, with his plans; the first plan is chosen when he has one.</summary>
+        public void Getpatientdata(string PatientID, bool KeepPlan)
+        {
+            if (!ClsGeneral.IsNumeric(PatientID))
+                return;
+            DataTable patient = DB.GetData("select PName from RX_Patient where RecordID = " + Convert.ToInt64(PatientID));
+            if (patient.Rows.Count == 0)
+                return;
+            txtPatient.TextBox1.Text = patient.Rows[0]["PName"].ToString();
+            txtPatient.Tag = PatientID;
+            object plan = cmbInsPlan.SelectedValue;
+            LoadPlans(PatientID);
+            if (KeepPlan && plan != null)
+                cmbInsPlan.SelectedValue = plan;
+            else if (cmbInsPlan.Items.Count > 1)
+                cmbInsPlan.SelectedIndex = 1;
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-namespace BelmeRix.Drug
+namespace GARLADOR
 {
     /// <summary>
     /// The main window's "Missing Drug Imprints" screen; no file holds it, so it stands with what the main
