@@ -174,5 +174,24 @@ namespace BelmeRix.Tests
                 Assert.Contains(Popups(() => Call(pres, "btnSave_Click_1")), m => m.Contains("LAST NAME"));
             }
         }
+
+        [Fact]
+        public void HomeClosesTheScreensAndStartsANewRxForTheChosenPatient()
+        {
+            using (MainWindow main = Opened(NewRx()))
+            {
+                string patient = main.txtPatient.Tag.ToString();
+                main.OpenScreen("SearchOnlineDrug");
+                main.LoadHome();
+                Assert.Empty(main.MdiChildren);
+                Assert.Equal(1, main.OpenMode);
+                Assert.Equal("", main.txtPatient.TextBox1.Text);
+                Assert.Equal("", main.txtQtyFilled.Text);
+
+                main.Getpatientdata(patient, false);
+                Assert.StartsWith("P", main.txtPatient.TextBox1.Text);
+                Assert.Equal(1, main.cmbInsPlan.SelectedIndex);
+            }
+        }
     }
 }
