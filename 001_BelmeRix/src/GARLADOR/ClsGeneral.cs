@@ -229,8 +229,6 @@ namespace GARLADOR
             dgv.RowHeadersVisible = false;
             dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             dgv.ColumnHeadersDefaultCellStyle.Font = new Font(dgv.Font, FontStyle.Bold);
-            // The cells' font is the grid's, as on .NET (Mono leaves it unset).
-            if (dgv.DefaultCellStyle.Font == null) dgv.DefaultCellStyle.Font = dgv.Font;
             if (addSelect && !dgv.Columns.Contains("Select"))
                 dgv.Columns.Insert(0, new DataGridViewCheckBoxColumn { Name = "Select", HeaderText = "Select", Width = 50 });
             foreach (DataGridViewColumn c in dgv.Columns)
