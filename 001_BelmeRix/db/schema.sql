@@ -5,7 +5,11 @@ CREATE TABLE RX_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(
 CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(100) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, Fax varchar(20) NULL, NCPDP varchar(20) NULL,
   NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate(),
-  MOT int NULL);
+  MOT int NULL,
+  OHMUser varchar(200) NULL, OHMPassword varchar(200) NULL, OHMUrl varchar(500) NULL, SendInsuranceInfoInKareTransfer int NULL,
+  KareDiscountCardBIN varchar(50) NULL, KareDiscountCardPCN varchar(50) NULL, KareDiscountCardCardID varchar(50) NULL,
+  KareDiscountCardGroupNo varchar(50) NULL, SS_ActiveStartTime datetime NULL, SS_ActiveEndTime datetime NULL,
+  SoftwareVendorID varchar(50) NULL, StoreNumber varchar(50) NULL, SS_ServiceLevel varchar(200) NULL, IsSurescript int NULL);
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
   AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
@@ -138,7 +142,10 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   BedNo varchar(200) NULL, Weight varchar(200) NULL, HeightFt varchar(200) NULL, HeightInch varchar(200) NULL,
   AttendingPhysician varchar(200) NULL, AlternatePhysician varchar(200) NULL, Diet varchar(200) NULL, BillingType varchar(200) NULL,
   IsPrintOnMar int NULL, PaymentType varchar(200) NULL, EMarID int NULL, AlbenorUpload int NULL, MOT int NULL, KarePatient int NULL, Reference varchar(200) NULL,
-  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL);
+  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL, NexIpTel int NULL, NimbleRx int NULL, SMS int NULL,
+  ShippingFName varchar(100) NULL, ShippingLName varchar(100) NULL, ShippingAddress varchar(200) NULL,
+  ShippingAddress2 varchar(200) NULL, ShippingCity varchar(100) NULL, ShippingState bigint NULL, ShippingZip varchar(20) NULL,
+  ShippingPhone varchar(30) NULL, ShippingEmail varchar(200) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -151,7 +158,28 @@ CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_
   Phone varchar(200) NULL, Fax varchar(200) NULL, Remark varchar(500) NULL, EMarID int NULL, CycleInfo varchar(500) NULL,
   BillingCycle varchar(200) NULL, LtcBilling varchar(200) NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
   MorningTo varchar(200) NULL, NoonFrom varchar(200) NULL, NoonTo varchar(200) NULL, EveningFrom varchar(200) NULL,
-  EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL);
+  EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL,
+  LoadMarFromSig int NULL, Address1 varchar(200) NULL,
+  Alt_Phone1 varchar(200) NULL, Alt_Phone2 varchar(200) NULL, AdminFName varchar(200) NULL,
+  AdminLName varchar(200) NULL, Default_Attending_Phy varchar(200) NULL,
+  Default_Alternate_Phy varchar(200) NULL, Label_Number varchar(200) NULL,
+  EmailID varchar(200) NULL, Indicate_Refills_Number varchar(200) NULL,
+  Indicate_Control_Refills_Number varchar(200) NULL, Techid int NULL, RefeMarID varchar(200) NULL,
+  Cycleid int NULL, MARTimeFormat varchar(200) NULL, DispenseUsing int NULL, ChargeAccMaxCopayLimit varchar(200) NULL,
+  CashRxMaxLimit varchar(200) NULL, HighCopaylimit varchar(200) NULL, DrugEducation int NULL,
+  AutoGenerateStatement int NULL, MedzoomerFacilityOrder int NULL, AutoGenerateVerbalRx int NULL,
+  SendRxImageToLTC int NULL, DefaultLabel int NULL, PrintOnMar int NULL, [Delivery] int NULL,
+  DefSplPkg int NULL, RefillReminder int NULL, DeliveryType int NULL, LocCode int NULL, IsPassMedicines varchar(200) NULL, DefaultForm int NULL, PrintMarType int NULL,
+  HighCopayTrackLimit varchar(200) NULL, HighCopayTrackLimitLock int NULL, TimeFormat varchar(200) NULL,
+  OneDay varchar(200) NULL, Morning varchar(200) NULL, Bedtime varchar(200) NULL, TwoDay varchar(200) NULL,
+  ThreeDay varchar(200) NULL, FourDay varchar(200) NULL, FiveDay varchar(200) NULL, SixDay varchar(200) NULL,
+  BeforeMeals varchar(200) NULL, AfterMeals varchar(200) NULL, NONE varchar(200) NULL,
+  PRN varchar(200) NULL, CsmsStatus int NULL, IsAutoRefill int NULL, PackageType int NULL, ChargeAccount int NULL,
+  ParataPassware int NULL, CashRegRx int NULL, CashNarcoticRx int NULL, CashControlledRx int NULL, NonCashRegRx int NULL,
+  NonCashNarcoticRx int NULL, NonCashControlledRx int NULL, CycleBilling int NULL, StandingOrder int NULL,
+  CycleDayOfMonth int NULL, LtcGroupID int NULL, DispillDay varchar(200) NULL, DispillDaysToPrint int NULL,
+  NexIpTel int NULL, Medzoomer int NULL, SMS int NULL, NimbleRx int NULL, NCPDP varchar(200) NULL,
+  PharmacyServiceType int NULL, CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, IsCsms int NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL,
   ParentRxProfileID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
@@ -170,7 +198,8 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   DrugRoute varchar(200) NULL, DrugShape varchar(200) NULL, DrugColour varchar(200) NULL, DrugBColor varchar(200) NULL,
   DrugImprint varchar(200) NULL, BackID varchar(200) NULL, IsManualDrugWarning int NULL, Warning1 varchar(200) NULL,
   Warning2 varchar(200) NULL, Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL,
-  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine int NULL, AlbenorUpload int NULL, MOT int NULL);
+  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine int NULL, AlbenorUpload int NULL, MOT int NULL,
+  AutoRefill int NULL, AutoTransmit int NULL, CompoundingFee varchar(50) NULL);
 -- A compound formula (an rx_drug row) and its ingredients with their costs.
 CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
   Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
@@ -196,7 +225,7 @@ CREATE TABLE Rx_BackendReason (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Reason
 CREATE TABLE RetailPriceStructure (PriceRange varchar(10) NULL, Price decimal(18,2) NULL, PriceType varchar(50) NULL,
   DrugType varchar(20) NULL, ItemType varchar(20) NULL);
 CREATE TABLE NaursingPriceStructure (NaursingID bigint NULL, PriceRange varchar(10) NULL, Price decimal(18,2) NULL,
-  PriceType varchar(50) NULL, DrugType varchar(20) NULL, ApplyToAll varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL);
+  PriceType varchar(50) NULL, DrugType varchar(20) NULL, ApplyToAll varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL, priceslab varchar(10) NULL, AmountFor varchar(20) NULL, apply varchar(10) NULL);
 CREATE TABLE Rx_PatientInitialAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PrimaryDiagnosis varchar(200) NULL, CounsellingStatus varchar(200) NULL,
   UnspecifiedViralHepatitis varchar(200) NULL, PersonSpokenTo varchar(200) NULL,
@@ -318,7 +347,14 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   Fee decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, Refill_Exp_Date datetime NULL, DiscontinueDate datetime NULL,
   CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL, TrackingNumber varchar(200) NULL, AlbenorUpload int NULL,
   SureScriptMsgID varchar(50) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, NimbleRx int NULL,
-  ParataPassware int NULL, Atrium int NULL, DispillQty varchar(200) NULL, UrgentRx int NULL, UrgentRxCompleted int NULL);
+  ParataPassware int NULL, Atrium int NULL, DispillQty varchar(200) NULL, UrgentRx int NULL, UrgentRxCompleted int NULL, ShippoProvider varchar(50) NULL, ShippoTransactionID varchar(100) NULL,
+  ShippingLabel varchar(200) NULL, ShippingCost varchar(20) NULL, ShippingCollectAmount varchar(20) NULL,
+  ShippingTotal varchar(20) NULL, ShippingDate datetime NULL, ShippedBy bigint NULL, ShippingLabelPrinted int NULL, PBTText int NULL,
+  DriverID bigint NULL, ReceipentName varchar(100) NULL, EsignImage varchar(200) NULL, PatientAccepted int NULL,
+  VirtualRPHAck int NULL, MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL,
+  MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL, MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL,
+  StatOvernightOrderUUID varchar(100) NULL, StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL,
+  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL, isSentParataPassware int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -446,7 +482,8 @@ CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Inco
   RefillInQueue varchar(200) NULL, Reserved varchar(200) NULL,
   OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID bigint NULL, SourceType int NULL, IsRead int NULL,
-  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
+  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  IncomingMessage varchar(max) NULL, Preference varchar(200) NULL);
 CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
 CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
 
@@ -487,7 +524,115 @@ CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailF
   BCCTo varchar(200) NULL,
   CCTo varchar(200) NULL,
   UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL,
-  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL);
+  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL,
+  ActiveAutoReport int NULL, AutoDeliveryLog int NULL, AutoPrintAutoRefillRequestFailedRx int NULL,
+  AutoPrintFaxError int NULL, AutoRefill int NULL, AutoSendeMar int NULL, AutoTransmit int NULL, LMQ int NULL,
+  PatRemarkPOS int NULL, PatRemarkRx int NULL, RefillPOPup int NULL, SendAutoRefReqExpRx int NULL,
+  SendRefillReqInPoint int NULL, Sequence int NULL, ShowDeliveryModule int NULL, [3rdPartyTransmission] int NULL,
+  AddAllRxToDeliveryLog int NULL, AddMaintenanceRxToAutoRefill int NULL, AllergyFreeTextWarning int NULL,
+  AllergyMandatory int NULL, AllergyWarning int NULL, AllergyWarningHardStop int NULL, AllergyWarningInRxEdit int NULL,
+  AllowFillQtyMoreThanOrderQty int NULL, ApplyFillDateOnMisLabel int NULL, ApplyLTCProductionQ int NULL,
+  ApplyProductVerificationQueue int NULL, ApplyRetailPriceWithLinkedDrug int NULL, ApplyVerificationQueue int NULL,
+  AttacheRxImageOnScan int NULL, AutoChangeDispenseStatus int NULL, AutoFllDURCodes int NULL,
+  AutoInActiveRenewalResponse int NULL, AutoLockAdvrx int NULL, AutoMedispanPriceUpdate int NULL,
+  AutoProcessSpecialityDrugeRxQ int NULL, AutoRefBrandDrug int NULL, AutoRefForMaintenanceRx int NULL,
+  AutoRefForPickupRx int NULL, AutoRefGenericDrug int NULL, AutoRefRV int NULL, AutoReport int NULL,
+  AutoSendDueForRefillToNexiptel int NULL, AutoSendNexiptelOutgoingRequest int NULL, AutoTransBrandDrug int NULL,
+  AutoTransGenericDrug int NULL, AutoTransInactiveNDC int NULL, AutoUpdateSigIs int NULL, AutomaticInactive int NULL,
+  BasisOfCost int NULL, BatchTransmitInTQ int NULL, BienialState int NULL, BilledAmount int NULL, BillingMode int NULL,
+  BrandDrugPurchaseWarning int NULL, CRxColumn int NULL, CalDaysSupply int NULL, CarePoint int NULL,
+  CashControlledRx int NULL, CashNarcoticRx int NULL, CashRegRx int NULL, ChangeNDCAI int NULL,
+  ChargeAccForRetailPatient int NULL, ChargeAccMandatoryForLtcPatient int NULL,
+  ChargeAccMultiplePaymentReceivingAddress int NULL, ChargeAccoutAutoPayInPatientMaster int NULL,
+  ChequeNoMandatory int NULL, CreateNewPatientAI int NULL, DURRefillAction int NULL, DaignosisCodeMandatory int NULL,
+  Daw int NULL, DayOfMonthAutoUploadVFIChargeAccAuto int NULL, DayOfMonthEmailChargeAccAuto int NULL,
+  DayOfMonthPrintChargeAccAuto int NULL, DefaulNimbleRxInPatientMaster int NULL,
+  DefaultDiscardAfterDateCompound int NULL, DefaultDiscardAfterDateLTC int NULL, DefaultDiscardAfterDateRetail int NULL,
+  DefaultFaxQueue int NULL, DefaultNexiptelInPatientMaster int NULL, DefaultPatientDeliveryIndicator int NULL,
+  DefaultPatientRefillRemindIndicator int NULL, DefaultRefillZeroOnRxprocessing int NULL,
+  DefaultSelectLongDrugEducationInDrugMaster int NULL, DefaultSelectThePatientLeafletInPatientMaster int NULL,
+  DefaultSelectTheShippingInPatientMaster int NULL, DefaultTextMessageInPatientMaster int NULL, DeliveryLogMsg int NULL,
+  DeliveryLogPreRx int NULL, DeliveryMandatoryForLTCPatent int NULL, DeviceAType int NULL, DeviceBType int NULL,
+  DeviceCType int NULL, DeviceDType int NULL, DiscDateMandatory int NULL, DispDefaultRxOriginCode int NULL,
+  DispDefaultWrittenDate int NULL, DisplayBackupWarning int NULL, DocumentCaptureImageWarning int NULL,
+  DrBarScanVfyQ int NULL, DrugIntraction int NULL, EmailChargeAccAuto int NULL, EmailmandatoryinPatientMaster int NULL,
+  EmarColumn int NULL, FaxSetting int NULL, FaxPrintMultipleRefillRequestOn int NULL, FaxRxAutoReadByAI int NULL,
+  FaxServiceName int NULL, FillControlledRxByAI int NULL, FillFaxRxByAIAuto int NULL, FillHardcopyRxByAI int NULL,
+  FillInterstoreRxAuto int NULL, FillNarcoticRxByAI int NULL, FillRxByAIAuto int NULL, FillRxByAIAutoTransmit int NULL,
+  FillRxIneRxQ int NULL, FillRxOnHoldAutoIneRxQ int NULL, Frequency int NULL, GPColumn int NULL, GPTotal int NULL,
+  GetExistingRxAutoByAI int NULL, HL7Route int NULL, HardStopExpiredRx int NULL, HardStopRefReqSurescript int NULL,
+  HardStopReversal int NULL, HoldRxInVerifyQ int NULL, HoldRxLink int NULL, HoldRxReasonMandatory int NULL,
+  InactiveReasonMandatory int NULL, cmbIndicateControlRefillDue int NULL, cmbIndicateRefillDue int NULL, InvC1 int NULL,
+  InvC2 int NULL, InvC3 int NULL, InvC4 int NULL, InvC5 int NULL, InvC6 int NULL, InvIntraction int NULL,
+  InvRegular int NULL, IsAutoFaxRefReq int NULL, IsAutoRxDisContinue int NULL, IsAutoSureScriptRefReq int NULL, IsDeliveryEsign int NULL, LP int NULL, LTCBrandInVerifyQ int NULL,
+  LTCGenericInVerifyQ int NULL, LTCProductionQForLTCRetail int NULL, LTCRxTypeColumn int NULL,
+  LabelReprintWarning int NULL, LanguageTranslator int NULL, LevelOfEffortMandatory int NULL,
+  LinkEscribeRxManually int NULL, LockCashRx int NULL, LongDrugEducationPrintWarningMessage int NULL,
+  LossMakingValidation int NULL, LtcCashRxInPrintQ int NULL, LtcNonCashRxInPrintQ int NULL, MTSWeakly int NULL,
+  Main_NonMain int NULL, Main_NonMainRetail int NULL, ManageInventoryOfCompoundIngredient int NULL, MarQty int NULL,
+  MedicaidTransmission int NULL, Medifriend int NULL, NHLabel int NULL, NarcoticDrugBackCount int NULL,
+  NdcPurchaseWarning int NULL, NegativeGPWarning int NULL, cmbNetCost int NULL, NetCostCalculationOnClaim int NULL,
+  NonCashControlledRx int NULL, NonCashNarcoticRx int NULL, NonCashRegRx int NULL, OBCDrugChangedHardStop int NULL,
+  OldRxOrder int NULL, OriginDateChangeWhenFillDateChange int NULL, OverdueBalShow int NULL, PDMPCheck int NULL,
+  PDMPCheckWarning int NULL, PDMPRxDispenseStatus int NULL, PDMPRxFilterDateBy int NULL, PDMPUploadMethod int NULL,
+  PDMPVersion int NULL, PMPDays int NULL, PP int NULL, PartialFill int NULL, PatientLeafletPrintWarningMessage int NULL,
+  PatientTypeRV int NULL, PdmpAutomatic int NULL, PdmpUploadAutoService int NULL, PharmacyLog int NULL,
+  PickupDateColumn int NULL, PreCheckQ int NULL, PrintChargeAccAuto int NULL, PrintDifferentPatienteRx int NULL,
+  PrintDropOffAlert int NULL, PrintMode int NULL, PrintRxLogLabel int NULL, PrintShippingLabel int NULL,
+  ProductVerifyForLTCRetail int NULL, ProductVerifyMessageWarning int NULL, ProfileCleanerAuto int NULL,
+  ProfileCleanerPatientType int NULL, QueuesUserWise int NULL, QuickRefillInProfile int NULL, RdaysEqualToTdays int NULL,
+  RefillAllowedForNarcoticDrug int NULL, RefillProfileOnlyRx int NULL, RefillValidatorByAIAuto int NULL,
+  ReimbursementOptimization int NULL, RemoveErxFromQ int NULL, ResetAllWithEscKey int NULL, ResidanceCode int NULL,
+  RetailBrandInVerifyQ int NULL, RetailCashRxInPrintQ int NULL, RetailGenericInVerifyQ int NULL,
+  RetailNonCashRxInPrintQ int NULL, RetailPriceMandatory int NULL, RxShownOnProfile int NULL,
+  RxSortingOnProfile int NULL, RxStatusInProfile int NULL, RxStuckWorkFlowWarning int NULL, RxTypeLTC int NULL,
+  RxVerifiedPrintQPopupWarning int NULL, RxVerifyForLTCRetail int NULL, SRRColumn int NULL, SaveLastUseDrug int NULL,
+  SaveNofLabels int NULL, ScanColumn int NULL, ScanOtherBottleInPVQ int NULL, ScanPreviousImageWarningMessage int NULL,
+  ScanRxQ int NULL, ScanRxStatus int NULL, SelectAllDoageForm int NULL, SendPaymentLinkAuto int NULL,
+  SendTrackingInfoAuto int NULL, ShippingCompany int NULL, ShowInactiveLtcOnReport int NULL,
+  ShowMaintenanceColumnOnProfile int NULL, ShowMarOnProfile int NULL, ShowRemark int NULL, ShowTdaysInProfile int NULL,
+  ShowTotalRefOnRxProcess int NULL, SigCodeMandatory int NULL, SkipManagerPassword int NULL,
+  SortingTypeInDrugSearch int NULL, StopCursorRxOriginCode int NULL, Theme int NULL, TransmitInactiveRx int NULL,
+  TransmitNegativeQOHRx int NULL, UnverifiedRxInDeliveryLog int NULL, UpdateDueDateByPickupDate int NULL,
+  UpdatePriceonlyifPriceisHigher int NULL, UploadVFIChargeAccAuto int NULL, UseSignaturePaid int NULL,
+  cmbUsualCustomaryMarkupForCash int NULL, cmbUsualCustomaryMarkupForCashGeneric int NULL,
+  VQColumn int NULL, ValidateNDC int NULL, ValidateServiceLevel int NULL, VerifyDataEntryOfBrandDrug int NULL,
+  VerifyRxByAI int NULL, VerifyRxStepWise int NULL, VerifyStatus int NULL, WrittenDateColumn int NULL,
+  AutoPriceStartTime datetime NULL, PDMPNotifyTime datetime NULL, ARFinanceCharge varchar(500) NULL,
+  AutoEmail varchar(500) NULL, AutoPrintFaxPrintAfter varchar(500) NULL, AutoPrintNexiptelPrintAfter varchar(500) NULL,
+  AutoRefReqDaysEarly varchar(500) NULL, AutoRefillQDateRageValue varchar(500) NULL,
+  AutoRunningServicePCID varchar(500) NULL, AutoRunningServicePCName varchar(500) NULL,
+  AutoTransmitQDateRageValue varchar(500) NULL, BillMessage varchar(500) NULL, CMMAPIKey varchar(500) NULL, CMMPassword varchar(500) NULL, CMMSecretKey varchar(500) NULL,
+  CMMUrl varchar(500) NULL, CMMUser varchar(500) NULL, ChargeAccDueDays varchar(500) NULL, CompName varchar(500) NULL,
+  CompoundingFee varchar(500) NULL, ComputerID varchar(500) NULL, ConcordFaxNo varchar(500) NULL,
+  ConcordPassword varchar(500) NULL, ConcordUserID varchar(500) NULL, Controlled varchar(500) NULL,
+  DataBasePath varchar(500) NULL, DateRange varchar(500) NULL, DefaultPriceCode varchar(500) NULL,
+  DeliveryDeviceBExportPath varchar(500) NULL, DeliveryDeviceBImportPath varchar(500) NULL,
+  DeliveryDeviceCExportPath varchar(500) NULL, DeliveryDeviceCImportPath varchar(500) NULL,
+  DeliveryDeviceDExportPath varchar(500) NULL, DeliveryDeviceDImportPath varchar(500) NULL,
+  DirectionCompare varchar(500) NULL, DrugImagePath varchar(500) NULL, EarlyDays120 varchar(500) NULL,
+  EarlyDays30 varchar(500) NULL, EarlyDays45 varchar(500) NULL, EarlyDays60 varchar(500) NULL,
+  EarlyDays90 varchar(500) NULL, EsignExportPath varchar(500) NULL, EsignImagePath varchar(500) NULL,
+  EzScriptPassword varchar(500) NULL, EzScriptURL varchar(500) NULL, EzScriptUserName varchar(500) NULL,
+  FTPPassword varchar(500) NULL, FTPPort varchar(500) NULL, FTPURL varchar(500) NULL, FTPUserName varchar(500) NULL,
+  FeeForThirdParty340BRx varchar(500) NULL, GroundShippingCharge varchar(500) NULL,
+  ImageValidatorPrompt varchar(500) NULL, EsignImportPath varchar(500) NULL, IndicateControlRefillDue varchar(500) NULL,
+  IndicateRefillDue varchar(500) NULL, InternetTransmissionWaitTime varchar(500) NULL, LMNetCostBrand varchar(500) NULL,
+  LMNetCostGeneric varchar(500) NULL, LSPediaAPIKey varchar(500) NULL, LtcCopayLimit varchar(500) NULL,
+  MarTimingPrompt varchar(500) NULL, MedifriendPassword varchar(500) NULL, MedifriendUrl varchar(500) NULL,
+  MedifriendUserName varchar(500) NULL, MedzoomerAPIKey varchar(500) NULL, MedzoomerPharmacyID varchar(500) NULL,
+  MedzoomerURL varchar(500) NULL, MedzoomerpickUpTimeId varchar(500) NULL, NarcRxPassword varchar(500) NULL,
+  NarcRxUserID varchar(500) NULL, Narcotics varchar(500) NULL, NexiptelFaxApiKey varchar(500) NULL,
+  NoOfOrderSheet varchar(500) NULL, OTCFee varchar(500) NULL, OpenAIAPIKey varchar(500) NULL,
+  OpenAIUrl varchar(500) NULL, PDMPCheckUrl varchar(500) NULL, PDMPDateRangeInDays varchar(500) NULL,
+  PMPEmail varchar(500) NULL, ParataPasswareSharedPath varchar(500) NULL, PdmpComputer varchar(500) NULL,
+  PdmpUploadDir varchar(500) NULL, PercentageMarkup varchar(500) NULL, PriceCode varchar(500) NULL, Rec varchar(500) NULL, Recno varchar(500) NULL,
+  RefillValidatorPrompt varchar(500) NULL, Regular varchar(500) NULL, ScanPreviousRx varchar(500) NULL,
+  ScanRxPath varchar(500) NULL, ShippoAccessToken varchar(500) NULL, StatOvernightAPIKey varchar(500) NULL,
+  StatOvernightURL varchar(500) NULL, UPSAccessLicenseNumber varchar(500) NULL, UPSPassword varchar(500) NULL,
+  UPSShipperNumber varchar(500) NULL, UPSUserId varchar(500) NULL, UnbilledDateValue varchar(500) NULL, UsualCustomaryMarkupForCash varchar(500) NULL,
+  UsualCustomaryMarkupForCashGeneric varchar(500) NULL,
+  eRxValidatorPrompt varchar(500) NULL, CreatedDate datetime NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL,
@@ -542,7 +687,8 @@ CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [St
   PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
   PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
   PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL,
-  Indicate_Refills_Number varchar(10) NULL, Indicate_Control_Refills_Number varchar(10) NULL);
+  Indicate_Refills_Number varchar(10) NULL, Indicate_Control_Refills_Number varchar(10) NULL, CreatedDate datetime NULL, NetCost varchar(500) NULL,
+  NetCostpercentGeneric varchar(500) NULL);
 -- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
 CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
   CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -637,8 +783,9 @@ CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ac
 CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL);
 CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [status] int NULL, printdate datetime NULL,
   reportid bigint NULL, reportname varchar(200) NULL, daterange varchar(50) NULL, frequency varchar(50) NULL, printmode int NULL,
-  ComputerID varchar(100) NULL);
-CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle int NULL);
+  ComputerID varchar(100) NULL, EmailID varchar(500) NULL,
+  ComputerName varchar(200) NULL);
+CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle int NULL, Active int NULL);
 CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, modifieddate datetime NULL,
   OriginalAmt decimal(18,4) NULL, NewAmt decimal(18,4) NULL, [user] varchar(200) NULL, patientid bigint NULL);
 CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount varchar(20) NULL,
@@ -657,7 +804,7 @@ CREATE TABLE Rx_Drug_History (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Na
   Modified_Date datetime NULL, createdBy varchar(100) NULL, ModifiedBy varchar(100) NULL, drugeditrecordid bigint NULL);
 CREATE TABLE Rx_Drugtrackinglist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, drugid bigint NULL, CreatedBy varchar(100) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Emar (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL);
+CREATE TABLE Rx_Emar (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
 CREATE TABLE Rx_Eyeconsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
   AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
   Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
@@ -673,7 +820,8 @@ CREATE TABLE Rx_Insurancegroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, group
 CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
   LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_Medtelsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL);
+  SendToPortNo varchar(200) NULL, Url varchar(500) NULL,
+  apiKey varchar(500) NULL);
 CREATE TABLE Rx_Motsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
   AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
   Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
@@ -686,7 +834,8 @@ CREATE TABLE Rx_Ohmdatalog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataType 
 CREATE TABLE Rx_Onceautorefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, processdate datetime NULL, rxid bigint NULL, [status] int NULL);
 CREATE TABLE Rx_Pdrdata (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, PdrRequest varchar(max) NULL,
   PdrResponse varchar(max) NULL, ConfirmationRequest varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Phncpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ncpdp varchar(200) NULL, DisplayText varchar(200) NULL);
+CREATE TABLE Rx_Phncpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ncpdp varchar(200) NULL, DisplayText varchar(200) NULL, NPI varchar(20) NULL,
+  Active int NULL);
 CREATE TABLE Rx_Responsereport (RecordID bigint IDENTITY(1,1) PRIMARY KEY, isdisplay int NULL);
 CREATE TABLE Rx_Reverseq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, rxid bigint NULL, ComputerID varchar(100) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
@@ -701,9 +850,23 @@ CREATE TABLE Rx_Scriptprosetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, act
 CREATE TABLE Rx_Sentsms (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
   FirstName varchar(200) NULL, LastName varchar(200) NULL, MobilePhone varchar(200) NULL, SentExternalID varchar(100) NULL,
   MessageBody varchar(max) NULL, MessageType varchar(200) NULL, IsManual int NULL, IsSent int NULL,
-  DateCreated datetime NULL DEFAULT getdate(), messagetext varchar(max) NULL, externalid varchar(100) NULL);
+  DateCreated datetime NULL DEFAULT getdate(), messagetext varchar(max) NULL, externalid varchar(100) NULL,
+  RxID bigint NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
+  ToPhoneNumber varchar(30) NULL, IsRead int NULL, ErrorText varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_Smssetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, istransferoutmessage int NULL, Url varchar(200) NULL,
-  UserName varchar(200) NULL, APIKey varchar(200) NULL, SMSPhoneNo varchar(200) NULL);
+  UserName varchar(200) NULL, APIKey varchar(200) NULL, SMSPhoneNo varchar(200) NULL,
+  TextMessageServiceName int NULL, RingRxUserName varchar(1000) NULL, RingRxPassword varchar(1000) NULL,
+  RingRxPhoneNo varchar(1000) NULL, WillCallRx varchar(1000) NULL, SMSPrintQText varchar(1000) NULL,
+  IsWillCallRx int NULL, AutoSendFromVQ int NULL, BirthdayMessage varchar(1000) NULL, IsBirthdayMessage int NULL,
+  PromotionalMessage varchar(1000) NULL, IsPromotionalMessage int NULL, PromotionalMessageSchedule varchar(1000) NULL,
+  NewPatient varchar(1000) NULL, TransferoutMessage varchar(1000) NULL, TransferoutMessageDefault varchar(1000) NULL, IsNewPatient int NULL, NoRefillsInRefillReminder varchar(1000) NULL,
+  RefillDueInRefillReminder varchar(1000) NULL, IsRefillDueInRefillReminder int NULL,
+  IsNoRefillInRefillReminder int NULL, MissingPatient varchar(1000) NULL, ChargeAccOverdueReminder varchar(1000) NULL,
+  ChargeAccOverdueReminderEmail varchar(1000) NULL, RxReadyToPickup varchar(1000) NULL,
+  CustomerReview varchar(1000) NULL, DaysAfterFill varchar(1000) NULL, TransferOutHours varchar(1000) NULL,
+  IsCustomerReview int NULL, IseRxOnHoldAutoSaved int NULL, eRxOnHoldAutoSaved varchar(1000) NULL,
+  IsAutoTransferOutMessage int NULL, AutoTransferOutMessage varchar(1000) NULL, ModifiedBy varchar(1000) NULL,
+  ModifiedDate datetime NULL);
 CREATE TABLE Rx_Suspendpatientmaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
 CREATE TABLE Rx_Todoaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, actionname varchar(200) NULL, active int NULL);
 CREATE TABLE Rx_Todolist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ActionID bigint NULL, Note varchar(max) NULL,
@@ -714,13 +877,18 @@ CREATE TABLE Rx_Vividsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigi
   AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
   Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
 CREATE TABLE Rx_Vividsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
+  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL,
+  AutoSend int NULL);
 CREATE TABLE SS_MsgType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
 CREATE TABLE SS_PrescriberMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, spi varchar(200) NULL, activestarttime datetime NULL,
   activeendtime datetime NULL, servicelevel varchar(200) NULL, city varchar(200) NULL, npi varchar(200) NULL,
   statelicensenumber varchar(200) NULL, primarytelephone varchar(200) NULL, fax varchar(200) NULL);
 CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(),
-  msgid varchar(100) NULL, isother int NULL);
+  msgid varchar(100) NULL, isother int NULL, RelatesToMsgID varchar(100) NULL,
+  MsgType varchar(50) NULL, [From] varchar(50) NULL, ResponseMsg varchar(max) NULL, IsXml int NULL, EPCS int NULL, RefilledFromRxID varchar(50) NULL,
+  PatientName varchar(200) NULL, DOB varchar(20) NULL, PrescriberName varchar(200) NULL, NDC varchar(20) NULL, DrugName varchar(200) NULL,
+  Notes varchar(1000) NULL, DeniedReason varchar(1000) NULL, IsDenied int NULL, IsRead int NULL, IsDeleted int NULL, IsPrint int NULL,
+  PrintedBy varchar(50) NULL, SentDate datetime NULL);
 CREATE TABLE SS_Request (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(), rxid bigint NULL,
   Req_MsgID varchar(100) NULL, Res_MsgID varchar(100) NULL, [to] varchar(200) NULL, msgtype varchar(200) NULL);
 CREATE TABLE Sup_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorAccountNumber varchar(200) NULL, IsActive int NULL);
@@ -740,9 +908,42 @@ CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint
   PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
 CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
 CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
-  [State] bigint NULL, Zip varchar(20) NULL);
+  [State] bigint NULL, Zip varchar(20) NULL, [Status] int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL);
 CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_CloudBackupSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TranslateTextMessage int NULL,
+  TranslatePatientEducation int NULL, TranslateLabelWarning int NULL, GooleTranslater int NULL, GooleTranslaterKey varchar(500) NULL);
+CREATE TABLE Rx_DiscardAfterSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LabelName varchar(200) NULL, Days int NULL,
+  CotrolledRxDays int NULL, ApplyOnLabel int NULL);
+CREATE TABLE Rx_NexiptelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, Url varchar(500) NULL,
+  apiKey varchar(500) NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL);
+CREATE TABLE Rx_ScanSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ScanType varchar(100) NULL, Active int NULL);
+CREATE TABLE Rx_RxExpiryDateSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxControlClass varchar(50) NULL, ExpiryDays int NULL);
+CREATE TABLE RX_NursingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CycleType varchar(100) NULL, [Status] varchar(10) NULL);
+CREATE TABLE Rx_LTCDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, [FileName] varchar(1000) NULL,
+  Active int NULL, CreatedDate datetime NULL, FileDesc varchar(500) NULL);
+-- GARLADOR.DBAdmin: the admin database's client stores and the queries queued for them.
+CREATE TABLE AdvRxClients (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NCPDP varchar(20) NULL, ClientName varchar(200) NULL, Active int NULL,
+  IsSSClientOnly int NULL);
+CREATE TABLE AdvRxDBExecuted (RecordID bigint IDENTITY(1,1) PRIMARY KEY, QueryID varchar(50) NULL, NCPDP varchar(20) NULL, IsExecuted int NULL,
+  Active int NULL);
+CREATE TABLE Rx_VirtualPayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, FirstName varchar(100) NULL,
+  LastName varchar(100) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL, City varchar(100) NULL, State varchar(50) NULL,
+  Zip varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, PaymentAmount decimal(18,2) NULL, TrackingNumber varchar(50) NULL,
+  PayMode varchar(50) NULL, PaymentDate datetime NULL, PaymentReceived int NULL, ApprovalNo varchar(50) NULL, CreatedBy bigint NULL);
+CREATE TABLE Rx_SMSMessageType (ID bigint IDENTITY(1,1) PRIMARY KEY, MessageType varchar(100) NULL, Active int NULL);
+-- src/BelmeRix/HL7 (the incoming message queue): the phone system's (NexIPTel, Medtel) requests and settings and the
+-- patients who signed up on the web portal (the refill requests are Rx_RefillResponse above).
+CREATE TABLE rx_NexiptelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, transactionType varchar(50) NULL, rxNumber varchar(50) NULL,
+  lastName varchar(100) NULL, firstName varchar(100) NULL, phoneNumber varchar(30) NULL, lastPrescriptionFillDate varchar(20) NULL,
+  Notes varchar(1000) NULL, callBackPhoneNumber varchar(30) NULL, callBackPhoneNumberType varchar(5) NULL,
+  updatePhoneNumberInPatientProfile varchar(5) NULL, sendRefillRequestToPrescriber varchar(5) NULL, Saved int NULL,
+  ActionDate datetime NULL, ActionBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE rx_MedtelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CmdID varchar(10) NULL, MsgID varchar(100) NULL, RXNum varchar(50) NULL,
+  AuthID varchar(50) NULL, DeliveryMethod varchar(50) NULL, Request varchar(max) NULL, Response varchar(max) NULL, Saved int NULL,
+  Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE AdvancedConnect_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LastName varchar(100) NULL, FirstName varchar(100) NULL,
+  DOB varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, Saved int NULL, Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
 -- vaccination requests and EZScript coverage history the administration screens read and write.
@@ -830,6 +1031,13 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 
   ('1', 193, 1, 0), ('1', 209, 1, 0), ('1', 210, 1, 0), ('1', 213, 1, 0), ('1', 221, 1, 0), ('1', 228, 1, 0), ('1', 242, 1, 0),
   ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
+INSERT INTO SS_Master (Code, [Description], [Type]) VALUES ('Retail', 'Retail', 'SpecialtyID'), ('LongTermCare', 'Long Term Care', 'SpecialtyID');
+
+-- src/BelmeRix/Administration (payments, shipping) and SureScript: the virtual payments and their pay-by-text links,
+-- the cash ledger the shipping payments post to, the e-prescribing messages received, the texts sent and the start user's rights to
+-- these queues.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 211, 1, 0), ('1', 280, 1, 0), ('1', 438, 1, 0), ('1', 450, 1, 0),
+  ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 531, 1, 0), ('1', 534, 1, 0);
 CREATE VIEW Rxv_Process AS SELECT p.*, pt.PName, d.Drug_Name, prs.PrescriberName FROM RX_Process p
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID;
