@@ -809,9 +809,13 @@ begin
 end $$;
 
 -- GetRxHistory: what was done to an Rx (its TTransactions), oldest first.
-create or replace function GetRxHistory(rxid text) returns table ("Description" text, "Details" text, "CreatedDate" timestamp) language sql as $$
-  select t."desc"::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), t.createddate
-  from ttransactions t left join rx_user u on u.recordid::text = t.createdby
+create or replace function GetRxHistory(rxid text) returns table ("SNo" bigint, "Rx#" text, "Fill_Date" text, "Description" text,
+  "Details" text, "InsPlan" text, "RPH" text, "User" text, "Dated" text, "ClaimID" text, "CreatedDate" timestamp) language sql as $$
+  select row_number() over (order by t.createddate, t.recordid), p.rxprintid::text, to_char(p.fill_date, 'MM/DD/YYYY'), t."desc"::text,
+    to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM') || ' - ' || coalesce(t."desc", '') || coalesce(' - ' || u.username, ''), i.plancode::text,
+    t.rphid::text, u.username::text, to_char(t.createddate, 'MM/DD/YYYY HH12:MI AM'), t.claimid::text, t.createddate
+  from ttransactions t left join rx_user u on u.recordid::text = t.createdby left join rx_process p on p.recordid = t.refid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
   where t.refid = tonum(GetRxHistory.rxid) order by t.createddate, t.recordid $$;
 
 -- dbo.fn_IsNonZeroNumeric: 1 when the value is a number other than 0.
@@ -1331,16 +1335,22 @@ create or replace function WinRx_GetNursingHomes(pharmacycode text) returns tabl
   select n.nursing_homename::text, n.facilitycode::text from rx_nursinghome n
   where coalesce(n.facilitycode, '') <> '' and coalesce(n.status, 1) = 1 order by 1 $$;
 
--- The claims of the transmission screens (BLL.RxTransmission). GetAllTransmission: the patients with Rxs waiting in the
--- transmission queue (RxStatus 2), with the screen's filter (condition) on Rxv: the Rx with its patient's type.
-create or replace function GetAllTransmission(queue text, condition text default '') returns setof refcursor language plpgsql as $$
-declare c refcursor;
-begin
-  open c for execute 'select row_number() over (order by max(Rxv.PName)) "SNo", false "Select", Rxv.PatientID "PatientID", max(Rxv.PName)::text "Patient",
-      case max(coalesce(Rxv.PatientType, 233)) when 234 then ''LTC'' else ''Retail'' end "PatType", count(*) "RxCount"
-    from (select p.*, pt.PName, pt.PatientType from RX_Process p left join RX_Patient pt on pt.RecordID = p.PatientID) Rxv
-    where Rxv.RxStatus = 2 ' || coalesce(condition, '') || ' group by Rxv.PatientID';
-  return next c;
+-- GetAllTransmission: the Rxs waiting in the transmission queue; condition is the screen's filter over Rxv (patient type,
+-- user, patient).
+create or replace function GetAllTransmission(queue text, condition text default '') returns table("SNo" bigint, "RecordID" bigint,
+  "RxID" bigint, "PatientID" bigint, "Rx#" varchar, "FillDate" text, "Patient" varchar, "Drug" varchar, "NDC" varchar, "Qty" numeric,
+  "Ins Plan" varchar, "Active" text, "AutoRef" text, "RPH" varchar, "Tech" varchar, "Type" text, "InsuranceID" bigint, "Status" int,
+  "Transmit Date" text, "Transmit Time" text) language plpgsql as $$ begin
+  return query execute 'select row_number() over (order by rxv.recordid), rxv.recordid, rxv.rxid, rxv.patientid, rxv.rxprintid,
+    to_char(rxv.fill_date, ''MM/DD/YYYY''), rxv.pname, rxv.drug_name, rxv.ndc_productid, rxv.qtyfilled, rxv.plancode,
+    case coalesce(rxv.status, 1) when 1 then ''Y'' else ''N'' end, case coalesce(rxv.autorefill, 0) when 1 then ''Y'' else ''N'' end,
+    rxv.rph, rxv.tech, case coalesce(rxv.isrefill, 0) when 1 then ''R'' else ''N'' end, rxv.insuranceplanid, rxv.status,
+    to_char(rxv.createddate, ''MM/DD/YYYY''), to_char(rxv.createddate, ''HH24:MI'') from (select t.recordid, t.rxid, p.patientid,
+    p.rxprintid, p.fill_date, pt.pname, d.drug_name, d.ndc_productid, p.qtyfilled, p.autorefill, p.isrefill, u.username rph, p.tech, coalesce(i.plancode, ''CASH'')::varchar plancode, p.insuranceplanid,
+    t.status, t.createddate, pt.patienttype, nullif(t.createdby, '''')::bigint createdby from transmissionlog t join rx_process p on
+    p.recordid = t.rxid left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+    left join rx_user u on u.recordid::text = p.rphid where coalesce(t.status, 1) in (1, 4)) rxv where 1 = 1 ' || coalesce(condition, '');
 end $$;
 -- The accepted claims not reversed: of an Rx number (GetAllTransmitQ, "ReversalbyRxId") or of a patient
 -- (GetAllReversalTransmission, "ReversalbyPatientName"), newest first.
@@ -1363,16 +1373,18 @@ create or replace function GetAllReversalTransmission(searchby text, value text)
   select * from claims_transmitted(case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then GetAllReversalTransmission.value end,
     case when GetAllReversalTransmission.searchby = 'ReversalbyRxId' then '0' else GetAllReversalTransmission.value end) $$;
 
--- AddRxTransmission: queues the Rx for transmission (once).
-create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
-  authorizationno text default null, createdby text default null, rphid text default null, patientname text default null, drugname text default null)
-  returns table (errorcode text) language plpgsql as $$
-begin
-  insert into rx_autotransmitqueue (rxid, status, tobeprocesseddate)
-  select tonum(AddRxTransmission.rxid), tonum(AddRxTransmission.status), localtimestamp
-  where not exists (select 1 from rx_autotransmitqueue q where q.rxid = tonum(AddRxTransmission.rxid));
+-- AddRxTransmission: queues the Rx for claim transmission (status 1, waiting) once.
+create or replace function AddRxTransmission(status text default null, rxid text default null, recordid text default null,
+  claimtransid text default null, authorizationno text default null, createdby text default null, rphid text default null,
+  patientname text default null, drugname text default null) returns table(errorcode text) language plpgsql as $$ begin
+  if not exists (select 1 from transmissionlog t where t.rxid = AddRxTransmission.rxid::bigint and coalesce(t.status, 1) = 1) then
+    insert into transmissionlog (rxid, status, patientname, drugname, createdby, rphid)
+      values (AddRxTransmission.rxid::bigint, coalesce(nullif(AddRxTransmission.status, '')::int, 1), AddRxTransmission.patientname,
+        AddRxTransmission.drugname, AddRxTransmission.createdby, AddRxTransmission.rphid);
+  end if;
   return query select 'Success'::text;
 end $$;
+
 -- UpdateClaimTransID: the Rx takes the claim's result (Status); the claim (ClaimTransID) is accepted with its authorization
 -- number, and a claim it replaces (ClaimTransRecordID, 0 none) is reversed by it.
 create or replace function UpdateClaimTransID(status text default null, rxid text default null, recordid text default null, claimtransid text default null,
@@ -1380,6 +1392,7 @@ create or replace function UpdateClaimTransID(status text default null, rxid tex
   claimtransrecordid text default '0') returns table (errorcode text) language plpgsql as $$
 begin
   update rx_process p set rxstatus = tonum(UpdateClaimTransID.status), modifieddate = localtimestamp where p.recordid = tonum(UpdateClaimTransID.rxid);
+  if UpdateClaimTransID.status = '2' then delete from transmissionlog t where t.rxid = tonum(UpdateClaimTransID.rxid); end if;
   update rx_claimtransmission c set isclaimaccepted = 1, authorizationno = UpdateClaimTransID.authorizationno where c.recordid = tonum(claimtransid);
   update rx_claimtransmission c set isreversed = 1, reversedclaimtransmitid = tonum(claimtransid)
   where c.recordid = tonum(claimtransrecordid) and tonum(claimtransrecordid) <> 0;
@@ -1692,9 +1705,9 @@ begin
   return next c;
 end $$;
 
--- dbo.fn_ParseDelimitedStrings: the values of a delimited list (the screens list Rx statuses, numbers).
-create or replace function fn_ParseDelimitedStrings(list text, delimiter text) returns table (value numeric) language sql immutable as $$
-  select tonum(x) from unnest(string_to_array(list, delimiter)) x where tonum(x) is not null $$;
+-- fn_ParseDelimitedStrings: the parts of a delimited list (the screens' "in (select value from ...)" filters).
+create or replace function fn_ParseDelimitedStrings(string text, delimiter text) returns table (value text) language sql immutable as $$
+  select trim(x) from unnest(string_to_array(string, delimiter)) x where trim(x) <> '' $$;
 
 -- The nursing homes' Rxs (BLL.NursingHomeReports): NHRxLog and LTCProductionQReport list them with the screen's filter
 -- (FilteringCondition, "and ..." on PR: the Rx, and the patient's NursingID).
@@ -1715,9 +1728,32 @@ begin
     where coalesce(P.NursingID, 0) <> 0 ' || coalesce(filteringcondition, '');
   return next c;
 end $$;
-create or replace function NHRxLog(filteringcondition text) returns setof refcursor language sql as $$ select nh_rxrows(NHRxLog.filteringcondition) $$;
-create or replace function LTCProductionQReport(filteringcondition text) returns setof refcursor language sql as $$
-  select nh_rxrows(LTCProductionQReport.filteringcondition) $$;
+
+-- NHRxLog: the nursing home Rx log: the Rx, their count, and the Rx count of each patient.
+create or replace function NHRxLog(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor; total refcursor; patients refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', case coalesce(PR.PrintOnMAR::text, ''0'') when ''1'' then ''Y'' else ''N'' end "Mar",
+    n.Nursing_HomeName::text "LTC", case when exists (select 1 from rx_labelprintlog l where l.RxID = PR.RecordID) then ''Y'' else ''N'' end "LP",
+    case when coalesce(PR.eMarID::text, '''') not in (''0'', '''') then ''Y'' else ''N'' end "eMar", case coalesce(PR.Status::text, ''1'') when ''1'' then ''Y'' else ''N'' end "Active" '
+    || nh_rx(filteringcondition);
+  return next rows;
+  open total for execute 'select count(*) "Total" ' || nh_rx(filteringcondition);
+  return next total;
+  open patients for execute 'select PR.PatientID "PatientID", max(PR.PName)::text "Patient", count(*) "RxCount", ''LTC''::text "PatType" '
+    || nh_rx(filteringcondition) || ' group by PR.PatientID order by 2';
+  return next patients;
+end $$;
+
+-- LTCProductionQReport: the LTC Rx to produce, with their home, its e-mail and what was sent back.
+create or replace function LTCProductionQReport(filteringcondition text) returns setof refcursor language plpgsql as $$
+declare rows refcursor;
+begin
+  open rows for execute 'select ' || nh_rx_columns() || ', n.Nursing_HomeName::text "NH_Name", n.EmailID::text "LTCEmail",
+    case when coalesce(PR.RxRefillID::text, ''0'') = ''0'' then ''New'' else ''Refill'' end "LTCRx", ''''::text "Notes", ''N''::text "RxImg", ''''::text "ScanRx",
+    ''N''::text "SentToLTC", ''''::text "LTCProductionAckBy", ''''::text "LTCProductionAckDate" ' || nh_rx(filteringcondition);
+  return next rows;
+end $$;
 
 -- PatientMgmtProgramQ: the management program's assessments of the Rxs filled between the dates (of a patient type,
 -- nursing home, patient; 0 all; compound 1: compounds only): the initial assessments, the patients with their count,
@@ -1962,3 +1998,16 @@ create or replace function nh_rx_columns() returns text language sql immutable a
     case coalesce(PR.IsTreatment::text, ''0'') when ''1'' then ''Y'' else ''N'' end "MaintMAR",
     case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "eMarID", ''''::text "eMarType",
     to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate"' $$;
+
+-- Rxp_PendingQ: the Rxs whose fill is pending (PendingStatus set): what was dispensed and remains, and the drug's quantity in hand.
+create or replace function Rxp_PendingQ() returns table("Recordid" bigint, "FillDate" timestamp, "Rx#" varchar, "PatientName" varchar, "Drug" varchar,
+  "Status" varchar, "Dis" numeric, "Rem" numeric, "QtyInHand" numeric, "Pendingstatus" int) language sql as $$
+  select p.recordid, p.fill_date, p.rxprintid, pt.pname, d.drug_name, m.shortdesc, p.qtyfilled, p.qtyrem, d.qty_in_hand, p.pendingstatus
+    from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
+    left join mrxstatus m on m.id = p.rxstatus where coalesce(p.pendingstatus, 0) <> 0 order by p.fill_date desc;
+$$;
+
+-- Rx_RemoveFromTransmitQ: takes the Rx off the claim transmission queue.
+create or replace function Rx_RemoveFromTransmitQ(rxid text) returns setof integer language plpgsql as $$ begin
+  delete from transmissionlog t where t.rxid = Rx_RemoveFromTransmitQ.rxid::bigint;
+end $$;
