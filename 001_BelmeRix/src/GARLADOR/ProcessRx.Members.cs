@@ -277,17 +277,6 @@ namespace GARLADOR
         public void GetPatientOnlineRegistrationData()
         {
         }
-
-        /// <summary>Puts the Rx entry into add mode: no Rx handed over, the entry cleared for a new Rx.</summary>
-        public void Addmode()
-        {
-            OpenMode = 1;
-            RxRecordIDForEdit = null;
-            txtPatient.TextBox1.Text = txtDrug.TextBox1.Text = txtQtyFilled.Text = txtFees.Text = "";
-            txtPatient.Tag = txtDrug.Tag = "0";
-            txtCost.textBox1.Text = txtTotal.textBox1.Text = "";
-            OldTotal = OldqtyFilled = "0";
-        }
     }
 }
 

@@ -111,8 +111,6 @@ namespace GARLADOR.Controls
         public string XMLFieldDisplay { get; set; } = "";
         public int x { get; set; }
         public int y { get; set; }
-        // 3 while the screen that adds the searched record is opening (the Rx entry sets it), else 0.
-        public int indication { get; set; }
 
         /// <summary>
         /// The ValueMember of the row taken ("" when none).
