@@ -153,8 +153,8 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
   FacilityCode varchar(50) NULL,
-  Address varchar(500) NULL, Address2 varchar(200) NULL, City varchar(200) NULL, [State] int NULL,
-  Zip varchar(200) NULL, Phone varchar(200) NULL, Fax varchar(200) NULL, Remark varchar(200) NULL, eMarID int NULL, CycleInfo varchar(200) NULL, BillingCycle int NULL, LtcBilling int NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
+  Address varchar(500) NULL, Address2 varchar(200) NULL, City varchar(200) NULL, [State] int NULL, Zip varchar(200) NULL,
+  Phone varchar(200) NULL, Fax varchar(200) NULL, Remark varchar(200) NULL, eMarID int NULL, CycleInfo varchar(200) NULL, BillingCycle int NULL, LtcBilling int NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
   MorningTo varchar(200) NULL, NoonFrom varchar(200) NULL, NoonTo varchar(200) NULL, EveningFrom varchar(200) NULL,
   EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL,
   LoadMarFromSig int NULL, Address1 varchar(200) NULL,
@@ -320,7 +320,8 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
   AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
-  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL, ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL,
+  ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL,
+  ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL,
   IsAutomation int NULL, IsVivid int NULL, IsScriptPro int NULL, isSentParataPassware int NULL, ParataPasswareSentDate datetime NULL, SigInfo varchar(500) NULL,
   ModifiedBy varchar(50) NULL, Sig varchar(500) NULL, Lbls int NULL, IsWorkmen int NULL, IsEsigned int NULL,
   Basic_of_cost int NULL, IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, Prior_Auth varchar(200) NULL,
@@ -497,9 +498,10 @@ CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailF
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
   BCCTo varchar(200) NULL,
-  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL, CCTo varchar(200) NULL,
-  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL,
-  AutoRefillQDateRageValue varchar(20) NULL, AutoTransmitQDateRageValue varchar(20) NULL,
+  UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL,
+  CCTo varchar(200) NULL,
+  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL, AutoRefillQDateRageValue varchar(500) NULL,
+  AutoTransmitQDateRageValue varchar(500) NULL,
   ActiveAutoReport int NULL, AutoDeliveryLog int NULL, AutoPrintAutoRefillRequestFailedRx int NULL,
   AutoPrintFaxError int NULL, AutoRefill int NULL, AutoSendeMar int NULL, AutoTransmit int NULL, LMQ int NULL,
   PatRemarkPOS int NULL, PatRemarkRx int NULL, RefillPOPup int NULL, SendAutoRefReqExpRx int NULL,
@@ -785,7 +787,7 @@ CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID b
 
 -- GARLADOR.profile and the screens it opens (RefillReminder, the to-do, urgent and sync queues): the refill settings
 -- saved, the claim reversal and automation queues; the start's user may edit, refill, delete and inactivate Rxs.
-CREATE TABLE Rx_Refill (RxID varchar(50) NULL, MachineKey varchar(100) NULL);
+CREATE TABLE Rx_Refill (RxID bigint NULL, MachineKey varchar(100) NULL);
 CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL);
 CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
@@ -848,7 +850,7 @@ CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Ac
 CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL,
   ProcessedDate datetime NULL);
 CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Status int NULL, PrintDate datetime NULL, ReportID varchar(20) NULL, ReportName varchar(200) NULL,
-  DateRange varchar(20) NULL, Frequency varchar(50) NULL, PrintMode varchar(50) NULL, ComputerID varchar(200) NULL, EmailID varchar(500) NULL,
+  DateRange varchar(20) NULL, Frequency varchar(50) NULL, PrintMode varchar(50) NULL, ComputerID varchar(200) NULL, EmailID varchar(200) NULL,
   ComputerName varchar(200) NULL);
 CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle varchar(100) NULL, Active int NULL);
 CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, modifieddate datetime NULL,
@@ -894,8 +896,8 @@ CREATE TABLE Rx_Rtslabeldesign (RecordID bigint IDENTITY(1,1) PRIMARY KEY, itemi
   DrugBarcodeHeight int NULL, DrugBarcodeWidth int NULL);
 CREATE TABLE Rx_Scriptprosetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, ServiceName varchar(100) NULL,
   ReceivingIP varchar(100) NULL);
-CREATE TABLE Rx_Sentsms (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL, FirstName varchar(100) NULL, LastName varchar(100) NULL, MobilePhone varchar(30) NULL, SentExternalID varchar(50) NULL, MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL,
-  IsSent int NULL, DateCreated datetime NULL, MessageText varchar(max) NULL,
+CREATE TABLE Rx_Sentsms (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL, FirstName varchar(100) NULL, LastName varchar(100) NULL, MobilePhone varchar(30) NULL, SentExternalID varchar(50) NULL,
+  MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL, IsSent int NULL, DateCreated datetime NULL, MessageText varchar(max) NULL,
   ExternalID varchar(50) NULL,
   RxID bigint NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
   ToPhoneNumber varchar(30) NULL, IsRead int NULL, ErrorText varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
