@@ -1372,26 +1372,37 @@ create or replace function ChargeAccountStatement_New(billingids text default nu
 create or replace function ProfileRxRows(patid bigint, rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
   "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
   "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
-  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int)
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int, "Expiry" timestamp,
+  "CreatedDate" timestamp, "VirtualRPH" int, "UserType" int, "patient" text)
 language sql as $$
   select false, row_number() over (order by p.Fill_Date desc, p.RecordID desc), p.RecordID, p.RecordID, coalesce(p.ParentRxID, p.RecordID),
     p.DrugID, p.PrescriberID, p.RxPrintID::text, p.Fill_Date, d.Drug_Name::text, p.QtyFilled, p.Refills, p.QtyRem, p.Days,
     coalesce(i.PlanCode, 'CASH')::text, p.Total, p.Copay, coalesce(s.ShortDesc, '')::text, coalesce(ds.ShortDesc, '')::text,
     trim(coalesce(pr.LName, '') || ' ' || coalesce(pr.FName, '')), case when p.PrintOnMAR = '1' then 'YES' else '0' end,
-    coalesce(p.Status, 1), p.RxStatus, coalesce(o.RxControlClass, 0), case when coalesce(p.QtyRem, 0) > 0 then 1 else 0 end, coalesce(o.SuspendRx, 0)
+    coalesce(p.Status, 1), p.RxStatus, coalesce(o.RxControlClass, 0), case when coalesce(p.QtyRem, 0) > 0 then 1 else 0 end, coalesce(o.SuspendRx, 0),
+    coalesce(p.Written_Date, p.Fill_Date) + interval '1 year', p.CreatedDate, 0, 0, pt.PName::text
   from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join RX_Prescriber pr on pr.RecordID = p.PrescriberID
     left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID left join RX_Insurance i on i.RecordID = ip.Plan_ID
     left join MRxStatus s on s.ID = p.RxStatus left join MRxDeliveryStatus ds on ds.ID = p.Dispense_Status
-    left join Rx_RxOther o on o.RxID = p.RecordID
+    left join Rx_RxOther o on o.RxID = p.RecordID left join RX_Patient pt on pt.RecordID = p.PatientID
   where (patid is null or p.PatientID = patid) and (rxno is null or p.RxPrintID = rxno or p.RxSearchID = rxno) $$;
 create or replace function ProfileRx(patientid text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
   "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
   "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
-  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(nullif(patientid, '')::bigint, null) $$;
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int, "Expiry" timestamp,
+  "CreatedDate" timestamp, "VirtualRPH" int, "UserType" int, "patient" text) language sql as $$ select * from ProfileRxRows(nullif(patientid, '')::bigint, null) $$;
 create or replace function DisplayProfileByRxID(rxno text) returns table ("Select" boolean, "SNo" bigint, "RecordID" bigint,
   "RxID" bigint, "ParentRxID" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
   "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
-  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int) language sql as $$ select * from ProfileRxRows(null, rxno) $$;
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "IsQtyRem" int, "SuspendRx" int, "Expiry" timestamp,
+  "CreatedDate" timestamp, "VirtualRPH" int, "UserType" int, "patient" text) language sql as $$ select * from ProfileRxRows(null, rxno) $$;
+-- DisplayProfileSaved: the Rxs saved to the refill list (Rx_Refill), of this computer (its hard disk id) or all.
+create or replace function DisplayProfileSaved(harddiskid text) returns table ("select" boolean, "SNo" bigint, "RecordId" bigint,
+  "Rxid" bigint, "parentrxid" bigint, "DrugID" bigint, "PrescriberID" bigint, "RxPrintID" text, "FillDate" timestamp, "DrugName" text,
+  "Qty" numeric, "Ref" numeric, "Rem" numeric, "Days" int, "Plan" text, "Total" numeric, "Copay" numeric, "RxS" text, "Dis" text,
+  "Prescriber" text, "MAR" text, "Status" int, "Rxstatus" int, "rxcontrolclass" int, "Isqtyrem" int, "SuspendRx" int, "Expiry" timestamp,
+  "CreatedDate" timestamp, "VirtualRPH" int, "UserType" int, "patient" text) language sql as $$ select * from ProfileRxRows(null, null) r
+  where r."RecordID" in (select RxID from Rx_Refill where coalesce(DisplayProfileSaved.harddiskid, '') = '' or MachineKey = DisplayProfileSaved.harddiskid) $$;
 
 -- RefillReminderRows: the Rxs falling due for refill between two dates (by due or fill date), of one patient when
 -- given, as the refill reminder's grids show them (Ref > 0: refillable now; else a refill request is needed).

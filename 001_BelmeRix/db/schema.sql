@@ -660,7 +660,7 @@ CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID b
 
 -- GARLADOR.profile and the screens it opens (RefillReminder, the to-do, urgent and sync queues): the refill settings
 -- saved, the claim reversal and automation queues; the start's user may edit, refill, delete and inactivate Rxs.
-CREATE TABLE Rx_Refill (RxID varchar(50) NULL);
+CREATE TABLE Rx_Refill (RxID bigint NULL, MachineKey varchar(100) NULL);
 CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL);
 CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());

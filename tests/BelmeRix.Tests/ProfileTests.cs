@@ -190,5 +190,26 @@ namespace BelmeRix.Tests
                     Assert.Equal(screen == "UrgentRxQ" ? new[] { "NO RECORD FOUND." } : new string[0], Popups(() => Assert.NotNull(main.OpenScreen(screen))).ToArray());
             }
         }
+
+        [Fact]
+        public void SavedProfilesListTheSavedRxsAndDeleteThem()
+        {
+            string u;
+            NewPatient(out u);
+            string rx = Scalar("select RecordID from RX_Process where RxPrintID = 'A" + u + "'");
+            DB.ExecuteQuery("insert into Rx_Refill (RxID, MachineKey) values ('" + rx + "', '" + GlobalVariables.harddiskid + "')");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Form f = null;
+                Assert.Empty(Popups(() => f = main.OpenScreen("Refills")));
+                DataGridView grid = Grid(f);
+                Assert.Contains("A" + u, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["RxPrintID"].Value.ToString()));
+                Assert.Equal("Delete", Get<Button>(f, "btnDelete").Text);
+                grid.Rows.Cast<DataGridViewRow>().First(r => r.Cells["RxPrintID"].Value.ToString() == "A" + u).Cells["select"].Value = true;
+                Popups(() => Call(f, "btnAdd_Click"));
+                Assert.Equal("0", Scalar("select count(*) from Rx_Refill where RxID = '" + rx + "'"));
+            }
+        }
     }
 }

@@ -26,7 +26,7 @@ namespace GARLADOR
         {
             if (this.dgvPatient.Rows.Count > 0)
             {
-                this.objRx_ProfileOption = new BelmeRix.Rx_ProfileOption();
+                this.objRx_ProfileOption = new Rx_ProfileOption();
                 this.objRx_ProfileOption.__grpExpired.Visible = false;
                 this.objRx_ProfileOption.__grpFax.Visible = true;
                 this.objRx_ProfileOption.__grpNoRefillRemaining.Visible = false;

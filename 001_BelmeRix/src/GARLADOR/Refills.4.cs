@@ -487,7 +487,7 @@ namespace GARLADOR
         }
         private void btnRefillReminder_Click(object sender, EventArgs e)
         {
-            ((ProcessRx)this.ParentForm).LoadForm(new BelmeRix.Processing.RefillReminder());
+            ((ProcessRx)this.ParentForm).LoadForm(new RefillReminder());
         }
         protected override void Dispose(bool disposing)
         {

@@ -136,7 +136,7 @@ namespace GARLADOR
             foreach (DataGridViewColumn col in dgvPatient.Columns)
             {
                 col.ReadOnly = col.Name.ToLower() != "select";
-                if (",recordid,rxid,parentrxid,drugid,prescriberid,status,rxstatus,rxcontrolclass,isqtyrem,suspendrx,sig,patient,".Contains("," + col.Name.ToLower() + ","))
+                if (",recordid,rxid,parentrxid,drugid,prescriberid,status,rxstatus,rxcontrolclass,isqtyrem,suspendrx,sig,patient,expiry,createddate,virtualrph,usertype,".Contains("," + col.Name.ToLower() + ","))
                     col.Visible = false;
             }
             dgvPatient.Columns["Select"].HeaderText = "";
