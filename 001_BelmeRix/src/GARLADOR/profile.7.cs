@@ -85,7 +85,8 @@ namespace GARLADOR
                 PatientSuspended = p["Suspended"].ToString() == "1";
                 lblPatStatus.Text = PatientSuspended ? "Suspended" : p["Status"].ToString() == "0" ? "In-Active" : "Active";
                 btnMedSync.Text = p["MedSync"].ToString() == "1" ? "Sync : Enrolled" : "Sync : Not Enrolled";
-                DataTable dtCount = Sp.Query("select (select count(*) from RX_Process where PatientID = @ID and RxStatus = 11) FnRx", "@ID", Sp.Id(txtPName.Tag.ToString()));
+                DataTable dtCount = Sp.Query("select count(*) FnRx from RX_Process p join Rx_RxOther o on o.RxID = p.RecordID where p.PatientID = @ID "
+                    + "and o.RxControlClass = 2 and p.Fill_Date > getdate()", "@ID", Sp.Id(txtPName.Tag.ToString()));
                 lnkFnRx.Text = "F.N. Rx : " + dtCount.Rows[0]["FnRx"];
             }
             BindSearchRx(true);
