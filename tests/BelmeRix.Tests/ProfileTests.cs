@@ -184,8 +184,9 @@ namespace BelmeRix.Tests
             {
                 main.Show();
                 profile p = Opened(main, patient);
-                foreach (string link in new[] { "linkLabel3_LinkClicked", "lnkFnRx_LinkClicked" })
+                foreach (string link in new[] { "linkLabel3_LinkClicked", "lnkFnRx_LinkClicked", "lblTotalDue_Click" })
                     Assert.Empty(Popups(() => Call(p, link, null, null)));
+                Assert.Contains(main.MdiChildren, f => f is BelmeRix.MedSync.MedSyncEnrollment);
                 foreach (string screen in new[] { "ToDoListQ", "UrgentRxQ", "EnrollSynchronizationQ", "NotEnrollSyncronizationQ", "PatientManagementProgramQ", "SyncRx", "SaveRxFromFaxInbox" })
                     Assert.Equal(screen == "UrgentRxQ" ? new[] { "NO RECORD FOUND." } : new string[0], Popups(() => Assert.NotNull(main.OpenScreen(screen))).ToArray());
             }

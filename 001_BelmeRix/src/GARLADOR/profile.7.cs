@@ -662,9 +662,14 @@ namespace GARLADOR
             lbl_____OverDue_Click(sender, e);
         }
 
+        /// <summary>The sync button: the patient's med sync enrollment.</summary>
         private void lblTotalDue_Click(object sender, EventArgs e)
         {
-            NoPatient();
+            if (NoPatient())
+                return;
+            BelmeRix.MedSync.MedSyncEnrollment f = new BelmeRix.MedSync.MedSyncEnrollment();
+            f.PatientID = txtPName.Tag.ToString().Trim();
+            ((ProcessRx)ParentForm).LoadForm(f);
         }
 
         private void btnselectall1_MouseEnter(object sender, EventArgs e)
