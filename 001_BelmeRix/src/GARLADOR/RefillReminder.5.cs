@@ -83,7 +83,7 @@ namespace GARLADOR
                 dsRefillInfo.Tables.Add(Part(dtAll, "Ref > 0"));
                 dsRefillInfo.Tables.Add(Part(dtAll, "Ref <= 0"));
                 DataTable dtPres = Sp.Query("select false \"Select\", 0 \"SNo\", RecordID \"PrescriberID\", 0 \"TotalRx\", trim(coalesce(LName, '') || ' ' || coalesce(FName, '')) \"Prescriber\", "
-                    + "Address \"Address\", City \"City\", State \"State\", Zip \"Zip\", Office_Phone \"Phone\", Fax_Phone \"Fax\", Sure_Scripts_SPI \"SSActive\" from RX_Prescriber where 1 = 0");
+                    + "Address \"Address\", City \"City\", State \"State\", Zip \"Zip\", Office_Phone \"Phone\", Fax_Phone \"Fax\", Sure_Scripts_SPI \"SPI\", '' \"SSActive\" from RX_Prescriber where 1 = 0");
                 foreach (DataRow dr in dsRefillInfo.Tables[1].Rows)
                 {
                     DataRow[] found = dtPres.Select("PrescriberID = " + (dr["PrescriberID"] is DBNull ? "0" : dr["PrescriberID"].ToString()));
@@ -91,7 +91,7 @@ namespace GARLADOR
                         found[0]["TotalRx"] = Convert.ToInt32(found[0]["TotalRx"]) + 1;
                     else if (!(dr["PrescriberID"] is DBNull))
                         dtPres.Merge(Sp.Query("select false \"Select\", 0 \"SNo\", RecordID \"PrescriberID\", 1 \"TotalRx\", trim(coalesce(LName, '') || ' ' || coalesce(FName, '')) \"Prescriber\", "
-                            + "Address \"Address\", City \"City\", State \"State\", Zip \"Zip\", Office_Phone \"Phone\", Fax_Phone \"Fax\", Sure_Scripts_SPI \"SSActive\" from RX_Prescriber where RecordID = @ID",
+                            + "Address \"Address\", City \"City\", State \"State\", Zip \"Zip\", Office_Phone \"Phone\", Fax_Phone \"Fax\", Sure_Scripts_SPI \"SPI\", '' \"SSActive\" from RX_Prescriber where RecordID = @ID",
                             "@ID", dr["PrescriberID"]));
                 }
                 for (int i = 0; i < dtPres.Rows.Count; i++)
