@@ -641,8 +641,8 @@ CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY K
 CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle int NULL);
 CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, modifieddate datetime NULL,
   OriginalAmt decimal(18,4) NULL, NewAmt decimal(18,4) NULL, [user] varchar(200) NULL, patientid bigint NULL);
-CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount decimal(18,4) NULL,
-  reportfromdate datetime NULL, reporttodate datetime NULL, invoiceno varchar(200) NULL, id bigint NULL,
+CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount varchar(20) NULL,
+  reportfromdate varchar(20) NULL, reporttodate varchar(20) NULL, invoiceno varchar(200) NULL, id bigint NULL,
   CreatedDate datetime NULL DEFAULT getdate(), PatientID bigint NULL, billingID bigint NULL, ReportType varchar(200) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
 CREATE TABLE Rx_Chargeaccpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ChargeAccEditType int NULL, RxID bigint NULL,
   BillingID bigint NULL, PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL,
@@ -840,3 +840,64 @@ CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID,
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;
+-- The Rx with its patient, drug and prescriber as the labels and the dispensing machines read it.
+CREATE VIEW RXV_LabelDesign AS SELECT
+  p.RecordID RecordID, p.RecordID RxID, p.PatientID PatientID, p.InsurancePlanId InsurancePlanId, p.PrescriberId PrescriberId,
+  p.DrugId DrugId, p.Orderedqty Orderedqty, p.QtyFilled QtyFilled, p.Cost Cost, p.Fee Fee, p.total total, p.Basic_of_cost Basic_of_cost,
+  CAST(NULL AS varchar(50)) U_C_Charges, p.Refill_Exp_Date Refill_Exp_Date, p.Prior_Auth_Type Prior_Auth_Type, p.Prior_Auth Prior_Auth,
+  p.Dispense_Status Dispense_Status, pt.Delivery Delivery, pt.Delivery_Driver Delivery_Driver, p.Other_cov_Code Other_cov_Code,
+  CAST(NULL AS varchar(50)) Ad, p.Lbls Lbls, p.Rx_Origin Rx_Origin, p.Rx_Override Rx_Override, p.[Status] [Status],
+  CAST(NULL AS varchar(50)) LongRemark, p.CreatedDate CreatedDate, p.ModifiedDate ModifiedDate, pt.FName FName, pt.LName LName,
+  CAST(NULL AS varchar(50)) [Patient Name], pt.[Address] [Address], pt.DOB DOB, pt.Phone Phone, d.Drug_Name Drug_Name,
+  d.NDC_ProductID NDC_ProductID, d.Control_Class Control_Class, d.Drug_AWP Drug_AWP, d.Pkg_Size Pkg_Size,
+  d.Acquisition_Cost Acquisition_Cost, CAST(NULL AS varchar(50)) Last_Price_Update, CAST(NULL AS varchar(50)) Default_Daw,
+  CAST(NULL AS varchar(50)) Price_Code, d.Qty_In_Hand Qty_In_Hand, CAST(NULL AS varchar(50)) FamilyID, p.RxStatus RxStatus,
+  p.Refills Refills, p.Tech Tech, p.Rph Rph, p.ScanRx ScanRx, p.Due_Date Due_Date, p.Days Days, p.Written_Date Written_Date,
+  p.Fill_Date Fill_Date, p.SigInfo Sig, p.IsPRN IsPRN, p.IsTreatment IsTreatment, p.Timings Timings, CAST(NULL AS varchar(50)) FormType,
+  p.DiscontinueDate DiscontinueDate, p.DAW DAW, pt.Zip Zip, pt.City City, CAST(NULL AS varchar(50)) Signature,
+  CAST(NULL AS varchar(50)) EKey, pt.PatientType PatientType, p.Copay Copay, CAST(NULL AS varchar(50)) IsCMSPartDbenefit,
+  CAST(NULL AS varchar(50)) MedicaidIDNumber, CAST(NULL AS varchar(50)) IsMedicadSubrogate, pt.PatientIDQaulifier PatientIDQaulifier,
+  pt.SocialSecurityNo SocialSecurityNo, pt.Gender Gender, pt.[State] [State], pt.IsPregnant IsPregnant, pt.EmailID EmailID,
+  pt.IsSmoker IsSmoker, CAST(NULL AS varchar(50)) Expr1, CAST(NULL AS varchar(50)) PrimaryCareProviderIDQual,
+  CAST(NULL AS varchar(50)) PrimaryCareProviderID, CAST(NULL AS varchar(50)) PrimaryCareProviderLastName, p.IsRefill IsRefill,
+  p.ParentRxID ParentRxID, d.Compound_Drug Compound_Drug, d.Unit_Of_Measure Unit_Of_Measure, CAST(NULL AS varchar(50)) LevelOfService,
+  p.IntermediateAuthTypeID IntermediateAuthTypeID, CAST(NULL AS varchar(50)) IntermediateAuthID,
+  CAST(NULL AS varchar(50)) Product_ID_Qualifier, p.IsWorkmen IsWorkmen, pt.NursingID NursingID, p.RxPrintID RxPrintID,
+  CAST(NULL AS varchar(50)) Reference_Qualifier, d.DrugDosageForm DrugDosageForm, d.DrugStrength DrugStrength, d.DrugRoute DrugRoute,
+  d.DrugColour DrugColour, d.DrugShape DrugShape, d.DrugImprint DrugImprint, d.DrugImage DrugImage, d.AWPUpdatedDate AWPUpdatedDate,
+  CAST(NULL AS varchar(50)) Fed_Mec_Price, CAST(NULL AS varchar(50)) WholeSaleUpdatedDate, CAST(NULL AS varchar(50)) Direct_Price,
+  d.RetailCashPrice RetailCashPrice, CAST(NULL AS varchar(50)) RetailPrice, CAST(NULL AS varchar(50)) Quick_Code,
+  d.Manufacturer Manufacturer, d.Drug_Type Drug_Type, d.Min_Qty_On_Hand Min_Qty_On_Hand, d.Qty_In_Hand Current_Qty_On_Hand_old,
+  CAST(NULL AS varchar(50)) Maximum_Refills, CAST(NULL AS varchar(50)) Refills_Expire_In, d.Lot_Exp_Date Lot_Exp_Date,
+  CAST(NULL AS varchar(50)) Others, d.Lot Lot, d.Generic_Drug Generic_Drug, CAST(NULL AS varchar(50)) GenericCode,
+  CAST(NULL AS varchar(50)) TherapeuticClass, CAST(NULL AS varchar(50)) NY_DVS_Code, CAST(NULL AS varchar(50)) Category_Of_Service,
+  CAST(NULL AS varchar(50)) [340B_Drug], CAST(NULL AS varchar(50)) Remark, d.Active_Drug Active_Drug, CAST(NULL AS varchar(50)) Expr2,
+  d.Created_Date Created_Date, d.Modified_Date Modified_Date, pt.PName PName, pt.Work_Phone Work_Phone, pt.Cell_Phone Cell_Phone,
+  pt.ChargeAccount ChargeAccount, pt.LabelLanguage LabelLanguage, CAST(NULL AS varchar(50)) DispenseMethod, pt.LocationCode LocationCode,
+  CAST(NULL AS varchar(50)) Expr3, CAST(NULL AS varchar(50)) Expr4, CAST(NULL AS varchar(50)) AlergyCode1,
+  CAST(NULL AS varchar(50)) AlergyCode2, CAST(NULL AS varchar(50)) AlergyCode3, CAST(NULL AS varchar(50)) AlergyCode5,
+  CAST(NULL AS varchar(50)) AlergyCode4, CAST(NULL AS varchar(50)) DiagnosisCode1, CAST(NULL AS varchar(50)) DiagnosisCode2,
+  pt.RefiilRemind RefiilRemind, CAST(NULL AS varchar(50)) DiagnosisCode3, CAST(NULL AS varchar(50)) QuickCode,
+  CAST(NULL AS varchar(50)) [340BPatient], CAST(NULL AS varchar(50)) Expr5, CAST(NULL AS varchar(50)) ShortRemark,
+  CAST(NULL AS varchar(50)) Expr6, pt.MaritalStatus MaritalStatus, CAST(NULL AS varchar(50)) FamilyName,
+  CAST(NULL AS varchar(50)) Family_Fax, CAST(NULL AS varchar(50)) Family_Email, CAST(NULL AS varchar(50)) Expr7,
+  CAST(NULL AS varchar(50)) Expr8, pt.RoomNo RoomNo, CAST(NULL AS varchar(50)) AdmissionDate, pt.FloorNo FloorNo, pt.BedNo BedNo,
+  pt.HeightInch HeightInch, pt.Weight Weight, pt.HeightFt HeightFt, pt.AttendingPhysician AttendingPhysician,
+  pt.AlternatePhysician AlternatePhysician, pt.Diet Diet, pt.BillingType BillingType, CAST(NULL AS varchar(50)) Expr9,
+  CAST(NULL AS varchar(50)) Expr10, CAST(NULL AS varchar(50)) DateSigned, CAST(NULL AS varchar(50)) HIPAARemark,
+  CAST(NULL AS varchar(50)) SigImage, pr.PrescriberName PrescriberName, CAST(NULL AS varchar(50)) Expr11, CAST(NULL AS varchar(50)) Expr12,
+  pr.DEA_Number DEA_Number, pr.State_License State_License, pr.Profession_Code Profession_Code, pr.NPI NPI, CAST(NULL AS varchar(50)) Expr13,
+  CAST(NULL AS varchar(50)) DPS, CAST(NULL AS varchar(50)) Expr14, pr.Active_Presciber Active_Presciber,
+  pr.Sure_Scripts_SPI Sure_Scripts_SPI, pr.Clinic_Name Clinic_Name, pr.AMA_Speciality_Code AMA_Speciality_Code,
+  CAST(NULL AS varchar(50)) [Version], pr.Service_Level_New Service_Level_New, pr.Service_Level_Ref Service_Level_Ref,
+  pr.Service_Level_Cng Service_Level_Cng, pr.Service_Level_Rxf Service_Level_Rxf, CAST(NULL AS varchar(50)) Expr15,
+  CAST(NULL AS varchar(50)) Expr16, CAST(NULL AS varchar(50)) Expr17, CAST(NULL AS varchar(50)) Expr18, pr.AssPresciber AssPresciber,
+  pr.Office_Phone Office_Phone, CAST(NULL AS varchar(50)) Expr19, CAST(NULL AS varchar(50)) Expr20, pr.Fax_Phone Fax_Phone,
+  pr.Alt_Phone Alt_Phone, p.DAW daw1, CASE WHEN pt.LabelLanguage ~ '^[0-9]+$' THEN CAST(pt.LabelLanguage AS bigint) END MonographLanguage
+  FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber pr ON pr.RecordID = p.PrescriberID;
+-- The PRN (as needed) Rxs with their patient, drug and prescriber, as the APD form samples print them.
+CREATE VIEW RXV_PRNReport AS SELECT p.RecordID RxID, p.RxGroupID, p.RxPrintID, p.PatientID, pt.PName, pt.NursingID, p.DrugID, d.Drug_Name,
+  d.Generic_Drug, p.SigInfo, p.Written_Date, p.Fill_Date, p.Timings, pr.PrescriberName, pr.DEA_Number
+  FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
+  LEFT JOIN RX_Prescriber pr ON pr.RecordID = p.PrescriberID WHERE coalesce(p.IsPRN, 0) = 1;
