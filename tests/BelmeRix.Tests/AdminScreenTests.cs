@@ -171,7 +171,7 @@ namespace BelmeRix.Tests
                 Popups(() => Call(form, "btnPayment_Click"));
                 Assert.True(form.IsSuccess);
             }
-            Assert.Equal("12.50|CreditCard", Scalar("select convert(varchar(20), Credit) + '|' + PaymentModeDesc from pos_cashledger where ItemDesc = '" + tracking + "'"));
+            Assert.Equal("12.50|CreditCard", Scalar("select convert(varchar(20), convert(decimal(18,2), Credit)) + '|' + PaymentModeDesc from pos_cashledger where ItemDesc = '" + tracking + "'"));
             Assert.Equal("CreditCard", Scalar("select ShippingPayMode from RX_Process where TrackingNumber = '" + tracking + "'"));
         }
 
