@@ -11,7 +11,8 @@ dotnet build BelmeRix.sln -nologo -v q -c Debug
 export STANDIN_PORT=${STANDIN_PORT:-$((56000 + $(pwd | cksum | cut -d' ' -f1) % 1000))}
 exec 9>/tmp/belmerix-test-$STANDIN_PORT.lock; flock 9
 trap 'stubs/SqlServerStandIn/server.sh stop' EXIT
-stubs/SqlServerStandIn/server.sh start 9>&-
+# Every run starts from the schema and the start's rows alone.
+stubs/SqlServerStandIn/server.sh fresh 9>&-
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 out=$(mktemp)
 status=0

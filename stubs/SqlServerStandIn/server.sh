@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Stands in for SQL Server: "start" runs Debian's PostgreSQL in .pgdata on 127.0.0.1:55432 (App.config's
 # DSN; STANDIN_PORT sets another), loads compat.sql, the program's schema (T-SQL, through the stand-in) when the database is empty,
-# and its procedures; "stop" stops it. As root the server runs as the postgres user.
+# and its procedures; "fresh" starts it on a new, empty database; "stop" stops it. As root the server runs as the postgres user.
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd); root=$(cd "$here/../.." && pwd)
 data="$root/.pgdata" port=${STANDIN_PORT:-55432} bin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
@@ -9,6 +9,7 @@ as() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
 # A checkout the postgres user can't reach keeps its server's folder under /tmp instead.
 as test -x "$root" || data="/tmp/belmerix-pgdata-$(echo "$root" | cksum | cut -d' ' -f1)"
 if [ "${1:-}" = stop ]; then as "$bin/pg_ctl" -D "$data" -m fast stop >/dev/null 2>&1 || true; exit 0; fi
+if [ "${1:-}" = fresh ]; then as "$bin/pg_ctl" -D "$data" -m fast stop >/dev/null 2>&1 || true; rm -rf "$data"; fi
 if [ ! -f "$data/PG_VERSION" ]; then
   mkdir -p "$data"; [ "$(id -u)" != 0 ] || chown postgres: "$data"
   as "$bin/initdb" -D "$data" -A trust -U postgres >/dev/null

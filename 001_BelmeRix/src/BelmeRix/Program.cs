@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 using GlobalData;
@@ -32,6 +33,7 @@ namespace BelmeRix
         /// </summary>
         public static void LoadSettings()
         {
+            KeepAppConfig();
             GlobalVariables.PharmacyName = ConfigurationManager.AppSettings["PharmacyName"] ?? "";
             GlobalVariables.PharmacyCode = ConfigurationManager.AppSettings["PharmacyCode"] ?? "";
             GlobalVariables.LoggedInUserID = ConfigurationManager.AppSettings["UserID"] ?? "";
@@ -55,6 +57,24 @@ namespace BelmeRix
                 Errorlog.WriteError("Program", "LoadSettings", ex.Message, ex, GlobalVariables.IsTesting, GlobalVariables.PharmacyName,
                     GlobalVariables.ApplicationFolderName + " -  " + GlobalVariables.ApplicationVersion + " -  " + GlobalVariables.ComputerName);
             }
+        }
+
+        static bool appConfigKept;
+
+        /// <summary>
+        /// Under Mono, System.Web's configuration takes ConfigurationManager over at the first
+        /// web-service call, and App.config's settings and connection strings then read as missing;
+        /// this lets the take-over happen now and gives the program its App.config back.
+        /// </summary>
+        static void KeepAppConfig()
+        {
+            FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
+            Type web = Type.GetType("System.Web.Configuration.WebConfigurationManager, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a");
+            if (appConfigKept || Type.GetType("Mono.Runtime") == null || system == null || web == null)
+                return;
+            appConfigKept = true;
+            web.GetMethod("GetSection", new[] { typeof(string) }).Invoke(null, new object[] { "system.web/webServices" });
+            system.SetValue(null, Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
         }
     }
 }
