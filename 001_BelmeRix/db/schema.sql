@@ -5,10 +5,14 @@ CREATE TABLE RX_Master (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(
 CREATE TABLE RX_Pharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(100) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, Fax varchar(20) NULL, NCPDP varchar(20) NULL,
   NPI varchar(20) NULL, DEA varchar(20) NULL, EzMarFacilityID varchar(50) NULL, ServiceType bigint NULL, CreatedDate datetime NULL DEFAULT getdate(),
-  MOT int NULL);
+  MOT int NULL,
+  OHMUser varchar(200) NULL, OHMPassword varchar(200) NULL, OHMUrl varchar(500) NULL, SendInsuranceInfoInKareTransfer int NULL,
+  KareDiscountCardBIN varchar(50) NULL, KareDiscountCardPCN varchar(50) NULL, KareDiscountCardCardID varchar(50) NULL,
+  KareDiscountCardGroupNo varchar(50) NULL, SS_ActiveStartTime datetime NULL, SS_ActiveEndTime datetime NULL,
+  SoftwareVendorID varchar(50) NULL, StoreNumber varchar(50) NULL, SS_ServiceLevel varchar(200) NULL, IsSurescript int NULL);
 CREATE TABLE RX_User (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UserID varchar(50) NOT NULL, UserName varchar(50) NULL,
   FirstName nvarchar(50) NULL, LastName nvarchar(50) NULL, Rph_Initials varchar(10) NULL, UserType int NULL, Status int NULL,
-  AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL);
+  AdminUser bit NULL, PharmacyManager bit NULL, Password varchar(200) NULL, VirtualRPH int NULL);
 CREATE TABLE RX_ApplicationModule (RecordId bigint IDENTITY(1,1) PRIMARY KEY, ApplicationId varchar(50) NULL, ModuleName varchar(100) NULL,
   GroupModule varchar(100) NULL);
 CREATE TABLE UserRights (RecordId bigint IDENTITY(1,1) PRIMARY KEY, UserId varchar(50) NULL, AppId bigint NULL, FullAccess int NULL, [ReadOnly] int NULL);
@@ -22,8 +26,8 @@ CREATE TABLE Rx_RefillRequestLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxI
 CREATE TABLE Rx_ClaimTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ActiveTransmission varchar(50) NULL, IsCOB int NULL,
   TransactionType varchar(10) NULL, PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL,
   Request varchar(max) NULL, FullRequest varchar(max) NULL, Response varchar(max) NULL, PatientName varchar(100) NULL, IsClaimAccepted int NULL,
-  IsReversed int NULL, ReversedClaimTransmitID bigint NULL, IsPartialFill int NULL, AuthorizationNo varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(),
+  IsReversed int NULL, ReversedClaimTransmitID bigint NULL, IsPartialFill int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(), AuthorizationNo varchar(50) NULL,
   ParticularRequest varchar(max) NULL, AlbenorUpload int NULL);
 CREATE TABLE Rx_EligibilityTransmission (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsCOB int NULL, TransactionType varchar(10) NULL,
   PatientID bigint NULL, InsurancePlanID bigint NULL, RxID bigint NULL, NoOfRx int NULL, RxIDs varchar(max) NULL, SingleRequest varchar(max) NULL,
@@ -48,9 +52,9 @@ CREATE TABLE RX_Insurance (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PlanCode v
   NCPDP_Version varchar(200) NULL, Provider_ID_Qualifier varchar(200) NULL, PlanGroupID varchar(200) NULL,
   PrescriberStatement varchar(200) NULL, MedicaidAgencyNo varchar(200) NULL,
   MedicaidSubrogationInternalControlNo varchar(200) NULL, GenericFee varchar(200) NULL, BrandFee varchar(200) NULL,
-  Provider_Id varchar(50) NULL,
+  Provider_Id varchar(50) NULL, IsEVP int NULL,
   Created_Date datetime NULL, Modified_Date datetime NULL, Address varchar(500) NULL, Pharmacy_No varchar(200) NULL,
-  Precriber_ID_To_Transmit varchar(200) NULL, IsEVP int NULL, AlbenorUpload int NULL);
+  Precriber_ID_To_Transmit varchar(200) NULL, AlbenorUpload int NULL);
 CREATE TABLE RX_InsurancePlan (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, Plan_ID bigint NULL,
   PrimaryPlan int NULL, BIN varchar(100) NULL, Cardholder_Name varchar(100) NULL, CardID varchar(50) NULL, Copay_Per_Brand varchar(20) NULL,
   Copay_Per_Gen varchar(20) NULL, Dept_Eig varchar(20) NULL, FacilityID varchar(50) NULL, GroupNo varchar(50) NULL, Home_Plan varchar(50) NULL,
@@ -133,12 +137,14 @@ CREATE TABLE RX_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PName varcha
   SocialSecNo varchar(50) NULL, NursingID bigint NULL, ChargeAccount varchar(50) NULL, Suspended int NULL, Delivery varchar(50) NULL,
   RefiilRemind varchar(50) NULL, [Status] int NULL DEFAULT 1, ApplyPriceStructure int NULL, AutoRefill int NULL, MedSync int NULL,
   MedSyncEnrollDate datetime NULL, MedSyncDate datetime NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate varchar(30) NULL, SuspendedReason varchar(200) NULL,
-  MName varchar(200) NULL, AddressLine2 varchar(500) NULL, LocationCode varchar(200) NULL, Delivery_Driver varchar(200) NULL,
+  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL, MName varchar(100) NULL, AddressLine2 varchar(200) NULL, LocationCode varchar(200) NULL, Delivery_Driver varchar(200) NULL,
   MaritalStatus varchar(200) NULL, IsSmoker int NULL, IsPregnant int NULL, FloorNo varchar(200) NULL, RoomNo varchar(200) NULL,
   BedNo varchar(200) NULL, Weight varchar(200) NULL, HeightFt varchar(200) NULL, HeightInch varchar(200) NULL,
   AttendingPhysician varchar(200) NULL, AlternatePhysician varchar(200) NULL, Diet varchar(200) NULL, BillingType varchar(200) NULL,
-  IsPrintOnMar int NULL, PaymentType varchar(200) NULL, EMarID int NULL, AlbenorUpload int NULL, MOT int NULL, KarePatient int NULL, Reference varchar(200) NULL,
-  LabelLanguage varchar(10) NULL, Remarks varchar(500) NULL);
+  IsPrintOnMar int NULL, PaymentType varchar(200) NULL, eMarID bigint NULL, AlbenorUpload int NULL, MOT int NULL, KarePatient int NULL, Reference varchar(200) NULL, NexIpTel int NULL, NimbleRx int NULL, SMS int NULL,
+  ShippingFName varchar(100) NULL, ShippingLName varchar(100) NULL, ShippingAddress varchar(200) NULL,
+  ShippingAddress2 varchar(200) NULL, ShippingCity varchar(100) NULL, ShippingState bigint NULL, ShippingZip varchar(20) NULL,
+  ShippingPhone varchar(30) NULL, ShippingEmail varchar(200) NULL);
 CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bigint NULL, PName varchar(200) NULL,
   [Address] varchar(200) NULL, City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL,
   Work_Phone varchar(50) NULL, Cell_Phone varchar(50) NULL, EmailID varchar(200) NULL, DOB datetime NULL, PatientType bigint NULL,
@@ -147,11 +153,31 @@ CREATE TABLE RX_Patient_History (EditPatientID bigint IDENTITY(1,1) PRIMARY KEY,
   CreatedDate datetime NULL, ModifiedDate varchar(30) NULL);
 CREATE TABLE RX_NursingHome (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Nursing_HomeName varchar(200) NULL, [Status] varchar(10) NULL,
   FacilityCode varchar(50) NULL,
-  Address varchar(500) NULL, Address2 varchar(500) NULL, City varchar(200) NULL, [State] varchar(200) NULL, Zip varchar(200) NULL,
-  Phone varchar(200) NULL, Fax varchar(200) NULL, Remark varchar(500) NULL, EMarID int NULL, CycleInfo varchar(500) NULL,
-  BillingCycle varchar(200) NULL, LtcBilling varchar(200) NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
+  Address varchar(500) NULL, Address2 varchar(200) NULL, City varchar(200) NULL, [State] int NULL, Zip varchar(200) NULL,
+  Phone varchar(200) NULL, Fax varchar(200) NULL, Remark varchar(200) NULL, eMarID int NULL, CycleInfo varchar(200) NULL, BillingCycle int NULL, LtcBilling int NULL, IsDispillTimeSlot int NULL, MorningFrom varchar(200) NULL,
   MorningTo varchar(200) NULL, NoonFrom varchar(200) NULL, NoonTo varchar(200) NULL, EveningFrom varchar(200) NULL,
-  EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL);
+  EveningTo varchar(200) NULL, BedFrom varchar(200) NULL, BedTo varchar(200) NULL, AlbenorUpload int NULL, MOT int NULL,
+  LoadMarFromSig int NULL, Address1 varchar(200) NULL,
+  Alt_Phone1 varchar(200) NULL, Alt_Phone2 varchar(200) NULL, AdminFName varchar(200) NULL,
+  AdminLName varchar(200) NULL, Default_Attending_Phy varchar(200) NULL,
+  Default_Alternate_Phy varchar(200) NULL, Label_Number varchar(200) NULL,
+  EmailID varchar(200) NULL, Indicate_Refills_Number varchar(200) NULL,
+  Indicate_Control_Refills_Number varchar(200) NULL, Techid int NULL, RefeMarID varchar(200) NULL,
+  Cycleid int NULL, MARTimeFormat varchar(200) NULL, DispenseUsing int NULL, ChargeAccMaxCopayLimit varchar(200) NULL,
+  CashRxMaxLimit varchar(200) NULL, HighCopaylimit varchar(200) NULL, DrugEducation int NULL,
+  AutoGenerateStatement int NULL, MedzoomerFacilityOrder int NULL, AutoGenerateVerbalRx int NULL,
+  SendRxImageToLTC int NULL, DefaultLabel int NULL, PrintOnMar int NULL, [Delivery] int NULL,
+  DefSplPkg int NULL, RefillReminder int NULL, DeliveryType int NULL, LocCode int NULL, IsPassMedicines varchar(200) NULL, DefaultForm int NULL, PrintMarType int NULL,
+  HighCopayTrackLimit varchar(200) NULL, HighCopayTrackLimitLock int NULL, TimeFormat varchar(200) NULL,
+  OneDay varchar(200) NULL, Morning varchar(200) NULL, Bedtime varchar(200) NULL, TwoDay varchar(200) NULL,
+  ThreeDay varchar(200) NULL, FourDay varchar(200) NULL, FiveDay varchar(200) NULL, SixDay varchar(200) NULL,
+  BeforeMeals varchar(200) NULL, AfterMeals varchar(200) NULL, NONE varchar(200) NULL,
+  PRN varchar(200) NULL, CsmsStatus int NULL, IsAutoRefill int NULL, PackageType int NULL, ChargeAccount int NULL,
+  ParataPassware int NULL, CashRegRx int NULL, CashNarcoticRx int NULL, CashControlledRx int NULL, NonCashRegRx int NULL,
+  NonCashNarcoticRx int NULL, NonCashControlledRx int NULL, CycleBilling int NULL, StandingOrder int NULL,
+  CycleDayOfMonth int NULL, LtcGroupID int NULL, DispillDay varchar(200) NULL, DispillDaysToPrint int NULL,
+  NexIpTel int NULL, Medzoomer int NULL, SMS int NULL, NimbleRx int NULL, NCPDP varchar(200) NULL,
+  PharmacyServiceType int NULL, CSMSLogin varchar(200) NULL, CSMSPassword varchar(200) NULL, IsCsms int NULL);
 CREATE TABLE Rx_PatientProfile (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, RxID bigint NULL,
   ParentRxProfileID bigint NULL);
 CREATE TABLE Rx_PatientAlergyMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, AlergyID bigint NULL,
@@ -166,29 +192,14 @@ CREATE TABLE RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varch
   Created_Date datetime NULL DEFAULT getdate(), Modified_Date datetime NULL, CreatedBy varchar(50) NULL, OverrideRetailPrice int NULL,
   RetailCashPrice decimal(18,4) NULL, RetailCashPrice30 decimal(18,4) NULL, RetailCashPrice60 decimal(18,4) NULL,
   RetailCashPrice90 decimal(18,4) NULL, RetailCashPrice120 decimal(18,4) NULL,
-  ModifiedBy varchar(50) NULL, ScanRx varchar(max) NULL, DrugDosageForm varchar(200) NULL, DrugStrength varchar(200) NULL,
+  ModifiedBy varchar(50) NULL, ScanRx varchar(max) NULL,
+  DrugDosageForm varchar(100) NULL, DrugStrength varchar(100) NULL,
   DrugRoute varchar(200) NULL, DrugShape varchar(200) NULL, DrugColour varchar(200) NULL, DrugBColor varchar(200) NULL,
   DrugImprint varchar(200) NULL, BackID varchar(200) NULL, IsManualDrugWarning int NULL, Warning1 varchar(200) NULL,
   Warning2 varchar(200) NULL, Warning3 varchar(200) NULL, Warning4 varchar(200) NULL, Warning5 varchar(200) NULL,
-  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine int NULL, AlbenorUpload int NULL, MOT int NULL);
--- A compound formula (an rx_drug row) and its ingredients with their costs.
-CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
-  Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
-  TimeToMake varchar(50) NULL, PricingCalculation varchar(200) NULL, TallMan varchar(200) NULL, Flavor varchar(100) NULL,
-  FlavorDescription varchar(200) NULL, QuantityMade varchar(20) NULL, BatchYield varchar(20) NULL, QtyRemaining varchar(20) NULL,
-  PCCAID varchar(50) NULL, FormulaID varchar(50) NULL, LogID varchar(50) NULL, Packaging varchar(200) NULL, Equipment varchar(200) NULL,
-  Labeling varchar(200) NULL, StabilityInformation varchar(500) NULL, BeyondUseDate varchar(20) NULL, BeyondUseDateDescription varchar(200) NULL,
-  Instructions varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
-CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
-  ProductIDQualif bigint NULL, Cost money NULL, AcqCost money NULL, Quantity varchar(20) NULL, BasisOfCost bigint NULL, DosagesForm bigint NULL,
-  LotNo varchar(50) NULL, LotExpDate varchar(20) NULL, ModifierCode varchar(50) NULL, ModifierCodeCount int NULL, IngredienProp varchar(20) NULL,
-  ChemicalCode varchar(50) NULL, Volume varchar(20) NULL, Potency varchar(20) NULL, QS int NULL, QSAmount varchar(20) NULL,
-  QSBalance varchar(20) NULL, Wholesaler varchar(100) NULL, BarcodeChecked int NULL, Purity varchar(20) NULL, Balance varchar(20) NULL,
-  ChemInvID varchar(50) NULL, ChemicalDescription varchar(200) NULL, [Status] int NULL DEFAULT 1, CreatedDate datetime NULL DEFAULT getdate(),
-  ModifiedDate datetime NULL);
--- Who turned a drug active or inactive, from which screen.
-CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
-  CreatedBy varchar(50) NULL, CreatedFrom varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+  MonographImage varchar(max) NULL, MonographSpanish varchar(max) NULL, Vaccine int NULL, AlbenorUpload int NULL, MOT int NULL,
+  MedicareNo varchar(20) NULL, MedicaidNo varchar(20) NULL, SigInfo varchar(500) NULL, Direct_Price decimal(18,4) NULL, Fed_Mec_Price decimal(18,4) NULL, Price_Code varchar(20) NULL, MaxQtyOnHand decimal(18,4) NULL, NY_DVS_Code varchar(50) NULL, Remark varchar(500) NULL, SideEffect varchar(500) NULL, TherapeuticClass varchar(100) NULL, PotUnitCode varchar(50) NULL, PrintEduMsg int NULL, Product_ID_Qualifier bigint NULL, [340B_Drug] int NULL, FSAType int NULL, SupplyItem int NULL, IsFormula int NULL DEFAULT 0, AcqCostUpdatedDate datetime NULL, WAC decimal(18,4) NULL, AllowedFroAutomation int NULL,
+  AutoRefill int NULL, AutoTransmit int NULL, CompoundingFee varchar(50) NULL);
 CREATE TABLE FDB_RDAMAPM0_ALRGN_PICKLIST_MSTR (DAM_CONCEPT_ID bigint NULL, DAM_CONCEPT_ID_DESC varchar(200) NULL);
 CREATE TABLE Rx_PatientDiagnosis (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, DiagnosisTypeID bigint NULL,
   DiagnosisCode varchar(50) NULL);
@@ -196,7 +207,7 @@ CREATE TABLE Rx_BackendReason (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Reason
 CREATE TABLE RetailPriceStructure (PriceRange varchar(10) NULL, Price decimal(18,2) NULL, PriceType varchar(50) NULL,
   DrugType varchar(20) NULL, ItemType varchar(20) NULL);
 CREATE TABLE NaursingPriceStructure (NaursingID bigint NULL, PriceRange varchar(10) NULL, Price decimal(18,2) NULL,
-  PriceType varchar(50) NULL, DrugType varchar(20) NULL, ApplyToAll varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL);
+  PriceType varchar(50) NULL, DrugType varchar(20) NULL, ApplyToAll varchar(10) NULL, CopayLimit decimal(18,2) NULL, ItemType varchar(20) NULL, priceslab varchar(10) NULL, AmountFor varchar(20) NULL, apply varchar(10) NULL);
 CREATE TABLE Rx_PatientInitialAssessment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL,
   PrimaryDiagnosis varchar(200) NULL, CounsellingStatus varchar(200) NULL,
   UnspecifiedViralHepatitis varchar(200) NULL, PersonSpokenTo varchar(200) NULL,
@@ -297,7 +308,7 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   ParentRxID bigint NULL, RxRefillID int NULL, PatientID bigint NULL, DrugID bigint NULL, PrescriberID bigint NULL,
   InsurancePlanID bigint NULL, Fill_Date datetime NULL, Due_Date datetime NULL, Days int NULL, QtyFilled decimal(18,4) NULL,
   QtyRem decimal(18,4) NULL, Refills decimal(18,2) NULL, RxStatus int NULL, Dispense_Status int NULL, [Status] int NULL,
-  IsTreatment int NULL, IsPRN int NULL, PrintOnMAR varchar(10) NULL, AutoRefill int NULL, IsRefill int NULL,
+  IsTreatment int NULL, IsPRN int NULL, PrintOnMAR int NULL, AutoRefill int NULL, IsRefill int NULL,
   ApprovedByIns decimal(18,2) NULL, Copay decimal(18,2) NULL, Total decimal(18,2) NULL, RxTotal decimal(18,2) NULL,
   Barcode varchar(50) NULL, UniqueKey varchar(50) NULL, Tech varchar(50) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL,
@@ -307,19 +318,27 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   PreCheckVerifiedDate datetime NULL, PreCheckVerifiedBy bigint NULL, PreCheckVerifiedByRPH bigint NULL,
   ProductVerifiedDate datetime NULL, ProductVerifiedBy bigint NULL, ProductVerifiedByRPH bigint NULL, ScanRx varchar(max) NULL,
   DetructionRx int NULL, DetructionDate datetime NULL, DetructionQty varchar(50) NULL, DetructionDisposition varchar(200) NULL,
-  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
+  AutoBilledID varchar(50) NULL, Timings varchar(200) NULL, DispillQty varchar(200) NULL, EMarID varchar(50) NULL, IsMaintainMar varchar(10) NULL, MarTextTiming varchar(10) NULL,
   IsOtherTime varchar(10) NULL, OtherTimings varchar(200) NULL, PRNDays varchar(50) NULL, PRNType varchar(50) NULL, Reason varchar(500) NULL,
   ProfileOnly int NULL, PaymentStatus varchar(10) NULL, IsTransferOut int NULL,
-  ModifiedBy varchar(50) NULL, SigInfo varchar(500) NULL, Sig varchar(500) NULL, Lbls int NULL, IsWorkmen int NULL, IsEsigned int NULL,
+  ParataPassware int NULL, UrgentRx int NULL, UrgentRxCompleted int NULL,
+  IsAutomation int NULL, IsVivid int NULL, IsScriptPro int NULL, isSentParataPassware int NULL, ParataPasswareSentDate datetime NULL, SigInfo varchar(500) NULL,
+  ModifiedBy varchar(50) NULL, Sig varchar(500) NULL, Lbls int NULL, IsWorkmen int NULL, IsEsigned int NULL,
   Basic_of_cost int NULL, IntermediateAuthTypeID varchar(50) NULL, Prior_Auth_Type int NULL, Prior_Auth varchar(200) NULL,
   SplPackingIndicator varchar(200) NULL, Rx_Override varchar(200) NULL, Rx_Override2 varchar(200) NULL, Rx_Override3 varchar(200) NULL,
-  Other_cov_Code int NULL, PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL, isSentToPrescribeWellness int NULL,
-  PBTPayment decimal(18,4) NULL, ShippingPayMode varchar(200) NULL, AcqCost decimal(18,4) NULL, Cost decimal(18,4) NULL,
+  Other_cov_Code int NULL, PendingStatus int NULL, PartialFillReasonCode varchar(200) NULL, isSentToPrescribeWellness int NULL, PBTPayment int NULL,
+  ShippingPayMode varchar(50) NULL, AcqCost decimal(18,4) NULL, Cost decimal(18,4) NULL,
   Fee decimal(18,4) NULL, OrderedQty decimal(18,4) NULL, Refill_Exp_Date datetime NULL, DiscontinueDate datetime NULL,
-  CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL, TrackingNumber varchar(200) NULL, AlbenorUpload int NULL,
-  SureScriptMsgID varchar(50) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, NimbleRx int NULL,
-  ParataPassware int NULL, Atrium int NULL, DispillQty varchar(200) NULL, UrgentRx int NULL, UrgentRxCompleted int NULL,
-  IsProductVerify int NULL, InsAuditVerify int NULL, AIAction varchar(10) NULL, AIActionDate datetime NULL);
+  CarePointSentDate datetime NULL, SentToCarePoint int NULL, RPH varchar(50) NULL,
+  TrackingNumber varchar(50) NULL, AlbenorUpload int NULL, SureScriptMsgID varchar(100) NULL, Medifriend_id varchar(50) NULL, PaperSignature varchar(200) NULL, MOT int NULL, nimblerx int NULL, Atrium int NULL,
+  IsProductVerify int NULL, InsAuditVerify int NULL, AIAction varchar(10) NULL, AIActionDate datetime NULL, ShippoProvider varchar(50) NULL, ShippoTransactionID varchar(100) NULL,
+  ShippingLabel varchar(200) NULL, ShippingCost varchar(20) NULL, ShippingCollectAmount varchar(20) NULL,
+  ShippingTotal varchar(20) NULL, ShippingDate datetime NULL, ShippedBy bigint NULL, ShippingLabelPrinted int NULL, PBTText int NULL,
+  DriverID bigint NULL, ReceipentName varchar(100) NULL, EsignImage varchar(200) NULL, PatientAccepted int NULL,
+  VirtualRPHAck int NULL, MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL,
+  MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL, MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL,
+  StatOvernightOrderUUID varchar(100) NULL, StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL,
+  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -419,17 +438,17 @@ CREATE TABLE Rx_AutoBillRx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID
   GroupNo varchar(100) NULL, FedID varchar(50) NULL, CreatedBy bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- 003_IVR: the phone refill requests as they came and went, and the fixed-width classes the requests are cut into.
--- The IVR's phone refill messages: the request's fields and the lookup reply's.
 CREATE TABLE IVRIncomingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingMessage varchar(max) NULL, MessageType varchar(10) NULL,
+  CreatedDate datetime NULL DEFAULT getdate(),
   RxNumber varchar(200) NULL, StoreID varchar(200) NULL, PickupStoreID varchar(200) NULL, PIN varchar(200) NULL,
   Reserved varchar(200) NULL, OrderQty varchar(200) NULL, PickupDate varchar(200) NULL, PickupTime varchar(200) NULL,
   DeliveryMethod varchar(200) NULL, PaymentMethod varchar(200) NULL, CallBackPhoneNo varchar(200) NULL, Comment varchar(200) NULL,
-  AuthorizeAdditionalRefills varchar(200) NULL, UniqueID varchar(200) NULL, ReadyCallRequestInd varchar(200) NULL,
+  AuthorizeAdditionalRefills varchar(200) NULL, ReadyCallRequestInd varchar(200) NULL,
   ReadyCallVia varchar(200) NULL, ReadyCallDestination varchar(200) NULL, ReadyCallCellularProvider varchar(200) NULL,
   RxCallAutoNotfyProfileSetting varchar(200) NULL, FaxRequestID varchar(200) NULL, AuthorizegenericSubst varchar(200) NULL,
-  VoiceMailWaiting varchar(200) NULL, FaxStatus varchar(200) NULL, LanguageIndicator varchar(200) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
+  VoiceMailWaiting varchar(200) NULL, FaxStatus varchar(200) NULL, LanguageIndicator varchar(200) NULL);
 CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IncomingID bigint NULL, MessageType varchar(10) NULL,
+  OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(),
   Status varchar(200) NULL, RxNumber varchar(200) NULL, ReassingRXNumber varchar(200) NULL, RefillRemaining varchar(200) NULL,
   QuantityRemaining varchar(200) NULL, ExpirationDate varchar(200) NULL, LastFillDate varchar(200) NULL,
   LastFillDaySupply varchar(200) NULL, LastFillQuantity varchar(200) NULL, LastFillPrice varchar(200) NULL,
@@ -445,10 +464,7 @@ CREATE TABLE IVROutgoingMessage (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Inco
   DrugSubstitutedForNDC varchar(200) NULL, DrugOfferGenericSubstitution varchar(200) NULL, DrugTranferAllowedIndicator varchar(200) NULL,
   DoctorName varchar(200) NULL, DoctorPhone varchar(200) NULL, DoctorFaxNumber varchar(200) NULL, DoctorStreetAddress varchar(200) NULL,
   DoctorCity varchar(200) NULL, DoctorState varchar(200) NULL, DoctorZip varchar(200) NULL, DoctorPreferredContactMethod varchar(200) NULL,
-  RefillInQueue varchar(200) NULL, Reserved varchar(200) NULL,
-  OutgoingMessage varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID bigint NULL, SourceType int NULL, IsRead int NULL,
-  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate());
+  RefillInQueue varchar(200) NULL, Reserved varchar(200) NULL);
 CREATE TABLE IVRTransactionClass (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Code varchar(10) NULL, ClassName varchar(100) NULL, TotalSize int NULL);
 CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TransClassID bigint NULL, FieldName varchar(100) NULL, FieldSize int NULL);
 
@@ -456,18 +472,13 @@ CREATE TABLE IVRTransClassField (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Tran
 -- what names them (merged by VendorFile/MergeVendor), and the delivery device columns of an Rx (DispenceDelivery).
 CREATE TABLE RX_Vendor (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(50) NULL, State bigint NULL, Zip varchar(10) NULL, Phone varchar(20) NULL, [Status] int NULL DEFAULT 1,
-  VendorAccNo varchar(200) NULL);
+  VendorAccNo varchar(50) NULL);
 CREATE TABLE RX_VendorItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL);
--- A drug's stock movement: [Type] Purchased (QtyCredited) or Returned (QtyDebited, RefRecordID: the purchase), InvType its inventory.
 CREATE TABLE RX_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL, DrugID bigint NULL,
   [Type] varchar(50) NULL, InvType bigint NULL, InvoiceNo varchar(50) NULL, PurchaseDate datetime NULL, QtyCredited decimal(18,2) NULL,
   QtyDebited decimal(18,2) NULL, AcqCost decimal(18,4) NULL, Perticular varchar(200) NULL, RefRecordID bigint NULL,
   Qty_In_Hand decimal(18,2) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate(),
   AlbenorUpload int NULL);
-CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
-  [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
--- A drug's stock in each inventory (a column inv_<id> per Rx_InventoryType, added when the type is saved).
-CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
 CREATE TABLE POS_InventoryUpdate (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL);
 CREATE TABLE Sup_POOrderList (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorID varchar(50) NULL,
   DrugID bigint NULL, OrderNo varchar(50) NULL, ItemNo varchar(50) NULL, NDC varchar(200) NULL, UPC varchar(200) NULL,
@@ -487,10 +498,117 @@ CREATE TABLE RX_Miscellaneous (RecordID bigint IDENTITY(1,1) PRIMARY KEY, EmailF
   SMTPServer varchar(200) NULL, SMTPPort varchar(10) NULL, EnableSSL int NULL, DatabaseUpdateEmail varchar(200) NULL,
   SMSUserID varchar(100) NULL, [Password] varchar(100) NULL, MsgType varchar(50) NULL, SMSURL varchar(500) NULL, StampToSend varchar(50) NULL,
   BCCTo varchar(200) NULL,
-  CCTo varchar(200) NULL,
   UsualAndCustomaryCharges varchar(20) NULL, UsualandCustomaryChargeforGeneric varchar(20) NULL, IsDeliveryApplied varchar(10) NULL,
-  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL,
-  AutoRefillQDateRageValue varchar(20) NULL, AutoTransmitQDateRageValue varchar(20) NULL);
+  CCTo varchar(200) NULL,
+  Isvfisetting varchar(10) NULL, VFIHost varchar(200) NULL, VFIUserName varchar(100) NULL, VFIPassword varchar(100) NULL, RePackCharges varchar(20) NULL, AutoRefillQDateRageValue varchar(500) NULL,
+  AutoTransmitQDateRageValue varchar(500) NULL,
+  ActiveAutoReport int NULL, AutoDeliveryLog int NULL, AutoPrintAutoRefillRequestFailedRx int NULL,
+  AutoPrintFaxError int NULL, AutoRefill int NULL, AutoSendeMar int NULL, AutoTransmit int NULL, LMQ int NULL,
+  PatRemarkPOS int NULL, PatRemarkRx int NULL, RefillPOPup int NULL, SendAutoRefReqExpRx int NULL,
+  SendRefillReqInPoint int NULL, Sequence int NULL, ShowDeliveryModule int NULL, [3rdPartyTransmission] int NULL,
+  AddAllRxToDeliveryLog int NULL, AddMaintenanceRxToAutoRefill int NULL, AllergyFreeTextWarning int NULL,
+  AllergyMandatory int NULL, AllergyWarning int NULL, AllergyWarningHardStop int NULL, AllergyWarningInRxEdit int NULL,
+  AllowFillQtyMoreThanOrderQty int NULL, ApplyFillDateOnMisLabel int NULL, ApplyLTCProductionQ int NULL,
+  ApplyProductVerificationQueue int NULL, ApplyRetailPriceWithLinkedDrug int NULL, ApplyVerificationQueue int NULL,
+  AttacheRxImageOnScan int NULL, AutoChangeDispenseStatus int NULL, AutoFllDURCodes int NULL,
+  AutoInActiveRenewalResponse int NULL, AutoLockAdvrx int NULL, AutoMedispanPriceUpdate int NULL,
+  AutoProcessSpecialityDrugeRxQ int NULL, AutoRefBrandDrug int NULL, AutoRefForMaintenanceRx int NULL,
+  AutoRefForPickupRx int NULL, AutoRefGenericDrug int NULL, AutoRefRV int NULL, AutoReport int NULL,
+  AutoSendDueForRefillToNexiptel int NULL, AutoSendNexiptelOutgoingRequest int NULL, AutoTransBrandDrug int NULL,
+  AutoTransGenericDrug int NULL, AutoTransInactiveNDC int NULL, AutoUpdateSigIs int NULL, AutomaticInactive int NULL,
+  BasisOfCost int NULL, BatchTransmitInTQ int NULL, BienialState int NULL, BilledAmount int NULL, BillingMode int NULL,
+  BrandDrugPurchaseWarning int NULL, CRxColumn int NULL, CalDaysSupply int NULL, CarePoint int NULL,
+  CashControlledRx int NULL, CashNarcoticRx int NULL, CashRegRx int NULL, ChangeNDCAI int NULL,
+  ChargeAccForRetailPatient int NULL, ChargeAccMandatoryForLtcPatient int NULL,
+  ChargeAccMultiplePaymentReceivingAddress int NULL, ChargeAccoutAutoPayInPatientMaster int NULL,
+  ChequeNoMandatory int NULL, CreateNewPatientAI int NULL, DURRefillAction int NULL, DaignosisCodeMandatory int NULL,
+  Daw int NULL, DayOfMonthAutoUploadVFIChargeAccAuto int NULL, DayOfMonthEmailChargeAccAuto int NULL,
+  DayOfMonthPrintChargeAccAuto int NULL, DefaulNimbleRxInPatientMaster int NULL,
+  DefaultDiscardAfterDateCompound int NULL, DefaultDiscardAfterDateLTC int NULL, DefaultDiscardAfterDateRetail int NULL,
+  DefaultFaxQueue int NULL, DefaultNexiptelInPatientMaster int NULL, DefaultPatientDeliveryIndicator int NULL,
+  DefaultPatientRefillRemindIndicator int NULL, DefaultRefillZeroOnRxprocessing int NULL,
+  DefaultSelectLongDrugEducationInDrugMaster int NULL, DefaultSelectThePatientLeafletInPatientMaster int NULL,
+  DefaultSelectTheShippingInPatientMaster int NULL, DefaultTextMessageInPatientMaster int NULL, DeliveryLogMsg int NULL,
+  DeliveryLogPreRx int NULL, DeliveryMandatoryForLTCPatent int NULL, DeviceAType int NULL, DeviceBType int NULL,
+  DeviceCType int NULL, DeviceDType int NULL, DiscDateMandatory int NULL, DispDefaultRxOriginCode int NULL,
+  DispDefaultWrittenDate int NULL, DisplayBackupWarning int NULL, DocumentCaptureImageWarning int NULL,
+  DrBarScanVfyQ int NULL, DrugIntraction int NULL, EmailChargeAccAuto int NULL, EmailmandatoryinPatientMaster int NULL,
+  EmarColumn int NULL, FaxSetting int NULL, FaxPrintMultipleRefillRequestOn int NULL, FaxRxAutoReadByAI int NULL,
+  FaxServiceName int NULL, FillControlledRxByAI int NULL, FillFaxRxByAIAuto int NULL, FillHardcopyRxByAI int NULL,
+  FillInterstoreRxAuto int NULL, FillNarcoticRxByAI int NULL, FillRxByAIAuto int NULL, FillRxByAIAutoTransmit int NULL,
+  FillRxIneRxQ int NULL, FillRxOnHoldAutoIneRxQ int NULL, Frequency int NULL, GPColumn int NULL, GPTotal int NULL,
+  GetExistingRxAutoByAI int NULL, HL7Route int NULL, HardStopExpiredRx int NULL, HardStopRefReqSurescript int NULL,
+  HardStopReversal int NULL, HoldRxInVerifyQ int NULL, HoldRxLink int NULL, HoldRxReasonMandatory int NULL,
+  InactiveReasonMandatory int NULL, cmbIndicateControlRefillDue int NULL, cmbIndicateRefillDue int NULL, InvC1 int NULL,
+  InvC2 int NULL, InvC3 int NULL, InvC4 int NULL, InvC5 int NULL, InvC6 int NULL, InvIntraction int NULL,
+  InvRegular int NULL, IsAutoFaxRefReq int NULL, IsAutoRxDisContinue int NULL, IsAutoSureScriptRefReq int NULL, IsDeliveryEsign int NULL, LP int NULL, LTCBrandInVerifyQ int NULL,
+  LTCGenericInVerifyQ int NULL, LTCProductionQForLTCRetail int NULL, LTCRxTypeColumn int NULL,
+  LabelReprintWarning int NULL, LanguageTranslator int NULL, LevelOfEffortMandatory int NULL,
+  LinkEscribeRxManually int NULL, LockCashRx int NULL, LongDrugEducationPrintWarningMessage int NULL,
+  LossMakingValidation int NULL, LtcCashRxInPrintQ int NULL, LtcNonCashRxInPrintQ int NULL, MTSWeakly int NULL,
+  Main_NonMain int NULL, Main_NonMainRetail int NULL, ManageInventoryOfCompoundIngredient int NULL, MarQty int NULL,
+  MedicaidTransmission int NULL, Medifriend int NULL, NHLabel int NULL, NarcoticDrugBackCount int NULL,
+  NdcPurchaseWarning int NULL, NegativeGPWarning int NULL, cmbNetCost int NULL, NetCostCalculationOnClaim int NULL,
+  NonCashControlledRx int NULL, NonCashNarcoticRx int NULL, NonCashRegRx int NULL, OBCDrugChangedHardStop int NULL,
+  OldRxOrder int NULL, OriginDateChangeWhenFillDateChange int NULL, OverdueBalShow int NULL, PDMPCheck int NULL,
+  PDMPCheckWarning int NULL, PDMPRxDispenseStatus int NULL, PDMPRxFilterDateBy int NULL, PDMPUploadMethod int NULL,
+  PDMPVersion int NULL, PMPDays int NULL, PP int NULL, PartialFill int NULL, PatientLeafletPrintWarningMessage int NULL,
+  PatientTypeRV int NULL, PdmpAutomatic int NULL, PdmpUploadAutoService int NULL, PharmacyLog int NULL,
+  PickupDateColumn int NULL, PreCheckQ int NULL, PrintChargeAccAuto int NULL, PrintDifferentPatienteRx int NULL,
+  PrintDropOffAlert int NULL, PrintMode int NULL, PrintRxLogLabel int NULL, PrintShippingLabel int NULL,
+  ProductVerifyForLTCRetail int NULL, ProductVerifyMessageWarning int NULL, ProfileCleanerAuto int NULL,
+  ProfileCleanerPatientType int NULL, QueuesUserWise int NULL, QuickRefillInProfile int NULL, RdaysEqualToTdays int NULL,
+  RefillAllowedForNarcoticDrug int NULL, RefillProfileOnlyRx int NULL, RefillValidatorByAIAuto int NULL,
+  ReimbursementOptimization int NULL, RemoveErxFromQ int NULL, ResetAllWithEscKey int NULL, ResidanceCode int NULL,
+  RetailBrandInVerifyQ int NULL, RetailCashRxInPrintQ int NULL, RetailGenericInVerifyQ int NULL,
+  RetailNonCashRxInPrintQ int NULL, RetailPriceMandatory int NULL, RxShownOnProfile int NULL,
+  RxSortingOnProfile int NULL, RxStatusInProfile int NULL, RxStuckWorkFlowWarning int NULL, RxTypeLTC int NULL,
+  RxVerifiedPrintQPopupWarning int NULL, RxVerifyForLTCRetail int NULL, SRRColumn int NULL, SaveLastUseDrug int NULL,
+  SaveNofLabels int NULL, ScanColumn int NULL, ScanOtherBottleInPVQ int NULL, ScanPreviousImageWarningMessage int NULL,
+  ScanRxQ int NULL, ScanRxStatus int NULL, SelectAllDoageForm int NULL, SendPaymentLinkAuto int NULL,
+  SendTrackingInfoAuto int NULL, ShippingCompany int NULL, ShowInactiveLtcOnReport int NULL,
+  ShowMaintenanceColumnOnProfile int NULL, ShowMarOnProfile int NULL, ShowRemark int NULL, ShowTdaysInProfile int NULL,
+  ShowTotalRefOnRxProcess int NULL, SigCodeMandatory int NULL, SkipManagerPassword int NULL,
+  SortingTypeInDrugSearch int NULL, StopCursorRxOriginCode int NULL, Theme int NULL, TransmitInactiveRx int NULL,
+  TransmitNegativeQOHRx int NULL, UnverifiedRxInDeliveryLog int NULL, UpdateDueDateByPickupDate int NULL,
+  UpdatePriceonlyifPriceisHigher int NULL, UploadVFIChargeAccAuto int NULL, UseSignaturePaid int NULL,
+  cmbUsualCustomaryMarkupForCash int NULL, cmbUsualCustomaryMarkupForCashGeneric int NULL,
+  VQColumn int NULL, ValidateNDC int NULL, ValidateServiceLevel int NULL, VerifyDataEntryOfBrandDrug int NULL,
+  VerifyRxByAI int NULL, VerifyRxStepWise int NULL, VerifyStatus int NULL, WrittenDateColumn int NULL,
+  AutoPriceStartTime datetime NULL, PDMPNotifyTime datetime NULL, ARFinanceCharge varchar(500) NULL,
+  AutoEmail varchar(500) NULL, AutoPrintFaxPrintAfter varchar(500) NULL, AutoPrintNexiptelPrintAfter varchar(500) NULL,
+  AutoRefReqDaysEarly varchar(500) NULL,
+  AutoRunningServicePCID varchar(500) NULL, AutoRunningServicePCName varchar(500) NULL, BillMessage varchar(500) NULL, CMMAPIKey varchar(500) NULL, CMMPassword varchar(500) NULL, CMMSecretKey varchar(500) NULL,
+  CMMUrl varchar(500) NULL, CMMUser varchar(500) NULL, ChargeAccDueDays varchar(500) NULL, CompName varchar(500) NULL,
+  CompoundingFee varchar(500) NULL, ComputerID varchar(500) NULL, ConcordFaxNo varchar(500) NULL,
+  ConcordPassword varchar(500) NULL, ConcordUserID varchar(500) NULL, Controlled varchar(500) NULL,
+  DataBasePath varchar(500) NULL, DateRange varchar(500) NULL, DefaultPriceCode varchar(500) NULL,
+  DeliveryDeviceBExportPath varchar(500) NULL, DeliveryDeviceBImportPath varchar(500) NULL,
+  DeliveryDeviceCExportPath varchar(500) NULL, DeliveryDeviceCImportPath varchar(500) NULL,
+  DeliveryDeviceDExportPath varchar(500) NULL, DeliveryDeviceDImportPath varchar(500) NULL,
+  DirectionCompare varchar(500) NULL, DrugImagePath varchar(500) NULL, EarlyDays120 varchar(500) NULL,
+  EarlyDays30 varchar(500) NULL, EarlyDays45 varchar(500) NULL, EarlyDays60 varchar(500) NULL,
+  EarlyDays90 varchar(500) NULL, EsignExportPath varchar(500) NULL, EsignImagePath varchar(500) NULL,
+  EzScriptPassword varchar(500) NULL, EzScriptURL varchar(500) NULL, EzScriptUserName varchar(500) NULL,
+  FTPPassword varchar(500) NULL, FTPPort varchar(500) NULL, FTPURL varchar(500) NULL, FTPUserName varchar(500) NULL,
+  FeeForThirdParty340BRx varchar(500) NULL, GroundShippingCharge varchar(500) NULL,
+  ImageValidatorPrompt varchar(500) NULL, EsignImportPath varchar(500) NULL, IndicateControlRefillDue varchar(500) NULL,
+  IndicateRefillDue varchar(500) NULL, InternetTransmissionWaitTime varchar(500) NULL, LMNetCostBrand varchar(500) NULL,
+  LMNetCostGeneric varchar(500) NULL, LSPediaAPIKey varchar(500) NULL, LtcCopayLimit varchar(500) NULL,
+  MarTimingPrompt varchar(500) NULL, MedifriendPassword varchar(500) NULL, MedifriendUrl varchar(500) NULL,
+  MedifriendUserName varchar(500) NULL, MedzoomerAPIKey varchar(500) NULL, MedzoomerPharmacyID varchar(500) NULL,
+  MedzoomerURL varchar(500) NULL, MedzoomerpickUpTimeId varchar(500) NULL, NarcRxPassword varchar(500) NULL,
+  NarcRxUserID varchar(500) NULL, Narcotics varchar(500) NULL, NexiptelFaxApiKey varchar(500) NULL,
+  NoOfOrderSheet varchar(500) NULL, OTCFee varchar(500) NULL, OpenAIAPIKey varchar(500) NULL,
+  OpenAIUrl varchar(500) NULL, PDMPCheckUrl varchar(500) NULL, PDMPDateRangeInDays varchar(500) NULL,
+  PMPEmail varchar(500) NULL, ParataPasswareSharedPath varchar(500) NULL, PdmpComputer varchar(500) NULL,
+  PdmpUploadDir varchar(500) NULL, PercentageMarkup varchar(500) NULL, PriceCode varchar(500) NULL, Rec varchar(500) NULL, Recno varchar(500) NULL,
+  RefillValidatorPrompt varchar(500) NULL, Regular varchar(500) NULL, ScanPreviousRx varchar(500) NULL,
+  ScanRxPath varchar(500) NULL, ShippoAccessToken varchar(500) NULL, StatOvernightAPIKey varchar(500) NULL,
+  StatOvernightURL varchar(500) NULL, UPSAccessLicenseNumber varchar(500) NULL, UPSPassword varchar(500) NULL,
+  UPSShipperNumber varchar(500) NULL, UPSUserId varchar(500) NULL, UnbilledDateValue varchar(500) NULL, UsualCustomaryMarkupForCash varchar(500) NULL,
+  UsualCustomaryMarkupForCashGeneric varchar(500) NULL,
+  eRxValidatorPrompt varchar(500) NULL, CreatedDate datetime NULL);
 CREATE TABLE TransferPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Address varchar(200) NULL, City varchar(100) NULL,
   State bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, Fax varchar(50) NULL, NCPDP varchar(20) NULL, NPI varchar(20) NULL,
   DEA varchar(20) NULL, EmailID varchar(200) NULL, IsInterStore int NULL,
@@ -518,6 +636,61 @@ CREATE TABLE RX_ChargeAccGroupTransaction (RecordID bigint IDENTITY(1,1) PRIMARY
   Remark varchar(500) NULL, [Status] varchar(10) NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(50) NULL, CreatedBy varchar(50) NULL,
   ModifiedDate datetime NULL, ModifyBy varchar(50) NULL, ChargeAccEditType varchar(200) NULL);
+
+-- GARLADOR.Drug and src/BelmeRix/Drug, Supplier: a drug's brand/generic links, its price changes, its documents, the
+-- wholesalers' price file rows and the drug's active/inactive changes.
+CREATE TABLE RX_GenDrugBrand (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
+  CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_DrugPriceChangedHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PriceType varchar(20) NULL, DrugID varchar(20) NULL,
+  NDC varchar(20) NULL, AWP varchar(20) NULL, AWPUpdatedDate varchar(30) NULL, PriceChangedBy varchar(100) NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL, OldAWP varchar(20) NULL, OldAWPDate varchar(30) NULL, NewAWP varchar(20) NULL, NewAWPDate datetime NULL);
+CREATE TABLE Rx_DrugDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, [FileName] varchar(500) NULL,
+  Active varchar(1) NULL, CreatedDate datetime NULL, FileDesc varchar(200) NULL);
+CREATE TABLE Sup_VendorDrugPriceDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorAccNo varchar(50) NULL,
+  VendorItemNumber varchar(50) NULL, NDC varchar(20) NULL, UPC varchar(30) NULL, DrugName varchar(200) NULL, Pack varchar(20) NULL,
+  [Size] varchar(20) NULL, ItemType varchar(10) NULL, UnitOfMeasure varchar(20) NULL, AcqCost varchar(20) NULL, AWP varchar(20) NULL,
+  OldAWP varchar(20) NULL, OldAcqCost varchar(20) NULL, Manufacture varchar(200) NULL, Updated int NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_DrugActiveHistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, Active_Drug int NULL,
+  CreatedBy varchar(50) NULL, CreatedFrom varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Sup_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorAccountNumber varchar(50) NULL, CustomerAccountNumber varchar(50) NULL,
+  VendorDrugPriceAccNo varchar(50) NULL, VendorSFTPLogin varchar(100) NULL, VendorSFTPPassword varchar(100) NULL, IsActive int NULL,
+  IsDrugPriceUpdate int NULL);
+CREATE TABLE Sup_VendorInvoiceDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Transfer varchar(10) NULL, TransferFrom varchar(50) NULL,
+  TransferTo varchar(50) NULL, CustomerAccountNumber varchar(50) NULL, VendorAccountNumber varchar(50) NULL, InvoiceNumber varchar(50) NULL,
+  PurchaseOrderNumber varchar(50) NULL, InvoicedDate varchar(20) NULL, VendorItemNumber varchar(50) NULL, UPC varchar(30) NULL,
+  NDC varchar(20) NULL, Pack varchar(20) NULL, [Size] varchar(20) NULL, PkgSize varchar(20) NULL, QtyInvoiced varchar(20) NULL,
+  TotalQty varchar(20) NULL, ItemType varchar(10) NULL, UnitOfMeasurment varchar(20) NULL, UnitPrice varchar(20) NULL,
+  DrugName varchar(200) NULL, InvoiceAmount1 varchar(20) NULL, InvoiceAmount2 varchar(20) NULL, InvoiceAmount3 varchar(20) NULL,
+  CreatedDate datetime NULL, IsUpdated int NULL, ServerRecID varchar(20) NULL, IsSentToClient int NULL);
+-- GARLADOR.ProcessRx (the Rx entry): the pharmacy's default fees and a drug's stock by inventory type.
+CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
+  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
+  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
+  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
+  PMPEmail varchar(200) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL,
+  Indicate_Refills_Number varchar(10) NULL, Indicate_Control_Refills_Number varchar(10) NULL, CreatedDate datetime NULL, NetCost varchar(500) NULL,
+  NetCostpercentGeneric varchar(500) NULL);
+CREATE TABLE Rx_DrugQty (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL);
+-- A compound formula (an rx_drug row) and its ingredients with their costs.
+CREATE TABLE Rx_DrugCmdDtl (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, Dos_fr_des_code bigint NULL,
+  Dis_unit_form bigint NULL, Route_admin bigint NULL, CompoundType bigint NULL, CompoundingFee varchar(20) NULL, LevelOfEffort varchar(20) NULL,
+  TimeToMake varchar(50) NULL, PricingCalculation varchar(200) NULL, TallMan varchar(200) NULL, Flavor varchar(100) NULL,
+  FlavorDescription varchar(200) NULL, QuantityMade varchar(20) NULL, BatchYield varchar(20) NULL, QtyRemaining varchar(20) NULL,
+  PCCAID varchar(50) NULL, FormulaID varchar(50) NULL, LogID varchar(50) NULL, Packaging varchar(200) NULL, Equipment varchar(200) NULL,
+  Labeling varchar(200) NULL, StabilityInformation varchar(500) NULL, BeyondUseDate varchar(20) NULL, BeyondUseDateDescription varchar(200) NULL,
+  Instructions varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), ModifiedDate datetime NULL);
+CREATE TABLE Rx_DrugCmdDtlCost (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefRecordID bigint NULL, DrugID bigint NULL,
+  ProductIDQualif bigint NULL, Cost money NULL, AcqCost money NULL, Quantity varchar(20) NULL, BasisOfCost bigint NULL, DosagesForm bigint NULL,
+  LotNo varchar(50) NULL, LotExpDate varchar(20) NULL, ModifierCode varchar(50) NULL, ModifierCodeCount int NULL, IngredienProp varchar(20) NULL,
+  ChemicalCode varchar(50) NULL, Volume varchar(20) NULL, Potency varchar(20) NULL, QS int NULL, QSAmount varchar(20) NULL,
+  QSBalance varchar(20) NULL, Wholesaler varchar(100) NULL, BarcodeChecked int NULL, Purity varchar(20) NULL, Balance varchar(20) NULL,
+  ChemInvID varchar(50) NULL, ChemicalDescription varchar(200) NULL, [Status] int NULL DEFAULT 1, CreatedDate datetime NULL DEFAULT getdate(),
+  ModifiedDate datetime NULL);
+CREATE TABLE Rx_RefillResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID bigint NULL, SourceType int NULL, IsRead int NULL,
+  IsAccepted varchar(10) NULL, RefRxID bigint NULL, CreatedDate datetime NULL DEFAULT getdate(),
+  IncomingMessage varchar(max) NULL, Preference varchar(200) NULL);
+CREATE TABLE Rx_InventoryType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, InvType varchar(100) NULL, InvDesc varchar(200) NULL,
+  [Status] varchar(10) NULL, CreatedDate varchar(50) NULL, CreatedBy varchar(50) NULL);
 -- A patient's charge account (billing address) and the group it belongs to.
 CREATE TABLE Rx_Billing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PName varchar(200) NULL, Address varchar(200) NULL,
   City varchar(100) NULL, [State] bigint NULL, Zip varchar(20) NULL, Phone varchar(50) NULL, EmailID varchar(200) NULL, BillingType varchar(50) NULL,
@@ -541,12 +714,6 @@ CREATE TABLE Rx_History (HistoryID bigint IDENTITY(1,1) PRIMARY KEY, RecordID bi
 CREATE TABLE RX_PMPProcess (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, TransControlNo varchar(50) NULL,
   CompleteRequest varchar(max) NULL, [Type] varchar(10) NULL, IsSent int NULL, IsReveresed int NULL DEFAULT 0, Active int NULL DEFAULT 1,
   IsAccepted int NULL, Response varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(50) NULL);
-CREATE TABLE RX_PhrmRxProsessing (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Status] int NULL, BarCodeRxPath varchar(500) NULL,
-  SureScriptID varchar(100) NULL, SureScriptUserName varchar(100) NULL, SureScriptMailboxID varchar(100) NULL, SureScriptPassword varchar(100) NULL,
-  PMPFTPURL varchar(500) NULL, FTPUserName varchar(100) NULL, FTPPassword varchar(100) NULL, PDMPUploadDir varchar(500) NULL,
-  PDMPUploadMethod varchar(20) NULL, PDMPVersion varchar(20) NULL, PDMPAutomatically varchar(10) NULL, PDMPWinSCPPath varchar(500) NULL,
-  PMPEmail varchar(200) NULL, DispenseingFees varchar(20) NULL, GenericFee varchar(20) NULL, DeliveryLbl int NULL, AllowDistinctNHDelivery int NULL,
-  Indicate_Refills_Number varchar(10) NULL, Indicate_Control_Refills_Number varchar(10) NULL);
 -- Claim payments reconciled (by hand or from an 835 file), and the 835 files read (NetRx): the file, its segments and its claims.
 CREATE TABLE Rx_ReconsilePayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Amount money NULL, CheckNo varchar(50) NULL,
   CretedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
@@ -576,7 +743,7 @@ CREATE TABLE Rx_TransferIn (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigi
   [Type] varchar(10) NULL, OriginalRxNo varchar(50) NULL, DateOfTransfer datetime NULL, QtyTransfered decimal(18,4) NULL, QtyRem decimal(18,4) NULL,
   UserRemarks varchar(500) NULL, RPH varchar(100) NULL, AlbenorUpload int NULL, IsDeleted int NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, CreatedDate datetime NULL DEFAULT getdate(), Remarks varchar(500) NULL,
+CREATE TABLE Rx_VerificationQueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, IsVerified int NULL, Remarks varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate(),
   AIVQ int NULL, AINotes varchar(max) NULL, CreatedBy varchar(50) NULL);
 -- The drugs queued to order from a supplier.
 CREATE TABLE Rx_OrderQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DrugID bigint NULL, NDC varchar(20) NULL, GCN_SEQNO varchar(50) NULL,
@@ -598,6 +765,51 @@ CREATE TABLE EzMar_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Generic_Drug
 CREATE TABLE Lexi_DrugInteraction (Lexi_Drug_ID_1 varchar(50) NULL, Lexi_Drug_ID_2 varchar(50) NULL, Severity int NULL,
   Severity_Description varchar(200) NULL, Interaction_Description varchar(max) NULL);
 CREATE TABLE FDB_LabelWarning (GCN_SEQNO varchar(50) NULL, Priority int NULL, English_Short_Text varchar(500) NULL);
+-- The label print queue (GARLADOR.PrintQueue) and the label print log: the labels printed, by Rx, user and label type.
+CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
+  LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+
+-- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
+-- log's settings, the charge account statements' receiving addresses and the statements sent.
+CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
+  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
+CREATE TABLE Rx_InsuranceGroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, GroupName varchar(100) NULL, Active int NULL,
+  planname varchar(200) NULL, plancode varchar(200) NULL, phone varchar(200) NULL, plan_bin varchar(200) NULL);
+CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
+CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
+  [State] bigint NULL, Zip varchar(20) NULL, [Status] int NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_ChargeAccountReportDetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, BillingID bigint NULL, PatientID bigint NULL,
+  ReportFromDate varchar(20) NULL, ReportToDate varchar(20) NULL, ReportType varchar(20) NULL, CreatedDate datetime NULL, InvoiceNo varchar(50) NULL,
+  BillingAmount varchar(20) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL, id bigint NULL);
+-- The MAR timings of an Rx (Rx_AddInfo): per time of RX_Process.Timings, its frequency, interval, date and weekdays.
+CREATE TABLE rx_dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, days1 varchar(10) NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, days2 varchar(10) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, days3 varchar(10) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, days4 varchar(10) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, days5 varchar(10) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, days6 varchar(10) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
+  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL, AlternateDaysStartDate datetime NULL);
+
+-- GARLADOR.profile and the screens it opens (RefillReminder, the to-do, urgent and sync queues): the refill settings
+-- saved, the claim reversal and automation queues; the start's user may edit, refill, delete and inactivate Rxs.
+CREATE TABLE Rx_Refill (RxID bigint NULL, MachineKey varchar(100) NULL);
+CREATE TABLE rx_ReverseQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ComputerID varchar(100) NULL, CreatedDate datetime NULL);
+CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
+  CreatedDate datetime NULL DEFAULT getdate());
+-- src/BelmeRix/Drug: the machine queues (automation, ScriptPro, VIVID): what was sent to each machine and what it answered.
+CREATE TABLE Rx_AutomationSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL, MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_AutomationReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_ScriptProSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL, MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_ScriptProReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VividSentQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL, MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL,
+  AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_VividReceivedMsg (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, Msg_ID varchar(50) NULL, MsgType varchar(50) NULL,
+  MessageSent varchar(max) NULL, ReceivedMsg varchar(max) NULL, AckMessage varchar(max) NULL, IsSent int NULL, RequestType varchar(50) NULL,
+  Version varchar(20) NULL, NDC varchar(20) NULL, VividImageFileName varchar(200) NULL, CreatedBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
 -- The other tables the screens in the build read and write (settings of the dispensing machines, SMS and file
 -- uploads; queues, logs, label layouts and masters), with the columns their queries name.
 CREATE TABLE MRxPendingStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -615,9 +827,9 @@ CREATE TABLE NetRx_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsLive in
 CREATE TABLE Pharmacy_Inventory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, gcn_seqno varchar(200) NULL, ndc varchar(200) NULL,
   drugname varchar(200) NULL, pkgsize decimal(18,4) NULL, acqcost decimal(18,4) NULL, supplier varchar(200) NULL,
   createddate datetime NULL DEFAULT getdate());
-CREATE TABLE POS_CashLedger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, refid bigint NULL, PaymentModedesc varchar(200) NULL,
-  itemdesc varchar(max) NULL, Description varchar(max) NULL, Debit decimal(18,4) NULL, Credit decimal(18,4) NULL, Remark varchar(max) NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL);
+CREATE TABLE POS_CashLedger (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RefID varchar(50) NULL,
+  PaymentModeDesc varchar(50) NULL, ItemDesc varchar(100) NULL, Description int NULL, Debit decimal(18,2) NULL, Credit decimal(18,2) NULL, Remark varchar(500) NULL, CreatedDate datetime NULL,
+  CreatedBy varchar(50) NULL);
 CREATE TABLE POS_Department (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Dept_Name varchar(200) NULL);
 CREATE TABLE POS_OneClickCategoryMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryname varchar(200) NULL, active int NULL);
 CREATE TABLE POS_OneClickItem (RecordID bigint IDENTITY(1,1) PRIMARY KEY, categoryid bigint NULL);
@@ -634,36 +846,26 @@ CREATE TABLE Rx_Apdmarsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, prn va
   TopAlign int NULL, [Font] int NULL, Rx_SectionGap int NULL, Rx_HorGap int NULL, SigLineBreak int NULL, DrugLength int NULL,
   OrderLineBreak int NULL, PrescriberLength int NULL, FontFamily varchar(200) NULL, IsVisible int NULL, IsBold int NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Automationsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
-  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
-  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
+CREATE TABLE Rx_Automationsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, ServiceName varchar(100) NULL);
 CREATE TABLE Rx_Autorefillqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, remarks varchar(max) NULL, [status] int NULL, rxid bigint NULL,
   ProcessedDate datetime NULL);
-CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [status] int NULL, printdate datetime NULL,
-  reportid bigint NULL, reportname varchar(200) NULL, daterange varchar(50) NULL, frequency varchar(50) NULL, printmode int NULL,
-  ComputerID varchar(100) NULL);
-CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle int NULL);
+CREATE TABLE Rx_Autoreportprintsettings (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Status int NULL, PrintDate datetime NULL, ReportID varchar(20) NULL, ReportName varchar(200) NULL,
+  DateRange varchar(20) NULL, Frequency varchar(50) NULL, PrintMode varchar(50) NULL, ComputerID varchar(200) NULL, EmailID varchar(200) NULL,
+  ComputerName varchar(200) NULL);
+CREATE TABLE Rx_Billingcycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxBillCycle varchar(100) NULL, Active int NULL);
 CREATE TABLE Rx_Chargeaccountpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, modifieddate datetime NULL,
   OriginalAmt decimal(18,4) NULL, NewAmt decimal(18,4) NULL, [user] varchar(200) NULL, patientid bigint NULL);
-CREATE TABLE Rx_Chargeaccountreportdetail (RecordID bigint IDENTITY(1,1) PRIMARY KEY, billingamount varchar(20) NULL,
-  reportfromdate varchar(20) NULL, reporttodate varchar(20) NULL, invoiceno varchar(200) NULL, id bigint NULL,
-  CreatedDate datetime NULL DEFAULT getdate(), PatientID bigint NULL, billingID bigint NULL, ReportType varchar(200) NULL, RPH varchar(50) NULL, PaymentReceivingAddress varchar(50) NULL);
 CREATE TABLE Rx_Chargeaccpaymenthistory (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ChargeAccEditType int NULL, RxID bigint NULL,
   BillingID bigint NULL, PatientID bigint NULL, Perticular varchar(200) NULL, TransactionDate datetime NULL, AmtDebited money NULL,
   AmtCredited money NULL, Remark varchar(max) NULL, [Status] int NULL, CreatedDate datetime NULL DEFAULT getdate(), Isreturned int NULL,
   Transtype varchar(200) NULL, createdBy varchar(100) NULL, Modifieddate datetime NULL, modifyby varchar(100) NULL);
 CREATE TABLE Rx_Configsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CompuntDrugModCodeURL varchar(200) NULL);
 CREATE TABLE Rx_Dailyactivitylog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LogType int NULL, Description varchar(max) NULL);
-CREATE TABLE Rx_Dispilltiming (RecordID bigint IDENTITY(1,1) PRIMARY KEY, rxid bigint NULL, days1 varchar(200) NULL, days2 varchar(200) NULL,
-  days3 varchar(200) NULL, days4 varchar(200) NULL, days5 varchar(200) NULL, days6 varchar(200) NULL, alternatedaysstartdate datetime NULL, IntakexxDay1 varchar(10) NULL, IntakeDate1 varchar(20) NULL, IntakeDay1 varchar(20) NULL, IntakexxDay2 varchar(10) NULL, IntakeDate2 varchar(20) NULL, IntakeDay2 varchar(20) NULL, IntakexxDay3 varchar(10) NULL, IntakeDate3 varchar(20) NULL, IntakeDay3 varchar(20) NULL, IntakexxDay4 varchar(10) NULL, IntakeDate4 varchar(20) NULL, IntakeDay4 varchar(20) NULL, IntakexxDay5 varchar(10) NULL, IntakeDate5 varchar(20) NULL, IntakeDay5 varchar(20) NULL, IntakexxDay6 varchar(10) NULL, IntakeDate6 varchar(20) NULL, IntakeDay6 varchar(20) NULL,
-  Sig varchar(500) NULL, DrugForm varchar(50) NULL, IsAlternateDays int NULL);
 CREATE TABLE Rx_Drug_History (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, Created_Date datetime NULL,
   Modified_Date datetime NULL, createdBy varchar(100) NULL, ModifiedBy varchar(100) NULL, drugeditrecordid bigint NULL);
 CREATE TABLE Rx_Drugtrackinglist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, drugid bigint NULL, CreatedBy varchar(100) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Emar (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL);
+CREATE TABLE Rx_Emar (RecordID bigint IDENTITY(1,1) PRIMARY KEY, [Name] varchar(200) NULL, Active int NULL);
 CREATE TABLE Rx_Eyeconsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
   AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
   Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
@@ -673,18 +875,12 @@ CREATE TABLE Rx_Eyeconsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active
 CREATE TABLE Rx_Faxreceived (RecordID bigint IDENTITY(1,1) PRIMARY KEY, messageid varchar(100) NULL, CallerId varchar(100) NULL,
   CSID varchar(100) NULL, SenderName varchar(200) NULL, SenderFaxNumber varchar(200) NULL, Subject varchar(max) NULL, NoOfPages int NULL,
   PageSize varchar(200) NULL, FileName varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Gendrugbrand (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drugid bigint NULL, RefRecordID bigint NULL);
-CREATE TABLE Rx_Insurancegroup (RecordID bigint IDENTITY(1,1) PRIMARY KEY, groupname varchar(200) NULL, active int NULL,
-  planname varchar(200) NULL, plancode varchar(200) NULL, phone varchar(200) NULL, plan_bin varchar(200) NULL);
-CREATE TABLE Rx_LabelPrintLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, UserID bigint NULL, RphID varchar(50) NULL,
-  LabelType varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Medtelsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL);
+CREATE TABLE Rx_Medtelsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, Url varchar(500) NULL,
+  apiKey varchar(500) NULL);
 CREATE TABLE Rx_Motsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
   AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
   Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Motsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
+CREATE TABLE Rx_Motsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, ServiceName varchar(100) NULL);
 CREATE TABLE Rx_Netrx (RecordID bigint IDENTITY(1,1) PRIMARY KEY, IsSent int NULL, Rxid bigint NULL, TransmissionDate datetime NULL,
   AcceptedClaimID bigint NULL, SentDate datetime NULL);
 CREATE TABLE Rx_Ohmdatalog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataType varchar(200) NULL, RefID bigint NULL,
@@ -692,44 +888,53 @@ CREATE TABLE Rx_Ohmdatalog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DataType 
 CREATE TABLE Rx_Onceautorefill (RecordID bigint IDENTITY(1,1) PRIMARY KEY, processdate datetime NULL, rxid bigint NULL, [status] int NULL);
 CREATE TABLE Rx_Pdrdata (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, PdrRequest varchar(max) NULL,
   PdrResponse varchar(max) NULL, ConfirmationRequest varchar(max) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Phncpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ncpdp varchar(200) NULL, DisplayText varchar(200) NULL);
+CREATE TABLE Rx_Phncpdp (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NCPDP varchar(20) NULL, DisplayText varchar(200) NULL, NPI varchar(20) NULL,
+  Active int NULL);
 CREATE TABLE Rx_Responsereport (RecordID bigint IDENTITY(1,1) PRIMARY KEY, isdisplay int NULL);
-CREATE TABLE Rx_Reverseq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, rxid bigint NULL, ComputerID varchar(100) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_Rtslabeldesign (RecordID bigint IDENTITY(1,1) PRIMARY KEY, itemid bigint NULL, itemname varchar(200) NULL, CrTop int NULL,
   CrLeft int NULL, [font] int NULL, IsVisible int NULL, IsBold int NULL, IsVertical int NULL, createddate datetime NULL DEFAULT getdate(),
   DrugBarcodeHeight int NULL, DrugBarcodeWidth int NULL);
-CREATE TABLE Rx_Scriptprosentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
-  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
-  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Scriptprosetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL, ReceivingIP varchar(200) NULL);
-CREATE TABLE Rx_Sentsms (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL,
-  FirstName varchar(200) NULL, LastName varchar(200) NULL, MobilePhone varchar(200) NULL, SentExternalID varchar(100) NULL,
-  MessageBody varchar(max) NULL, MessageType varchar(200) NULL, IsManual int NULL, IsSent int NULL,
-  DateCreated datetime NULL DEFAULT getdate(), messagetext varchar(max) NULL, externalid varchar(100) NULL);
-CREATE TABLE Rx_Smssetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, istransferoutmessage int NULL, Url varchar(200) NULL,
-  UserName varchar(200) NULL, APIKey varchar(200) NULL, SMSPhoneNo varchar(200) NULL);
+CREATE TABLE Rx_Scriptprosetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, ServiceName varchar(100) NULL,
+  ReceivingIP varchar(100) NULL);
+CREATE TABLE Rx_Sentsms (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, PrescriberID bigint NULL, PharmacyID bigint NULL, FirstName varchar(100) NULL, LastName varchar(100) NULL, MobilePhone varchar(30) NULL, SentExternalID varchar(50) NULL,
+  MessageBody varchar(max) NULL, MessageType int NULL, IsManual int NULL, IsSent int NULL, DateCreated datetime NULL, MessageText varchar(max) NULL,
+  ExternalID varchar(50) NULL,
+  RxID bigint NULL, MessageID varchar(100) NULL, IndividualID varchar(100) NULL, FromPhoneNumber varchar(30) NULL,
+  ToPhoneNumber varchar(30) NULL, IsRead int NULL, ErrorText varchar(500) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_Smssetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL,
+  IsTransferoutMessage int NULL, Url varchar(1000) NULL, UserName varchar(1000) NULL,
+  APIKey varchar(1000) NULL, SMSPhoneNo varchar(1000) NULL,
+  TextMessageServiceName int NULL, RingRxUserName varchar(1000) NULL, RingRxPassword varchar(1000) NULL,
+  RingRxPhoneNo varchar(1000) NULL, WillCallRx varchar(1000) NULL, SMSPrintQText varchar(1000) NULL,
+  IsWillCallRx int NULL, AutoSendFromVQ int NULL, BirthdayMessage varchar(1000) NULL, IsBirthdayMessage int NULL,
+  PromotionalMessage varchar(1000) NULL, IsPromotionalMessage int NULL, PromotionalMessageSchedule varchar(1000) NULL,
+  NewPatient varchar(1000) NULL, TransferoutMessage varchar(1000) NULL, TransferoutMessageDefault varchar(1000) NULL, IsNewPatient int NULL, NoRefillsInRefillReminder varchar(1000) NULL,
+  RefillDueInRefillReminder varchar(1000) NULL, IsRefillDueInRefillReminder int NULL,
+  IsNoRefillInRefillReminder int NULL, MissingPatient varchar(1000) NULL, ChargeAccOverdueReminder varchar(1000) NULL,
+  ChargeAccOverdueReminderEmail varchar(1000) NULL, RxReadyToPickup varchar(1000) NULL,
+  CustomerReview varchar(1000) NULL, DaysAfterFill varchar(1000) NULL, TransferOutHours varchar(1000) NULL,
+  IsCustomerReview int NULL, IseRxOnHoldAutoSaved int NULL, eRxOnHoldAutoSaved varchar(1000) NULL,
+  IsAutoTransferOutMessage int NULL, AutoTransferOutMessage varchar(1000) NULL, ModifiedBy varchar(1000) NULL,
+  ModifiedDate datetime NULL);
 CREATE TABLE Rx_Suspendpatientmaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
 CREATE TABLE Rx_Todoaction (RecordID bigint IDENTITY(1,1) PRIMARY KEY, actionname varchar(200) NULL, active int NULL);
 CREATE TABLE Rx_Todolist (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, ActionID bigint NULL, Note varchar(max) NULL,
   ToBeProcessDate datetime NULL, CreatedBy varchar(100) NULL, CreatedDate datetime NULL DEFAULT getdate());
 CREATE TABLE Rx_Transferrxtopharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxNo varchar(200) NULL,
   PharmacyName varchar(200) NULL, NCPDP varchar(200) NULL, CreatedDate datetime NULL DEFAULT getdate());
-CREATE TABLE Rx_Vividsentq (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, MessageSent varchar(max) NULL,
-  AckMessage varchar(max) NULL, IsSent int NULL, CreatedDate datetime NULL DEFAULT getdate(), CreatedBy varchar(100) NULL, Version int NULL,
-  Msg_ID varchar(100) NULL, MsgType varchar(200) NULL, RequestType varchar(200) NULL);
-CREATE TABLE Rx_Vividsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, active int NULL, SendToIP varchar(200) NULL,
-  SendToPortNo varchar(200) NULL, ServiceName varchar(200) NULL);
+CREATE TABLE Rx_Vividsetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL, ServiceName varchar(100) NULL,
+  AutoSend int NULL);
 CREATE TABLE SS_MsgType (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Description varchar(max) NULL);
 CREATE TABLE SS_PrescriberMaster (RecordID bigint IDENTITY(1,1) PRIMARY KEY, spi varchar(200) NULL, activestarttime datetime NULL,
   activeendtime datetime NULL, servicelevel varchar(200) NULL, city varchar(200) NULL, npi varchar(200) NULL,
   statelicensenumber varchar(200) NULL, primarytelephone varchar(200) NULL, fax varchar(200) NULL);
-CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(),
-  msgid varchar(100) NULL, isother int NULL);
+CREATE TABLE SS_ReceiveResponse (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CreatedDate datetime NULL DEFAULT getdate(), MsgID varchar(100) NULL, IsOther int NULL, RelatesToMsgID varchar(100) NULL,
+  MsgType varchar(50) NULL, [From] varchar(50) NULL, ResponseMsg varchar(max) NULL, IsXml int NULL, EPCS int NULL, RefilledFromRxID varchar(50) NULL,
+  PatientName varchar(200) NULL, DOB varchar(20) NULL, PrescriberName varchar(200) NULL, NDC varchar(20) NULL, DrugName varchar(200) NULL,
+  Notes varchar(1000) NULL, DeniedReason varchar(1000) NULL, IsDenied int NULL, IsRead int NULL, IsDeleted int NULL, IsPrint int NULL,
+  PrintedBy varchar(50) NULL, SentDate datetime NULL);
 CREATE TABLE SS_Request (RecordID bigint IDENTITY(1,1) PRIMARY KEY, createddate datetime NULL DEFAULT getdate(), rxid bigint NULL,
   Req_MsgID varchar(100) NULL, Res_MsgID varchar(100) NULL, [to] varchar(200) NULL, msgtype varchar(200) NULL);
-CREATE TABLE Sup_Setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, VendorAccountNumber varchar(200) NULL, IsActive int NULL);
 CREATE TABLE Temp_RX_Drug (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Drug_Name varchar(200) NULL, NDC_ProductID varchar(20) NULL,
   Lexi_Drug_ID varchar(50) NULL, Lexi_Genproduct_ID varchar(50) NULL, DrugImage varchar(200) NULL);
 CREATE TABLE TransferRxToPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ReceivingPharmacyNCPDP varchar(200) NULL, RxID bigint NULL,
@@ -737,18 +942,6 @@ CREATE TABLE TransferRxToPharmacy (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Re
   City varchar(200) NULL, State varchar(200) NULL, Zip varchar(200) NULL, Phone varchar(200) NULL, Fax varchar(200) NULL,
   EmailID varchar(200) NULL, PharmacistName varchar(200) NULL, BelmeRixPMS varchar(200) NULL, CancelRx varchar(200) NULL,
   CancelReason varchar(200) NULL);
--- The Rxs saved to a computer's refill list (MachineKey: its hard disk id).
-CREATE TABLE Rx_Refill (RxID varchar(50) NULL, MachineKey varchar(100) NULL);
-
--- src/GARLADOR Rx info: the Rx's other payers queued for a COB claim, the insurance plan groups, the delivery
--- log's settings, the charge account statements' receiving addresses and the statements sent.
-CREATE TABLE rx_cobqueue (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedDate datetime NULL, IsActive int NULL,
-  PatientID bigint NULL, NewInsPlanID bigint NULL, ClaimTransID bigint NULL, ProposedCopayAmount decimal(18,2) NULL, IsAccepted int NULL);
-CREATE TABLE rx_setting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, DeliveryPreviewMandatory int NULL);
-CREATE TABLE Rx_ChargeAccPaymentReceivingAddress (Recordid bigint IDENTITY(1,1) PRIMARY KEY, Address varchar(200) NULL, City varchar(100) NULL,
-  [State] bigint NULL, Zip varchar(20) NULL);
-CREATE TABLE Rx_AutomationQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, CreatedBy varchar(50) NULL,
-  CreatedDate datetime NULL DEFAULT getdate());
 -- The Rx verification queue's states.
 CREATE TABLE mVStatus (RecordID int NULL, [Status] varchar(50) NULL);
 -- The automatic refill queue's actions.
@@ -757,6 +950,39 @@ CREATE TABLE mAutoRefillStatus (RecordID int NULL, [Desc] varchar(100) NULL);
 CREATE TABLE TransmissionLog (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, [Status] int NULL, ClaimTransID varchar(50) NULL,
   AuthorizationNo varchar(50) NULL, PatientName varchar(200) NULL, DrugName varchar(200) NULL, CreatedBy varchar(50) NULL, RPHID varchar(50) NULL,
   CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE Rx_CloudBackupSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, TranslateTextMessage int NULL,
+  TranslatePatientEducation int NULL, TranslateLabelWarning int NULL, GooleTranslater int NULL, GooleTranslaterKey varchar(500) NULL);
+CREATE TABLE Rx_DiscardAfterSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LabelName varchar(200) NULL, Days int NULL,
+  CotrolledRxDays int NULL, ApplyOnLabel int NULL);
+CREATE TABLE Rx_NexiptelSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, Active int NULL, Url varchar(500) NULL,
+  apiKey varchar(500) NULL, SendToIP varchar(100) NULL, SendToPortNo varchar(20) NULL);
+CREATE TABLE Rx_ScanSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, ScanType varchar(100) NULL, Active int NULL);
+CREATE TABLE Rx_RxExpiryDateSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxControlClass varchar(50) NULL, ExpiryDays int NULL);
+CREATE TABLE RX_NursingCycle (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CycleType varchar(100) NULL, [Status] varchar(10) NULL);
+CREATE TABLE Rx_LTCDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, [FileName] varchar(1000) NULL,
+  Active int NULL, CreatedDate datetime NULL, FileDesc varchar(500) NULL);
+-- GARLADOR.DBAdmin: the admin database's client stores and the queries queued for them.
+CREATE TABLE AdvRxClients (RecordID bigint IDENTITY(1,1) PRIMARY KEY, NCPDP varchar(20) NULL, ClientName varchar(200) NULL, Active int NULL,
+  IsSSClientOnly int NULL);
+CREATE TABLE AdvRxDBExecuted (RecordID bigint IDENTITY(1,1) PRIMARY KEY, QueryID varchar(50) NULL, NCPDP varchar(20) NULL, IsExecuted int NULL,
+  Active int NULL);
+CREATE TABLE Rx_VirtualPayment (RecordID bigint IDENTITY(1,1) PRIMARY KEY, PatientID bigint NULL, FirstName varchar(100) NULL,
+  LastName varchar(100) NULL, Address1 varchar(200) NULL, Address2 varchar(200) NULL, City varchar(100) NULL, State varchar(50) NULL,
+  Zip varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, PaymentAmount decimal(18,2) NULL, TrackingNumber varchar(50) NULL,
+  PayMode varchar(50) NULL, PaymentDate datetime NULL, PaymentReceived int NULL, ApprovalNo varchar(50) NULL, CreatedBy bigint NULL);
+CREATE TABLE Rx_SMSMessageType (ID bigint IDENTITY(1,1) PRIMARY KEY, MessageType varchar(100) NULL, Active int NULL);
+-- src/BelmeRix/HL7 (the incoming message queue): the phone system's (NexIPTel, Medtel) requests and settings and the
+-- patients who signed up on the web portal (the refill requests are Rx_RefillResponse above).
+CREATE TABLE rx_NexiptelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, transactionType varchar(50) NULL, rxNumber varchar(50) NULL,
+  lastName varchar(100) NULL, firstName varchar(100) NULL, phoneNumber varchar(30) NULL, lastPrescriptionFillDate varchar(20) NULL,
+  Notes varchar(1000) NULL, callBackPhoneNumber varchar(30) NULL, callBackPhoneNumberType varchar(5) NULL,
+  updatePhoneNumberInPatientProfile varchar(5) NULL, sendRefillRequestToPrescriber varchar(5) NULL, Saved int NULL,
+  ActionDate datetime NULL, ActionBy varchar(50) NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE rx_MedtelQ (RecordID bigint IDENTITY(1,1) PRIMARY KEY, CmdID varchar(10) NULL, MsgID varchar(100) NULL, RXNum varchar(50) NULL,
+  AuthID varchar(50) NULL, DeliveryMethod varchar(50) NULL, Request varchar(max) NULL, Response varchar(max) NULL, Saved int NULL,
+  Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
+CREATE TABLE AdvancedConnect_Patient (RecordID bigint IDENTITY(1,1) PRIMARY KEY, LastName varchar(100) NULL, FirstName varchar(100) NULL,
+  DOB varchar(20) NULL, Phone varchar(30) NULL, Email varchar(200) NULL, Saved int NULL, Deleted int NULL, CreatedDate datetime NULL DEFAULT getdate());
 
 -- src/BelmeRix/Administration: the daily temperature log, Rx notes, shipping call log, city lookup,
 -- vaccination requests and EZScript coverage history the administration screens read and write.
@@ -845,6 +1071,13 @@ INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 15, 
   ('1', 248, 1, 0), ('1', 487, 1, 0), ('1', 503, 1, 0);
 INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 391, 1, 0), ('1', 392, 1, 0), ('1', 404, 1, 0), ('1', 405, 1, 0);
 INSERT INTO mAutoRefillStatus (RecordID, [Desc]) VALUES (1, 'Pending'), (2, 'Processed'), (3, 'Rejected'), (4, 'Deleted'), (5, 'On Hold');
+INSERT INTO SS_Master (Code, [Description], [Type]) VALUES ('Retail', 'Retail', 'SpecialtyID'), ('LongTermCare', 'Long Term Care', 'SpecialtyID');
+
+-- src/BelmeRix/Administration (payments, shipping) and SureScript: the virtual payments and their pay-by-text links,
+-- the cash ledger the shipping payments post to, the e-prescribing messages received, the texts sent and the start user's rights to
+-- these queues.
+INSERT INTO UserRights (UserId, AppId, FullAccess, [ReadOnly]) VALUES ('1', 211, 1, 0), ('1', 280, 1, 0), ('1', 438, 1, 0), ('1', 450, 1, 0),
+  ('1', 501, 1, 0), ('1', 502, 1, 0), ('1', 531, 1, 0), ('1', 534, 1, 0);
 CREATE VIEW Rxv_Process AS SELECT p.*, p.RecordID RxID, pt.PName, pt.PName PatientName, d.Drug_Name, d.NDC_ProductID, prs.PrescriberName,
   d.Pkg_Size, d.Qty_In_Hand, d.Control_Class, d.DrugStrength, d.DrugImprint, d.DrugShape, d.DrugColour,
   isnull(i.PlanCode, 'CASH') [Plan] FROM RX_Process p
@@ -854,7 +1087,7 @@ CREATE VIEW Rxv_Process AS SELECT p.*, p.RecordID RxID, pt.PName, pt.PName Patie
 CREATE VIEW Rxv_Process_New AS SELECT p.RecordID RxID, p.RxPrintID, p.PatientID, pt.PName, pt.PName [Patient Name], pt.Gender, pt.DOB, pt.MedSync, d.Drug_Name,
   d.NDC_ProductID, p.IsRefill, p.Fill_Date, p.Due_Date, p.Days, p.QtyFilled, p.QtyRem, p.Refills, p.Refills Refills_Display,
   isnull(i.PlanCode, 'CASH') [Plan], p.InsurancePlanID, p.ApprovedByIns, p.Copay, p.Total, p.RxTotal, p.RxStatus, p.IsTreatment,
-  p.[Status], o.SuspendRx, p.UrgentRx, p.UrgentRxCompleted, p.AutoRefill, ms.ShortDesc RxS, p.Dispense_Status, p.Tech, p.RPHID Rph, prs.PrescriberName FROM RX_Process p
+  p.[Status], o.SuspendRx, p.UrgentRx, p.UrgentRxCompleted, p.AutoRefill, ms.ShortDesc RxS, p.Dispense_Status, p.Tech, p.RPHID Rph, prs.PrescriberName, p.RecordID FROM RX_Process p
   LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID LEFT JOIN RX_Prescriber prs ON prs.RecordID = p.PrescriberID
   LEFT JOIN RX_InsurancePlan ip ON ip.RecordID = p.InsurancePlanID LEFT JOIN RX_Insurance i ON i.RecordID = ip.Plan_ID
   LEFT JOIN Rx_RxOther o ON o.RxID = p.RecordID LEFT JOIN MRxStatus ms ON ms.ID = p.RxStatus;

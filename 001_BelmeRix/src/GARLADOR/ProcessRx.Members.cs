@@ -1,6 +1,9 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
+using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using GARLADOR.BLL;
 
@@ -70,10 +73,126 @@ namespace GARLADOR
         public string oldplan = "0";
         public string oldpatient = "0";
 
+        // The drug's price lookup: whether it ran, the drug's retail price override and stock.
+        public int IsDrugPriceChanged;
+        public string OverrideRetailPrice = "0";
+        public decimal QtyInHand;
+        private Thread threadDrugImage;
+        // "1" when a drug without a retail cash price must be priced by hand (Miscellaneous setting).
+        public string RetailPriceMandatory = "0";
+        // The date after which the Rx can no longer be filled.
+        public DateTime ExpireDate;
+        public bool IsFormReadOnly;
+        public bool Sig_Leave;
+        public Rxprocessing objRxprocessing = new Rxprocessing();
+        // The patient's charge account the Rx is billed to ("" when none).
+        public string ChargeAccountBillingID = "";
+        private Rx_COBNew frmCOB;
+        public PrintingLog objPrintingLog = new PrintingLog();
+        // Set while an Rx is being loaded into the entry, so its controls' events do nothing.
+        public bool lockEventWhileLoadingData;
+        // The scanned pages of the Rx, shown one at a time in picBoxScanRx.
+        public System.Collections.Generic.List<Image> arrScanedImages = new System.Collections.Generic.List<Image>();
+
         public ProcessRx()
         {
             InitializeComponent();
             DtDefaultRxSettings = DB.GetData("select * from RX_PhrmRxProsessing");
+            DataTable misc = DB.GetData("select * from RX_Miscellaneous");
+            if (misc.Columns.Contains("RetailPriceMandatory"))
+                RetailPriceMandatory = GetDataField(misc, "RetailPriceMandatory", 0);
+        }
+
+        /// <summary>A drug's price is looked up only once a drug is chosen.</summary>
+        private bool ValidateGetDrugPrice()
+        {
+            return txtDrug.Tag != null && txtDrug.Tag.ToString().Trim() != "" && txtDrug.Tag.ToString().Trim() != "0";
+        }
+
+        /// <summary>Shows the drug's picture (run on its own thread), or the blank one when the file is missing.</summary>
+        private void setDrugImage(object FileName)
+        {
+            string file = Convert.ToString(FileName);
+            picDrugImage.Image = File.Exists(file) ? Image.FromFile(file) : global::BelmeRix.Properties.Resources.noDrugImage;
+        }
+
+        /// <summary>An Rx can be filled for one year from its fill date.</summary>
+        private void CalculateExpireDate()
+        {
+            ExpireDate = dtFillDate.Value.Date.AddYears(1);
+        }
+
+        /// <summary>A new fill date moves the Rx's expiry with it.</summary>
+        private void FillDateValueChanged()
+        {
+            CalculateExpireDate();
+        }
+
+        /// <summary>A new Rx: the entry emptied, today's fill date, nothing handed over.</summary>
+        public void Addmode()
+        {
+            OpenMode = 1;
+            RxRecordIDForEdit = null;
+            RxRecordIDForCompare = null;
+            DeletedRestoreRxID = null;
+            IsFeeChangedManually = false;
+            foreach (Controls.SearchCombo box in new[] { txtPatient, txtDrug, txtPrescriber })
+            {
+                box.TextBox1.Text = "";
+                box.Tag = "";
+            }
+            cmbInsPlan.DataSource = null;
+            txtQtyOrdered.Text = txtQtyFilled.Text = txtFees.Text = txtSig.Text = txt__AcqCost.Text = "";
+            txtCost.textBox1.Text = txtTotal.textBox1.Text = "";
+            dtFillDate.Value = DateTime.Today;
+            OldTotal = OldqtyFilled = oldDrug = oldplan = oldpatient = "0";
+        }
+
+        /// <summary>The home screen: the screens opened inside the main window closed, and a new Rx.</summary>
+        public void LoadHome()
+        {
+            foreach (Form child in MdiChildren)
+                child.Close();
+            panel__1.BringToFront();
+            Addmode();
+        }
+
+        /// <summary>The patient in the entry, with his plans; the first plan is chosen when he has one.</summary>
+        public void Getpatientdata(string PatientID, bool KeepPlan)
+        {
+            if (!ClsGeneral.IsNumeric(PatientID))
+                return;
+            DataTable patient = DB.GetData("select PName from RX_Patient where RecordID = " + Convert.ToInt64(PatientID));
+            if (patient.Rows.Count == 0)
+                return;
+            txtPatient.TextBox1.Text = patient.Rows[0]["PName"].ToString();
+            txtPatient.Tag = PatientID;
+            object plan = cmbInsPlan.SelectedValue;
+            LoadPlans(PatientID);
+            if (KeepPlan && plan != null)
+                cmbInsPlan.SelectedValue = plan;
+            else if (cmbInsPlan.Items.Count > 1)
+                cmbInsPlan.SelectedIndex = 1;
+        }
+
+        /// <summary>
+        /// The acquisition cost of the quantity filled: the drug's acquisition cost (its AWP when it
+        /// has none) per unit of its package size, times the quantity.
+        /// </summary>
+        private void AcqCostCalculate(string DrugAWP, string AcquisitionCost, string PackageSize)
+        {
+            decimal cost = ClsGeneral.IsNumeric(AcquisitionCost) && Convert.ToDecimal(AcquisitionCost) > 0 ? Convert.ToDecimal(AcquisitionCost)
+                : ClsGeneral.IsNumeric(DrugAWP) ? Convert.ToDecimal(DrugAWP) : 0;
+            if (ClsGeneral.IsNumeric(PackageSize) && Convert.ToDecimal(PackageSize) > 0)
+                cost = cost / Convert.ToDecimal(PackageSize);
+            decimal qty = ClsGeneral.IsNumeric(txtQtyFilled.Text) ? Convert.ToDecimal(txtQtyFilled.Text) : 0;
+            txt__AcqCost.Text = string.Format("{0:0.00}", cost * qty);
+        }
+
+        /// <summary>The charge account billing id of a patient whose ChargeAccount is "1": the patient's own id.</summary>
+        private void GetChargeAccountBillingID(DataTable Dt, string PatientID)
+        {
+            ChargeAccountBillingID = Dt.Rows.Count > 0 && Dt.Rows[0]["ChargeAccount"].ToString() == "1" ? PatientID : "";
         }
 
         private string GetDataField(DataTable dt, string column, int row)
@@ -157,17 +276,6 @@ namespace GARLADOR
         /// </summary>
         public void GetPatientOnlineRegistrationData()
         {
-        }
-
-        /// <summary>Puts the Rx entry into add mode: no Rx handed over, the entry cleared for a new Rx.</summary>
-        public void Addmode()
-        {
-            OpenMode = 1;
-            RxRecordIDForEdit = null;
-            txtPatient.TextBox1.Text = txtDrug.TextBox1.Text = txtQtyFilled.Text = txtFees.Text = "";
-            txtPatient.Tag = txtDrug.Tag = "0";
-            txtCost.textBox1.Text = txtTotal.textBox1.Text = "";
-            OldTotal = OldqtyFilled = "0";
         }
     }
 }

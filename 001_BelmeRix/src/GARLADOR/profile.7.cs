@@ -85,7 +85,8 @@ namespace GARLADOR
                 PatientSuspended = p["Suspended"].ToString() == "1";
                 lblPatStatus.Text = PatientSuspended ? "Suspended" : p["Status"].ToString() == "0" ? "In-Active" : "Active";
                 btnMedSync.Text = p["MedSync"].ToString() == "1" ? "Sync : Enrolled" : "Sync : Not Enrolled";
-                DataTable dtCount = Sp.Query("select (select count(*) from RX_Process where PatientID = @ID and RxStatus = 11) FnRx", "@ID", Sp.Id(txtPName.Tag.ToString()));
+                DataTable dtCount = Sp.Query("select count(*) FnRx from RX_Process p join Rx_RxOther o on o.RxID = p.RecordID where p.PatientID = @ID "
+                    + "and o.RxControlClass = 2 and p.Fill_Date > getdate()", "@ID", Sp.Id(txtPName.Tag.ToString()));
                 lnkFnRx.Text = "F.N. Rx : " + dtCount.Rows[0]["FnRx"];
             }
             BindSearchRx(true);
@@ -136,7 +137,7 @@ namespace GARLADOR
             foreach (DataGridViewColumn col in dgvPatient.Columns)
             {
                 col.ReadOnly = col.Name.ToLower() != "select";
-                if (",recordid,rxid,parentrxid,drugid,prescriberid,status,rxstatus,rxcontrolclass,isqtyrem,suspendrx,sig,patient,".Contains("," + col.Name.ToLower() + ","))
+                if (",recordid,rxid,parentrxid,drugid,prescriberid,status,rxstatus,rxcontrolclass,isqtyrem,suspendrx,sig,patient,expiry,createddate,virtualrph,usertype,".Contains("," + col.Name.ToLower() + ","))
                     col.Visible = false;
             }
             dgvPatient.Columns["Select"].HeaderText = "";
@@ -661,9 +662,14 @@ namespace GARLADOR
             lbl_____OverDue_Click(sender, e);
         }
 
+        /// <summary>The sync button: the patient's med sync enrollment.</summary>
         private void lblTotalDue_Click(object sender, EventArgs e)
         {
-            NoPatient();
+            if (NoPatient())
+                return;
+            BelmeRix.MedSync.MedSyncEnrollment f = new BelmeRix.MedSync.MedSyncEnrollment();
+            f.PatientID = txtPName.Tag.ToString().Trim();
+            ((ProcessRx)ParentForm).LoadForm(f);
         }
 
         private void btnselectall1_MouseEnter(object sender, EventArgs e)
