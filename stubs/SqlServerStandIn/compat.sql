@@ -65,3 +65,13 @@ do $$ begin
     create domain datetime as timestamp;
   end if;
 end $$;
+
+-- A number compared with text converts the text to the number, as T-SQL does ('' is 0).
+create or replace function tsql_eq(bigint, text) returns boolean language sql immutable as
+  $$select $1 = coalesce(nullif(btrim($2), ''), '0')::bigint$$;
+create or replace function tsql_eq(text, bigint) returns boolean language sql immutable as 'select tsql_eq($2, $1)';
+do $$ begin
+  if not exists (select 1 from pg_operator where oprname = '=' and oprleft = 'bigint'::regtype and oprright = 'text'::regtype) then
+    create operator = (leftarg = bigint, rightarg = text, function = tsql_eq, commutator = =);
+  end if;
+end $$;

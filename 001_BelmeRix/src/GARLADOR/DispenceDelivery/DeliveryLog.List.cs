@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using CrystalDecisions.CrystalReports.Engine;
 using GARLADOR.BLL;
 
 namespace GARLADOR.DispenceDelivery
@@ -94,49 +93,24 @@ namespace GARLADOR.DispenceDelivery
         }
 
         /// <summary>
-        /// The delivery slip listing each Rx's drug and quantity (with the Rx# and fill date when
-        /// WithRx), with the driver and remarks; printed, or previewed when isPreview is set.
+        /// The slip of the Rx with their Rx# and fill date, drawn and printed (or previewed when
+        /// isPreview is set) by PrintReportNew; true when it went to the printer.
         /// </summary>
         private bool getPrintWthDrug(string RxIDs, string FutureFilldate, string DriverID, string Remarks, bool WithRx)
         {
             try
             {
                 cmbDeliveryDeriver.SelectedValue = DriverID;
-                DataTable dtpharmacy = DB.GetData("SELECT  r.Name,r.Address+', ' +r.City+', '+M.Code+' - '+r.Zip as 'Address','Ph #  '+dbo.FormatPhoneNumber(r.Phone)+'   Fax #  '+dbo.FormatPhoneNumber(r.Fax) as 'City' FROM RX_Master M INNER JOIN RX_Pharmacy r ON M.RecordID = r.State ").Copy();
                 DataTable dt = objDriver.GetRetailTempReportNew(dtpFrom.Value.ToString("MM/dd/yyyy"), dtpTo.Value.ToString("MM/dd/yyyy"), RxIDs).Copy();
                 if (FutureFilldate.Trim() != "")
                 {
                     foreach (DataRow dr in dt.Rows)
                         dr["Fill_Date"] = FutureFilldate;
                 }
-                DataSet ds = new DataSet();
-                dt.TableName = "rptV_PatientDeliveryInfo";
-                dtpharmacy.TableName = "RX_Pharmacy";
-                ds.Tables.Add(dt);
-                ds.Tables.Add(dtpharmacy);
-                crReportDocument = new ReportDocument();
-                crReportDocument.Load(obj.FileName);
-                crReportDocument.SetDataSource(ds);
-                crReportDocument.SetParameterValue("Delivery", cmbDeliveryDeriver.Text);
-                crReportDocument.SetParameterValue("Remarks", Remarks);
-                crReportDocument.SetParameterValue("WithRx", WithRx ? "1" : "0");
-                if (isPreview)
-                {
-                    objReportview.Rpt.ReportSource = crReportDocument;
-                    objReportview.isPrinted = false;
-                    objReportview.Rpt.ShowPrintButton = false;
-                    objReportview.Rpt.Show();
-                    ClsGeneral.BackGroundPopup(objReportview);
-                    return objReportview.isPrinted;
-                }
-                PrintDocument pd = new PrintDocument();
-                PrintDialog pdi = new PrintDialog();
-                pdi.Document = pd;
-                if (pdi.ShowDialog() != DialogResult.OK)
+                if (dt.Rows.Count == 0)
                     return false;
-                crReportDocument.PrintOptions.PrinterName = pd.PrinterSettings.PrinterName;
-                crReportDocument.PrintToPrinter(pd.PrinterSettings.Copies, false, pd.PrinterSettings.FromPage, pd.PrinterSettings.ToPage);
-                return true;
+                PrintReportNew(dt, isPreview ? "PrintPriview" : "Print");
+                return !isPreview && GlobalData.GlobalVariables.CassetPrinter != "";
             }
             catch (Exception ex)
             {
