@@ -578,5 +578,41 @@ namespace BelmeRix.Interstore
         }
 
         #endregion
+
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.ProgressBar progressBar2;
+        private System.Windows.Forms.Button btnPrintFillMultipleRx;
+        private System.Windows.Forms.Button btnPrintMultipleRx;
+        private System.Windows.Forms.ComboBox cmbMsgType;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txtRows;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.ComboBox cmbSort;
+        private GARLADOR.CheckedComboBox ccbState;
+        private System.Windows.Forms.Label label7;
+        private GARLADOR.Controls.SearchCombo txtDrugName;
+        private System.Windows.Forms.Label label6;
+        private GARLADOR.Controls.SearchCombo txtPrescriberName;
+        private System.Windows.Forms.Label label5;
+        private GARLADOR.Controls.SearchCombo txtPName;
+        private System.Windows.Forms.Label lblName;
+        private System.Windows.Forms.Button btnPrintRxLog;
+        private System.Windows.Forms.Button btnPrintRx;
+        private System.Windows.Forms.Button btnUnselect;
+        private System.Windows.Forms.Button btnSelectAll;
+        private GARLADOR.Date dtpTo;
+        private System.Windows.Forms.Label lblToDate;
+        private GARLADOR.Date dtpFrom;
+        private System.Windows.Forms.Label lblFromDate;
+        private System.Windows.Forms.Button btnFillRx;
+        private System.Windows.Forms.Button btnExit;
+        private System.Windows.Forms.Button btnSearch;
+        private System.Windows.Forms.Button btnRefreshSSMessage;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.DataGridView dgvList;
+        private System.Windows.Forms.DataGridView dgvPrescriber;
+        private System.Windows.Forms.DataGridView dgvDrug;
+        private System.Windows.Forms.DataGridView DGVPName;
+        private System.ComponentModel.BackgroundWorker backgroundWorker1;
     }
 }
