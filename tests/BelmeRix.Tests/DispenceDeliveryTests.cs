@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Reflection;
 using GARLADOR.BLL;
 using GARLADOR.DispenceDelivery;
@@ -22,7 +23,10 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { "INVALID PRINTER SPECIFIED" }, Popups(() => printed = print.Invoke(f, new object[] { rx, "", "0", "", false })));
                 Assert.False((bool)printed);
                 f.isPreview = true;
-                Assert.Single(Popups(() => printed = print.Invoke(f, new object[] { rx, "", "0", "", true })));
+                // The preview window (no text) and Mono's "Page n" window while it draws the page.
+                List<string> shown = Popups(() => printed = print.Invoke(f, new object[] { rx, "", "0", "", true }));
+                Assert.NotEmpty(shown);
+                Assert.All(shown, s => Assert.True(s == "" || s.StartsWith("Page")));
                 Assert.False((bool)printed);
                 Assert.Empty(Popups(() => printed = print.Invoke(f, new object[] { "-1", "", "0", "", true })));
                 Assert.False((bool)printed);
