@@ -2025,3 +2025,45 @@ create or replace function nh_rx_columns() returns text language sql immutable a
     case coalesce(PR.IsTreatment::text, ''0'') when ''1'' then ''Y'' else ''N'' end "MaintMAR",
     case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "eMarID", ''''::text "eMarType",
     to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate"' $$;
+
+-- Verification and unbilled queues (UnbilledRejQ).
+-- UnbilledRx: the Rxs filled between the dates that are still unbilled (UB) or whose claim was rejected (T-R), of the
+-- patient types (233 retail, 234 LTC, comma separated), a user (UserType '0': all) and a patient ('0': all); those in the
+-- transmission queue only with TransmitQ. Then the retail and the LTC patients among them, each with its Rx count.
+create or replace function unbilled_rows(fromdate timestamp, todate timestamp, transmitq boolean, patienttype text, usertype text, patientid text)
+  returns table ("select" boolean, "SNo" text, "recordid" text, "PatientID" text, "FillDate" text, "Rx#" text, "Patient Name" text, "NDC" text,
+    "DrugName" text, "Prescriber" text, "Qty" text, "Plan" text, "Total" text, "RxS" text, "Action" text, "DUR" text, "PA" text, "RejMsg" text,
+    "AutoRef" text, "AutoRefFailed" text, "Type" text, "ActiveDrug" text, "Active" text, "Rph" text, "status" text, "VirtualRPH" text,
+    "UserType" text, "PatType" text) language sql as $$
+  select false, (row_number() over (order by pt.pname, p.fill_date, p.recordid))::text, p.recordid::text, p.patientid::text,
+    to_char(p.fill_date, 'MM/DD/YYYY'), p.rxprintid, pt.pname, FormatNDC(d.ndc_productid), d.drug_name,
+    trim(coalesce(pr.lname, '') || ' ' || coalesce(pr.fname, '')), p.qtyfilled::text, coalesce(i.plancode, 'CASH'), coalesce(p.rxtotal, p.total, 0)::text,
+    s.shortdesc, '', case when exists (select 1 from rx_processdurcodes c where c.rxid = p.recordid::text) then 'Y' else 'N' end,
+    case when coalesce(p.prior_auth, '') <> '' then 'Y' else 'N' end, '', case coalesce(p.autorefill, 0) when 1 then 'Y' else 'N' end,
+    coalesce((select q.remarks from rx_autorefillqueue q where q.rxid = p.recordid and q.status = 3 order by q.recordid desc limit 1), ''),
+    case pt.patienttype when 234 then 'LTC' else 'RET' end, case coalesce(d.active_drug, 0) when 1 then 'Y' else 'N' end,
+    case coalesce(p.status, 1) when 1 then 'Y' else 'N' end, coalesce(u.rph_initials, p.rph, ''), coalesce(p.status, 1)::text,
+    coalesce(u.virtualrph, 0)::text, coalesce(c.usertype, 0)::text, pt.patienttype::text
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid join mrxstatus s on s.id = p.rxstatus
+    left join rx_drug d on d.recordid = p.drugid left join rx_prescriber pr on pr.recordid = p.prescriberid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+    left join rx_user u on u.recordid::text = p.rphid left join rx_user c on c.recordid::text = p.createdby
+  where s.shortdesc in ('UB', 'T-R') and p.fill_date::date between unbilled_rows.fromdate::date and unbilled_rows.todate::date
+    and pt.patienttype::text = any (string_to_array(replace(unbilled_rows.patienttype, ' ', ''), ','))
+    and (coalesce(unbilled_rows.usertype, '0') = '0' or p.createdby = unbilled_rows.usertype) and (coalesce(unbilled_rows.patientid, '0') = '0' or p.patientid::text = unbilled_rows.patientid)
+    and (unbilled_rows.transmitq or not exists (select 1 from transmissionlog t where t.rxid = p.recordid and coalesce(t.status, 1) = 1)) $$;
+create or replace function UnbilledRx(fromdate timestamp, todate timestamp, transmitq boolean, patienttype text, usertype text, patientid text)
+  returns setof refcursor language plpgsql as $$
+declare rows refcursor; retail refcursor; ltc refcursor;
+begin
+  open rows for select * from unbilled_rows(fromdate, todate, transmitq, patienttype, usertype, patientid);
+  return next rows;
+  open retail for select "PatientID", max("Patient Name") "Patient", count(*) "RxCount", max("PatType") "PatType"
+    from unbilled_rows(fromdate, todate, transmitq, patienttype, usertype, '0') where "PatType" <> '234' group by "PatientID" order by 2;
+  return next retail;
+  open ltc for select "PatientID", max("Patient Name") "Patient", count(*) "RxCount", max("PatType") "PatType"
+    from unbilled_rows(fromdate, todate, transmitq, patienttype, usertype, '0') where "PatType" = '234' group by "PatientID" order by 2;
+  return next ltc;
+end $$;
+-- RXP_UpdateQTYInHand: the drug's quantity in hand is kept current as each fill and receipt posts it, so nothing is left to recompute.
+create or replace function RXP_UpdateQTYInHand(drugid text) returns setof integer language sql as $$ select 1 where false $$;

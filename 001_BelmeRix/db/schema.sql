@@ -1155,3 +1155,5 @@ CREATE VIEW RXV_PRNReport AS SELECT p.RecordID RxID, p.RxGroupID, p.RxPrintID, p
 -- The deleted Rxs: each "Rx Deleted" transaction with the Rx as it was kept (Rx_History).
 CREATE VIEW rxv_DeletedRxReport AS SELECT t.TransID, t.[Desc], t.CreatedDate, t.CreatedBy, h.RecordID, h.RxPrintID, h.RxGroupID, h.PatientID, h.DrugID
   FROM TTransactions t JOIN Rx_History h ON h.TransID = t.TransID;
+-- Verification and unbilled queues (RxProcess/PreCheckVerify, ProductVerification, GARLADOR/UnbilledRejQ)
+CREATE TABLE Rx_QueueSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UnbilledDateRageValue int NULL);

@@ -65,3 +65,5 @@ do $$ begin
     create domain datetime as timestamp;
   end if;
 end $$;
+-- replace() on a number, as SQL Server converts it to text first.
+create or replace function replace(numeric, text, text) returns text language sql immutable as 'select replace($1::text, $2, $3)';

@@ -211,7 +211,11 @@ namespace GARLADOR.BLL
         /// <summary>The unbilled (or, with transmitQ, queued for transmission) Rxs of the patient types, user ("0": all) and patient ("0": all); then the patients, retail and LTC.</summary>
         public DataSet UnbilledRx(DateTime fromDate, DateTime toDate, bool transmitQ, string patientType, string userType, string patientID)
         {
-            return Sp.Set("UnbilledRx", "@FromDate", fromDate, "@ToDate", toDate, "@TransmitQ", transmitQ, "@PatientType", patientType, "@UserType", userType, "@PatientID", patientID);
+            DataSet ds = Sp.Set("UnbilledRx", "@FromDate", fromDate, "@ToDate", toDate, "@TransmitQ", transmitQ, "@PatientType", patientType, "@UserType", userType, "@PatientID", patientID);
+            // The screen names these columns in lower case.
+            foreach (string name in new[] { "select", "recordid", "status" })
+                ds.Tables[0].Columns[name].ColumnName = name;
+            return ds;
         }
     }
 }

@@ -1,0 +1,79 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GARLADOR;
+using GARLADOR.BLL;
+using GlobalData;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    /// <summary>The verification and unbilled queues: the unbilled / rejected Rx queue, pre-check and product verification.</summary>
+    public class VerificationTests : ScreenTest
+    {
+        static void Grant(params string[] appIds)
+        {
+            foreach (string id in appIds)
+                DB.ExecuteQuery("insert into UserRights (UserId, AppId, FullAccess, [ReadOnly]) values ('" + GlobalVariables.UserRID + "', " + id + ", 1, 0)");
+        }
+
+        /// <summary>An Rx filled today for a new retail patient, of a drug active or not, in the status of the short name given; gives its id.</summary>
+        static string NewRx(string status, bool activeDrug = true)
+        {
+            string u = Unique();
+            if (Scalar("select ID from MRxStatus where ShortDesc = '" + status + "'") == null)
+                DB.ExecuteQuery("insert into MRxStatus (ID, ShortDesc) select 70 + count(*), '" + status + "' from MRxStatus");
+            DB.ExecuteQuery("insert into RX_Patient (PName, PatientType) values ('VERIFY, P" + u + "', 233); insert into RX_Drug (Drug_Name, NDC_ProductID, Active_Drug) values ('D" + u + "', '00093711101', " + (activeDrug ? 1 : 0) + ")");
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, PatientID, DrugID, QtyFilled, Days, Fill_Date, RxStatus, Status, CreatedBy) select 'R" + u + "', max(pt.RecordID), max(d.RecordID), 30, 30, getdate(), max(s.ID), 1, '"
+                + GlobalVariables.LoggedInUserID + "' from RX_Patient pt, RX_Drug d, MRxStatus s where pt.PName = 'VERIFY, P" + u + "' and d.Drug_Name = 'D" + u + "' and s.ShortDesc = '" + status + "'");
+            return Scalar("select RecordID from RX_Process where RxPrintID = 'R" + u + "'");
+        }
+
+        static DataGridViewRow Row(DataGridView grid, string rx)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["recordid"].Value.ToString() == rx);
+        }
+
+        [Fact]
+        public void UnbilledRejQListsUnbilledAndRejectedRxAndSendsTheTickedOneToTheTransmitQueue()
+        {
+            Grant("212");
+            string unbilled = NewRx("UB"), rejected = NewRx("T-R");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                UnbilledRejQ form = new UnbilledRejQ();
+                Popups(() => main.LoadForm(form));
+                DataGridView ub = Get<DataGridView>(form, "dgvUnbilled"), rej = Get<DataGridView>(form, "dgvRejected");
+                Assert.NotNull(Row(ub, unbilled));
+                Assert.Null(Row(ub, rejected));
+                Assert.Equal("T-R", Row(rej, rejected).Cells["RxS"].Value);
+                Get<TabControl>(form, "tabControl2").SelectedIndex = 1;
+                Row(ub, unbilled).Cells["select"].Value = true;
+                Popups(() => Call(form, "btnSendToTransmitQ_Click"));
+                Assert.Equal("1", Scalar("select Status from TransmissionLog where RxID = " + unbilled));
+                Assert.Null(Row(Get<DataGridView>(form, "dgvUnbilled"), unbilled));
+            }
+        }
+
+        [Fact]
+        public void UnbilledRejQRefusesAnInactiveNdcNoTickAndWrongDates()
+        {
+            Grant("212");
+            string rx = NewRx("UB", false);
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                UnbilledRejQ form = new UnbilledRejQ();
+                Popups(() => main.LoadForm(form));
+                Assert.Equal(new[] { "NO RECORD SELECTED..!!" }, Popups(() => Call(form, "btnSendToTransmitQ_Click")));
+                Row(Get<DataGridView>(form, "dgvSearch"), rx).Cells["select"].Value = true;
+                GlobalVariables.TransmitInactiveRx = "0";
+                Assert.Contains("IN-ACTIVE NDC [ 00093-7111-01 ] CAN NOT BE SEND TO T-Q", Popups(() => Call(form, "btnSendToTransmitQ_Click")));
+                Assert.Null(Scalar("select RecordID from TransmissionLog where RxID = " + rx));
+                Get<DateTimePicker>(form, "dtpFromDate").Value = System.DateTime.Today.AddDays(1);
+                Assert.Equal(new[] { "FROM DATE SHOULD BE LESS THAN TO DATE" }, Popups(() => Call(form, "btnGenReport_Click")));
+            }
+        }
+    }
+}
