@@ -2067,3 +2067,35 @@ begin
 end $$;
 -- RXP_UpdateQTYInHand: the drug's quantity in hand is kept current as each fill and receipt posts it, so nothing is left to recompute.
 create or replace function RXP_UpdateQTYInHand(drugid text) returns setof integer language sql as $$ select 1 where false $$;
+
+-- Verification (PreCheckVerify, ProductVerification, PreCheckQ).
+-- GetVerificationRecord: the Rx with all a pharmacist checks: patient, prescriber, drug, plan, fill, price and the
+-- pharmacy's ids (numbers as text; codes 0 when not set).
+create or replace function GetVerificationRecord(rxid text) returns table ("RxID" text, "ParentRxID" text, "RxPrintID" text, "PatientID" text,
+  "DrugID" text, "Fill_Date" text, "written_date" text, "Exp_Date" text, "SigInfo" text, "Remarks" text, "QtyFilled" text, "OrderedQty" text,
+  "Days" text, "Tdays" text, "Refills" text, "InsurancePlanId" text, "Fee" text, "DispenseFees" text, "Cost" text, "Copay" text, "Total" text,
+  "ApprovedByIns" text, "PName" text, "Address" text, "Address2" text, "DOB" text, "Phone" text, "PatientType" text, "PrescriberName" text,
+  "PrAddress" text, "PrAddress2" text, "PrPhone" text, "PrFax" text, "DEA_Number" text, "NPI" text, "SPI" text, "Drug_Name" text,
+  "Manufacturer" text, "Pkg_Size" text, "NDC_ProductID" text, "Barcode" text, "upc" text, "Qty_In_Hand" text, "Control_Clas" text,
+  "DrugStrength" text, "DrugImprint" text, "DrugShape" text, "DrugColour" text, "Plan" text, "CardID" text, "PersonCode" text, "GroupNo" text,
+  "InsPhone" text, "Status" text, "autorefill" text, "ProfileOnly" text, "RxStatus1" text, "PrintOnMAR" text, "IsTreatment" text, "NhName" text,
+  "NCPDP" text, "PhNPI" text, "PharmacyServiceType" text, "LocCode" text, "ResCode" text, "Basic_of_cost" text, "DAW" text, "Rx_Origin" text,
+  "Rph" text, "DStatus" text, "RxStatus" text, "ScanRx" text, "MarTimings" text, "MarInfo" text) language sql as $$
+  select p.recordid::text, coalesce(p.parentrxid, p.recordid)::text, p.rxprintid, p.patientid::text, p.drugid::text,
+    to_char(p.fill_date, 'MM/DD/YYYY'), to_char(p.written_date, 'MM/DD/YYYY'), to_char(p.refill_exp_date, 'MM/DD/YYYY'), p.siginfo, p.remarks,
+    p.qtyfilled::text, coalesce(p.orderedqty, p.qtyfilled)::text, p.days::text, p.days::text, p.refills::text, coalesce(p.insuranceplanid, 0)::text,
+    coalesce(p.fee, 0)::text, coalesce(p.dispensefees, 0)::text, coalesce(p.ingredientcost, p.acqcost, 0)::text, coalesce(p.copay, 0)::text,
+    coalesce(p.rxtotal, p.total, 0)::text, coalesce(p.approvedbyins, 0)::text, pt.pname, pt.address, pt.addressline2, to_char(pt.dob, 'MM/DD/YYYY'),
+    pt.phone, coalesce(pt.patienttype, 0)::text, pr.prescribername, pr.address, pr.addressline2, pr.office_phone, pr.fax_phone, pr.dea_number, pr.npi,
+    pr.sure_scripts_spi, d.drug_name, d.manufacturer, d.pkg_size::text, d.ndc_productid, d.barcode, d.upc, coalesce(d.qty_in_hand, 0)::text,
+    d.control_class::text, d.drugstrength, d.drugimprint, d.drugshape, d.drugcolour, coalesce(i.plancode, 'PAID'), ip.cardid, ip.personcode,
+    ip.groupno, i.phone, coalesce(p.status, 1)::text, coalesce(p.autorefill, 0)::text, coalesce(p.profileonly, 0)::text, p.rxstatus::text,
+    coalesce(p.printonmar, 0)::text, coalesce(p.istreatment, 0)::text, n.nursing_homename, ph.ncpdp, ph.npi, ph.servicetype::text, n.loccode,
+    i.residancecode, coalesce(p.basic_of_cost, 0)::text, coalesce(p.daw, 0)::text, coalesce(p.rx_origin, 0)::text, coalesce(u.rph_initials, p.rph),
+    ds.shortdesc, s.shortdesc, p.scanrx, p.timings, p.timings
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_prescriber pr on pr.recordid = p.prescriberid
+    left join rx_drug d on d.recordid = p.drugid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id left join rx_nursinghome n on n.recordid = pt.nursingid
+    left join rx_user u on u.recordid::text = p.rphid left join mrxstatus s on s.id = p.rxstatus
+    left join mrxdeliverystatus ds on ds.id = p.dispense_status left join lateral (select * from rx_pharmacy limit 1) ph on true
+  where p.recordid = tonum(GetVerificationRecord.rxid) $$;

@@ -75,5 +75,30 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { "FROM DATE SHOULD BE LESS THAN TO DATE" }, Popups(() => Call(form, "btnGenReport_Click")));
             }
         }
+            /// <summary>The pre-check screen as its queue opens it, over the Rxs given.</summary>
+        static BelmeRix.RxProcess.PreCheckVerify PreCheck(MainWindow main, params string[] rxIDs)
+        {
+            BelmeRix.RxProcess.PreCheckVerify form = new BelmeRix.RxProcess.PreCheckVerify();
+            form.ArrRxIDs = rxIDs.Select(id => new VerifyRX { RxRecordIDForVerify = id }).ToArray();
+            Popups(() => main.LoadForm(form));
+            return form;
+        }
+
+        [Fact]
+        public void PreCheckVerifyShowsEachRxAndMarksItPreChecked()
+        {
+            string first = NewRx("UB"), second = NewRx("UB");
+            GlobalVariables.RPH_RecordID = "1";
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                BelmeRix.RxProcess.PreCheckVerify form = PreCheck(main, first, second);
+                Assert.Equal(Scalar("select RxPrintID from RX_Process where RecordID = " + first), Get<Label>(form, "lbl__RxNo").Text);
+                Popups(() => Call(form, "btnVerifiedBy_Click"));
+                Assert.Equal("2", Scalar("select PreCheckQ from RX_Process where RecordID = " + first));
+                Assert.Equal("Rx# Pre-Checked", Scalar("select [Desc] from TTransactions where TransID = 75 and RefID = " + first));
+                Assert.Equal(Scalar("select RxPrintID from RX_Process where RecordID = " + second), Get<Label>(form, "lbl__RxNo").Text);
+            }
+        }
     }
 }

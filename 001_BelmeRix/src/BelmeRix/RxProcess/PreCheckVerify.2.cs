@@ -335,7 +335,7 @@ namespace BelmeRix.RxProcess
                 {
                     if (lblDrugID.Text.Trim() != "" && lblDrugID.Text.Trim() != "0")
                     {
-                        Drug Dr = new Drug();
+                        GARLADOR.Drug Dr = new GARLADOR.Drug();
                         Dr.iDrugId = lblDrugID.Text.Trim();
                         Dr.FromRx = "Add";
                         Dr.frmSearch = true;

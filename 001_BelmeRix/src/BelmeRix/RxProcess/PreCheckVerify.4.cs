@@ -674,7 +674,7 @@ namespace BelmeRix.RxProcess
                 if (lblDrugID.Text.Trim() != "" && lblDrugID.Text.Trim() != "0")
                 {
 
-                    Drug oDrug = new Drug();
+                    GARLADOR.Drug oDrug = new GARLADOR.Drug();
                     oDrug.iDrugId = lblDrugID.Text.Trim();
                     oDrug.FromRx = "Add";
                     oDrug.frmSearch = true;
