@@ -2099,3 +2099,11 @@ create or replace function GetVerificationRecord(rxid text) returns table ("RxID
     left join rx_user u on u.recordid::text = p.rphid left join mrxstatus s on s.id = p.rxstatus
     left join mrxdeliverystatus ds on ds.id = p.dispense_status left join lateral (select * from rx_pharmacy limit 1) ph on true
   where p.recordid = tonum(GetVerificationRecord.rxid) $$;
+-- GetRxRefillData: the fills of an Rx (its first fill's id), newest first, with what each was billed.
+create or replace function GetRxRefillData(parentrxid text) returns table ("Rx" text, "FillDate" text, "DrugName" text, "QTY" numeric,
+  "PLAN" text, "copay" numeric, "Total" numeric, "BilledAmt" numeric) language sql as $$
+  select p.rxrefillid::text, to_char(p.fill_date, 'MM/DD/YY'), d.drug_name, p.qtyfilled, coalesce(i.plancode, 'CASH'), coalesce(p.copay, 0),
+    coalesce(p.rxtotal, p.total, 0), coalesce(p.approvedbyins, 0)
+  from rx_process p left join rx_drug d on d.recordid = p.drugid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id
+  where coalesce(p.parentrxid, p.recordid) = tonum(GetRxRefillData.parentrxid) order by p.fill_date desc, p.recordid desc $$;

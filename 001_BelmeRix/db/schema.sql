@@ -338,7 +338,8 @@ CREATE TABLE RX_Process (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxPrintID va
   VirtualRPHAck int NULL, MedzoomerOrderID varchar(100) NULL, MedzoomerOrderUUID varchar(100) NULL,
   MedzoomerSentDate datetime NULL, MedzoomerSentBy bigint NULL, MedzoomerSignUpdated int NULL, StatOvernightOrderID varchar(100) NULL,
   StatOvernightOrderUUID varchar(100) NULL, StatOvernightSentDate datetime NULL, StatOvernightSentBy bigint NULL,
-  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL);
+  StatOvernightSignUpdated int NULL, ConnectRecordID bigint NULL, PharmacyAccepted int NULL,
+  ProductRemarks varchar(500) NULL, IsEyeconQ int NULL, IsProductionAck int NULL);
 CREATE TABLE Rx_RxOther (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID bigint NULL, RxControlClass int NULL, SuspendRx int NULL,
   IsAutoRefillRequest int NULL, RemoveFromRefReq int NULL);
 CREATE TABLE MRxStatus (ID int NULL, ShortDesc varchar(20) NULL, [Description] varchar(100) NULL, [Status] varchar(50) NULL);
@@ -1157,3 +1158,4 @@ CREATE VIEW rxv_DeletedRxReport AS SELECT t.TransID, t.[Desc], t.CreatedDate, t.
   FROM TTransactions t JOIN Rx_History h ON h.TransID = t.TransID;
 -- Verification and unbilled queues (RxProcess/PreCheckVerify, ProductVerification, GARLADOR/UnbilledRejQ)
 CREATE TABLE Rx_QueueSetting (RecordID bigint IDENTITY(1,1) PRIMARY KEY, UnbilledDateRageValue int NULL);
+CREATE TABLE Rx_WebCamRxDocument (RecordID bigint IDENTITY(1,1) PRIMARY KEY, RxID varchar(50) NULL, ScanRx varchar(max) NULL);

@@ -100,5 +100,47 @@ namespace BelmeRix.Tests
                 Assert.Equal(Scalar("select RxPrintID from RX_Process where RecordID = " + second), Get<Label>(form, "lbl__RxNo").Text);
             }
         }
+            static BelmeRix.RxProcess.ProductVerification ProductCheck(MainWindow main, string rxID)
+        {
+            BelmeRix.RxProcess.ProductVerification form = new BelmeRix.RxProcess.ProductVerification();
+            form.ArrRxIDs = new[] { new ProductVerifyRX { RxRecordIDForProductVerify = rxID } };
+            Popups(() => main.LoadForm(form));
+            return form;
+        }
+
+        [Fact]
+        public void ProductVerificationVerifiesTheScannedBottleOfTheRxDrug()
+        {
+            string rx = NewRx("UB");
+            GlobalVariables.RPH_RecordID = "1";
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                BelmeRix.RxProcess.ProductVerification form = ProductCheck(main, rx);
+                form.txtDrugBarcode.Text = "00093-7111-01";
+                Popups(() => Call(form, "btnVerify_Click"));
+                Assert.Equal(Scalar("select DrugID from RX_Process where RecordID = " + rx), Get<Label>(form, "lbl__DrugNameP").Tag);
+                Popups(() => Call(form, "btnVerifiedBy_Click"));
+                Assert.Equal("1", Scalar("select IsProductVerify from RX_Process where RecordID = " + rx));
+                Assert.Equal("Product Verified", Scalar("select [Desc] from TTransactions where TransID = 53 and RefID = " + rx));
+            }
+        }
+
+        [Fact]
+        public void ProductVerificationRefusesAnotherDrugOrNoScan()
+        {
+            string rx = NewRx("UB");
+            DB.ExecuteQuery("insert into RX_Drug (Drug_Name, NDC_ProductID, Active_Drug) values ('OTHER', '55555444401', 1)");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                BelmeRix.RxProcess.ProductVerification form = ProductCheck(main, rx);
+                Assert.Equal(new[] { "INVALID DRUG BARCODE" }, Popups(() => Call(form, "btnVerify_Click")));
+                form.txtDrugBarcode.Text = "55555444401";
+                Popups(() => Call(form, "btnVerify_Click"));
+                Assert.Equal(new[] { "SCANNED DRUG NOT MATCHED WITH RX DRUG..." }, Popups(() => Call(form, "btnVerifiedBy_Click")));
+                Assert.Equal("", Scalar("select IsProductVerify from RX_Process where RecordID = " + rx));
+            }
+        }
     }
 }
