@@ -142,5 +142,40 @@ namespace BelmeRix.Tests
                 Assert.Equal("", Scalar("select IsProductVerify from RX_Process where RecordID = " + rx));
             }
         }
+            [Fact]
+        public void HighlyPaidDrugListsTheRxOfTheReplacedDrugsInItsPopup()
+        {
+            string rx = NewRx("UB");
+            DB.ExecuteQuery("update RX_Process set RxTotal = 40, IngredientCost = 15 where RecordID = " + rx);
+            string drug = Scalar("select d.Drug_Name from RX_Drug d join RX_Process p on p.DrugID = d.RecordID where p.RecordID = " + rx);
+            System.Data.DataTable dt = new BelmeRix.RxProcess.HighlyPaidDrug().LinkedRx("ADVICE DRUG", "12.50", "   " + drug + ";    NONE");
+            System.Data.DataRow row = dt.Select("RxID = " + rx).Single();
+            Assert.Equal("25.00", string.Format("{0:0.00}", row["GP"]));
+            Assert.Equal("ADVICE DRUG", row["HighlyPaidDrug"]);
+            using (BelmeRix.RxProcess.HighlyPaidNDCPopup popup = new BelmeRix.RxProcess.HighlyPaidNDCPopup { dtLinkData = dt })
+            {
+                Assert.Empty(Popups(popup.Show));
+                Assert.Equal(new[] { "NO RECORD SELECTED." }, Popups(() => Call(popup, "btnGenerate_Click")));
+            }
+        }
+
+        [Fact]
+        public void NewRxRequestIsQueuedWithItsPatientAndRefusedWithoutOne()
+        {
+            string rx = NewRx("UB");
+            using (BelmeRix.PopUp.NewRxRequestPopup popup = new BelmeRix.PopUp.NewRxRequestPopup())
+            {
+                // Save is the change of drug request's button.
+                System.Action save = () => typeof(BelmeRix.PopUp.ChangeOfDrugRequestPopup).GetMethod("btnSave_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(popup, new object[] { null, System.EventArgs.Empty });
+                popup.txtDrug.Tag = Scalar("select DrugID from RX_Process where RecordID = " + rx);
+                popup.txtQty.Text = "30";
+                popup.txtRemark.Text = "switch";
+                Assert.Equal(new[] { "PLEASE SELECT THE PATIENT..!!" }, Popups(save));
+                popup.txtPatient.Tag = Scalar("select PatientID from RX_Process where RecordID = " + rx);
+                Popups(save);
+                Assert.Equal("SWITCH", Scalar("select Remark from Rx_ChangeOfDrugApproval where PatientID = " + popup.txtPatient.Tag));
+            }
+        }
     }
 }
