@@ -1808,10 +1808,14 @@ end $$;
 create or replace function RejVerifiedQ(fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
 declare c refcursor;
 begin
-  open c for select row_number() over (order by v.createddate desc) "SNo", p.recordid "RecordID", p.rxprintid::text "Rx#", pt.pname::text "Patient Name",
-      d.drug_name::text "DrugName", to_char(p.fill_date, 'MM/DD/YYYY') "FillDate", to_char(v.createddate, 'MM/DD/YYYY') "RejectedDate", p.remarks::text "Remarks"
+  open c for select row_number() over (order by v.createddate desc) "SNo", p.recordid "recordid", to_char(p.fill_date, 'MM/DD/YYYY') "FillDate",
+      v.createddate "CreatedDate", p.rxprintid::text "Rx#", pt.pname::text "Patient Name", d.drug_name::text "DrugName", pr.prescribername::text "Prescriber",
+      p.qtyfilled "Qty", coalesce(i.plancode, 'CASH')::text "Plan", coalesce(p.rxtotal, p.total, 0) "Total", s.shortdesc::text "RxS", s.shortdesc::text "Action",
+      p.status "status", mv.status::text "Isverified", v.recordid "VRecordID", v.remarks::text "Remarks"
     from rx_verificationqueue v join rx_process p on p.recordid = v.rxid left join rx_patient pt on pt.recordid = p.patientid
-      left join rx_drug d on d.recordid = p.drugid
+      left join rx_drug d on d.recordid = p.drugid left join rx_prescriber pr on pr.recordid = p.prescriberid
+      left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+      left join mrxstatus s on s.id = p.rxstatus left join mvstatus mv on mv.recordid = v.isverified
     where v.isverified = 2 and v.createddate >= fromdate::date and v.createddate < todate::date + 1;
   return next c;
 end $$;

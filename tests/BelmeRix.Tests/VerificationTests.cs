@@ -177,5 +177,23 @@ namespace BelmeRix.Tests
                 Assert.Equal("SWITCH", Scalar("select Remark from Rx_ChangeOfDrugApproval where PatientID = " + popup.txtPatient.Tag));
             }
         }
+            [Fact]
+        public void RejectedVerificationLogListsTheRejectedRxAndOpensTheTickedOne()
+        {
+            Grant("290");
+            string rx = NewRx("UB");
+            DB.ExecuteQuery("insert into Rx_VerificationQueue (RxID, IsVerified, Remarks) values (" + rx + ", 2, 'WRONG STRENGTH')");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                RejectedVerificationLog form = new RejectedVerificationLog(false, "Rejected Verification Log");
+                Assert.Empty(Popups(() => main.LoadForm(form)));
+                DataGridViewRow row = Row(Get<DataGridView>(form, "dgvSearch"), rx);
+                Assert.Equal("WRONG STRENGTH", row.Cells["Remarks"].Value);
+                row.Cells["select"].Value = true;
+                Popups(() => Call(form, "btnEdit_Click"));
+                Assert.Equal(rx, main.RxRecordIDForEdit);
+            }
+        }
     }
 }

@@ -89,7 +89,11 @@ namespace GARLADOR.BLL
         /// <summary>The rejected verifications between the dates.</summary>
         public DataSet RejVerifiedQ(DateTime fromDate, DateTime toDate)
         {
-            return Sp.Set("RejVerifiedQ", "@FromDate", fromDate, "@ToDate", toDate);
+            DataSet ds = Sp.Set("RejVerifiedQ", "@FromDate", fromDate, "@ToDate", toDate);
+            // The screen names these columns in lower case.
+            foreach (string name in new[] { "recordid", "status" })
+                ds.Tables[0].Columns[name].ColumnName = name;
+            return ds;
         }
 
         /// <summary>The patients without fills between FromDate and ToDate.</summary>
