@@ -195,5 +195,26 @@ namespace BelmeRix.Tests
                 Assert.Equal(rx, main.RxRecordIDForEdit);
             }
         }
+            [Fact]
+        public void PreCheckQListsTheRxWaitingAndAcknowledgesTheChosenOne()
+        {
+            string waiting = NewRx("UB"), done = NewRx("UB");
+            DB.ExecuteQuery("update RX_Process set PreCheckQ = 1 where RecordID = " + waiting + "; update RX_Process set PreCheckQ = 2 where RecordID = " + done);
+            GlobalVariables.RPH_RecordID = "1";
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                BelmeRix.RxProcess.PreCheckQ form = new BelmeRix.RxProcess.PreCheckQ();
+                Assert.Empty(Popups(() => main.LoadForm(form)));
+                DataGridView grid = Get<DataGridView>(form, "dgvSearch");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Recordid"].Value.ToString() == waiting);
+                Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells["Recordid"].Value.ToString() == done);
+                Call(form, "dgvSearch_CellClick", grid, new DataGridViewCellEventArgs(0, row.Index));
+                Assert.Equal(row.Cells["Rx#"].Value, Get<Label>(form, "lbl__RxNo").Text);
+                Assert.Equal(new[] { "SELECTED RX# ACKNOWLEDGED SUCCESSFULLY." }, Popups(() => Call(form, "btnAckAIQ_Click")));
+                Assert.Equal("2", Scalar("select PreCheckQ from RX_Process where RecordID = " + waiting));
+                Assert.Empty(Get<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Recordid"].Value.ToString() == waiting));
+            }
+        }
     }
 }
