@@ -2084,7 +2084,7 @@ create or replace function GetVerificationRecord(rxid text) returns table ("RxID
   "DrugStrength" text, "DrugImprint" text, "DrugShape" text, "DrugColour" text, "Plan" text, "CardID" text, "PersonCode" text, "GroupNo" text,
   "InsPhone" text, "Status" text, "autorefill" text, "ProfileOnly" text, "RxStatus1" text, "PrintOnMAR" text, "IsTreatment" text, "NhName" text,
   "NCPDP" text, "PhNPI" text, "PharmacyServiceType" text, "LocCode" text, "ResCode" text, "Basic_of_cost" text, "DAW" text, "Rx_Origin" text,
-  "Rph" text, "DStatus" text, "RxStatus" text, "ScanRx" text, "MarTimings" text, "MarInfo" text) language sql as $$
+  "Rph" text, "DStatus" text, "RxStatus" text, "ScanRx" text, "MarTimings" text, "MarInfo" text, "PrescriberID" text) language sql as $$
   select p.recordid::text, coalesce(p.parentrxid, p.recordid)::text, p.rxprintid, p.patientid::text, p.drugid::text,
     to_char(p.fill_date, 'MM/DD/YYYY'), to_char(p.written_date, 'MM/DD/YYYY'), to_char(p.refill_exp_date, 'MM/DD/YYYY'), p.siginfo, p.remarks,
     p.qtyfilled::text, coalesce(p.orderedqty, p.qtyfilled)::text, p.days::text, p.days::text, p.refills::text, coalesce(p.insuranceplanid, 0)::text,
@@ -2096,7 +2096,7 @@ create or replace function GetVerificationRecord(rxid text) returns table ("RxID
     ip.groupno, i.phone, coalesce(p.status, 1)::text, coalesce(p.autorefill, 0)::text, coalesce(p.profileonly, 0)::text, p.rxstatus::text,
     coalesce(p.printonmar, 0)::text, coalesce(p.istreatment, 0)::text, n.nursing_homename, ph.ncpdp, ph.npi, ph.servicetype::text, n.loccode,
     i.residancecode, coalesce(p.basic_of_cost, 0)::text, coalesce(p.daw, 0)::text, coalesce(p.rx_origin, 0)::text, coalesce(u.rph_initials, p.rph),
-    ds.shortdesc, s.shortdesc, p.scanrx, p.timings, p.timings
+    ds.shortdesc, s.shortdesc, p.scanrx, p.timings, p.timings, p.prescriberid::text
   from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_prescriber pr on pr.recordid = p.prescriberid
     left join rx_drug d on d.recordid = p.drugid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
     left join rx_insurance i on i.recordid = ip.plan_id left join rx_nursinghome n on n.recordid = pt.nursingid

@@ -216,5 +216,24 @@ namespace BelmeRix.Tests
                 Assert.Empty(Get<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Recordid"].Value.ToString() == waiting));
             }
         }
+            [Fact]
+        public void VerificationQueueVerifiesEachRxWithItsConsultation()
+        {
+            string first = NewRx("UB"), second = NewRx("UB");
+            GlobalVariables.RPH_RecordID = "1";
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Rx_VerificationQueue form = new Rx_VerificationQueue { ArrRxIDs = new[] { new VerifyRX { RxRecordIDForVerify = first }, new VerifyRX { RxRecordIDForVerify = second } } };
+                Assert.Empty(Popups(() => main.LoadForm(form)));
+                Assert.Equal(Scalar("select pt.PName from RX_Patient pt join RX_Process p on p.PatientID = pt.RecordID where p.RecordID = " + first), Get<TextBox>(form, "lbl__PName").Text);
+                Get<ComboBox>(form, "cmbConsultation").SelectedIndex = 1;
+                Get<TextBox>(form, "txtComment").Text = "counselled on dose";
+                Popups(() => Call(form, "btnVerifiedBy_Click"));
+                Assert.Equal("1|1|COUNSELLED ON DOSE", Scalar("select cast(IsVerified as varchar) + '|' + cast(Consultation as varchar) + '|' + ConsultationNotes from RX_Process where RecordID = " + first));
+                Assert.Equal("1", Scalar("select IsVerified from Rx_VerificationQueue where RxID = " + first));
+                Assert.Equal(Scalar("select RxPrintID from RX_Process where RecordID = " + second), Get<Label>(form, "lbl__RxNo").Text);
+            }
+        }
     }
 }
