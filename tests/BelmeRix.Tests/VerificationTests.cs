@@ -75,7 +75,8 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { "FROM DATE SHOULD BE LESS THAN TO DATE" }, Popups(() => Call(form, "btnGenReport_Click")));
             }
         }
-            /// <summary>The pre-check screen as its queue opens it, over the Rxs given.</summary>
+
+        /// <summary>The pre-check screen as its queue opens it, over the Rxs given.</summary>
         static BelmeRix.RxProcess.PreCheckVerify PreCheck(MainWindow main, params string[] rxIDs)
         {
             BelmeRix.RxProcess.PreCheckVerify form = new BelmeRix.RxProcess.PreCheckVerify();
@@ -100,7 +101,29 @@ namespace BelmeRix.Tests
                 Assert.Equal(Scalar("select RxPrintID from RX_Process where RecordID = " + second), Get<Label>(form, "lbl__RxNo").Text);
             }
         }
-            static BelmeRix.RxProcess.ProductVerification ProductCheck(MainWindow main, string rxID)
+
+        [Fact]
+        public void PreCheckVerifyAsksForTheBottleScanWhenTheSettingSaysSo()
+        {
+            string rx = NewRx("UB");
+            GlobalVariables.IsDrugBarcodeScanInVerifyQ = true;
+            try
+            {
+                using (MainWindow main = new MainWindow())
+                {
+                    main.Show();
+                    BelmeRix.RxProcess.PreCheckVerify form = PreCheck(main, rx);
+                    Assert.Contains("PLEASE SCAN DRUG BARCODE", string.Join("", Popups(() => Call(form, "btnVerifiedBy_Click"))));
+                    Assert.Equal("", Scalar("select PreCheckQ from RX_Process where RecordID = " + rx));
+                }
+            }
+            finally
+            {
+                GlobalVariables.IsDrugBarcodeScanInVerifyQ = false;
+            }
+        }
+
+        static BelmeRix.RxProcess.ProductVerification ProductCheck(MainWindow main, string rxID)
         {
             BelmeRix.RxProcess.ProductVerification form = new BelmeRix.RxProcess.ProductVerification();
             form.ArrRxIDs = new[] { new ProductVerifyRX { RxRecordIDForProductVerify = rxID } };
@@ -141,8 +164,20 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { "SCANNED DRUG NOT MATCHED WITH RX DRUG..." }, Popups(() => Call(form, "btnVerifiedBy_Click")));
                 Assert.Equal("", Scalar("select IsProductVerify from RX_Process where RecordID = " + rx));
             }
+            // An Rx filled for a later day is not verified.
+            DB.ExecuteQuery("update RX_Process set Fill_Date = dateadd(day, 2, getdate()) where RecordID = " + rx);
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                BelmeRix.RxProcess.ProductVerification form = ProductCheck(main, rx);
+                form.txtDrugBarcode.Text = "00093711101";
+                Popups(() => Call(form, "btnVerify_Click"));
+                Assert.Contains("IN FUTURE FILL DATE CAN NOT BE VERIFIED..", string.Join("", Popups(() => Call(form, "btnVerifiedBy_Click"))));
+                Assert.Equal("", Scalar("select IsProductVerify from RX_Process where RecordID = " + rx));
+            }
         }
-            [Fact]
+
+        [Fact]
         public void HighlyPaidDrugListsTheRxOfTheReplacedDrugsInItsPopup()
         {
             string rx = NewRx("UB");
@@ -177,7 +212,8 @@ namespace BelmeRix.Tests
                 Assert.Equal("SWITCH", Scalar("select Remark from Rx_ChangeOfDrugApproval where PatientID = " + popup.txtPatient.Tag));
             }
         }
-            [Fact]
+
+        [Fact]
         public void RejectedVerificationLogListsTheRejectedRxAndOpensTheTickedOne()
         {
             Grant("290");
@@ -195,7 +231,8 @@ namespace BelmeRix.Tests
                 Assert.Equal(rx, main.RxRecordIDForEdit);
             }
         }
-            [Fact]
+
+        [Fact]
         public void PreCheckQListsTheRxWaitingAndAcknowledgesTheChosenOne()
         {
             string waiting = NewRx("UB"), done = NewRx("UB");
@@ -216,7 +253,8 @@ namespace BelmeRix.Tests
                 Assert.Empty(Get<DataGridView>(form, "dgvSearch").Rows.Cast<DataGridViewRow>().Where(r => r.Cells["Recordid"].Value.ToString() == waiting));
             }
         }
-            [Fact]
+
+        [Fact]
         public void VerificationQueueVerifiesEachRxWithItsConsultation()
         {
             string first = NewRx("UB"), second = NewRx("UB");
