@@ -2111,3 +2111,16 @@ create or replace function GetRxRefillData(parentrxid text) returns table ("Rx" 
   from rx_process p left join rx_drug d on d.recordid = p.drugid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
     left join rx_insurance i on i.recordid = ip.plan_id
   where coalesce(p.parentrxid, p.recordid) = tonum(GetRxRefillData.parentrxid) order by p.fill_date desc, p.recordid desc $$;
+-- The Rx's profit as the verification screens show it: its net cost (what the drug cost), the plan's estimated DIR fee
+-- (DirFeeType 1 a fixed amount, else a percentage of the billed total; the brand or generic rate by the drug) and the
+-- gross profit left after both.
+create or replace function fn_GetNetCost(rxid numeric) returns numeric language sql stable as $$
+  select round(coalesce(p.acqcost, p.ingredientcost, 0), 2) from rx_process p where p.recordid = fn_GetNetCost.rxid $$;
+create or replace function fn_GetDIRFee(rxid numeric) returns numeric language sql stable as $$
+  select coalesce((select round(case when i.dirfeetype = '1' then coalesce(tonum(r.rate), 0) else coalesce(p.rxtotal, p.total, 0) * coalesce(tonum(r.rate), 0) / 100 end, 2)
+    from rx_process p join rx_insuranceplan ip on ip.recordid = p.insuranceplanid join rx_insurance i on i.recordid = ip.plan_id left join rx_drug d on d.recordid = p.drugid
+      cross join lateral (select case when coalesce(d.generic_drug, 0) = 1 then i.dirfeeforgeneric else i.dirfeeforbrand end rate) r
+    where p.recordid = fn_GetDIRFee.rxid), 0) $$;
+create or replace function fn_GetDIRFeeGP(rxid numeric) returns numeric language sql stable as $$
+  select round(coalesce(p.rxtotal, p.total, 0) - fn_GetNetCost(fn_GetDIRFeeGP.rxid) - fn_GetDIRFee(fn_GetDIRFeeGP.rxid), 2) from rx_process p
+  where p.recordid = fn_GetDIRFeeGP.rxid $$;

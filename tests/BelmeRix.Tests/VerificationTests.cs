@@ -24,7 +24,7 @@ namespace BelmeRix.Tests
             if (Scalar("select ID from MRxStatus where ShortDesc = '" + status + "'") == null)
                 DB.ExecuteQuery("insert into MRxStatus (ID, ShortDesc) select 70 + count(*), '" + status + "' from MRxStatus");
             DB.ExecuteQuery("insert into RX_Patient (PName, PatientType) values ('VERIFY, P" + u + "', 233); insert into RX_Drug (Drug_Name, NDC_ProductID, Active_Drug) values ('D" + u + "', '00093711101', " + (activeDrug ? 1 : 0) + ")");
-            DB.ExecuteQuery("insert into RX_Process (RxPrintID, PatientID, DrugID, QtyFilled, Days, Fill_Date, RxStatus, Status, CreatedBy) select 'R" + u + "', max(pt.RecordID), max(d.RecordID), 30, 30, getdate(), max(s.ID), 1, '"
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, PatientID, DrugID, QtyFilled, Days, Fill_Date, RxStatus, Status, Total, RxTotal, CreatedBy) select 'R" + u + "', max(pt.RecordID), max(d.RecordID), 30, 30, getdate(), max(s.ID), 1, 20, 20, '"
                 + GlobalVariables.LoggedInUserID + "' from RX_Patient pt, RX_Drug d, MRxStatus s where pt.PName = 'VERIFY, P" + u + "' and d.Drug_Name = 'D" + u + "' and s.ShortDesc = '" + status + "'");
             return Scalar("select RecordID from RX_Process where RxPrintID = 'R" + u + "'");
         }
