@@ -273,5 +273,17 @@ namespace BelmeRix.Tests
                 Assert.Equal(Scalar("select RxPrintID from RX_Process where RecordID = " + second), Get<Label>(form, "lbl__RxNo").Text);
             }
         }
+
+        [Theory]
+        [InlineData("0", "2.00", "13.00")]
+        [InlineData("1", "10.00", "5.00")]
+        public void TheRxProfitTakesThePlansDirFeeAsAPercentageOrAnAmount(string feeType, string dirFee, string gp)
+        {
+            string rx = NewRx("UB"), u = Unique();
+            DB.ExecuteQuery("insert into RX_Insurance (PlanCode, DirFeeType, DirFeeForBrand, DirFeeForGeneric) values ('P" + u + "', '" + feeType + "', '10', '1')");
+            DB.ExecuteQuery("insert into RX_InsurancePlan (PatientID, Plan_ID) select p.PatientID, i.RecordID from RX_Process p, RX_Insurance i where p.RecordID = " + rx + " and i.PlanCode = 'P" + u + "'");
+            DB.ExecuteQuery("update RX_Process set AcqCost = 5, InsurancePlanID = (select max(RecordID) from RX_InsurancePlan) where RecordID = " + rx);
+            Assert.Equal(dirFee + "|" + gp, Scalar("select cast(dbo.fn_GetDIRFee(" + rx + ") as varchar) + '|' + cast(dbo.fn_GetDIRFeeGP('" + rx + "') as varchar)"));
+        }
     }
 }
