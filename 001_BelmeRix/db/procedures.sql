@@ -1808,10 +1808,14 @@ end $$;
 create or replace function RejVerifiedQ(fromdate timestamp, todate timestamp) returns setof refcursor language plpgsql as $$
 declare c refcursor;
 begin
-  open c for select row_number() over (order by v.createddate desc) "SNo", p.recordid "RecordID", p.rxprintid::text "Rx#", pt.pname::text "Patient Name",
-      d.drug_name::text "DrugName", to_char(p.fill_date, 'MM/DD/YYYY') "FillDate", to_char(v.createddate, 'MM/DD/YYYY') "RejectedDate", p.remarks::text "Remarks"
+  open c for select row_number() over (order by v.createddate desc) "SNo", p.recordid "recordid", to_char(p.fill_date, 'MM/DD/YYYY') "FillDate",
+      v.createddate "CreatedDate", p.rxprintid::text "Rx#", pt.pname::text "Patient Name", d.drug_name::text "DrugName", pr.prescribername::text "Prescriber",
+      p.qtyfilled "Qty", coalesce(i.plancode, 'CASH')::text "Plan", coalesce(p.rxtotal, p.total, 0) "Total", s.shortdesc::text "RxS", s.shortdesc::text "Action",
+      p.status "status", mv.status::text "Isverified", v.recordid "VRecordID", v.remarks::text "Remarks"
     from rx_verificationqueue v join rx_process p on p.recordid = v.rxid left join rx_patient pt on pt.recordid = p.patientid
-      left join rx_drug d on d.recordid = p.drugid
+      left join rx_drug d on d.recordid = p.drugid left join rx_prescriber pr on pr.recordid = p.prescriberid
+      left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+      left join mrxstatus s on s.id = p.rxstatus left join mvstatus mv on mv.recordid = v.isverified
     where v.isverified = 2 and v.createddate >= fromdate::date and v.createddate < todate::date + 1;
   return next c;
 end $$;
@@ -2025,3 +2029,98 @@ create or replace function nh_rx_columns() returns text language sql immutable a
     case coalesce(PR.IsTreatment::text, ''0'') when ''1'' then ''Y'' else ''N'' end "MaintMAR",
     case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "eMarID", ''''::text "eMarType",
     to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate"' $$;
+
+-- Verification and unbilled queues (UnbilledRejQ).
+-- UnbilledRx: the Rxs filled between the dates that are still unbilled (UB) or whose claim was rejected (T-R), of the
+-- patient types (233 retail, 234 LTC, comma separated), a user (UserType '0': all) and a patient ('0': all); those in the
+-- transmission queue only with TransmitQ. Then the retail and the LTC patients among them, each with its Rx count.
+create or replace function unbilled_rows(fromdate timestamp, todate timestamp, transmitq boolean, patienttype text, usertype text, patientid text)
+  returns table ("select" boolean, "SNo" text, "recordid" text, "PatientID" text, "FillDate" text, "Rx#" text, "Patient Name" text, "NDC" text,
+    "DrugName" text, "Prescriber" text, "Qty" text, "Plan" text, "Total" text, "RxS" text, "Action" text, "DUR" text, "PA" text, "RejMsg" text,
+    "AutoRef" text, "AutoRefFailed" text, "Type" text, "ActiveDrug" text, "Active" text, "Rph" text, "status" text, "VirtualRPH" text,
+    "UserType" text, "PatType" text) language sql as $$
+  select false, (row_number() over (order by pt.pname, p.fill_date, p.recordid))::text, p.recordid::text, p.patientid::text,
+    to_char(p.fill_date, 'MM/DD/YYYY'), p.rxprintid, pt.pname, FormatNDC(d.ndc_productid), d.drug_name,
+    trim(coalesce(pr.lname, '') || ' ' || coalesce(pr.fname, '')), p.qtyfilled::text, coalesce(i.plancode, 'CASH'), coalesce(p.rxtotal, p.total, 0)::text,
+    s.shortdesc, '', case when exists (select 1 from rx_processdurcodes c where c.rxid = p.recordid::text) then 'Y' else 'N' end,
+    case when coalesce(p.prior_auth, '') <> '' then 'Y' else 'N' end, '', case coalesce(p.autorefill, 0) when 1 then 'Y' else 'N' end,
+    coalesce((select q.remarks from rx_autorefillqueue q where q.rxid = p.recordid and q.status = 3 order by q.recordid desc limit 1), ''),
+    case pt.patienttype when 234 then 'LTC' else 'RET' end, case coalesce(d.active_drug, 0) when 1 then 'Y' else 'N' end,
+    case coalesce(p.status, 1) when 1 then 'Y' else 'N' end, coalesce(u.rph_initials, p.rph, ''), coalesce(p.status, 1)::text,
+    coalesce(u.virtualrph, 0)::text, coalesce(c.usertype, 0)::text, pt.patienttype::text
+  from rx_process p join rx_patient pt on pt.recordid = p.patientid join mrxstatus s on s.id = p.rxstatus
+    left join rx_drug d on d.recordid = p.drugid left join rx_prescriber pr on pr.recordid = p.prescriberid
+    left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid left join rx_insurance i on i.recordid = ip.plan_id
+    left join rx_user u on u.recordid::text = p.rphid left join rx_user c on c.recordid::text = p.createdby
+  where s.shortdesc in ('UB', 'T-R') and p.fill_date::date between unbilled_rows.fromdate::date and unbilled_rows.todate::date
+    and pt.patienttype::text = any (string_to_array(replace(unbilled_rows.patienttype, ' ', ''), ','))
+    and (coalesce(unbilled_rows.usertype, '0') = '0' or p.createdby = unbilled_rows.usertype) and (coalesce(unbilled_rows.patientid, '0') = '0' or p.patientid::text = unbilled_rows.patientid)
+    and (unbilled_rows.transmitq or not exists (select 1 from transmissionlog t where t.rxid = p.recordid and coalesce(t.status, 1) = 1)) $$;
+create or replace function UnbilledRx(fromdate timestamp, todate timestamp, transmitq boolean, patienttype text, usertype text, patientid text)
+  returns setof refcursor language plpgsql as $$
+declare rows refcursor; retail refcursor; ltc refcursor;
+begin
+  open rows for select * from unbilled_rows(fromdate, todate, transmitq, patienttype, usertype, patientid);
+  return next rows;
+  open retail for select "PatientID", max("Patient Name") "Patient", count(*) "RxCount", max("PatType") "PatType"
+    from unbilled_rows(fromdate, todate, transmitq, patienttype, usertype, '0') where "PatType" <> '234' group by "PatientID" order by 2;
+  return next retail;
+  open ltc for select "PatientID", max("Patient Name") "Patient", count(*) "RxCount", max("PatType") "PatType"
+    from unbilled_rows(fromdate, todate, transmitq, patienttype, usertype, '0') where "PatType" = '234' group by "PatientID" order by 2;
+  return next ltc;
+end $$;
+-- RXP_UpdateQTYInHand: the drug's quantity in hand is kept current as each fill and receipt posts it, so nothing is left to recompute.
+create or replace function RXP_UpdateQTYInHand(drugid text) returns setof integer language sql as $$ select 1 where false $$;
+
+-- Verification (PreCheckVerify, ProductVerification, PreCheckQ).
+-- GetVerificationRecord: the Rx with all a pharmacist checks: patient, prescriber, drug, plan, fill, price and the
+-- pharmacy's ids (numbers as text; codes 0 when not set).
+create or replace function GetVerificationRecord(rxid text) returns table ("RxID" text, "ParentRxID" text, "RxPrintID" text, "PatientID" text,
+  "DrugID" text, "Fill_Date" text, "written_date" text, "Exp_Date" text, "SigInfo" text, "Remarks" text, "QtyFilled" text, "OrderedQty" text,
+  "Days" text, "Tdays" text, "Refills" text, "InsurancePlanId" text, "Fee" text, "DispenseFees" text, "Cost" text, "Copay" text, "Total" text,
+  "ApprovedByIns" text, "PName" text, "Address" text, "Address2" text, "DOB" text, "Phone" text, "PatientType" text, "PrescriberName" text,
+  "PrAddress" text, "PrAddress2" text, "PrPhone" text, "PrFax" text, "DEA_Number" text, "NPI" text, "SPI" text, "Drug_Name" text,
+  "Manufacturer" text, "Pkg_Size" text, "NDC_ProductID" text, "Barcode" text, "upc" text, "Qty_In_Hand" text, "Control_Clas" text,
+  "DrugStrength" text, "DrugImprint" text, "DrugShape" text, "DrugColour" text, "Plan" text, "CardID" text, "PersonCode" text, "GroupNo" text,
+  "InsPhone" text, "Status" text, "autorefill" text, "ProfileOnly" text, "RxStatus1" text, "PrintOnMAR" text, "IsTreatment" text, "NhName" text,
+  "NCPDP" text, "PhNPI" text, "PharmacyServiceType" text, "LocCode" text, "ResCode" text, "Basic_of_cost" text, "DAW" text, "Rx_Origin" text,
+  "Rph" text, "DStatus" text, "RxStatus" text, "ScanRx" text, "MarTimings" text, "MarInfo" text, "PrescriberID" text) language sql as $$
+  select p.recordid::text, coalesce(p.parentrxid, p.recordid)::text, p.rxprintid, p.patientid::text, p.drugid::text,
+    to_char(p.fill_date, 'MM/DD/YYYY'), to_char(p.written_date, 'MM/DD/YYYY'), to_char(p.refill_exp_date, 'MM/DD/YYYY'), p.siginfo, p.remarks,
+    p.qtyfilled::text, coalesce(p.orderedqty, p.qtyfilled)::text, p.days::text, p.days::text, p.refills::text, coalesce(p.insuranceplanid, 0)::text,
+    coalesce(p.fee, 0)::text, coalesce(p.dispensefees, 0)::text, coalesce(p.ingredientcost, p.acqcost, 0)::text, coalesce(p.copay, 0)::text,
+    coalesce(p.rxtotal, p.total, 0)::text, coalesce(p.approvedbyins, 0)::text, pt.pname, pt.address, pt.addressline2, to_char(pt.dob, 'MM/DD/YYYY'),
+    pt.phone, coalesce(pt.patienttype, 0)::text, pr.prescribername, pr.address, pr.addressline2, pr.office_phone, pr.fax_phone, pr.dea_number, pr.npi,
+    pr.sure_scripts_spi, d.drug_name, d.manufacturer, d.pkg_size::text, d.ndc_productid, d.barcode, d.upc, coalesce(d.qty_in_hand, 0)::text,
+    d.control_class::text, d.drugstrength, d.drugimprint, d.drugshape, d.drugcolour, coalesce(i.plancode, 'PAID'), ip.cardid, ip.personcode,
+    ip.groupno, i.phone, coalesce(p.status, 1)::text, coalesce(p.autorefill, 0)::text, coalesce(p.profileonly, 0)::text, p.rxstatus::text,
+    coalesce(p.printonmar, 0)::text, coalesce(p.istreatment, 0)::text, n.nursing_homename, ph.ncpdp, ph.npi, ph.servicetype::text, n.loccode,
+    i.residancecode, coalesce(p.basic_of_cost, 0)::text, coalesce(p.daw, 0)::text, coalesce(p.rx_origin, 0)::text, coalesce(u.rph_initials, p.rph),
+    ds.shortdesc, s.shortdesc, p.scanrx, p.timings, p.timings, p.prescriberid::text
+  from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_prescriber pr on pr.recordid = p.prescriberid
+    left join rx_drug d on d.recordid = p.drugid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id left join rx_nursinghome n on n.recordid = pt.nursingid
+    left join rx_user u on u.recordid::text = p.rphid left join mrxstatus s on s.id = p.rxstatus
+    left join mrxdeliverystatus ds on ds.id = p.dispense_status left join lateral (select * from rx_pharmacy limit 1) ph on true
+  where p.recordid = tonum(GetVerificationRecord.rxid) $$;
+-- GetRxRefillData: the fills of an Rx (its first fill's id), newest first, with what each was billed.
+create or replace function GetRxRefillData(parentrxid text) returns table ("Rx" text, "FillDate" text, "DrugName" text, "QTY" numeric,
+  "PLAN" text, "copay" numeric, "Total" numeric, "BilledAmt" numeric) language sql as $$
+  select p.rxrefillid::text, to_char(p.fill_date, 'MM/DD/YY'), d.drug_name, p.qtyfilled, coalesce(i.plancode, 'CASH'), coalesce(p.copay, 0),
+    coalesce(p.rxtotal, p.total, 0), coalesce(p.approvedbyins, 0)
+  from rx_process p left join rx_drug d on d.recordid = p.drugid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id
+  where coalesce(p.parentrxid, p.recordid) = tonum(GetRxRefillData.parentrxid) order by p.fill_date desc, p.recordid desc $$;
+-- The Rx's profit as the verification screens show it: its net cost (what the drug cost), the plan's estimated DIR fee
+-- (DirFeeType 1 a fixed amount, else a percentage of the billed total; the brand or generic rate by the drug) and the
+-- gross profit left after both.
+create or replace function fn_GetNetCost(rxid numeric) returns numeric language sql stable as $$
+  select round(coalesce(p.acqcost, p.ingredientcost, 0), 2) from rx_process p where p.recordid = fn_GetNetCost.rxid $$;
+create or replace function fn_GetDIRFee(rxid numeric) returns numeric language sql stable as $$
+  select coalesce((select round(case when i.dirfeetype = '1' then coalesce(tonum(r.rate), 0) else coalesce(p.rxtotal, p.total, 0) * coalesce(tonum(r.rate), 0) / 100 end, 2)
+    from rx_process p join rx_insuranceplan ip on ip.recordid = p.insuranceplanid join rx_insurance i on i.recordid = ip.plan_id left join rx_drug d on d.recordid = p.drugid
+      cross join lateral (select case when coalesce(d.generic_drug, 0) = 1 then i.dirfeeforgeneric else i.dirfeeforbrand end rate) r
+    where p.recordid = fn_GetDIRFee.rxid), 0) $$;
+create or replace function fn_GetDIRFeeGP(rxid numeric) returns numeric language sql stable as $$
+  select round(coalesce(p.rxtotal, p.total, 0) - fn_GetNetCost(fn_GetDIRFeeGP.rxid) - fn_GetDIRFee(fn_GetDIRFeeGP.rxid), 2) from rx_process p
+  where p.recordid = fn_GetDIRFeeGP.rxid $$;

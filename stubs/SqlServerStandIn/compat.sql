@@ -75,3 +75,6 @@ do $$ begin
     create operator = (leftarg = bigint, rightarg = text, function = tsql_eq, commutator = =);
   end if;
 end $$;
+
+-- replace() on a number, as SQL Server converts it to text first.
+create or replace function replace(numeric, text, text) returns text language sql immutable as 'select replace($1::text, $2, $3)';

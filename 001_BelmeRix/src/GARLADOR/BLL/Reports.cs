@@ -89,7 +89,11 @@ namespace GARLADOR.BLL
         /// <summary>The rejected verifications between the dates.</summary>
         public DataSet RejVerifiedQ(DateTime fromDate, DateTime toDate)
         {
-            return Sp.Set("RejVerifiedQ", "@FromDate", fromDate, "@ToDate", toDate);
+            DataSet ds = Sp.Set("RejVerifiedQ", "@FromDate", fromDate, "@ToDate", toDate);
+            // The screen names these columns in lower case.
+            foreach (string name in new[] { "recordid", "status" })
+                ds.Tables[0].Columns[name].ColumnName = name;
+            return ds;
         }
 
         /// <summary>The patients without fills between FromDate and ToDate.</summary>
@@ -211,7 +215,11 @@ namespace GARLADOR.BLL
         /// <summary>The unbilled (or, with transmitQ, queued for transmission) Rxs of the patient types, user ("0": all) and patient ("0": all); then the patients, retail and LTC.</summary>
         public DataSet UnbilledRx(DateTime fromDate, DateTime toDate, bool transmitQ, string patientType, string userType, string patientID)
         {
-            return Sp.Set("UnbilledRx", "@FromDate", fromDate, "@ToDate", toDate, "@TransmitQ", transmitQ, "@PatientType", patientType, "@UserType", userType, "@PatientID", patientID);
+            DataSet ds = Sp.Set("UnbilledRx", "@FromDate", fromDate, "@ToDate", toDate, "@TransmitQ", transmitQ, "@PatientType", patientType, "@UserType", userType, "@PatientID", patientID);
+            // The screen names these columns in lower case.
+            foreach (string name in new[] { "select", "recordid", "status" })
+                ds.Tables[0].Columns[name].ColumnName = name;
+            return ds;
         }
     }
 }
