@@ -543,15 +543,15 @@ $$;
 
 -- GARLADOR screens E to P. EzMAR deliveries: a facility's (FacilityCode nhid) active patients; the MAR
 -- medications of its patients, by timing for cassettes and by drug for bingo cards.
-create or replace function EzMar_WeekDaysList(nhid text) returns table (RecordID bigint, PName varchar) language sql as $$
+create or replace function EzMar_WeekDaysList(nhid text) returns table ("RecordID" bigint, "PName" varchar) language sql as $$
   select p.RecordID, p.PName from RX_Patient p join RX_NursingHome n on n.RecordID = p.NursingID
   where n.FacilityCode = nhid and coalesce(p.Status, 1) = 1 order by p.PName $$;
-create or replace function EzMar_CassettesList(nhid text) returns table (PatientID bigint, Name varchar, Generic varchar, "Time" varchar)
+create or replace function EzMar_CassettesList(nhid text) returns table ("PatientID" bigint, "Name" varchar, "Generic" varchar, "Time" varchar)
 language sql as $$
   select p.RecordID, p.PName, d.Drug_Name, r.Timings from RX_Process r join RX_Patient p on p.RecordID = r.PatientID
   join RX_NursingHome n on n.RecordID = p.NursingID left join RX_Drug d on d.RecordID = r.DrugID
   where n.FacilityCode = nhid and r.PrintOnMAR = '1' order by p.PName, r.Timings $$;
-create or replace function EzMar_BingoPacksList(nhid text) returns table (PatientID bigint, Name varchar, Generic varchar) language sql as $$
+create or replace function EzMar_BingoPacksList(nhid text) returns table ("PatientID" bigint, "Name" varchar, "Generic" varchar) language sql as $$
   select distinct p.RecordID, p.PName, d.Drug_Name from RX_Process r join RX_Patient p on p.RecordID = r.PatientID
   join RX_NursingHome n on n.RecordID = p.NursingID left join RX_Drug d on d.RecordID = r.DrugID
   where n.FacilityCode = nhid and r.PrintOnMAR = '1' order by p.PName, d.Drug_Name $$;
@@ -560,9 +560,9 @@ create or replace function EzMar_BingoPacksList(nhid text) returns table (Patien
 -- src/BelmeRix/Administration
 -- Rxp_GetDailyTemperatureLog: every day of the given month of this year with its readings (RecordID
 -- empty on a day not yet logged), as the daily temperature log lists and edits them.
-create or replace function Rxp_GetDailyTemperatureLog(month text) returns table (RecordID bigint, AllDate text, Days text,
-  RefrigeratorTemperatureOpening varchar, RefrigeratorTemperatureClosing varchar, AmbientRoomTemperatureOpening varchar,
-  AmbientRoomTemperatureClosing varchar, CreatedBy varchar) language sql as $$
+create or replace function Rxp_GetDailyTemperatureLog(month text) returns table ("RecordID" bigint, "AllDate" text, "Days" text,
+  "RefrigeratorTemperatureOpening" varchar, "RefrigeratorTemperatureClosing" varchar, "AmbientRoomTemperatureOpening" varchar,
+  "AmbientRoomTemperatureClosing" varchar, "CreatedBy" varchar) language sql as $$
   select t.RecordID, to_char(d, 'MM/DD/YYYY'), trim(to_char(d, 'Day')), t.RefrigeratorTemperatureOpening, t.RefrigeratorTemperatureClosing,
     t.AmbientRoomTemperatureOpening, t.AmbientRoomTemperatureClosing, t.CreatedBy
   from generate_series(make_date(extract(year from localtimestamp)::int, month::int, 1)::timestamp,

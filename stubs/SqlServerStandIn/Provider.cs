@@ -28,11 +28,13 @@ namespace SqlServerStandIn
     /// Fills as DbDataAdapter does, then spells each column's name as the command text, or else the
     /// schema of the tables it names, or else the schema anywhere spells it: PostgreSQL folds names
     /// to lower case where SQL Server keeps them, and Mono's DataGridView finds a column by its name
-    /// case-sensitively.
+    /// case-sensitively. A procedure whose function returns a table keeps the names it declares, as
+    /// SQL Server keeps a procedure's aliases.
     /// </summary>
     public class StandInDataAdapter : DbDataAdapter
     {
         private static ILookup<string, string> schemaSpelling;
+        private static readonly Dictionary<string, bool> declaresTable = new Dictionary<string, bool>();
 
         protected override int Fill(DataSet dataSet, int startRecord, int maxRecords, string srcTable, IDbCommand command, CommandBehavior behavior)
         {
@@ -46,6 +48,18 @@ namespace SqlServerStandIn
                 schemaSpelling = read.ToLookup(p => p.Key, p => p.Value);
             }
             string text = command.CommandText ?? "";
+            Match procedure = Regex.Match(text, command.CommandType == CommandType.StoredProcedure ? @"^\s*(?:\[?dbo\]?\.)?\[?(\w+)" : @"(?i)^\s*exec(?:ute)?\s+(?:\[?dbo\]?\.)?\[?(\w+)");
+            if (procedure.Success)
+            {
+                string name = procedure.Groups[1].Value.ToLowerInvariant();
+                if (!declaresTable.ContainsKey(name))
+                    using (NpgsqlCommand cmd = new NpgsqlCommand("select exists (select 1 from pg_proc where proname = @name and 't' = any(proargmodes))", ((StandInConnection)command.Connection).Inner))
+                    {
+                        cmd.Parameters.AddWithValue("name", name);
+                        declaresTable[name] = (bool)cmd.ExecuteScalar();
+                    }
+                if (declaresTable[name]) return rows;
+            }
             IEnumerable<string> names = Regex.Matches(text, @"[A-Za-z_][A-Za-z0-9_#]*").Cast<Match>().Select(m => m.Value)
                 .Concat(Regex.Matches(text, @"'((?:[^']|'')*)'|\[([^\]]+)\]").Cast<Match>().Select(m => m.Groups[1].Value + m.Groups[2].Value))
                 .Concat(Regex.Matches(text, @"(?i)\b(?:from|join|into|update)\s+(?:\[?dbo\]?\.)?\[?(\w+)").Cast<Match>().SelectMany(m => schemaSpelling[m.Groups[1].Value.ToLowerInvariant()]))

@@ -132,6 +132,23 @@ namespace BelmeRix.Tests
         }
 
         [Fact]
+        public void BothVerificationScreensLayOutTheRxsRefillHistory()
+        {
+            string rx = NewRx("UB");
+            DB.ExecuteQuery("update RX_Patient set PatientType = null where RecordID = (select PatientID from RX_Process where RecordID = " + rx + ")");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                foreach (Form form in new Form[] { PreCheck(main, rx), ProductCheck(main, rx) })
+                {
+                    DataGridView grid = Get<DataGridView>(form, "dgvRefillHistory");
+                    Assert.Equal(Scalar("select d.Drug_Name from RX_Drug d join RX_Process p on p.DrugID = d.RecordID where p.RecordID = " + rx), grid.Rows[0].Cells["DrugName"].Value);
+                    Assert.Equal(60, grid.Columns["BilledAmt"].Width);
+                }
+            }
+        }
+
+        [Fact]
         public void ProductVerificationVerifiesTheScannedBottleOfTheRxDrug()
         {
             string rx = NewRx("UB");
