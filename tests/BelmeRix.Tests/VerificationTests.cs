@@ -149,6 +149,22 @@ namespace BelmeRix.Tests
         }
 
         [Fact]
+        public void BothVerificationScreensLoadTheRxOfARetailPatientAndShowItsType()
+        {
+            string rx = NewRx("UB");
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                BelmeRix.RxProcess.PreCheckVerify pre = new BelmeRix.RxProcess.PreCheckVerify { ArrRxIDs = new[] { new VerifyRX { RxRecordIDForVerify = rx } } };
+                BelmeRix.RxProcess.ProductVerification product = new BelmeRix.RxProcess.ProductVerification { ArrRxIDs = new[] { new ProductVerifyRX { RxRecordIDForProductVerify = rx } } };
+                Assert.Empty(Popups(() => main.LoadForm(pre)));
+                Assert.Equal("RETAIL", Get<Label>(pre, "lbl__Type").Text);
+                Assert.Empty(Popups(() => main.LoadForm(product)));
+                Assert.Equal("Retail", Get<Label>(product, "lbl__Type").Text);
+            }
+        }
+
+        [Fact]
         public void ProductVerificationVerifiesTheScannedBottleOfTheRxDrug()
         {
             string rx = NewRx("UB");
