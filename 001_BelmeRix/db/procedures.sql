@@ -1439,18 +1439,20 @@ end $$;
 -- RXP_GetSyncRx: each day between two dates with its patients who have an Rx due (med sync enrolled when sync is 1),
 -- their Rxs with refills left (RefillDue) and without (RefillRequest); RXP_GetSyncRxPatient: those patients of a day;
 -- RXP_GetSyncRxRefillDue: the day's Rxs without refills, for a refill request.
-create or replace function RXP_GetSyncRx(start text, "end" text, sync text default '0') returns table ("AllDate" text, "Patient" bigint,
+drop function if exists RXP_GetSyncRx(text, text, text);
+create or replace function RXP_GetSyncRx(start text, "end" text, sync text default '0') returns table ("AllDate" text, "Days" text, "Patient" bigint,
   "RefillDue" bigint, "RefillRequest" bigint) language sql as $$
-  select to_char(d, 'MM/DD/YYYY'), count(distinct p.PatientID), count(p.RecordID) filter (where coalesce(p.Refills, 0) > 0),
+  select to_char(d, 'MM/DD/YYYY'), trim(to_char(d, 'Day')), count(distinct p.PatientID), count(p.RecordID) filter (where coalesce(p.Refills, 0) > 0),
     count(p.RecordID) filter (where coalesce(p.Refills, 0) <= 0)
   from generate_series(start::timestamp, "end"::timestamp, interval '1 day') d
     left join (RX_Process p join RX_Patient pt on pt.RecordID = p.PatientID and (sync <> '1' or pt.MedSync = 1))
       on p.Due_Date::date = d::date and coalesce(p.Status, 1) <> 0
   group by d order by d $$;
+drop function if exists RXP_GetSyncRxPatient(text, text);
 create or replace function RXP_GetSyncRxPatient(duedate text, sync text default '0') returns table ("Select" boolean, "SNo" bigint,
-  "RecordID" bigint, "Patient" text, "Age" int, "Phone" text, "RefillDue" bigint, "RefillReq" bigint, "AutoRef" text, "MedSync" text,
+  "RecordID" bigint, "Patient" text, "Age" int, "DOB" text, "Phone" text, "RefillDue" bigint, "RefillReq" bigint, "AutoRef" text, "MedSync" text,
   "PatType" text, "Active" text, "NoRefill" bigint) language sql as $$
-  select false, row_number() over (order by pt.PName), pt.RecordID, pt.PName::text, date_part('year', age(pt.DOB))::int, pt.Phone::text,
+  select false, row_number() over (order by pt.PName), pt.RecordID, pt.PName::text, date_part('year', age(pt.DOB))::int, to_char(pt.DOB, 'MM/DD/YYYY'), pt.Phone::text,
     count(*) filter (where coalesce(p.Refills, 0) > 0), count(*) filter (where coalesce(p.Refills, 0) <= 0),
     case when pt.AutoRefill = 1 then 'Y' else 'N' end, case when pt.MedSync = 1 then 'Y' else 'N' end,
     case when pt.NursingID > 0 then 'LTC' else 'Retail' end, case when coalesce(pt.Status, 1) = 1 then 'Y' else 'N' end,
@@ -2025,3 +2027,25 @@ create or replace function nh_rx_columns() returns text language sql immutable a
     case coalesce(PR.IsTreatment::text, ''0'') when ''1'' then ''Y'' else ''N'' end "MaintMAR",
     case coalesce(PR.ParataPassware::text, ''0'') when ''1'' then ''Y'' else ''N'' end "PP", PR.eMarID "eMarID", ''''::text "eMarType",
     to_char(PR.CreatedDate, ''MM/DD/YYYY'') "ProcessDate"' $$;
+
+-- NursingHome (cycle fill): a nursing home's cycle fill falls on the day of the month its cycle (CycleDayOfMonth, the place of
+-- an active Rx_Billingcycle such as "15th" in the screen's list) names. RXP_GetCycleFill: each day from two days ago to a month
+-- ahead with its homes (LTC) and their active patients (of one home when id is given); RXP_GetCycleFillPatient: those patients
+-- of a day, by home.
+create or replace function nh_cycleday(cycle int) returns int language sql stable as $$
+  select nullif(regexp_replace(b.RxBillCycle, '\D', '', 'g'), '')::int
+  from (select RxBillCycle, row_number() over (order by RecordID) n from Rx_Billingcycle where Active = 1) b where b.n = cycle $$;
+create or replace function RXP_GetCycleFill(id text default '') returns table ("AllDate" text, "Days" text, "LTC" bigint, "Patient" bigint)
+language sql as $$
+  select to_char(d, 'MM/DD/YYYY'), trim(to_char(d, 'Day')), count(distinct n.RecordID), count(pt.RecordID)
+  from generate_series(current_date - 2, current_date + interval '1 month', interval '1 day') d
+    left join RX_NursingHome n on nh_cycleday(n.CycleDayOfMonth) = extract(day from d) and n.Status = 1
+      and coalesce(tonum(id), 0) in (0, n.RecordID)
+    left join RX_Patient pt on pt.NursingID = n.RecordID and pt.Status = 1
+  group by d order by d $$;
+create or replace function RXP_GetCycleFillPatient(cycledate text) returns table ("SNo" bigint, "PatientID" bigint, "NursingID" bigint,
+  "LTC" text, "Patient" text) language sql as $$
+  select row_number() over (order by n.Nursing_HomeName, n.RecordID, pt.PName), pt.RecordID, n.RecordID, n.Nursing_HomeName::text, pt.PName::text
+  from RX_NursingHome n join RX_Patient pt on pt.NursingID = n.RecordID and pt.Status = 1
+  where n.Status = 1 and nh_cycleday(n.CycleDayOfMonth) = extract(day from cycledate::timestamp)
+  order by n.Nursing_HomeName, n.RecordID, pt.PName $$;
