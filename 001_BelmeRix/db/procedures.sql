@@ -1747,41 +1747,57 @@ begin
   return next total;
 end $$;
 
--- CustomLogNew: the custom Rx log: the fills between the dates of a drug name or NDC, patient, prescriber, plan, nursing
--- home (empty or 0 all) and statuses (ids, comma separated); DynamicQuery is the screen's "and ..." on Pr (the Rx with its
--- drug), P (the patient) and nh (the nursing home), AmountQuery its "and ..." on the amounts, SortBy its order by on abc.
+-- CustomLogNew: the custom Rx log: the fills between the dates of a drug name or NDC, the patients, prescribers, plans
+-- (RX_Insurance ids), nursing homes and statuses (ids, comma separated; empty or 0 all); DynamicQuery is the screen's "and ..."
+-- on Pr (the Rx with its drug, Rx class, plan and patient type), P (the patient) and nh (the nursing home), AmountQuery its
+-- "and ..." on the amounts, SortBy its order by on abc.
+create or replace function in_list(id numeric, ids text) returns boolean language sql immutable as $$
+  select coalesce(replace(ids, ' ', ''), '') in ('', '0') or id::text = any(string_to_array(replace(ids, ' ', ''), ',')) $$;
 create or replace function CustomLogNew(fromdate timestamp, todate timestamp, nameorndc text default '', patientid text default '', prescriberid text default '',
   insuranceplanid text default '', rxstatus text default '', nursinghomeid text default '', dynamicquery text default '', amountquery text default '',
   sortby text default '') returns setof refcursor language plpgsql as $$
 declare c refcursor;
 begin
-  open c for execute 'select row_number() over () "SNo", recordid "RecordId", rxno "Rx#", rxgroupid "RxGroupID", filldate "FillDate", written "Written", patient_name "Patient Name",
-      patientid "PatientID", dob "DOB", address "Address", city "City", state "State", zip "Zip", phone "Phone", ltc "LTC", drugname "DrugName",
-      ndc "NDC", qty "Qty", prescribedqty "PrescribedQty", days "Days", plan "Plan", plan_id "Plan_ID", prescriber "Prescriber", npi "NPI", dea "DEA",
-      inspaid "InsPaid", patpaid "PatPaid", fee "Fee", acqcost "AcqCost", total "Total", netprofit "NetProfit", rxs "RxS", rx_origin "Rx_Origin",
-      drugclass "DrugClass", drugtype "DrugType", sig "Sig", ref "Ref", rph "RPH", vrph "VRPH"
-    from (select Pr.RecordID recordid, Pr.RxPrintID::text rxno, Pr.RxGroupID rxgroupid, Pr.Fill_Date filldate, to_char(Pr.Written_Date, ''MM/DD/YYYY'') written,
-      P.PName::text patient_name, P.RecordID patientid, to_char(P.DOB, ''MM/DD/YYYY'') dob, P.Address::text address, P.City::text city,
-      st.Code::text state, P.Zip::text zip, P.Phone::text phone, nh.Nursing_HomeName::text ltc, Pr.Drug_Name::text drugname,
-      FormatNDC(Pr.NDC_ProductID) ndc, Pr.QtyFilled qty, Pr.OrderedQty prescribedqty, Pr.Days days, coalesce(Pr.PlanCode, ''CASH'')::text plan,
-      Pr.Plan_ID plan_id, pres.PrescriberName::text prescriber, pres.NPI::text npi, pres.DEA_Number::text dea, coalesce(Pr.ApprovedByIns, 0) inspaid,
-      coalesce(Pr.Copay, 0) patpaid, coalesce(Pr.DispenseFees, 0) fee,
-      round(coalesce(Pr.IngredientCost, Pr.Acquisition_Cost * Pr.QtyFilled, 0), 2) acqcost, coalesce(Pr.Total, 0) total,
-      round(coalesce(Pr.Total, 0) - coalesce(Pr.IngredientCost, Pr.Acquisition_Cost * Pr.QtyFilled, 0), 2) netprofit,
-      s.ShortDesc::text rxs, Pr.Rx_Origin rx_origin, drug_class(Pr.RxControlClass) drugclass,
-      case coalesce(Pr.Generic_Drug, 0) when 1 then ''Generic'' else ''Brand'' end drugtype, Pr.SigInfo::text sig, Pr.Refills ref, Pr.Tech::text rph,
-      ''''::text vrph
-    from (select p.*, d.Drug_Name, d.NDC_ProductID, d.Generic_Drug, d.Drug_Type, d.Vaccine, d.Acquisition_Cost, 0 MFP,
-        coalesce(o.RxControlClass, d.Control_Class, 1) RxControlClass, ip.Plan_ID, i.PlanCode, ''0''::text PlanGroupID
+  open c for execute 'select row_number() over () "SNo", recordid "RecordId", rxgroupid "RxGroupID", "time" "Time", rxno "Rx#", filldate "FillDate",
+      written "Written", patient_name "Patient Name", patientid "PatientID", dob "DOB", age "Age", address "Address", city "City", state "State",
+      zip "Zip", phone "Phone", ltc "LTC", ndc "NDC", drugname "DrugName", rxtype "RxType", drugtype "DrugType", drugclass "DrugClass",
+      rxclass "RxClass", qty "Qty", prescribedqty "PrescribedQty", days "Days", ref "Ref", refauth "RefAuth", prescriber "Prescriber", npi "NPI",
+      dea "DEA", praddress "PrAddress", prcity "PrCity", prstate "PrState", przip "PrZip", prphone "PrPhone", plan "Plan", plan_id "Plan_ID",
+      bin "BIN", pcn "PCN", groupno "GroupNo", cardid "CardID", cob "COB", inspaid "InsPaid", patpaid "PatPaid", fee "Fee", tax "Tax",
+      total "Total", acqcost "AcqCost", netcost "NetCost", netprofit "NetProfit", estdir "EstDIR", rxs "RxS", diss "DisS", vrph "VRPH", rph "RPH",
+      scan "Scan", esign "Esign", sig "Sig", rxnotes "RxNotes", rx_origin "Rx_Origin", ''''::text "DispenseMethod", ''''::text "TextMessage"
+    from (select Pr.RecordID recordid, Pr.RxGroupID rxgroupid, to_char(Pr.CreatedDate, ''HH24:MI'') "time", Pr.RxPrintID::text rxno,
+      Pr.Fill_Date filldate, to_char(Pr.Written_Date, ''MM/DD/YYYY'') written, P.PName::text patient_name, P.RecordID patientid,
+      to_char(P.DOB, ''MM/DD/YYYY'') dob, date_part(''year'', age(P.DOB))::int age, P.Address::text address, P.City::text city,
+      st.Code::text state, P.Zip::text zip, P.Phone::text phone, nh.Nursing_HomeName::text ltc, FormatNDC(Pr.NDC_ProductID) ndc,
+      Pr.Drug_Name::text drugname, case coalesce(Pr.IsRefill, 0) when 0 then ''New'' else ''Refill'' end rxtype,
+      case coalesce(Pr.Generic_Drug, 0) when 1 then ''Generic'' else ''Brand'' end drugtype, drug_class(Pr.Control_Class) drugclass,
+      drug_class(Pr.RxControlClass) rxclass, Pr.QtyFilled qty, Pr.OrderedQty prescribedqty, Pr.Days days, Pr.Refills ref, Pr.Refills refauth,
+      pres.PrescriberName::text prescriber, pres.NPI::text npi, pres.DEA_Number::text dea, pres.Address::text praddress, pres.City::text prcity,
+      ps.Code::text prstate, pres.Zip::text przip, pres.Office_Phone::text prphone, coalesce(Pr.PlanCode, ''CASH'')::text plan, Pr.Plan_ID plan_id,
+      Pr.Plan_Bin::text bin, Pr.Processor_Control::text pcn, Pr.GroupNo::text groupno, Pr.CardID::text cardid, ''N''::text cob,
+      coalesce(Pr.ApprovedByIns, 0) inspaid, coalesce(Pr.Copay, 0) patpaid, coalesce(Pr.DispenseFees, 0) fee, 0::numeric tax,
+      coalesce(Pr.Total, 0) total, round(coalesce(Pr.IngredientCost, Pr.Acquisition_Cost * Pr.QtyFilled, 0), 2) acqcost,
+      round(coalesce(Pr.Acquisition_Cost * Pr.QtyFilled, Pr.IngredientCost, 0), 2) netcost,
+      round(coalesce(Pr.Total, 0) - coalesce(Pr.IngredientCost, Pr.Acquisition_Cost * Pr.QtyFilled, 0), 2) netprofit, 0::numeric estdir,
+      s.ShortDesc::text rxs, ds.ShortDesc::text diss, case when Pr.VerifiedDate is null then ''N'' else ''Y'' end vrph, Pr.Tech::text rph,
+      case when coalesce(Pr.ScanRx, '''') = '''' then ''N'' else ''Y'' end scan, case coalesce(Pr.IsEsigned, 0) when 1 then ''Y'' else ''N'' end esign,
+      Pr.SigInfo::text sig, Pr.Remarks::text rxnotes, Pr.Rx_Origin::text rx_origin
+    from (select p.*, p.RecordID Rxid, d.Drug_Name, d.NDC_ProductID, d.Generic_Drug, d.Drug_Type, d.Vaccine, d.Acquisition_Cost, d.Control_Class,
+        d.SupplyItem, 0 MFP, coalesce(o.RxControlClass, d.Control_Class, 1) RxControlClass, ip.Plan_ID, ip.GroupNo, ip.CardID, i.PlanCode,
+        i.Plan_Bin, i.Processor_Control, coalesce(i.PlanGroupID, ''0'')::text PlanGroupID, pp.PatientType
       from RX_Process p left join RX_Drug d on d.RecordID = p.DrugID left join Rx_RxOther o on o.RxID = p.RecordID
-        left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID left join RX_Insurance i on i.RecordID = ip.Plan_ID) Pr
+        left join RX_InsurancePlan ip on ip.RecordID = p.InsurancePlanID left join RX_Insurance i on i.RecordID = ip.Plan_ID
+        left join RX_Patient pp on pp.RecordID = p.PatientID) Pr
       join RX_Patient P on P.RecordID = Pr.PatientID left join RX_NursingHome nh on nh.RecordID = P.NursingID
-      left join RX_Prescriber pres on pres.RecordID = Pr.PrescriberID left join RX_Master st on st.RecordID = P.State left join MRxStatus s on s.ID = Pr.RxStatus
+      left join RX_Prescriber pres on pres.RecordID = Pr.PrescriberID left join RX_Master st on st.RecordID = P.State
+      left join RX_Master ps on ps.RecordID = tonum(pres.State::text) left join MRxStatus s on s.ID = Pr.RxStatus
+      left join MRxDeliveryStatus ds on ds.ID = Pr.Dispense_Status
     where Pr.Fill_Date >= $1::date and Pr.Fill_Date < $2::date + 1
       and (coalesce($3, '''') = '''' or Pr.Drug_Name ilike $3 || ''%'' or Pr.NDC_ProductID like replace($3, ''-'', '''') || ''%'')
-      and (coalesce(tonum($4), 0) = 0 or Pr.PatientID = tonum($4)) and (coalesce(tonum($5), 0) = 0 or Pr.PrescriberID = tonum($5))
-      and (coalesce(tonum($6), 0) = 0 or Pr.Plan_ID = tonum($6)) and (coalesce($7, '''') = '''' or Pr.RxStatus::text = any (string_to_array(replace($7, '' '', ''''), '','')))
-      and (coalesce(tonum($8), 0) = 0 or P.NursingID = tonum($8)) ' || coalesce(dynamicquery, '') || ') abc where 1 = 1 ' || coalesce(amountquery, '')
+      and in_list(Pr.PatientID, $4) and in_list(Pr.PrescriberID, $5) and in_list(Pr.Plan_ID, $6)
+      and (coalesce($7, '''') = '''' or Pr.RxStatus::text = any (string_to_array(replace($7, '' '', ''''), '','')))
+      and in_list(P.NursingID, $8) ' || coalesce(dynamicquery, '') || ') abc where 1 = 1 ' || coalesce(amountquery, '')
     || ' ' || coalesce(nullif(sortby, ''), 'order by abc.filldate desc')
     using fromdate, todate, nameorndc, patientid, prescriberid, insuranceplanid, rxstatus, nursinghomeid;
   return next c;

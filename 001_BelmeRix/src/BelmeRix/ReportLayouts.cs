@@ -104,3 +104,12 @@ namespace AdvancedPOS.POS.POSReports
     {
     }
 }
+
+// GARLADOR.CustomLogs
+namespace BelmeRix
+{
+    /// <summary>The custom Rx log's summary (CustomLog.rpt).</summary>
+    public class CustomLogReport : ReportClass
+    {
+    }
+}

@@ -14,7 +14,7 @@ namespace GARLADOR
     /// wholesaler format. It keeps each format in its own folder and clears that folder before
     /// writing.
     /// </summary>
-    internal class CustomLogs : Form
+    internal partial class CustomLogs : Form
     {
         private ProgressBar progressBar1;
         private DataGridView dgvList;

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GARLADOR;
+using GARLADOR.BLL;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    /// <summary>The custom Rx log (GARLADOR.CustomLogs), opened from the main window's screen menu.</summary>
+    public class CustomLogTests : ScreenTest
+    {
+        /// <summary>Two Rxs of a new drug filled today (totals 12.50 and 7.50, in statuses 51 and 52); gives the drug's name.</summary>
+        static string TwoFills(out string rx1, out string rx2)
+        {
+            string u = Unique().ToUpper();
+            DB.ExecuteQuery("delete from MRxStatus where ID in (51, 52); insert into MRxStatus (ID, ShortDesc) values (51, 'S1'), (52, 'S2')");
+            string patient = Scalar("insert into RX_Patient (PName, Status) values ('LOG " + u + "', 1); select scope_identity()");
+            string drug = Scalar("insert into RX_Drug (Drug_Name, Control_Class, Acquisition_Cost) values ('LOGDRUG " + u + "', 3, 0.10); select scope_identity()");
+            rx1 = new Random().Next(100000, 499999).ToString();
+            rx2 = new Random().Next(500000, 999999).ToString();
+            string id = Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, QtyFilled, Total, Fill_Date, RxStatus, Status) values ('" + rx1 + "', " + patient + ", " + drug + ", 10, 12.50, getdate(), 51, 1); select scope_identity()");
+            Scalar("insert into Rx_RxOther (RxID, RxControlClass) values (" + id + ", 1); select 1");
+            Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, QtyFilled, Total, Fill_Date, RxStatus, Status) values ('" + rx2 + "', " + patient + ", " + drug + ", 10, 7.50, getdate(), 52, 1); select 1");
+            return "LOGDRUG " + u;
+        }
+
+        static Form Open(MainWindow main)
+        {
+            main.Show();
+            Form f = null;
+            Assert.Empty(Popups(() => f = main.OpenScreen("CustomLogs")));
+            return f;
+        }
+
+        static List<string> Listed(Form f)
+        {
+            return Get<DataGridView>(f, "dgvList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Rx#"].Value.ToString()).ToList();
+        }
+
+        [Fact]
+        public void FillsOfADrugAreListedWithTheirTotals()
+        {
+            string rx1, rx2;
+            string drug = TwoFills(out rx1, out rx2);
+            using (MainWindow main = new MainWindow())
+            {
+                Form f = Open(main);
+                Get<TextBox>(f, "txtDrug").Text = drug;
+                Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
+                Assert.Equal(new[] { rx1, rx2 }.OrderBy(x => x), Listed(f).OrderBy(x => x));
+                DataGridViewRow row = Get<DataGridView>(f, "dgvList").Rows.Cast<DataGridViewRow>().First(r => r.Cells["Rx#"].Value.ToString() == rx1);
+                Assert.Equal("C2", row.Cells["DrugClass"].Value);
+                Assert.Equal("Regular", row.Cells["RxClass"].Value);
+                Assert.Equal("2", Get<Label>(f, "lblRx").Text);
+                Assert.Equal("20.00", Get<Label>(f, "lblTotal").Text);
+                Assert.Equal("18.00", Get<Label>(f, "lblNetProfit").Text);
+                Assert.True(Get<Panel>(f, "pnlTotal").Visible);
+            }
+        }
+
+        [Fact]
+        public void StatusesAmountsAndDatesNarrowTheLog()
+        {
+            string rx1, rx2;
+            string drug = TwoFills(out rx1, out rx2);
+            using (MainWindow main = new MainWindow())
+            {
+                Form f = Open(main);
+                Get<TextBox>(f, "txtDrug").Text = drug;
+                Get<CheckBox>(f, "chkRxStatusAll").Checked = false;
+                CheckedComboBox statuses = Get<CheckedComboBox>(f, "ccbRxStatus");
+                statuses.SetItemChecked(statuses.Items.Cast<CCBoxItem>().ToList().FindIndex(i => i.Value == 52), true);
+                Popups(() => Call(f, "btnGenReport_Click"));
+                Assert.Equal(new[] { rx2 }, Listed(f));
+
+                Get<CheckBox>(f, "chkRxStatusAll").Checked = true;
+                Get<ComboBox>(f, "cmbAmountFilter").SelectedIndex = 9;
+                Get<TextBox>(f, "txtAmountFilter").Text = "10";
+                Popups(() => Call(f, "btnGenReport_Click"));
+                Assert.Equal(new[] { rx1 }, Listed(f));
+
+                Get<ComboBox>(f, "cmbAgeFilter").SelectedIndex = 1;
+                Get<TextBox>(f, "txtAge").Text = "x";
+                Assert.Equal(new[] { "AGE SHOULD BE NUMERIC." }, Popups(() => Call(f, "btnGenReport_Click")).Select(m => m.ToUpper()));
+                Get<ComboBox>(f, "cmbAgeFilter").SelectedIndex = 0;
+                Get<TextBox>(f, "txtDrug").Text = drug + "X";
+                Assert.Equal(new[] { "RECORD NOT FOUND..!!" }, Popups(() => Call(f, "btnGenReport_Click")).Select(m => m.ToUpper()));
+                Assert.Equal(0, Get<DataGridView>(f, "dgvList").Rows.Count);
+                Get<DateTimePicker>(f, "dtpFrom").Value = DateTime.Today.AddDays(1);
+                Assert.Equal(new[] { "FROM DATE SHOULD BE LESS THAN TO DATE" }, Popups(() => Call(f, "btnGenReport_Click")).Select(m => m.ToUpper()));
+            }
+        }
+
+        [Fact]
+        public void SelectedRxsAreQueuedForAuditAndTakeTheDrugsClass()
+        {
+            string rx1, rx2;
+            string drug = TwoFills(out rx1, out rx2);
+            using (MainWindow main = new MainWindow())
+            {
+                Form f = Open(main);
+                Get<TextBox>(f, "txtDrug").Text = drug;
+                Popups(() => Call(f, "btnGenReport_Click"));
+                DataGridView list = Get<DataGridView>(f, "dgvList");
+                Assert.Equal(new[] { "NO RECORD SELECTED..!!" }, Popups(() => Call(f, "btnReverseRx_Click")).Select(m => m.ToUpper()));
+                int row = list.Rows.Cast<DataGridViewRow>().First(r => r.Cells["Rx#"].Value.ToString() == rx1).Index;
+                Popups(() => Call(f, "dgvList_CellClick", null, new DataGridViewCellEventArgs(1, row)));
+                Assert.Contains(Popups(() => Call(f, "btnReverseRx_Click")), m => m.Contains(rx1) && m.Contains("INVALID FOR REVERSAL"));
+                Assert.NotEmpty(Popups(() => Call(f, "btnAddToInsAuditQ_Click")));
+                Assert.Equal("1", Scalar("select InsuranceAudit from RX_Process where RxPrintID = '" + rx1 + "'"));
+                Assert.Equal("", Scalar("select isnull(convert(varchar(10), InsuranceAudit), '') from RX_Process where RxPrintID = '" + rx2 + "'"));
+                Popups(() => Call(f, "dgvList_CellClick", null, new DataGridViewCellEventArgs(1, row)));
+                Assert.NotEmpty(Popups(() => Call(f, "btnUpdateRxClass_Click")));
+                Assert.Equal("3", Scalar("select o.RxControlClass from Rx_RxOther o join RX_Process p on p.RecordID = o.RxID where p.RxPrintID = '" + rx1 + "'"));
+            }
+        }
+
+        [Fact]
+        public void DoubleClickOnAnRxOpensItsPatientsProfile()
+        {
+            string rx1, rx2;
+            string drug = TwoFills(out rx1, out rx2);
+            using (MainWindow main = new MainWindow())
+            {
+                Form f = Open(main);
+                Get<TextBox>(f, "txtDrug").Text = drug;
+                Popups(() => Call(f, "btnGenReport_Click"));
+                DataGridView list = Get<DataGridView>(f, "dgvList");
+                Popups(() => Call(f, "dgvList_CellDoubleClick", null, new DataGridViewCellEventArgs(list.Columns["Rx#"].Index, 0)));
+                profile p = main.MdiChildren.OfType<profile>().Single();
+                Assert.Equal(list.Rows[0].Cells["PatientID"].Value.ToString(), p.PatIDFromRx);
+            }
+        }
+    }
+}
