@@ -2065,3 +2065,9 @@ create or replace function RXP_GetCycleFillPatient(cycledate text) returns table
   from RX_NursingHome n join RX_Patient pt on pt.NursingID = n.RecordID and pt.Status = 1
   where n.Status = 1 and nh_cycleday(n.CycleDayOfMonth) = extract(day from cycledate::timestamp)
   order by n.Nursing_HomeName, n.RecordID, pt.PName $$;
+
+-- NursingHome (multi-dose): dbo.fn_GetTextFormatTiming: a MAR's times (a comma list, empty places kept) written as text,
+-- e.g. ",08:00,,20:00" as ",08:00 AM,,08:00 PM".
+create or replace function fn_GetTextFormatTiming(timings text) returns text language sql immutable as $$
+  select string_agg(case when t ~ '^\s*\d{1,2}:\d{2}\s*$' then to_char(t::time, 'HH12:MI AM') else t end, ',' order by n)
+  from unnest(string_to_array(coalesce(timings, ''), ',')) with ordinality u(t, n) $$;

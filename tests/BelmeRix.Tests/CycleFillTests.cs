@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BelmeRix.Tests
 {
-    /// <summary>The nursing home cycle screens: the cycle fill calendar and its patients, the cycle dates (sync) calendar.</summary>
+    /// <summary>The nursing home cycle screens (the cycle fill calendar and its patients, the cycle dates calendar) and the multi-dose (dispill) list.</summary>
     public class CycleFillTests : ScreenTest
     {
         /// <summary>A home (with an active and an inactive patient B, and patient A) whose cycle falls on the day; gives its name.</summary>
@@ -112,6 +112,35 @@ namespace BelmeRix.Tests
                 Assert.Contains(Get<DataGridView>(f, "dgvSummary").Rows.Cast<DataGridViewRow>(), r => r.Cells["PatientName"].Value.ToString() == "SYNC " + u);
                 Assert.StartsWith("Require Refill Request (", Get<TabControl>(f, "tabControl1").TabPages[1].Text);
                 Assert.Equal(new[] { "NO RECORD SELECTED..!!" }, Popups(() => Call(f, "btnFax_Click")));
+            }
+        }
+
+        [Fact]
+        public void MarRxOfAHomeAreListedByPatientAndExported()
+        {
+            string u = Unique();
+            string rx = new Random().Next(100000, 999999).ToString();
+            string home = Scalar("insert into RX_NursingHome (Nursing_HomeName, Status) values ('DOSE " + u + "', 1); select scope_identity()");
+            string patient = Scalar("insert into RX_Patient (PName, Status, NursingID) values ('DOSE " + u + "', 1, " + home + "); select scope_identity()");
+            string drug = Scalar("insert into RX_Drug (Drug_Name, Unit_Of_Measure) values ('DOSE DRUG', '1201'); select scope_identity()");
+            string id = Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, Fill_Date, QtyFilled, Status, PrintOnMAR, IsTreatment, Timings) values ('" + rx + "', " + patient + ", " + drug + ", getdate(), 60, 1, 1, 1, ',08:00,,,20:00,'); select scope_identity()");
+            Scalar("insert into Rx_PatientProfile (PatientID, RxID) values (" + patient + ", " + id + "); select 1");
+            using (DispillMultiDose f = new DispillMultiDose())
+            {
+                Assert.Empty(Popups(f.Show));
+                Get<ComboBox>(f, "cmbNursingHome").SelectedValue = Convert.ToInt64(home);
+                Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
+                DataGridView list = Get<DataGridView>(f, "dgvSearch");
+                Assert.Equal("DOSE " + u, list.Rows[0].Cells["DrugName"].Value);
+                Assert.Equal(rx, list.Rows[1].Cells["RX#"].Value);
+                Assert.Equal("08:00,20:00", list.Rows[1].Cells["Timings"].Value);
+                Assert.Equal("TAB", list.Rows[1].Cells["Form"].Value);
+                Assert.Equal(new[] { "NO RECORD SELECTED..!!" }, Popups(() => Call(f, "btnPrint_Click")).Select(m => m.ToUpper()));
+
+                DateTime before = DateTime.Now.AddSeconds(-1);
+                Assert.Empty(Popups(() => Call(f, "btnExport_Click")));
+                string file = new DirectoryInfo(ClsGeneral.ExportFolder).GetFiles("DispillMultiDose_*.xls").Where(x => x.LastWriteTime >= before).Single().FullName;
+                Assert.Contains(rx, File.ReadAllText(file));
             }
         }
     }
