@@ -1148,7 +1148,9 @@ CREATE VIEW RXV_LabelDesign AS SELECT
   pr.Service_Level_Cng Service_Level_Cng, pr.Service_Level_Rxf Service_Level_Rxf, CAST(NULL AS varchar(50)) Expr15,
   CAST(NULL AS varchar(50)) Expr16, CAST(NULL AS varchar(50)) Expr17, CAST(NULL AS varchar(50)) Expr18, pr.AssPresciber AssPresciber,
   pr.Office_Phone Office_Phone, CAST(NULL AS varchar(50)) Expr19, CAST(NULL AS varchar(50)) Expr20, pr.Fax_Phone Fax_Phone,
-  pr.Alt_Phone Alt_Phone, p.DAW daw1, CASE WHEN pt.LabelLanguage ~ '^[0-9]+$' THEN CAST(pt.LabelLanguage AS bigint) END MonographLanguage
+  pr.Alt_Phone Alt_Phone, p.DAW daw1, CASE WHEN pt.LabelLanguage ~ '^[0-9]+$' THEN CAST(pt.LabelLanguage AS bigint) END MonographLanguage,
+  p.SigInfo SigInfo, CAST(NULL AS varchar(50)) BackID, p.DispillQty DispillQty, ISNULL(p.CustomTime, 0) CustomTime, p.CustomTiming CustomTiming,
+  p.OtherTimings OtherTimings, d.Lot LotNo, p.PRNDays PRNDays, p.IsOtherTime IsOtherTime
   FROM RX_Process p LEFT JOIN RX_Patient pt ON pt.RecordID = p.PatientID LEFT JOIN RX_Drug d ON d.RecordID = p.DrugID
   LEFT JOIN RX_Prescriber pr ON pr.RecordID = p.PrescriberID;
 -- The PRN (as needed) Rxs with their patient, drug and prescriber, as the APD form samples print them.

@@ -115,32 +115,62 @@ namespace BelmeRix.Tests
             }
         }
 
+        /// <summary>A home with a patient whose maintenance Rx is given at 08:00 (1) and 20:00 (2), opened in the multi-dose list.</summary>
+        static DispillMultiDose DoseList(out string rx, out string name)
+        {
+            name = "DOSE " + Unique();
+            rx = new Random().Next(100000, 999999).ToString();
+            string home = Scalar("insert into RX_NursingHome (Nursing_HomeName, Status) values ('" + name + "', 1); select scope_identity()");
+            string patient = Scalar("insert into RX_Patient (PName, LName, Status, NursingID) values ('" + name + "', 'DOSE', 1, " + home + "); select scope_identity()");
+            string drug = Scalar("insert into RX_Drug (Drug_Name, Unit_Of_Measure) values ('DOSE DRUG', '1201'); select scope_identity()");
+            string id = Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, Fill_Date, QtyFilled, Days, IsPRN, Status, PrintOnMAR, IsTreatment, Timings, DispillQty) values ('"
+                + rx + "', " + patient + ", " + drug + ", getdate(), 60, 30, 0, 1, 1, 1, ',08:00,,,20:00,', ',1,,,2,'); select scope_identity()");
+            Scalar("insert into Rx_PatientProfile (PatientID, RxID) values (" + patient + ", " + id + "); select 1");
+            DispillMultiDose f = new DispillMultiDose();
+            Assert.Empty(Popups(f.Show));
+            Get<ComboBox>(f, "cmbNursingHome").SelectedValue = Convert.ToInt64(home);
+            Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
+            return f;
+        }
+
         [Fact]
         public void MarRxOfAHomeAreListedByPatientAndExported()
         {
-            string u = Unique();
-            string rx = new Random().Next(100000, 999999).ToString();
-            string home = Scalar("insert into RX_NursingHome (Nursing_HomeName, Status) values ('DOSE " + u + "', 1); select scope_identity()");
-            string patient = Scalar("insert into RX_Patient (PName, Status, NursingID) values ('DOSE " + u + "', 1, " + home + "); select scope_identity()");
-            string drug = Scalar("insert into RX_Drug (Drug_Name, Unit_Of_Measure) values ('DOSE DRUG', '1201'); select scope_identity()");
-            string id = Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, Fill_Date, QtyFilled, Status, PrintOnMAR, IsTreatment, Timings) values ('" + rx + "', " + patient + ", " + drug + ", getdate(), 60, 1, 1, 1, ',08:00,,,20:00,'); select scope_identity()");
-            Scalar("insert into Rx_PatientProfile (PatientID, RxID) values (" + patient + ", " + id + "); select 1");
-            using (DispillMultiDose f = new DispillMultiDose())
+            string rx, name;
+            using (DispillMultiDose f = DoseList(out rx, out name))
             {
-                Assert.Empty(Popups(f.Show));
-                Get<ComboBox>(f, "cmbNursingHome").SelectedValue = Convert.ToInt64(home);
-                Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
                 DataGridView list = Get<DataGridView>(f, "dgvSearch");
-                Assert.Equal("DOSE " + u, list.Rows[0].Cells["DrugName"].Value);
+                Assert.Equal(name, list.Rows[0].Cells["DrugName"].Value);
                 Assert.Equal(rx, list.Rows[1].Cells["RX#"].Value);
                 Assert.Equal("08:00,20:00", list.Rows[1].Cells["Timings"].Value);
                 Assert.Equal("TAB", list.Rows[1].Cells["Form"].Value);
-                Assert.Equal(new[] { "NO RECORD SELECTED..!!" }, Popups(() => Call(f, "btnPrint_Click")).Select(m => m.ToUpper()));
 
                 DateTime before = DateTime.Now.AddSeconds(-1);
                 Assert.Empty(Popups(() => Call(f, "btnExport_Click")));
                 string file = new DirectoryInfo(ClsGeneral.ExportFolder).GetFiles("DispillMultiDose_*.xls").Where(x => x.LastWriteTime >= before).Single().FullName;
                 Assert.Contains(rx, File.ReadAllText(file));
+            }
+        }
+
+        [Fact]
+        public void SelectedMarRxAreWrittenForTheDispillMachine()
+        {
+            string rx, name;
+            using (DispillMultiDose f = DoseList(out rx, out name))
+            {
+                Assert.Equal(new[] { "NO RECORD SELECTED..!!" }, Popups(() => Call(f, "btnPrint_Click")).Select(m => m.ToUpper()));
+                Get<DataGridView>(f, "dgvSearch").Rows[1].Cells["Select"].Value = true;
+                Assert.Equal(new[] { "INVAILD DAYS TO PRINT..!!" }, Popups(() => Call(f, "btnPrint_Click")).Select(m => m.ToUpper()));
+                Get<TextBox>(f, "txtDispillDay").Text = "7";
+                // Mono reads the file path's backslashes as folders but not the folder's: the folder the file lands in is made here.
+                Directory.CreateDirectory("c:/GARLADORDispill");
+                NursingHomeTests.Yes(() => Call(f, "btnPrint_Click"));
+                string[] lines = File.ReadAllLines("c:/GARLADORDispill/DispillRx.txt");
+                Assert.StartsWith("F", lines[1]);
+                Assert.Contains(",DOSE,", lines[1]);
+                Assert.Contains(",7,EN,", lines[1]);
+                Assert.StartsWith("M" + rx + ",DOSE DRUG,TAB,", lines[2]);
+                Assert.Contains(",1;0;0;2,", lines[2]);
             }
         }
     }

@@ -13,7 +13,7 @@ namespace BelmeRix.Tests
     public class NursingHomeTests : ScreenTest
     {
         /// <summary>Runs act answering Yes to each question; gives back the messages shown.</summary>
-        static List<string> Yes(Action act)
+        internal static List<string> Yes(Action act)
         {
             List<string> shown = new List<string>();
             using (Timer timer = new Timer { Interval = 50 })
