@@ -162,10 +162,11 @@ namespace BelmeRix.Tests
                 Get<DataGridView>(f, "dgvSearch").Rows[1].Cells["Select"].Value = true;
                 Assert.Equal(new[] { "INVAILD DAYS TO PRINT..!!" }, Popups(() => Call(f, "btnPrint_Click")).Select(m => m.ToUpper()));
                 Get<TextBox>(f, "txtDispillDay").Text = "7";
-                // Mono reads the file path's backslashes as folders but not the folder's: the folder the file lands in is made here.
-                Directory.CreateDirectory("c:/GARLADORDispill");
+                // Mono finds the file's folder (c:\ read as a folder, matched in any case) only where it stands already.
+                foreach (string drive in new[] { "c:", "C:" })
+                    Directory.CreateDirectory(drive + "/GARLADORDispill");
                 NursingHomeTests.Yes(() => Call(f, "btnPrint_Click"));
-                string[] lines = File.ReadAllLines("c:/GARLADORDispill/DispillRx.txt");
+                string[] lines = File.ReadAllLines(@"c:\GARLADORDispill\DispillRx.txt");
                 Assert.StartsWith("F", lines[1]);
                 Assert.Contains(",DOSE,", lines[1]);
                 Assert.Contains(",7,EN,", lines[1]);
