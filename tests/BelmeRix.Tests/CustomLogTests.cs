@@ -133,5 +133,35 @@ namespace BelmeRix.Tests
                 Assert.Equal(list.Rows[0].Cells["PatientID"].Value.ToString(), p.PatIDFromRx);
             }
         }
+
+        [Fact]
+        public void NursingHomesAndPatientTypesNarrowTheLog()
+        {
+            string u = Unique().ToUpper();
+            string home = Scalar("insert into RX_NursingHome (Nursing_HomeName, Status) values ('LOG HOME " + u + "', 1); select scope_identity()");
+            string drug = Scalar("insert into RX_Drug (Drug_Name) values ('TYPEDRUG " + u + "'); select scope_identity()");
+            foreach (string type in new[] { "233", "234" })
+            {
+                string patient = Scalar("insert into RX_Patient (PName, Status, PatientType, NursingID) values ('TYPE " + u + "', 1, " + type + ", " + (type == "234" ? home : "null") + "); select scope_identity()");
+                Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, QtyFilled, Fill_Date, Status) values ('T" + type + u.Substring(0, 4) + "', " + patient + ", " + drug + ", 1, getdate(), 1); select 1");
+            }
+            using (MainWindow main = new MainWindow())
+            {
+                Form f = Open(main);
+                Get<TextBox>(f, "txtDrug").Text = "TYPEDRUG " + u;
+                CheckedComboBox homes = Get<CheckedComboBox>(f, "ccbNursingHome");
+                homes.SetItemChecked(homes.Items.Cast<CCBoxItem>().ToList().FindIndex(i => i.Value.ToString() == home), true);
+                Popups(() => Call(f, "btnGenReport_Click"));
+                Assert.Equal(new[] { "T234" + u.Substring(0, 4) }, Listed(f));
+                for (int i = 0; i < homes.Items.Count; i++) homes.SetItemChecked(i, false);
+                ComboBox type = Get<ComboBox>(f, "cmbPatType");
+                type.SelectedIndex = 1;
+                Assert.False(Get<ComboBox>(f, "cmbBillingType").Enabled);
+                Popups(() => Call(f, "btnGenReport_Click"));
+                Assert.Equal(new[] { "T233" + u.Substring(0, 4) }, Listed(f));
+                type.SelectedIndex = 2;
+                Assert.True(Get<ComboBox>(f, "cmbBillingType").Enabled);
+            }
+        }
     }
 }
