@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GARLADOR;
 using GARLADOR.BLL;
+using GlobalData;
 using Xunit;
 
 namespace BelmeRix.Tests
@@ -161,6 +163,27 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { "T233" + u.Substring(0, 4) }, Listed(f));
                 type.SelectedIndex = 2;
                 Assert.True(Get<ComboBox>(f, "cmbBillingType").Enabled);
+            }
+        }
+
+        [Fact]
+        public void PatientsOfTheListedRxsAreExportedAsCsv()
+        {
+            string rx1, rx2;
+            string drug = TwoFills(out rx1, out rx2);
+            DB.ExecuteQuery("update RX_Patient set FName = 'ANN', LName = 'LOGGED', DOB = '02/03/1960', Zip = '12345' where RecordID = (select PatientID from RX_Process where RxPrintID = '" + rx1 + "')");
+            using (MainWindow main = new MainWindow())
+            {
+                Form f = Open(main);
+                Get<TextBox>(f, "txtDrug").Text = drug;
+                Popups(() => Call(f, "btnGenReport_Click"));
+                // Mono finds the export folder (c:\ read as a folder, matched in any case) only where it stands already.
+                foreach (string drive in new[] { "c:", "C:" })
+                    Directory.CreateDirectory(drive + "/GARLADORExport");
+                Get<ComboBox>(f, "cmbDataExport").SelectedIndex = 0;
+                NursingHomeTests.Yes(() => Call(f, "btnPVS_Click"));
+                string file = @"c:\GARLADORExport\bulk_patient_search_" + GlobalVariables.CurrentDate.ToString("MMddyyyy") + "_" + GlobalVariables.CurrentDate.ToString("hhmm") + ".csv";
+                Assert.Equal("\"first_name\",\"last_name\",\"birthdate\",\"postal_code\"\r\"ANN\",\"LOGGED\",\"02/03/1960\",\"12345\"\r", File.ReadAllText(file));
             }
         }
     }
