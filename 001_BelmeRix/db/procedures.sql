@@ -1435,6 +1435,12 @@ language plpgsql as $$ begin
   delete from Rx_RxOther where RxID = RXP_Process_Delete.recordid::bigint;
   delete from RX_Process where RX_Process.RecordID = RXP_Process_Delete.recordid::bigint;
 end $$;
+
+-- RXP_GetSyncRx: each day between two dates with its patients who have an Rx due (med sync enrolled when sync is 1),
+-- their Rxs with refills left (RefillDue) and without (RefillRequest); RXP_GetSyncRxPatient: those patients of a day;
+-- RXP_GetSyncRxRefillDue: the day's Rxs without refills, for a refill request.
+drop function if exists RXP_GetSyncRx(text, text, text);
+drop function if exists RXP_GetSyncRxPatient(text, text);
 create or replace function RXP_GetSyncRx(start text, "end" text, sync text default '0') returns table ("AllDate" text, "Days" text, "Patient" bigint,
   "RefillDue" bigint, "RefillRequest" bigint) language sql as $$
   select to_char(d, 'MM/DD/YYYY'), trim(to_char(d, 'Day')), count(distinct p.PatientID), count(p.RecordID) filter (where coalesce(p.Refills, 0) > 0),
@@ -2130,11 +2136,6 @@ create or replace function fn_GetDIRFeeGP(rxid numeric) returns numeric language
   select round(coalesce(p.rxtotal, p.total, 0) - fn_GetNetCost(fn_GetDIRFeeGP.rxid) - fn_GetDIRFee(fn_GetDIRFeeGP.rxid), 2) from rx_process p
   where p.recordid = fn_GetDIRFeeGP.rxid $$;
 
--- RXP_GetSyncRx: each day between two dates with its patients who have an Rx due (med sync enrolled when sync is 1),
--- their Rxs with refills left (RefillDue) and without (RefillRequest); RXP_GetSyncRxPatient: those patients of a day;
--- RXP_GetSyncRxRefillDue: the day's Rxs without refills, for a refill request.
-drop function if exists RXP_GetSyncRx(text, text, text);
-drop function if exists RXP_GetSyncRxPatient(text, text);
 
 -- CustomLogNew: the custom Rx log: the fills between the dates of a drug name or NDC, the patients, prescribers, plans
 -- (RX_Insurance ids), nursing homes and statuses (ids, comma separated; empty or 0 all); DynamicQuery is the screen's "and ..."

@@ -142,10 +142,12 @@ namespace BelmeRix.Tests
             string u = Unique().ToUpper();
             string home = Scalar("insert into RX_NursingHome (Nursing_HomeName, Status) values ('LOG HOME " + u + "', 1); select scope_identity()");
             string drug = Scalar("insert into RX_Drug (Drug_Name) values ('TYPEDRUG " + u + "'); select scope_identity()");
+            // The Rxs carry a status, as every Rx does, since the log ticks all statuses there are.
+            Scalar("delete from MRxStatus where ID = 98; insert into MRxStatus (ID, ShortDesc) values (98, 'LG'); select 1");
             foreach (string type in new[] { "233", "234" })
             {
                 string patient = Scalar("insert into RX_Patient (PName, Status, PatientType, NursingID) values ('TYPE " + u + "', 1, " + type + ", " + (type == "234" ? home : "null") + "); select scope_identity()");
-                Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, QtyFilled, Fill_Date, Status) values ('T" + type + u.Substring(0, 4) + "', " + patient + ", " + drug + ", 1, getdate(), 1); select 1");
+                Scalar("insert into RX_Process (RxPrintID, PatientID, DrugID, QtyFilled, Fill_Date, Status, RxStatus) values ('T" + type + u.Substring(0, 4) + "', " + patient + ", " + drug + ", 1, getdate(), 1, 98); select 1");
             }
             using (MainWindow main = new MainWindow())
             {
