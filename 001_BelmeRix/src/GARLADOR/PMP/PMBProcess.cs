@@ -120,8 +120,8 @@ namespace GARLADOR.PMP
             Directory.CreateDirectory(directory);
             File.WriteAllText(Path.Combine(directory, fileName), text);
 
-            var cmd = new SqlCommand("insert into RX_PMPProcess (RxID, TransControlNo, CompleteRequest, IsSent, IsReveresed, Active, CreatedDate, CreatedBy) " +
-                                     "values (@rx, @tcn, @request, @sent, 0, 1, @date, @user)");
+            var cmd = new SqlCommand("insert into RX_PMPProcess (RxID, RxPrintId, TransControlNo, CompleteRequest, IsSent, IsReveresed, Active, CreatedDate, CreatedBy) " +
+                                     "values (@rx, (select RxPrintID from RX_Process where RecordID = @rx), @tcn, @request, @sent, 0, 1, @date, @user)");
             cmd.Parameters.AddWithValue("@rx", rxId);
             cmd.Parameters.AddWithValue("@tcn", LastControlNo);
             cmd.Parameters.AddWithValue("@request", text);
