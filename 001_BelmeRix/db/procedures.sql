@@ -744,7 +744,7 @@ create or replace function GetIDInventory(recordid text) returns table ("Recordi
     (select coalesce(sum(r.qtydebited), 0) from rx_inventoryupdate r where r.type = 'Returned' and r.refrecordid = coalesce(p.recordid, u.recordid)),
     u.perticular::text, d.qty_in_hand
   from rx_inventoryupdate u left join rx_inventoryupdate p on p.recordid = u.refrecordid left join rx_drug d on d.recordid = u.drugid
-    left join rx_vendor v on v.recordid = tonum(u.vendorid)
+    left join rx_vendor v on v.recordid = u.vendorid
   where u.recordid = tonum(GetIDInventory.recordid) $$;
 create or replace function ReturnInventory(vendorid text default null, drugname text default null, drugndc text default null, perticular text default null,
   invoiceno text default null, qtydebited text default null, recordid text default null, acqcost text default null, createdby text default null,
@@ -761,7 +761,7 @@ begin
     end if;
   else
     insert into rx_inventoryupdate (type, drugid, vendorid, invoiceno, qtydebited, acqcost, perticular, refrecordid, invtype, createdby)
-    values ('Returned', tonum(drugndc), ReturnInventory.vendorid, ReturnInventory.invoiceno, qty, tonum(ReturnInventory.acqcost), ReturnInventory.perticular,
+    values ('Returned', tonum(drugndc), tonum(ReturnInventory.vendorid), ReturnInventory.invoiceno, qty, tonum(ReturnInventory.acqcost), ReturnInventory.perticular,
       id, tonum(inventorytype), ReturnInventory.createdby);
   end if;
   update rx_drug set qty_in_hand = coalesce(qty_in_hand, 0) + coalesce(old, 0) - qty where rx_drug.recordid = tonum(drugndc);

@@ -10,6 +10,8 @@ create or replace function isnull(bigint, text) returns bigint language sql immu
 create or replace function isnull(numeric, text) returns numeric language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::numeric)$$;
 create or replace function isnull(timestamp, text) returns timestamp language sql immutable as
   $$select coalesce($1, coalesce(nullif($2, ''), '1900-01-01')::timestamp)$$;
+-- replace of a number works on its text, as in T-SQL.
+create or replace function replace(numeric, text, text) returns text language sql immutable as 'select replace($1::text, $2, $3)';
 create or replace function len(text) returns integer language sql immutable as 'select length(rtrim($1))';
 create or replace function charindex(text, text, integer default 1) returns integer language sql immutable as
   'select case when position($1 in substr($2, $3)) = 0 then 0 else position($1 in substr($2, $3)) + greatest($3, 1) - 1 end';
@@ -60,6 +62,11 @@ create or replace function convert_style(numeric, integer) returns text language
 do $$ begin
   if not exists (select 1 from pg_operator where oprname = '+' and oprleft = 'text'::regtype and oprright = 'text'::regtype) then
     create operator + (leftarg = text, rightarg = text, function = textcat);
+  end if;
+  -- A number compared with text converts the text, as T-SQL does (RxStatus in (select value from fn_ParseDelimitedStrings(...))).
+  if not exists (select 1 from pg_operator where oprname = '=' and oprleft = 'integer'::regtype and oprright = 'text'::regtype) then
+    create function tsql_eq(integer, text) returns boolean language sql immutable as 'select $1 = $2::integer';
+    create operator = (leftarg = integer, rightarg = text, function = tsql_eq);
   end if;
   if not exists (select 1 from pg_type where typname = 'datetime') then
     create domain datetime as timestamp;

@@ -193,8 +193,8 @@ namespace GARLADOR.BLL
             SqlCommand cmd = new SqlCommand("select row_number() over (order by P.Fill_Date desc, P.recordid desc) [SNo], P.recordid, P.RxPrintID [Rx#], " +
                 "P.Fill_Date [FillDate], P.PName [Patient Name], P.Drug_Name [DrugName], P.QtyFilled [Qty], P.Days, P.PrescriberName [Prescriber], P.[Plan], " +
                 "case P.InsurancePlanID when 0 then P.Total else P.RxTotal end [Total], m.ShortDesc [RxS], m.ShortDesc [Action], P.status, " +
-                "q.ToBeProcessedDate [AutoTransmitDate], P.Remarks [HoldRxReason], n.Nursing_HomeName [NhName] from (select v.*, pt.PatientType, pt.NursingID " +
-                "from Rxv_Process v left join RX_Patient pt on pt.RecordID = v.PatientID) P left join MRxStatus m on m.ID = P.RxStatus " +
+                "q.ToBeProcessedDate [AutoTransmitDate], P.Remarks [HoldRxReason], n.Nursing_HomeName [NhName] from Rxv_Process P " +
+                "left join MRxStatus m on m.ID = P.RxStatus " +
                 "left join RX_NursingHome n on n.RecordID = P.NursingID left join Rx_AutoTransmitQueue q on q.RxID = P.recordid " +
                 "where P.Fill_Date >= @FromDate and P.Fill_Date < @ToDate " + query);
             cmd.Parameters.AddWithValue("@FromDate", fromDate.Date);

@@ -1,0 +1,136 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GARLADOR;
+using GARLADOR.BLL;
+using GlobalData;
+using Xunit;
+
+namespace BelmeRix.Tests
+{
+    /// <summary>The report screens (copay, drug tracking, inventory, delivery, POS, ...): each lists what it reports and exports or prints it.</summary>
+    public class ReportScreenTests : ScreenTest
+    {
+        /// <summary>The user holds full rights to the screen.</summary>
+        static void Grant(string appId)
+        {
+            DB.ExecuteQuery("delete from UserRights where UserId = '" + GlobalVariables.UserRID + "' and AppId = " + appId
+                + "; insert into UserRights (UserId, AppId, FullAccess, [ReadOnly]) values ('" + GlobalVariables.UserRID + "', " + appId + ", 1, 0)");
+        }
+
+        static string Id(string insert)
+        {
+            return Scalar(insert + "; select scope_identity()");
+        }
+
+        static DataTable Grid(Form f, string name)
+        {
+            return (DataTable)Get<DataGridView>(f, name).DataSource;
+        }
+
+        /// <summary>Exports through the handler; gives back the messages and the newest file of the export folder named so.</summary>
+        static string Exported(Form f, string handler, string report)
+        {
+            ClsGeneral.ExportFolder = Path.Combine(Path.GetTempPath(), "export" + Unique());
+            Assert.Equal(new[] { "REPORT EXPORTED SUCCESSFULLY..!!" }, Popups(() => Call(f, handler)));
+            return Directory.GetFiles(ClsGeneral.ExportFolder, report + "*").Single();
+        }
+
+        [Fact]
+        public void CopayReportSumsEachPatientsCopaysAndCash()
+        {
+            Grant("278");
+            string pat = Id("insert into RX_Patient (PName, PatientType, ChargeAccount, Status) values ('COPAY, PAT', 233, 1, 1)");
+            string plan = Id("insert into RX_InsurancePlan (PatientID) values (" + pat + ")");
+            DB.ExecuteQuery("insert into RX_Process (PatientID, InsurancePlanID, Copay, Total, RxStatus, Fill_Date) values (" + pat + ", " + plan + ", 12, 50, 3, dateadd(dd, -1, getdate())), (" + pat + ", 0, 0, 9, 3, dateadd(dd, -1, getdate()))");
+            using (BelmeRix.Reports.CopaymentReport f = new BelmeRix.Reports.CopaymentReport())
+            {
+                Assert.Empty(Popups(f.Show));
+                GARLADOR.Controls.SearchCombo patient = Get<GARLADOR.Controls.SearchCombo>(f, "txtPatienName");
+                patient.Visible = true;
+                patient.Tag = pat;
+                patient.TextBox1.Text = "COPAY, PAT";
+                Get<ComboBox>(f, "cmbPatientType").SelectedIndex = 1;
+                Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
+                DataRow row = Grid(f, "dgvList").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 12.0, 9.0, 21.0 }, new[] { "Copay", "CaRx", "Total" }.Select(c => Convert.ToDouble(row[c])));
+                Assert.True(File.Exists(Exported(f, "btnExport_Click", "CopayMentReport")));
+            }
+        }
+
+        [Fact]
+        public void TrackedDrugIsAddedAndItsFillsReported()
+        {
+            Grant("271");
+            string name = "TRACKED " + Unique().ToUpper();
+            string drug = Id("insert into RX_Drug (Drug_Name, NDC_ProductID) values ('" + name + "', '00002000201')");
+            DB.ExecuteQuery("insert into RX_Process (DrugID, InsurancePlanID, QtyFilled, RxTotal, Copay, Fill_Date) values (" + drug + ", 0, 30, 15, 0, getdate()), (" + drug + ", 7, 60, 80, 5, getdate())");
+            using (BelmeRix.Reports.DrugTrackingReport f = new BelmeRix.Reports.DrugTrackingReport())
+            {
+                Popups(f.Show);
+                Get<TextBox>(f, "txtDrugName").Text = name;
+                Assert.Empty(Popups(() => Call(f, "btnSearch_Click")));
+                Get<DataGridView>(f, "dgvItemSearch").Rows[0].Cells["Select"].Value = true;
+                Popups(() => Call(f, "btnAdd_Click"));
+                Assert.Equal("1", Scalar("select count(*) from rx_DrugTrackingList where DrugID = " + drug));
+                Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
+                DataRow row = Grid(f, "dgvSummary").Rows.Cast<DataRow>().Single(r => r["Drug"].ToString() == name);
+                Assert.Equal(new[] { 30.0, 60.0, 15.0, 5.0 }, new[] { "CashQty", "InsQty", "CashCopay", "InsCopay" }.Select(c => Convert.ToDouble(row[c])));
+            }
+        }
+
+        [Fact]
+        public void PurchasesAreSummedByVendorAndDay()
+        {
+            Grant("490");
+            string vendor = Id("insert into RX_Vendor (VendorName) values ('INV VENDOR " + Unique() + "')");
+            string drug = Id("insert into RX_Drug (Drug_Name, Pkg_Size) values ('INV DRUG', '100')");
+            DB.ExecuteQuery("insert into RX_InventoryUpdate (VendorID, DrugID, [Type], PurchaseDate, QtyCredited, AcqCost) values (" + vendor + ", " + drug + ", 'Purchased', dateadd(dd, -1, getdate()), 200, 30)");
+            using (BelmeRix.Reports.InventoryReport f = new BelmeRix.Reports.InventoryReport())
+            {
+                Assert.Empty(Popups(f.Show));
+                Assert.Empty(Popups(() => Call(f, "btnGenerate_Click")));
+                DataRow row = Grid(f, "dgvList").Rows.Cast<DataRow>().Single(r => r["VendorID"].ToString() == vendor);
+                Assert.Equal(60.0, Convert.ToDouble(row["COST"]));
+                Assert.Equal("1", row["TotalItem"].ToString());
+            }
+        }
+
+        [Fact]
+        public void PosBillIsSetAgainstTheRxTotal()
+        {
+            Grant("467");
+            string drug = Id("insert into RX_Drug (Drug_Name, Control_Class) values ('POS DRUG', 1)");
+            string rx = Id("insert into RX_Process (RxPrintID, DrugID, InsurancePlanID, Total, Fill_Date) values ('POS-" + Unique() + "', " + drug + ", 0, 25, getdate())");
+            DB.ExecuteQuery("insert into POS_POSDetail (RxID, PosID, UnitPrice, Discount, TotalAmount, CreatedDate) values (" + rx + ", 77, 22, 2, 20, dateadd(dd, -1, getdate()))");
+            using (BelmeRix.Reports.PosPaidBillDetailReport f = new BelmeRix.Reports.PosPaidBillDetailReport())
+            {
+                Assert.Empty(Popups(f.Show));
+                Get<CheckBox>(f, "chkDrug1").Checked = true;
+                Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
+                DataRow row = Grid(f, "dgvSummary").Rows.Cast<DataRow>().Single(r => r["BillNo"].ToString() == "77");
+                Assert.Equal(-5.0, Convert.ToDouble(row["Difference"]));
+            }
+        }
+
+        [Fact]
+        public void StockInHandIsShownForTheDates()
+        {
+            Grant("493");
+            string drug = Id("insert into RX_Drug (Drug_Name, Qty_In_Hand, Acquisition_Cost) values ('STOCK DRUG', 40, 0.5)");
+            using (BelmeRix.Inventory.StockInHandDateRangeReport f = new BelmeRix.Inventory.StockInHandDateRangeReport())
+            {
+                Assert.Empty(Popups(f.Show));
+                Assert.Equal(new[] { "PLEASE ENTER DRUG NAME" }, Popups(() => Call(f, "btnSearch_Click")));
+                GARLADOR.Controls.SearchCombo search = Get<GARLADOR.Controls.SearchCombo>(f, "txtDrug");
+                search.Tag = drug;
+                search.TextBox1.Text = "STOCK DRUG";
+                Assert.Empty(Popups(() => Call(f, "btnSearch_Click")));
+                DataRow row = Grid(f, "dgvAllList").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 40.0, 20.0 }, new[] { "QOH", "Total" }.Select(c => Convert.ToDouble(row[c])));
+            }
+        }
+    }
+}
