@@ -14,13 +14,13 @@ namespace BelmeRix.Tests
     public class ReportScreenTests : ScreenTest
     {
         /// <summary>The user holds full rights to the screen.</summary>
-        static void Grant(string appId)
+        internal static void Grant(string appId)
         {
             DB.ExecuteQuery("delete from UserRights where UserId = '" + GlobalVariables.UserRID + "' and AppId = " + appId
                 + "; insert into UserRights (UserId, AppId, FullAccess, [ReadOnly]) values ('" + GlobalVariables.UserRID + "', " + appId + ", 1, 0)");
         }
 
-        static string Id(string insert)
+        internal static string Id(string insert)
         {
             return Scalar(insert + "; select scope_identity()");
         }

@@ -148,7 +148,7 @@ namespace GARLADOR
                 { "ExternalID", externalId }, { "FirstName", firstName }, { "LastName", lastName }, { "MessageType", messageType }
             }, out answer);
             result = sent ? "Message sent successfully." : answer;
-            SqlCommand cmd = new SqlCommand("insert into Rx_SentSMS(PatientID, PrescriberID, PharmacyID, FirstName, LastName, MobilePhone, SentExternalID, MessageBody, MessageType, IsManual, IsSent, DateCreated) values(@PatientID, @PrescriberID, @PharmacyID, @FirstName, @LastName, @MobilePhone, @SentExternalID, @MessageBody, @MessageType, @IsManual, @IsSent, @DateCreated)");
+            SqlCommand cmd = new SqlCommand("insert into Rx_SentSMS(PatientID, PrescriberID, PharmacyID, FirstName, LastName, MobilePhone, SentExternalID, MessageText, MessageType, IsManual, IsSent, CreatedDate) values(@PatientID, @PrescriberID, @PharmacyID, @FirstName, @LastName, @MobilePhone, @SentExternalID, @MessageBody, @MessageType, @IsManual, @IsSent, @DateCreated)");
             object[] values = { patientId, prescriberId, pharmacyId, firstName, lastName, phone, externalId, message, messageType, isManual ? 1 : 0, sent ? 1 : 0, DateTime.Now };
             string[] names = { "@PatientID", "@PrescriberID", "@PharmacyID", "@FirstName", "@LastName", "@MobilePhone", "@SentExternalID", "@MessageBody", "@MessageType", "@IsManual", "@IsSent", "@DateCreated" };
             for (int i = 0; i < names.Length; i++) cmd.Parameters.AddWithValue(names[i], values[i]);
