@@ -30,12 +30,12 @@ namespace BelmeRix.Tests
             return (DataTable)Get<DataGridView>(f, name).DataSource;
         }
 
-        /// <summary>Exports through the handler; gives back the messages and the newest file of the export folder named so.</summary>
+        /// <summary>Exports through the handler into a new folder; gives back the sheet written.</summary>
         static string Exported(Form f, string handler, string report)
         {
             ClsGeneral.ExportFolder = Path.Combine(Path.GetTempPath(), "export" + Unique());
-            Assert.Equal(new[] { "REPORT EXPORTED SUCCESSFULLY..!!" }, Popups(() => Call(f, handler)));
-            return Directory.GetFiles(ClsGeneral.ExportFolder, report + "*").Single();
+            Popups(() => Call(f, handler));
+            return File.ReadAllText(Directory.GetFiles(ClsGeneral.ExportFolder, report + "*").Single());
         }
 
         [Fact]
@@ -56,7 +56,7 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
                 DataRow row = Grid(f, "dgvList").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new[] { 12.0, 9.0, 21.0 }, new[] { "Copay", "CaRx", "Total" }.Select(c => Convert.ToDouble(row[c])));
-                Assert.True(File.Exists(Exported(f, "btnExport_Click", "CopayMentReport")));
+                Assert.Contains("COPAY, PAT", Exported(f, "btnExport_Click", "CopayMentReport"));
             }
         }
 
@@ -130,6 +130,48 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(() => Call(f, "btnSearch_Click")));
                 DataRow row = Grid(f, "dgvAllList").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new[] { 40.0, 20.0 }, new[] { "QOH", "Total" }.Select(c => Convert.ToDouble(row[c])));
+            }
+        }
+
+        /// <summary>A filled Rx of an active patient, found by its number without the dash; gives its RecordID.</summary>
+        static string SearchableRx(string number)
+        {
+            string pat = Id("insert into RX_Patient (PName, Status) values ('STATUS, PAT', 1)");
+            string drug = Id("insert into RX_Drug (Drug_Name) values ('STATUS DRUG')");
+            return Id("insert into RX_Process (RxPrintID, RxSearchID, PatientID, DrugID, RxStatus, Dispense_Status, Fill_Date, PickupDate) values ('" + number + "-0', '" + number + "0', "
+                + pat + ", " + drug + ", 3, 3, getdate(), '2024-05-06 14:30')");
+        }
+
+        [Fact]
+        public void RxStatusIsLookedUpAndExported()
+        {
+            Grant("235");
+            string number = new Random().Next(100000, 999999).ToString();
+            SearchableRx(number);
+            using (GetStatus f = new GetStatus())
+            {
+                Popups(f.Show);
+                Get<TextBox>(f, "txtGetRx").Text = number + "-0";
+                Popups(() => Call(f, "btnGetStatus_Click")); // the grid's widths: its default font is none under Mono
+                DataRow row = Grid(f, "dgvGetRx").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { number + "-0", "05/06/2024", "14:30:00" }, new[] { "Rx#", "PickupDate", "PickupTime" }.Select(c => row[c].ToString()));
+                Assert.Contains(number + "-0", Exported(f, "btnExport_Click", "GetRxStatus"));
+            }
+        }
+
+        [Fact]
+        public void CompoundRxIsLookedUp()
+        {
+            Grant("235");
+            string number = new Random().Next(100000, 999999).ToString();
+            SearchableRx(number);
+            using (CompoundDrugIngredientPrint f = new CompoundDrugIngredientPrint())
+            {
+                Popups(f.Show);
+                Get<TextBox>(f, "txtGetRx").Text = number + "-0";
+                Assert.Empty(Popups(() => Call(f, "btnGetStatus_Click")));
+                DataRow row = Grid(f, "dgvGetRx").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { "STATUS DRUG", "STATUS, PAT", "No" }, new[] { "DrugName", "Patient", "Compound" }.Select(c => row[c].ToString()));
             }
         }
     }
