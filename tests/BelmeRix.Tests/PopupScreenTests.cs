@@ -216,5 +216,79 @@ namespace BelmeRix.Tests
             string file = Scalar("select FileName from Rx_FaxSentDetails where PrFax = '5185550199' and PrName = 'DR FWD' and BatchID = cast(RecordID as varchar)");
             Assert.True(File.Exists(Path.Combine(GlobalVariables.BarcodededRxPath, "FAX", file)));
         }
+
+        [Fact]
+        public void RefillRequestRemarkAndResponseAreSaved()
+        {
+            string rx = NewRx("RQ-1");
+            DB.ExecuteQuery("insert into Rx_RefillRequestLog (RxID, RefReqType, ResponseStatus) values (" + rx + ", 2, 0), (" + rx + ", 1, 0)");
+            DataTable his = new DataTable();
+            foreach (string c in "SNo,RxID,Rx#,Patient,NDC,Drug,Qty,Prescriber,Date,ReqType,ReqStatus,RefReq,Respose,Remarks".Split(',')) his.Columns.Add(c);
+            his.Rows.Add("1", rx, "RQ-1", "POPUP, PAT", "", "POPUP DRUG 5MG", "30", "", "", "FAX", "SENT", "", "N", "");
+            using (PopUp.RefReqHistory f = new PopUp.RefReqHistory { dtHis = his })
+            {
+                Popups(f.Show);
+                Get<TextBox>(f, "txtRemark").Text = "called office";
+                Assert.Contains("NOTES ADDED SUCCESSFULLY.", QueueTests.Yes(() => Call(f, "btnNotes_Click")));
+                QueueTests.Yes(() => Call(f, "btnResponseStatus_Click"));
+                Assert.Equal("Y", Get<DataGridView>(f, "dgvRefills").Rows[0].Cells["Respose"].Value);
+            }
+            Assert.Equal("2 CALLED OFFICE 1", Scalar("select cast(count(*) as varchar) + ' ' + max(Remarks) + ' ' + cast(min(ResponseStatus) as varchar) from Rx_RefillRequestLog where RxID = " + rx));
+        }
+
+        [Fact]
+        public void SureScriptsMessageIsShownWithItsRx()
+        {
+            string pat = Id("insert into RX_Patient (PName, DOB, Gender) values ('MSG, PAT', '1970-02-03', 880)");
+            string drug = Id("insert into RX_Drug (Drug_Name, NDC_ProductID) values ('MSG DRUG', '00093711101')");
+            string rx = Id("insert into RX_Process (RxPrintID, PatientID, DrugID, OrderedQty, Refills, Written_Date, Fill_Date) values ('MS-1', " + pat + ", " + drug + ", 30, 2, '2024-01-02', '2024-01-05')");
+            string type = Id("insert into SS_MsgType (Description) values ('RefillRequest')");
+            DB.ExecuteQuery("insert into RX_PhrmRxProsessing (SureScriptUserName) select 'STORE ACCT' where not exists (select 1 from RX_PhrmRxProsessing)");
+            DB.ExecuteQuery("insert into SS_Request (rxid, Req_MsgID, Res_MsgID, [to], msgtype) values (" + rx + ", 'REQ9', 'RES9', '1234567', '" + type + "')");
+            using (Form f = Internal("BelmeRix.MessageDetail", "RxRecorid", rx))
+            {
+                Assert.Empty(Popups(f.Show));
+                Assert.Equal(new[] { "REQ9", "MS-1", "RefillRequest", "MSG, PAT", "02/03/1970", "01/05/2024" },
+                    new[] { "lblMsgID__", "lblRx1__", "lblMsgType__", "lblPatientName____", "lblPatientDOB____", "lblFillDate1____" }.Select(l => Get<Label>(f, l).Text));
+            }
+        }
+
+        [Fact]
+        public void PriorAuthorizationActionShowsItsStatus()
+        {
+            using (PopUp.CMMActionPopup f = new PopUp.CMMActionPopup { message = "Sent to plan", status = "sent_to_plan", PrimaryAcction_Desc = "Open request", PrimaryAcction_Url = "file:///etc/passwd" })
+            {
+                Assert.Empty(Popups(f.Show));
+                Assert.Equal(new[] { "SENT_TO_PLAN", "Open request" }, new[] { Get<Label>(f, "lblStatus______").Text, Get<Button>(f, "btnPrimaryAction").Text });
+                Assert.Empty(Popups(() => Call(f, "btnPrimaryAction_Click")));
+            }
+        }
+
+        [Fact]
+        public void ChoicePopupsGiveBackTheChoice()
+        {
+            using (MedSync.MedSyncOption f = new MedSync.MedSyncOption())
+            {
+                Call(f, "btnProfile_Click");
+                Assert.Equal(2, f.Result);
+            }
+            using (GARLADOR.RxCOBOtion f = new GARLADOR.RxCOBOtion())
+            {
+                Call(f, "btnQueue_Click");
+                Assert.Equal("2", f.ReasonCode);
+            }
+            using (GARLADOR.Rx_Reason f = new GARLADOR.Rx_Reason())
+            {
+                Get<TextBox>(f, "txtReason").Text = " patient moved ";
+                Call(f, "btnOK_Click");
+                Assert.Equal("patient moved", f.ReasonCode);
+            }
+            using (GARLADOR.Rx_ProfileOption f = new GARLADOR.Rx_ProfileOption())
+            {
+                Get<GroupBox>(f, "__grpFax").Controls.OfType<RadioButton>().Single(r => r.Tag.ToString() == "fax").Checked = true;
+                Call(f, "btnOK_Click");
+                Assert.Equal("fax", f.Action);
+            }
+        }
     }
 }

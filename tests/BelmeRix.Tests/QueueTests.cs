@@ -15,7 +15,7 @@ namespace BelmeRix.Tests
     public class QueueTests : ScreenTest
     {
         /// <summary>Runs the action answering Yes to each question; gives back the messages shown.</summary>
-        static List<string> Yes(Action action)
+        internal static List<string> Yes(Action action)
         {
             List<string> shown = new List<string>();
             using (Timer answer = new Timer { Interval = 100 })
