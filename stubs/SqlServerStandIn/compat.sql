@@ -4,6 +4,8 @@ create or replace function getdate() returns timestamp language sql stable as 's
 create or replace function isnull(anycompatible, anycompatible) returns anycompatible language sql immutable as 'select coalesce($1, $2)';
 -- isnull(number or date, '...'): the text is converted as T-SQL converts it ('' is 0, or 1900-01-01).
 create or replace function isnull(text, text) returns text language sql immutable as 'select coalesce($1, $2)';
+-- isnull(text, number): the number as text, as T-SQL converts it to the text's type.
+create or replace function isnull(text, integer) returns text language sql immutable as 'select coalesce($1, $2::text)';
 create or replace function isnull(smallint, text) returns smallint language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::smallint)$$;
 create or replace function isnull(integer, text) returns integer language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::integer)$$;
 create or replace function isnull(bigint, text) returns bigint language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::bigint)$$;

@@ -174,5 +174,66 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { "STATUS DRUG", "STATUS, PAT", "No" }, new[] { "DrugName", "Patient", "Compound" }.Select(c => row[c].ToString()));
             }
         }
+
+        [Fact]
+        public void MedSyncLogListsThePatientsRx()
+        {
+            string pat = Id("insert into RX_Patient (PName, Status) values ('SYNC, PAT', 1)");
+            string drug = Id("insert into RX_Drug (Drug_Name) values ('SYNC DRUG')");
+            string rx = Id("insert into RX_Process (RxPrintID, PatientID, DrugID, InsurancePlanID, Days, QtyFilled, Fill_Date, RxStatus, [Status]) values ('SY-1', " + pat + ", " + drug + ", 5, 30, 30, getdate(), 3, 1)");
+            DB.ExecuteQuery("insert into Rx_PatientProfile (PatientID, RxID) values (" + pat + ", " + rx + ")");
+            using (BelmeRix.MedSync.MedSyncLog f = new BelmeRix.MedSync.MedSyncLog())
+            {
+                Popups(f.Show);
+                Assert.Equal(new[] { "INVALID PATIENT" }, Popups(() => Call(f, "btnSearch_Click")));
+                GARLADOR.Controls.SearchCombo patient = Get<GARLADOR.Controls.SearchCombo>(f, "txtPatient");
+                patient.Tag = pat;
+                patient.TextBox1.Text = "SYNC, PAT";
+                Popups(() => Call(f, "btnSearch_Click")); // the grid's font: none under Mono
+                Assert.Equal("SYNC DRUG", Grid(f, "dgvData").Rows.Cast<DataRow>().Single()["DrugName"]);
+            }
+        }
+
+        [Fact]
+        public void CarePointListsTheRxNotYetSent()
+        {
+            Grant("521");
+            string pat = Id("insert into RX_Patient (PName, Status, PatientType) values ('CAREPOINT, PAT', 1, 234)");
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, PatientID, InsurancePlanID, Total, Fill_Date, RxStatus, [Status], SentToCarePoint) values ('CP-1', " + pat + ", 0, 12, dateadd(dd, -1, getdate()), 3, 1, 0), ('CP-2', " + pat + ", 0, 12, dateadd(dd, -1, getdate()), 3, 1, 1)");
+            using (BelmeRix.Administration.CarePointPDAReports f = new BelmeRix.Administration.CarePointPDAReports())
+            {
+                Popups(f.Show);
+                Popups(() => Call(f, "btnGenReport_Click"));
+                DataRow row = Grid(f, "dgvList").Rows.Cast<DataRow>().Single(r => r["Patient"].ToString() == "CAREPOINT, PAT");
+                Assert.Equal(new[] { "CP-1", "CASX", "LTC" }, new[] { "Rx#", "PlanName", "Type" }.Select(c => row[c].ToString()));
+            }
+        }
+
+        [Fact]
+        public void MedicarePatientsAreListed()
+        {
+            Grant("523");
+            string pat = Id("insert into RX_Patient (PName, Status, PatientType, DOB, City) values ('MEDICARE, PAT', 1, 233, '1950-01-01', 'Albany')");
+            using (BelmeRix.Administration.iMedicareReport f = new BelmeRix.Administration.iMedicareReport())
+            {
+                Popups(f.Show);
+                GARLADOR.Controls.SearchCombo patient = Get<GARLADOR.Controls.SearchCombo>(f, "txtPName");
+                patient.Tag = pat;
+                patient.TextBox1.Text = "MEDICARE, PAT";
+                Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
+                DataRow row = Grid(f, "dgvSearch").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { "MEDICARE, PAT", "01/01/1950", "Retail" }, new[] { "Patient", "DOB", "PatientType" }.Select(c => row[c].ToString()));
+            }
+        }
+
+        [Fact]
+        public void DynamicReportShowsThePortalUnreachable()
+        {
+            using (BelmeRix.Administration.AdminReport.DynamicReport f = new BelmeRix.Administration.AdminReport.DynamicReport())
+            {
+                Assert.Single(Popups(f.Show));
+                Assert.Null(Get<ComboBox>(f, "cmbReportType").DataSource);
+            }
+        }
     }
 }
