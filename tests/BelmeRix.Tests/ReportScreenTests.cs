@@ -220,6 +220,7 @@ namespace BelmeRix.Tests
                 GARLADOR.Controls.SearchCombo patient = Get<GARLADOR.Controls.SearchCombo>(f, "txtPName");
                 patient.Tag = pat;
                 patient.TextBox1.Text = "MEDICARE, PAT";
+                Get<CheckBox>(f, "chkPlanAll").Checked = false;
                 Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
                 DataRow row = Grid(f, "dgvSearch").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new[] { "MEDICARE, PAT", "01/01/1950", "Retail" }, new[] { "Patient", "DOB", "PatientType" }.Select(c => row[c].ToString()));
@@ -233,6 +234,50 @@ namespace BelmeRix.Tests
             {
                 Assert.Single(Popups(f.Show));
                 Assert.Null(Get<ComboBox>(f, "cmbReportType").DataSource);
+            }
+        }
+
+        [Fact]
+        public void UnpaidRxOfTheLtcAreListed()
+        {
+            Grant("242");
+            string nh = Id("insert into RX_NursingHome (Nursing_HomeName, Status) values ('PAY HOME', '1')");
+            string pat = Id("insert into RX_Patient (PName, Status, NursingID) values ('PAYSTATUS, PAT', 1, " + nh + ")");
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, PatientID, InsurancePlanID, RxTotal, Fill_Date, RxStatus, PaymentStatus) values ('PS-1', " + pat + ", 0, 14, dateadd(dd, -2, getdate()), 3, '0'), ('PS-2', " + pat + ", 0, 9, dateadd(dd, -2, getdate()), 3, '1')");
+            using (PaymentStatus f = new PaymentStatus())
+            {
+                Popups(f.Show);
+                GARLADOR.Controls.SearchCombo ltc = Get<GARLADOR.Controls.SearchCombo>(f, "txtLTCName");
+                ltc.Tag = nh;
+                ltc.TextBox1.Text = "PAY HOME";
+                Assert.Empty(Popups(() => Call(f, "btnGetStatus_Click")));
+                DataRow row = Grid(f, "dgvGetRx").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { "PS-1", "CASX", "14" }, new[] { "RX#", "Plan", "AmtDue" }.Select(c => c == "AmtDue" ? Convert.ToDecimal(row[c]).ToString("0") : row[c].ToString()));
+            }
+        }
+
+        [Fact]
+        public void OverdueBalanceOfAPatientIsShown()
+        {
+            Grant("487");
+            DB.ExecuteQuery("insert into RX_Master ([Type], Code, Status) select 'Billing_Type', 'PRIVATE', 1 where not exists (select 1 from RX_Master where [Type] = 'Billing_Type')");
+            string pat = Id("insert into RX_Patient (PName, Status) values ('OVERDUE, PAT', 1)");
+            DateTime month = DateTime.Today.AddMonths(-2);
+            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("insert into RX_ChargeAccTransaction (PatientID, TransactionDate, AmtDebited, AmtCredited, Status) values (@p, @before, 100, 0, '1'), (@p, @in, 0, 30, '1')");
+            cmd.Parameters.AddWithValue("@p", pat);
+            cmd.Parameters.AddWithValue("@before", month.AddMonths(-1));
+            cmd.Parameters.AddWithValue("@in", new DateTime(month.Year, month.Month, 1).AddDays(2));
+            DB.GetData(cmd);
+            using (PatientOverdueBalance f = new PatientOverdueBalance())
+            {
+                Popups(f.Show);
+                Get<CheckBox>(f, "chkOption").Checked = true;
+                GARLADOR.Controls.SearchCombo patient = Get<GARLADOR.Controls.SearchCombo>(f, "txtPatientName");
+                patient.Tag = pat;
+                patient.TextBox1.Text = "OVERDUE, PAT";
+                Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
+                DataRow row = Grid(f, "dgvChargeAccReport").Rows.Cast<DataRow>().Single();
+                Assert.Equal(new[] { 100m, 30m, 70m }, new[] { "LastMonthBalance", "ThisMonthPayment", "Due" }.Select(c => Convert.ToDecimal(row[c])));
             }
         }
     }

@@ -144,9 +144,11 @@ namespace GARLADOR.Controls
             string members = string.IsNullOrWhiteSpace(SearchingMember) ? DisplayMember : SearchingMember;
             foreach (string member in members.Split(','))
             {
-                if (member.Trim() != "")
+                // A searched column the query gives under its display name (nursing_homename as LTC) is searched there.
+                string column = rows != null && !rows.Columns.Contains(member.Trim()) ? DisplayMember : member.Trim();
+                if (column != "")
                 {
-                    parts.Add("Convert([" + member.Trim() + "], 'System.String') like '" + like + "*'");
+                    parts.Add("Convert([" + column + "], 'System.String') like '" + like + "*'");
                 }
             }
             string filter = parts.Count == 0 ? "" : "(" + string.Join(" or ", parts) + ")";
