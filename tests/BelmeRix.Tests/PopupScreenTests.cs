@@ -290,5 +290,29 @@ namespace BelmeRix.Tests
                 Assert.Equal("fax", f.Action);
             }
         }
+
+        [Fact]
+        public void ShippingPaymentIsSavedAndDeleted()
+        {
+            string track = "1Z" + Unique().ToUpper();
+            string rx = NewRx("SP-1");
+            DB.ExecuteQuery("update RX_Process set TrackingNumber = '" + track + "' where RecordID = " + rx);
+            string pat = Scalar("select PatientID from RX_Process where RecordID = " + rx);
+            using (Administration.ShippingPayment f = new Administration.ShippingPayment { TrackingNumber = track, PatientID = pat, PaymentAmount = "12.50", ShippingCost = "12.50", Provider = "UPS" })
+            {
+                Popups(f.Show);
+                Get<ComboBox>(f, "cmbPMode").SelectedIndex = 1;
+                Assert.Contains("PAYMENT SAVED SUCCESSFULLY.", Popups(() => Call(f, "btnPayment_Click")));
+            }
+            Assert.Equal("12.50 CASH", Scalar("select cast(Credit as varchar) + ' ' + PaymentModeDesc from POS_CashLedger where ItemDesc = '" + track + "'"));
+            Assert.Equal("1", Scalar("select PBTPayment from RX_Process where RecordID = " + rx));
+            using (Administration.ShippingPayment f = new Administration.ShippingPayment { TrackingNumber = track, PatientID = pat })
+            {
+                Popups(f.Show);
+                Assert.True(Get<Button>(f, "btnDelete").Enabled);
+                Assert.Contains("PAYMENT DELETED SUCCESSFULLY.", Popups(() => Call(f, "btnDelete_Click")));
+            }
+            Assert.Equal("0 0", Scalar("select cast(count(*) as varchar) + ' ' + (select cast(PBTPayment as varchar) from RX_Process where RecordID = " + rx + ") from POS_CashLedger where ItemDesc = '" + track + "'"));
+        }
     }
 }
