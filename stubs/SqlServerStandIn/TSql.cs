@@ -183,7 +183,15 @@ namespace SqlServerStandIn
             bool text = Regex.IsMatch(t[typeStart].Value, "^n?(var)?char$", RegexOptions.IgnoreCase);
             List<Token> value = t.GetRange(comma + 1, style - comma - 1);
             List<Token> result = new List<Token>();
-            if (style < close && text)
+            if (t[typeStart].Is("bit"))
+            {
+                // A bit comes back as a bool (a check box), as from SQL Server.
+                result.Add(new Token(Kind.Word, "tsql_bit"));
+                result.Add(new Token(Kind.Symbol, "("));
+                result.AddRange(value);
+                result.Add(new Token(Kind.Symbol, ")"));
+            }
+            else if (style < close && text)
             {
                 result.Add(new Token(Kind.Word, "convert_style"));
                 result.Add(new Token(Kind.Symbol, "("));

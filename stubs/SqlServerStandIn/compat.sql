@@ -14,6 +14,11 @@ create or replace function isnull(timestamp, text) returns timestamp language sq
   $$select coalesce($1, coalesce(nullif($2, ''), '1900-01-01')::timestamp)$$;
 -- replace of a number works on its text, as in T-SQL.
 create or replace function replace(numeric, text, text) returns text language sql immutable as 'select replace($1::text, $2, $3)';
+-- convert(bit, x): true for a number other than 0 or 'true', as T-SQL converts it.
+create or replace function tsql_bit(numeric) returns boolean language sql immutable as 'select $1 <> 0';
+create or replace function tsql_bit(boolean) returns boolean language sql immutable as 'select $1';
+create or replace function tsql_bit(text) returns boolean language sql immutable as
+  $$select case lower(trim($1)) when 'true' then true when 'false' then false when '' then false else $1::numeric <> 0 end$$;
 create or replace function len(text) returns integer language sql immutable as 'select length(rtrim($1))';
 create or replace function charindex(text, text, integer default 1) returns integer language sql immutable as
   'select case when position($1 in substr($2, $3)) = 0 then 0 else position($1 in substr($2, $3)) + greatest($3, 1) - 1 end';

@@ -314,5 +314,21 @@ namespace BelmeRix.Tests
             }
             Assert.Equal("0 0", Scalar("select cast(count(*) as varchar) + ' ' + (select cast(PBTPayment as varchar) from RX_Process where RecordID = " + rx + ") from POS_CashLedger where ItemDesc = '" + track + "'"));
         }
+
+        [Fact]
+        public void RtsLabelLayoutIsSaved()
+        {
+            ReportScreenTests.Grant("546");
+            DB.ExecuteQuery("delete from Rx_RTSLabelDesign; insert into Rx_RTSLabelDesign (itemid, itemname, CrTop, CrLeft, font, IsVisible, IsBold, IsVertical) values ('lblDrug', 'Drug', 10, 5, 8, 1, 0, 0)");
+            using (Administration.RTSLabelSetting f = new Administration.RTSLabelSetting())
+            {
+                Popups(f.Show);
+                DataGridViewRow row = Get<DataGridView>(f, "dgvLabel").Rows.Cast<DataGridViewRow>().Single();
+                row.Cells["TopMargin"].Value = 25;
+                row.Cells["IsBold"].Value = true;
+                Assert.Equal(new[] { "SAVED SUCCESSFULLY." }, Popups(() => Call(f, "BtnSave_Click")));
+            }
+            Assert.Equal("25 1", Scalar("select cast(CrTop as varchar) + ' ' + cast(IsBold as varchar) from Rx_RTSLabelDesign where itemid = 'lblDrug'"));
+        }
     }
 }
