@@ -330,5 +330,37 @@ namespace BelmeRix.Tests
             }
             Assert.Equal("25 1", Scalar("select cast(CrTop as varchar) + ' ' + cast(IsBold as varchar) from Rx_RTSLabelDesign where itemid = 'lblDrug'"));
         }
+
+        [Fact]
+        public void AllergyIsOverriddenOnlyWithNotesAndThePharmacistsPassword()
+        {
+            System.Data.SqlClient.SqlCommand add = new System.Data.SqlClient.SqlCommand("delete from RX_User where UserID = 'alrph'; insert into RX_User (UserID, UserName, FirstName, LastName, UserType, Status, AdminUser, PharmacyManager, Password) "
+                + "values ('alrph', 'alrph', 'Al', 'Allergy', 2, 1, 0, 0, @p)");
+            add.Parameters.AddWithValue("@p", GARLADOR.ClsGeneral.EncodePassword("rph1"));
+            DB.GetData(add);
+            using (GARLADOR.DrugAllergyWarning f = new GARLADOR.DrugAllergyWarning())
+            {
+                f.txtDrug1.Text = "ALLERGIC TO : PENICILLIN";
+                Popups(f.Show);
+                Assert.Equal(new[] { "INVALID CONSULTATION NOTES." }, Popups(() => Call(f, "button1_Click")));
+                Get<TextBox>(f, "txtComment").Text = "patient tolerated before";
+                using (Timer answer = new Timer { Interval = 50 })
+                {
+                    answer.Tick += (s, e) =>
+                    {
+                        foreach (GARLADOR.Inventory.VerifyCredential v in Application.OpenForms.OfType<GARLADOR.Inventory.VerifyCredential>().Where(v => v.Visible).ToList())
+                        {
+                            v.cmbManager.SelectedIndex = v.cmbManager.FindStringExact("Allergy,Al");
+                            v.txtPassword1.Text = "rph1";
+                            v.AcceptButton.PerformClick();
+                        }
+                    };
+                    answer.Start();
+                    Call(f, "button1_Click");
+                }
+                Assert.Equal(1, f.IsYes);
+                Assert.Equal("PATIENT TOLERATED BEFORE", f.ConsultationNotes);
+            }
+        }
     }
 }
