@@ -280,5 +280,39 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { 100m, 30m, 70m }, new[] { "LastMonthBalance", "ThisMonthPayment", "Due" }.Select(c => Convert.ToDecimal(row[c])));
             }
         }
+
+        [Fact]
+        public void ReorderReportShowsSalesAndStockBelowTheMinimum()
+        {
+            Grant("29");
+            string sold = Id("insert into RX_Drug (Drug_Name, Qty_In_Hand, Active_Drug) values ('REORDER SOLD " + Unique() + "', 500, 1)");
+            string low = Id("insert into RX_Drug (Drug_Name, Qty_In_Hand, Min_Qty_On_Hand, Max_Qty_On_Hand, Active_Drug) values ('REORDER LOW " + Unique() + "', 3, 10, 100, 1)");
+            DB.ExecuteQuery("insert into RX_Process (DrugID, QtyFilled, Fill_Date) values (" + sold + ", 30, getdate()), (" + sold + ", 60, getdate())");
+            using (RecorderInventoryReport f = new RecorderInventoryReport())
+            {
+                Popups(f.Show);
+                Popups(() => Call(f, "btnGenReport_Click"));
+                DataRow sale = Grid(f, "dgvList").Rows.Cast<DataRow>().Single(r => r["drugid"].ToString() == sold);
+                Assert.Equal(90m, Convert.ToDecimal(sale["QtyUsed"]));
+                Assert.Contains(Grid(f, "dgvROL").Rows.Cast<DataRow>(), r => r["drugid"].ToString() == low);
+            }
+        }
+
+        [Fact]
+        public void PdmpReportsSentAreListedToResendOrVoid()
+        {
+            string rx = Id("insert into RX_Process (RxPrintID) values ('PD-" + Unique() + "')");
+            DB.ExecuteQuery("insert into RX_PMPProcess (RxID, TransControlNo, IsSent, IsReveresed, Active) values (" + rx + ", 'T1', 1, 0, 1)");
+            string voided = Id("insert into RX_Process (RxPrintID) values ('PV-" + Unique() + "')");
+            DB.ExecuteQuery("insert into RX_PMPProcess (RxID, TransControlNo, IsSent, IsReveresed, Active) values (" + voided + ", 'T2', 1, 1, 1)");
+            using (GARLADOR.Reports.ResendReversePMPReport f = new GARLADOR.Reports.ResendReversePMPReport())
+            {
+                Assert.Empty(Popups(f.Show));
+                DataTable list = (DataTable)Get<ComboBox>(f, "cmbRxId").DataSource;
+                Assert.Contains(list.Rows.Cast<DataRow>(), r => r["RxId"].ToString() == rx);
+                Assert.DoesNotContain(list.Rows.Cast<DataRow>(), r => r["RxId"].ToString() == voided);
+                Assert.Equal(new[] { "INVALID RX #..!!" }, Popups(() => Call(f, "btnSend_Click")));
+            }
+        }
     }
 }
