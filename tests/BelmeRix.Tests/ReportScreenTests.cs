@@ -314,5 +314,23 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { "INVALID RX #..!!" }, Popups(() => Call(f, "btnSend_Click")));
             }
         }
+
+        [Fact]
+        public void PatientsNotYetUploadedToOhmAreListed()
+        {
+            Grant("528");
+            string fresh = Id("insert into RX_Patient (PName, LName, FName, Status) values ('OHM, NEW', 'OHM', 'NEW', 1)");
+            string sent = Id("insert into RX_Patient (PName, LName, FName, Status, AlbenorUpload) values ('OHM, SENT', 'OHM', 'SENT', 1, 1)");
+            using (BelmeRix.Administration.OHMData f = new BelmeRix.Administration.OHMData())
+            {
+                Popups(f.Show);
+                Assert.Equal(new[] { "INVALID DATA TYPE SELECTED." }, Popups(() => Call(f, "btnGenerate_Click")));
+                Get<ComboBox>(f, "cmbAlbenorUpload").SelectedIndex = 1;
+                Assert.Empty(Popups(() => Call(f, "btnGenerate_Click")));
+                DataRow[] rows = Grid(f, "dgvData").Rows.Cast<DataRow>().ToArray();
+                Assert.Contains(rows, r => r["RecordID"].ToString() == fresh && r["Active"].ToString() == "Yes");
+                Assert.DoesNotContain(rows, r => r["RecordID"].ToString() == sent);
+            }
+        }
     }
 }
