@@ -72,5 +72,25 @@ namespace BelmeRix.Tests
                 Assert.False(f.InterStoreTransferRx("1", "100-0", "1234567", "TransferRX", "1", "", "30", ""));
             }
         }
+
+        [Fact]
+        public void LtcRefillRequestsShowThePortalUnreachable()
+        {
+            ReportScreenTests.Grant("229");
+            string code = GlobalData.GlobalVariables.PharmacyCode;
+            GlobalData.GlobalVariables.PharmacyCode = "PH1"; // the store's, as the start reads it
+            try
+            {
+                using (GARLADOR.RefillRequest f = new GARLADOR.RefillRequest())
+                {
+                    Assert.NotEmpty(Popups(f.Show));
+                    Assert.Null(Get<ComboBox>(f, "cmbLTC").DataSource);
+                }
+            }
+            finally
+            {
+                GlobalData.GlobalVariables.PharmacyCode = code;
+            }
+        }
     }
 }
