@@ -786,9 +786,13 @@ end $$;
 -- The refills left of an Rx (ParentRxID: its first fill): its latest fill's quantity and what remains after it.
 create or replace function rx_lastfill(parentrxid text) returns setof rx_process language sql stable as $$
   select * from rx_process where coalesce(parentrxid, recordid) = tonum(rx_lastfill.parentrxid) order by rxrefillid desc nulls last, recordid desc limit 1 $$;
--- RXP_RefillQtyAllowed: the latest fill's quantity (QTYFilled), the quantity left to fill (TotalQTYRem) and the refills left.
-create or replace function RXP_RefillQtyAllowed(parentrxid text) returns table ("QTYFilled" numeric, "TotalQTYRem" numeric, "RefillReM" numeric)
-language sql as $$ select qtyfilled, coalesce(qtyrem, 0), coalesce(refills, 0) from rx_lastfill(RXP_RefillQtyAllowed.parentrxid) $$;
+-- RXP_RefillQtyAllowed: the latest fill's quantity (QTYFilled), the quantity left to fill (TotalQTYRem) and the refills left;
+-- the Rx's written date, quantity ordered and the quantity transferred out (the profile history's heading).
+create or replace function RXP_RefillQtyAllowed(parentrxid text) returns table ("QTYFilled" numeric, "TotalQTYRem" numeric, "RefillReM" numeric,
+  "WrittenDate" text, "QTYOrdererd" numeric, "TransferedOut" numeric)
+language sql as $$ select qtyfilled, coalesce(qtyrem, 0), coalesce(refills, 0), to_char(written_date, 'MM/DD/YYYY'), orderedqty,
+  (select coalesce(sum(t.qtytransfered), 0) from rx_transferin t where t.parentrxid = l.parentrxid and t.type = 'out' and coalesce(t.isdeleted, 0) = 0)
+  from rx_lastfill(RXP_RefillQtyAllowed.parentrxid) l $$;
 -- RXP_RefillCalculate: the next fill: the quantity left (qtyReM), the refills left after it (RefillReM) and whether it is the
 -- last one (LastRefillStaus 1: the quantity left is no more than a fill, or no refill follows).
 create or replace function RXP_RefillCalculate(parentrxid text) returns table ("qtyReM" numeric, "RefillReM" numeric, "LastRefillStaus" int)
@@ -1566,14 +1570,22 @@ end $$;
 create or replace function rx_fillrows(parentrxid text, drugid text, patientid text) returns table ("recordid" bigint, "rxid" bigint,
   "parentrxid" bigint, "RxPrintID" text, "patient" text, "DrugID" bigint, "GenericDrug" text, "PrescriberID" bigint, "FillDate" text, "Qty" numeric,
   "Orderedqty" numeric, "Status" text, "reason" text, "PRN" text, "AutoRef" text, "SuspendRx" text, "IsOtherTime" text, "AI" text,
-  "Automation" text, "SRR" text, "pendingstatus" text, "sortdate" timestamp) language sql as $$
+  "Automation" text, "SRR" text, "pendingstatus" text, "sortdate" timestamp, "RxS" text, "DrugName" text, "REM" numeric, "Ref" numeric, "Plan" text,
+  "Days" int, "InsPaid" numeric, "PatPaid" numeric, "Total" numeric, "Dis" text, "MAR" text, "Prescriber" text, "Rxstatus" int, "Dispense_Status" int,
+  "HoldRemarks" text) language sql as $$
   select p.recordid, p.recordid, coalesce(p.parentrxid, p.recordid), p.rxprintid::text, pt.pname::text, p.drugid, d.drug_name::text, p.prescriberid,
     to_char(p.fill_date, 'MM/DD/YYYY'), p.qtyfilled, p.orderedqty, case coalesce(p.status, 1) when 0 then 'N' else 'Y' end, p.reason::text,
     case coalesce(p.isprn, 0) when 1 then 'Y' else 'N' end, case coalesce(p.autorefill, 0) when 1 then 'Y' else 'N' end,
     case coalesce(o.suspendrx, 0) when 1 then 'Y' else 'N' end, coalesce(p.isothertime, '0')::text, ''::text, ''::text,
-    case coalesce(o.isautorefillrequest, 0) when 1 then 'Y' else 'N' end, coalesce(p.pendingstatus, 0)::text, p.fill_date
+    case coalesce(o.isautorefillrequest, 0) when 1 then 'Y' else 'N' end, coalesce(p.pendingstatus, 0)::text, p.fill_date, coalesce(ms.shortdesc, '')::text,
+    d.drug_name::text, p.qtyrem, p.refills, case coalesce(p.insuranceplanid, 0) when 0 then 'CASH' else i.plancode::text end, p.days::int,
+    case coalesce(p.insuranceplanid, 0) when 0 then 0 else coalesce(p.approvedbyins, 0) end, case coalesce(p.insuranceplanid, 0) when 0 then p.total else p.copay end,
+    p.total, coalesce(ds.shortdesc, '')::text, case coalesce(p.printonmar, 0) when 1 then 'Y' else 'N' end, prs.prescribername::text, p.rxstatus::int,
+    p.dispense_status::int, p.remarks::text
   from rx_process p left join rx_patient pt on pt.recordid = p.patientid left join rx_drug d on d.recordid = p.drugid
-    left join rx_rxother o on o.rxid = p.recordid
+    left join rx_rxother o on o.rxid = p.recordid left join mrxstatus ms on ms.id = p.rxstatus left join mrxdeliverystatus ds on ds.id = p.dispense_status
+    left join rx_prescriber prs on prs.recordid = p.prescriberid left join rx_insuranceplan ip on ip.recordid = p.insuranceplanid
+    left join rx_insurance i on i.recordid = ip.plan_id
   where case when coalesce(tonum(rx_fillrows.parentrxid), 0) <> 0 then coalesce(p.parentrxid, p.recordid) = tonum(rx_fillrows.parentrxid)
     else p.drugid = tonum(rx_fillrows.drugid) and p.patientid = tonum(rx_fillrows.patientid) end
   order by p.fill_date desc, p.recordid desc $$;

@@ -245,11 +245,18 @@ namespace BelmeRix.Tests
             string type = Id("insert into SS_MsgType (Description) values ('RefillRequest')");
             DB.ExecuteQuery("insert into RX_PhrmRxProsessing (SureScriptUserName) select 'STORE ACCT' where not exists (select 1 from RX_PhrmRxProsessing)");
             DB.ExecuteQuery("insert into SS_Request (rxid, Req_MsgID, Res_MsgID, [to], msgtype) values (" + rx + ", 'REQ9', 'RES9', '1234567', '" + type + "')");
-            using (Form f = Internal("BelmeRix.MessageDetail", "RxRecorid", rx))
+            try
             {
-                Assert.Empty(Popups(f.Show));
-                Assert.Equal(new[] { "REQ9", "MS-1", "RefillRequest", "MSG, PAT", "02/03/1970", "01/05/2024" },
-                    new[] { "lblMsgID__", "lblRx1__", "lblMsgType__", "lblPatientName____", "lblPatientDOB____", "lblFillDate1____" }.Select(l => Get<Label>(f, l).Text));
+                using (Form f = Internal("BelmeRix.MessageDetail", "RxRecorid", rx))
+                {
+                    Assert.Empty(Popups(f.Show));
+                    Assert.Equal(new[] { "REQ9", "MS-1", "RefillRequest", "MSG, PAT", "02/03/1970", "01/05/2024" },
+                        new[] { "lblMsgID__", "lblRx1__", "lblMsgType__", "lblPatientName____", "lblPatientDOB____", "lblFillDate1____" }.Select(l => Get<Label>(f, l).Text));
+                }
+            }
+            finally
+            {
+                DB.ExecuteQuery("delete from RX_PhrmRxProsessing where SureScriptUserName = 'STORE ACCT'"); // the other screens' settings row stays as it was
             }
         }
 
