@@ -332,5 +332,22 @@ namespace BelmeRix.Tests
                 Assert.DoesNotContain(rows, r => r["RecordID"].ToString() == sent);
             }
         }
+
+        [Fact]
+        public void RxOutForDeliveryAreListedByPatientAndDriver()
+        {
+            Grant("237");
+            string driver = Id("insert into RX_DeliveryDriver (DriverName, Status) values ('Olga Ofd', 1)");
+            string pat = Id("insert into RX_Patient (PName, Status, Address, AddressLine2, City, Zip) values ('OFD, PAT', 1, '2 Main', '', 'Albany', '12207')");
+            DB.ExecuteQuery("insert into RX_Process (RxPrintID, PatientID, InsurancePlanID, Total, Fill_Date, Dispense_Status, [Status], SendToMobileDate, DeliveryDriverID) values "
+                + "('OF-1', " + pat + ", 0, 11, dateadd(dd, -2, getdate()), 9, 1, dateadd(dd, -1, getdate()), " + driver + "), ('OF-2', " + pat + ", 0, 4, dateadd(dd, -2, getdate()), 9, 1, dateadd(dd, -1, getdate()), " + driver + ")");
+            using (BelmeRix.DispenceDelivery.OFDReport f = new BelmeRix.DispenceDelivery.OFDReport())
+            {
+                Popups(f.Show);
+                Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
+                DataRow row = Grid(f, "dgvDelivery").Rows.Cast<DataRow>().Single(r => r["Patient"].ToString() == "OFD, PAT");
+                Assert.Equal(new[] { "2", "15.00", "OLGA OFD" }, new[] { "TotalRx", "PatPaid", "DriverName" }.Select(c => row[c].ToString()));
+            }
+        }
     }
 }
