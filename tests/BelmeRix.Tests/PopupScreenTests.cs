@@ -369,5 +369,23 @@ namespace BelmeRix.Tests
                 Assert.Equal("PATIENT TOLERATED BEFORE", f.ConsultationNotes);
             }
         }
+
+        [Fact]
+        public void ShippingOrderPrintsTheTickedRxLabels()
+        {
+            string rx = NewRx("SO-1");
+            DataTable order = new DataTable();
+            foreach (string c in "SNo,RxID,RxNo,Patient,Address,RxS,DisS,NDC,Drug,Fill_Date".Split(',')) order.Columns.Add(c);
+            order.Rows.Add("1", rx, "SO-1", "POPUP, PAT", "1 Main", "P", "D", "00093711101", "POPUP DRUG 5MG", "01/05/2024");
+            GlobalVariables.RxLabelPrinter = "";
+            using (Administration.ShippingOrderDetail f = new Administration.ShippingOrderDetail { OrderID = "ord7", dtOrder = order })
+            {
+                Popups(f.Show);
+                Assert.Equal(new[] { "NO RECORD SELECTED..!!" }, Popups(() => Call(f, "btnPrintLabel_Click")));
+                Get<DataGridView>(f, "dgvDetail").Rows[0].Cells["Select"].Value = true;
+                // The label goes to the Rx label printer; with none set, printing says so.
+                Assert.Equal(new[] { "INVALID PRINTER SPECIFIED.." }, Popups(() => Call(f, "btnPrintLabel_Click")));
+            }
+        }
     }
 }
