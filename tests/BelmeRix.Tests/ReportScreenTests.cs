@@ -288,6 +288,7 @@ namespace BelmeRix.Tests
             string sold = Id("insert into RX_Drug (Drug_Name, Qty_In_Hand, Active_Drug) values ('REORDER SOLD " + Unique() + "', 500, 1)");
             string low = Id("insert into RX_Drug (Drug_Name, Qty_In_Hand, Min_Qty_On_Hand, Max_Qty_On_Hand, Active_Drug) values ('REORDER LOW " + Unique() + "', 3, 10, 100, 1)");
             DB.ExecuteQuery("insert into RX_Process (DrugID, QtyFilled, Fill_Date) values (" + sold + ", 30, getdate()), (" + sold + ", 60, getdate())");
+            DB.ExecuteQuery("insert into RX_InventoryUpdate (DrugID, [Type], InvoiceNo, PurchaseDate, QtyCredited, QtyDebited, AcqCost) values (" + sold + ", 'Purchased', 'INV9', getdate(), 100, 0, 12)");
             using (RecorderInventoryReport f = new RecorderInventoryReport())
             {
                 Popups(f.Show);
@@ -295,6 +296,10 @@ namespace BelmeRix.Tests
                 DataRow sale = Grid(f, "dgvList").Rows.Cast<DataRow>().Single(r => r["drugid"].ToString() == sold);
                 Assert.Equal(90m, Convert.ToDecimal(sale["QtyUsed"]));
                 Assert.Contains(Grid(f, "dgvROL").Rows.Cast<DataRow>(), r => r["drugid"].ToString() == low);
+                // A sale line opens the drug's purchases.
+                DataGridView grid = Get<DataGridView>(f, "dgvList");
+                int index = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["drugid"].Value.ToString() == sold).Index;
+                Assert.Contains("Total Records : 1", Popups(() => Call(f, "dgvList_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, index))).Single());
             }
         }
 
