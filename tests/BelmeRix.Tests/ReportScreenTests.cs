@@ -78,6 +78,10 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
                 DataRow row = Grid(f, "dgvSummary").Rows.Cast<DataRow>().Single(r => r["Drug"].ToString() == name);
                 Assert.Equal(new[] { 30.0, 60.0, 15.0, 5.0 }, new[] { "CashQty", "InsQty", "CashCopay", "InsCopay" }.Select(c => Convert.ToDouble(row[c])));
+                Popups(() => Call(f, "btnGetDrugTrackingList_Click"));
+                Get<DataGridView>(f, "dgvDrugList").Rows.Cast<DataGridViewRow>().Single(r => r.Cells["DrugID"].Value.ToString() == drug).Cells["Select"].Value = true;
+                Popups(() => Call(f, "btnRemove_Click"));
+                Assert.Equal("0", Scalar("select count(*) from rx_DrugTrackingList where DrugID = " + drug));
             }
         }
 
@@ -95,6 +99,7 @@ namespace BelmeRix.Tests
                 DataRow row = Grid(f, "dgvList").Rows.Cast<DataRow>().Single(r => r["VendorID"].ToString() == vendor);
                 Assert.Equal(60.0, Convert.ToDouble(row["COST"]));
                 Assert.Equal("1", row["TotalItem"].ToString());
+                Assert.Contains(row["VendorName"].ToString(), Exported(f, "btnExport_Click", "InventoryReport"));
             }
         }
 
@@ -112,6 +117,7 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
                 DataRow row = Grid(f, "dgvSummary").Rows.Cast<DataRow>().Single(r => r["BillNo"].ToString() == "77");
                 Assert.Equal(-5.0, Convert.ToDouble(row["Difference"]));
+                Assert.Contains(row["RxPrintID"].ToString(), Exported(f, "button1_Click", "Paid_Rx"));
             }
         }
 
@@ -130,6 +136,7 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(() => Call(f, "btnSearch_Click")));
                 DataRow row = Grid(f, "dgvAllList").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new[] { 40.0, 20.0 }, new[] { "QOH", "Total" }.Select(c => Convert.ToDouble(row[c])));
+                Assert.Contains("STOCK DRUG", Exported(f, "btnExport_Click", "StockInHandReport"));
             }
         }
 
@@ -224,6 +231,7 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
                 DataRow row = Grid(f, "dgvSearch").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new[] { "MEDICARE, PAT", "01/01/1950", "Retail" }, new[] { "Patient", "DOB", "PatientType" }.Select(c => row[c].ToString()));
+                Assert.Contains("MEDICARE, PAT", Exported(f, "btnExport_Click", "Amplicare_Report"));
             }
         }
 
@@ -253,6 +261,7 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(() => Call(f, "btnGetStatus_Click")));
                 DataRow row = Grid(f, "dgvGetRx").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new[] { "PS-1", "CASX", "14" }, new[] { "RX#", "Plan", "AmtDue" }.Select(c => c == "AmtDue" ? Convert.ToDecimal(row[c]).ToString("0") : row[c].ToString()));
+                Assert.Contains("PS-1", Exported(f, "btnExport_Click", "PaymentStatus"));
             }
         }
 
@@ -278,6 +287,7 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(() => Call(f, "btnGenReport_Click")));
                 DataRow row = Grid(f, "dgvChargeAccReport").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new[] { 100m, 30m, 70m }, new[] { "LastMonthBalance", "ThisMonthPayment", "Due" }.Select(c => Convert.ToDecimal(row[c])));
+                Assert.Contains("OVERDUE, PAT", Exported(f, "btnExport_Click", "Charge_Account_Overdue_Balance"));
             }
         }
 
