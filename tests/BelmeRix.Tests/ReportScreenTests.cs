@@ -364,5 +364,22 @@ namespace BelmeRix.Tests
                 Assert.Equal(new[] { "2", "15.00", "OLGA OFD" }, new[] { "TotalRx", "PatPaid", "DriverName" }.Select(c => row[c].ToString()));
             }
         }
+
+        [Fact]
+        public void PosOtcSalesAreListedWithTheirCategory()
+        {
+            Grant("467");
+            string category = Id("insert into POS_OneClickCategoryMaster (categoryname, active) values ('VITAMINS', 1)");
+            string item = Id("insert into POS_OneClickItem (categoryid) values (" + category + ")");
+            DB.ExecuteQuery("insert into POS_POSDetail (PosID, Description, Qty, UnitPrice, TotalAmount, otcrecordid, CreatedBy, CreatedDate) values (88, 'VITAMIN C 500MG', 2, 4.5, 9, " + item + ", '" + GlobalVariables.UserRID + "', dateadd(dd, -1, getdate()))");
+            using (BelmeRix.Reports.PosPaidBillDetailReport f = new BelmeRix.Reports.PosPaidBillDetailReport())
+            {
+                Assert.Empty(Popups(f.Show));
+                Get<ComboBox>(f, "cmbDepartmentType").SelectedIndex = 1;
+                Assert.Empty(Popups(() => Call(f, "btnGenerate_Click")));
+                DataRow row = Grid(f, "dgvDepartment").Rows.Cast<DataRow>().Single(r => r["BillNo"].ToString() == "88");
+                Assert.Equal(new[] { "VITAMIN C 500MG", "VITAMINS", "9" }, new[] { "Description", "Category", "TotalAmount" }.Select(c => c == "TotalAmount" ? Convert.ToDecimal(row[c]).ToString("0") : row[c].ToString()));
+            }
+        }
     }
 }
