@@ -179,6 +179,7 @@ namespace BelmeRix.Tests
                 Assert.Empty(Popups(() => Call(f, "btnGetStatus_Click")));
                 DataRow row = Grid(f, "dgvGetRx").Rows.Cast<DataRow>().Single();
                 Assert.Equal(new[] { "STATUS DRUG", "STATUS, PAT", "No" }, new[] { "DrugName", "Patient", "Compound" }.Select(c => row[c].ToString()));
+                Assert.Contains("STATUS DRUG", Exported(f, "btnExport_Click", "GetRxStatus"));
             }
         }
 
