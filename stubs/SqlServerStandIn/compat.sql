@@ -4,12 +4,21 @@ create or replace function getdate() returns timestamp language sql stable as 's
 create or replace function isnull(anycompatible, anycompatible) returns anycompatible language sql immutable as 'select coalesce($1, $2)';
 -- isnull(number or date, '...'): the text is converted as T-SQL converts it ('' is 0, or 1900-01-01).
 create or replace function isnull(text, text) returns text language sql immutable as 'select coalesce($1, $2)';
+-- isnull(text, number): the number as text, as T-SQL converts it to the text's type.
+create or replace function isnull(text, integer) returns text language sql immutable as 'select coalesce($1, $2::text)';
 create or replace function isnull(smallint, text) returns smallint language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::smallint)$$;
 create or replace function isnull(integer, text) returns integer language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::integer)$$;
 create or replace function isnull(bigint, text) returns bigint language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::bigint)$$;
 create or replace function isnull(numeric, text) returns numeric language sql immutable as $$select coalesce($1, coalesce(nullif($2, ''), '0')::numeric)$$;
 create or replace function isnull(timestamp, text) returns timestamp language sql immutable as
   $$select coalesce($1, coalesce(nullif($2, ''), '1900-01-01')::timestamp)$$;
+-- replace of a number works on its text, as in T-SQL.
+create or replace function replace(numeric, text, text) returns text language sql immutable as 'select replace($1::text, $2, $3)';
+-- convert(bit, x): true for a number other than 0 or 'true', as T-SQL converts it.
+create or replace function tsql_bit(numeric) returns boolean language sql immutable as 'select $1 <> 0';
+create or replace function tsql_bit(boolean) returns boolean language sql immutable as 'select $1';
+create or replace function tsql_bit(text) returns boolean language sql immutable as
+  $$select case lower(trim($1)) when 'true' then true when 'false' then false when '' then false else $1::numeric <> 0 end$$;
 create or replace function len(text) returns integer language sql immutable as 'select length(rtrim($1))';
 create or replace function charindex(text, text, integer default 1) returns integer language sql immutable as
   'select case when position($1 in substr($2, $3)) = 0 then 0 else position($1 in substr($2, $3)) + greatest($3, 1) - 1 end';
@@ -60,6 +69,16 @@ create or replace function convert_style(numeric, integer) returns text language
 do $$ begin
   if not exists (select 1 from pg_operator where oprname = '+' and oprleft = 'text'::regtype and oprright = 'text'::regtype) then
     create operator + (leftarg = text, rightarg = text, function = textcat);
+  end if;
+  -- A number compared with text converts the text, as T-SQL does (RxStatus in (select value from fn_ParseDelimitedStrings(...)),
+  -- RxSearchID = 1234, a user's RecordID = a varchar CreatedBy).
+  if not exists (select 1 from pg_operator where oprname = '=' and oprleft = 'integer'::regtype and oprright = 'text'::regtype) then
+    create function tsql_eq(integer, text) returns boolean language sql immutable as 'select $1 = nullif(trim($2), '''')::numeric';
+    create operator = (leftarg = integer, rightarg = text, function = tsql_eq);
+    create function tsql_eq(bigint, text) returns boolean language sql immutable as 'select $1 = nullif(trim($2), '''')::numeric';
+    create operator = (leftarg = bigint, rightarg = text, function = tsql_eq);
+    create function tsql_eq(text, bigint) returns boolean language sql immutable as 'select nullif(trim($1), '''')::numeric = $2';
+    create operator = (leftarg = text, rightarg = bigint, function = tsql_eq);
   end if;
   if not exists (select 1 from pg_type where typname = 'datetime') then
     create domain datetime as timestamp;
