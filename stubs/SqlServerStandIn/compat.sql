@@ -70,30 +70,17 @@ do $$ begin
   if not exists (select 1 from pg_operator where oprname = '+' and oprleft = 'text'::regtype and oprright = 'text'::regtype) then
     create operator + (leftarg = text, rightarg = text, function = textcat);
   end if;
-  -- A number compared with text converts the text, as T-SQL does (RxStatus in (select value from fn_ParseDelimitedStrings(...)),
+  -- A number compared with text converts the text, as T-SQL does ('' is 0; RxStatus in (select value from fn_ParseDelimitedStrings(...)),
   -- RxSearchID = 1234, a user's RecordID = a varchar CreatedBy).
   if not exists (select 1 from pg_operator where oprname = '=' and oprleft = 'integer'::regtype and oprright = 'text'::regtype) then
-    create function tsql_eq(integer, text) returns boolean language sql immutable as 'select $1 = nullif(trim($2), '''')::numeric';
+    create function tsql_eq(integer, text) returns boolean language sql immutable as 'select $1 = coalesce(nullif(trim($2), ''''), ''0'')::numeric';
     create operator = (leftarg = integer, rightarg = text, function = tsql_eq);
-    create function tsql_eq(bigint, text) returns boolean language sql immutable as 'select $1 = nullif(trim($2), '''')::numeric';
+    create function tsql_eq(bigint, text) returns boolean language sql immutable as 'select $1 = coalesce(nullif(trim($2), ''''), ''0'')::numeric';
     create operator = (leftarg = bigint, rightarg = text, function = tsql_eq);
-    create function tsql_eq(text, bigint) returns boolean language sql immutable as 'select nullif(trim($1), '''')::numeric = $2';
+    create function tsql_eq(text, bigint) returns boolean language sql immutable as 'select coalesce(nullif(trim($1), ''''), ''0'')::numeric = $2';
     create operator = (leftarg = text, rightarg = bigint, function = tsql_eq);
   end if;
   if not exists (select 1 from pg_type where typname = 'datetime') then
     create domain datetime as timestamp;
   end if;
 end $$;
-
--- A number compared with text converts the text to the number, as T-SQL does ('' is 0).
-create or replace function tsql_eq(bigint, text) returns boolean language sql immutable as
-  $$select $1 = coalesce(nullif(btrim($2), ''), '0')::bigint$$;
-create or replace function tsql_eq(text, bigint) returns boolean language sql immutable as 'select tsql_eq($2, $1)';
-do $$ begin
-  if not exists (select 1 from pg_operator where oprname = '=' and oprleft = 'bigint'::regtype and oprright = 'text'::regtype) then
-    create operator = (leftarg = bigint, rightarg = text, function = tsql_eq, commutator = =);
-  end if;
-end $$;
-
--- replace() on a number, as SQL Server converts it to text first.
-create or replace function replace(numeric, text, text) returns text language sql immutable as 'select replace($1::text, $2, $3)';
