@@ -193,5 +193,49 @@ namespace BelmeRix.Tests
                 Assert.Equal(1, main.cmbInsPlan.SelectedIndex);
             }
         }
+
+        [Fact]
+        public void DrugPriceIsTheCashTierPriceOrTheAwpPerUnitOfThePackage()
+        {
+            using (MainWindow main = Opened(NewRx()))
+            {
+                string drug = main.txtDrug.Tag.ToString();
+                DB.ExecuteQuery("update RX_Drug set Drug_AWP = 120, RetailCashPrice60 = 30 where RecordID = " + drug);
+                MethodInfo price = typeof(ProcessRx).GetMethod("GetDrugPrice", BindingFlags.Instance | BindingFlags.NonPublic);
+                main.lblSize.Text = "PKG SIZE : 60";
+
+                // Insured: AWP 120 / 60 = 2.00 a unit, 30 units and the plan's brand fee 2.00.
+                main.txtQtyFilled.Text = "30";
+                price.Invoke(main, new object[] { false });
+                Assert.Equal("60.00", main.txtCost.textBox1.Text);
+                Assert.Equal("62.00", main.txtTotal.textBox1.Text);
+
+                // Cash: 75 units take the 60-unit price, 30.00 / 60 x 75, and no fee.
+                main.cmbInsPlan.SelectedIndex = 0;
+                main.txtQtyFilled.Text = "75";
+                price.Invoke(main, new object[] { false });
+                Assert.Equal("37.50", main.txtCost.textBox1.Text);
+                Assert.Equal("37.50", main.txtTotal.textBox1.Text);
+            }
+        }
+
+        [Fact]
+        public void RxEntrysAddButtonsOpenTheDrugPrescriberAndPatientScreensInside()
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                main.Addmode();
+                main.txtDrug.TextBox1.Text = "NEWDRUG";
+                Popups(() => main.btnAddDrug.PerformClick());
+                GARLADOR.Drug drug = main.MdiChildren.OfType<GARLADOR.Drug>().Single();
+                Assert.Equal("Add", drug.FromRx);
+                Assert.Equal("NEWDRUG", GlobalVariables.Drug_Name);
+                Popups(() => main.btnAddPres.PerformClick());
+                Assert.Equal("Add", main.MdiChildren.OfType<AddNewPrescriber>().Single().FromRx);
+                Popups(() => main.btnAddPatient.PerformClick());
+                Assert.Single(main.MdiChildren.OfType<Patient>());
+            }
+        }
     }
 }

@@ -409,6 +409,7 @@ namespace GARLADOR
             this.btnAddPatient.Name = "btnAddPatient";
             this.btnAddPatient.Size = new System.Drawing.Size(66, 23);
             this.btnAddPatient.Text = "Patient";
+            this.btnAddPatient.Click += new System.EventHandler(this.btnAddPatient_Click);
             // 
             // btnAddDrug
             // 
@@ -416,6 +417,7 @@ namespace GARLADOR
             this.btnAddDrug.Name = "btnAddDrug";
             this.btnAddDrug.Size = new System.Drawing.Size(66, 23);
             this.btnAddDrug.Text = "Drug";
+            this.btnAddDrug.Click += new System.EventHandler(this.btnAddDrug_Click);
             // 
             // btnAddPres
             // 
@@ -423,6 +425,7 @@ namespace GARLADOR
             this.btnAddPres.Name = "btnAddPres";
             this.btnAddPres.Size = new System.Drawing.Size(66, 23);
             this.btnAddPres.Text = "Prescriber";
+            this.btnAddPres.Click += new System.EventHandler(this.btnAddPres_Click);
             // 
             // btnAddSig
             // 
@@ -430,6 +433,7 @@ namespace GARLADOR
             this.btnAddSig.Name = "btnAddSig";
             this.btnAddSig.Size = new System.Drawing.Size(66, 23);
             this.btnAddSig.Text = "Sig";
+            this.btnAddSig.Click += new System.EventHandler(this.btnAddSig_Click);
             // 
             // picDrugImage
             // 
