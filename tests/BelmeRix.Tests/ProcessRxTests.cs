@@ -210,7 +210,8 @@ namespace BelmeRix.Tests
                 Assert.Equal("60.00", main.txtCost.textBox1.Text);
                 Assert.Equal("62.00", main.txtTotal.textBox1.Text);
 
-                // Cash: 75 units take the 60-unit price, 30.00 / 60 x 75, and no fee.
+                // Cash: 75 units take the 60-unit price, 30.00 / 60 x 75, and no fee (no default fee set).
+                main.DtDefaultRxSettings.Clear();
                 main.cmbInsPlan.SelectedIndex = 0;
                 main.txtQtyFilled.Text = "75";
                 price.Invoke(main, new object[] { false });

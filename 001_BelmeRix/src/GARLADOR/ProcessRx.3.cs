@@ -463,7 +463,7 @@ namespace GARLADOR
                 catch
                 {
 
-                    System.Collections.Generic.List<string> versionNames = new[] { "4", "5", "5.1", "6", "7", "8", "9" }.Reverse().ToList();
+                    System.Collections.Generic.List<string> versionNames = new[] { "4", "5", "5.1", "6", "7", "8", "9" }.AsEnumerable().Reverse().ToList();
                     foreach (string q_roots in new[]
                     {
                 @"SOFTWARE\BelmeRixQS"
