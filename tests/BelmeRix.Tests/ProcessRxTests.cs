@@ -238,5 +238,47 @@ namespace BelmeRix.Tests
                 Assert.Single(main.MdiChildren.OfType<Patient>());
             }
         }
+
+        [Fact]
+        public void MenusAndButtonsOpenTheirScreensInsideTheMainWindow()
+        {
+            using (MainWindow main = new MainWindow())
+            {
+                main.Show();
+                Popups(() =>
+                {
+                    main.vividQToolStripMenuItem.PerformClick();
+                    main.tlpRxSettings.PerformClick();
+                    main.tlpPrinterSettings.PerformClick();
+                    main.button1.PerformClick();
+                });
+                Assert.Equal(new[] { "VIVIDQ", "Miscellaneous", "Printing", "Lossmakingitems" }, main.MdiChildren.Select(f => f.GetType().Name).ToArray());
+
+                // A label setting opens only once a manager's password is verified: closed unverified, nothing opens.
+                Assert.Single(Popups(() => main.tlpRxLblSetting.PerformClick()));
+                Assert.Equal(4, main.MdiChildren.Length);
+            }
+        }
+
+        [Fact]
+        public void NewQuantityClearsTheDaysAndAutoRefillCarriesTheRequestForRegularDrugsOnly()
+        {
+            using (MainWindow main = Opened(NewRx()))
+            {
+                main.txtDays.textBox1.Text = "30";
+                main.txtQtyFilled.Text = "60";
+                Assert.Equal("", main.txtDays.textBox1.Text);
+
+                GlobalVariables.IsAutoFaxRefReq = "1";
+                main.chkAutoRefill.Checked = true;
+                Assert.True(main.chkAutoRefReq.Checked);
+                main.chkAutoRefill.Checked = false;
+                main.cmbControlClass.Items.AddRange(new object[] { "Regular", "C2" });
+                main.cmbControlClass.SelectedIndex = 1;
+                main.chkAutoRefill.Checked = true;
+                Assert.False(main.chkAutoRefReq.Checked);
+                GlobalVariables.IsAutoFaxRefReq = "";
+            }
+        }
     }
 }
