@@ -1,6 +1,6 @@
 // Stands in for SQL Server: rewrites the T-SQL syntax PostgreSQL lacks (TOP n, [names], 'aliases', Rx#,
 // exec name @p=..., a procedure name as the first word, dbo., delete without from, convert(type, x, style),
-// dateadd(dd, ...), T-SQL types in CREATE/ALTER TABLE) so the text runs on PostgreSQL with compat.sql.
+// dateadd(dd, ...), '' compared, T-SQL types in CREATE/ALTER TABLE) so the text runs on PostgreSQL with compat.sql.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -149,6 +149,8 @@ namespace SqlServerStandIn
                 else if (k.Kind == Kind.Text && prev >= 0 && (t[prev].Is("as") || t[prev].Is("end") || t[prev].Kind == Kind.Text
                     || t[prev].Kind == Kind.Name || t[prev].Kind == Kind.Number || IsSymbol(t, prev, ")") || t[prev].Kind == Kind.Word && !ValueWords.Contains(t[prev].Value) && !t[prev].Value.StartsWith("@")))
                     k.Value = "\"" + k.Value.Substring(1, k.Value.Length - 2).Replace("''", "'").ToLowerInvariant() + "\"";
+                // '' compared with a number or date is 0 or 1900-01-01 in T-SQL: as text it meets compat.sql's operators.
+                else if (k.Value == "''" && (IsSymbol(t, prev, "=") || IsSymbol(t, prev, "<>") || IsSymbol(t, prev, "!="))) k.Value = "''::text";
                 else if ((k.Is("convert") || k.Is("cast")) && IsSymbol(t, Next(t, i), "(")) Convert(t, i);
                 else if ((k.Is("dateadd") || k.Is("datediff") || k.Is("datepart") || k.Is("datename")) && IsSymbol(t, Next(t, i), "("))
                 {

@@ -75,6 +75,20 @@ do $$ begin
     create operator = (leftarg = bigint, rightarg = text, function = tsql_eq, commutator = =);
   end if;
 end $$;
+-- So are the other numbers and dates ('' is 1900-01-01), for = and <>.
+do $do$ declare t text; begin
+  foreach t in array array['bigint', 'integer', 'smallint', 'numeric', 'timestamp'] loop
+    execute format($f$create or replace function tsql_eq(%1$s, text) returns boolean language sql immutable as
+      $b$select $1 = coalesce(nullif(btrim($2), ''), %2$L)::%1$s$b$$f$, t, case t when 'timestamp' then '1900-01-01' else '0' end);
+    execute format($f$create or replace function tsql_ne(%s, text) returns boolean language sql immutable as 'select not tsql_eq($1, $2)'$f$, t);
+    if not exists (select 1 from pg_operator where oprname = '=' and oprleft = t::regtype and oprright = 'text'::regtype) then
+      execute format('create operator = (leftarg = %s, rightarg = text, function = tsql_eq)', t);
+    end if;
+    if not exists (select 1 from pg_operator where oprname = '<>' and oprleft = t::regtype and oprright = 'text'::regtype) then
+      execute format('create operator <> (leftarg = %s, rightarg = text, function = tsql_ne)', t);
+    end if;
+  end loop;
+end $do$;
 
 -- replace() on a number, as SQL Server converts it to text first.
 create or replace function replace(numeric, text, text) returns text language sql immutable as 'select replace($1::text, $2, $3)';

@@ -50,7 +50,17 @@ namespace BelmeRix
                 return this;
             }
             Form form = (Form)Activator.CreateInstance(screen);
-            LoadForm(form);
+            try
+            {
+                LoadForm(form);
+            }
+            catch (Exception) when (form.IsDisposed)
+            {
+                // A popup opened without what its caller hands it closes itself as it loads; .NET lets
+                // Show end quietly there, Mono throws.
+                form.Dispose();
+                return null;
+            }
             return form;
         }
     }
