@@ -28,7 +28,7 @@ namespace SqlServerStandIn
     /// Fills as DbDataAdapter does, then spells each column's name as the command text, or else the
     /// schema of the tables it names, or else the schema anywhere spells it: PostgreSQL folds names
     /// to lower case where SQL Server keeps them, and Mono's DataGridView finds a column by its name
-    /// case-sensitively. A procedure whose function returns a table keeps the names it declares, as
+    /// case-sensitively. A procedure whose function returns a table (or cursors) keeps the names it declares, as
     /// SQL Server keeps a procedure's aliases.
     /// </summary>
     public class StandInDataAdapter : DbDataAdapter
@@ -53,7 +53,7 @@ namespace SqlServerStandIn
             {
                 string name = procedure.Groups[1].Value.ToLowerInvariant();
                 if (!declaresTable.ContainsKey(name))
-                    using (NpgsqlCommand cmd = new NpgsqlCommand("select exists (select 1 from pg_proc where proname = @name and 't' = any(proargmodes))", ((StandInConnection)command.Connection).Inner))
+                    using (NpgsqlCommand cmd = new NpgsqlCommand("select exists (select 1 from pg_proc where proname = @name and ('t' = any(proargmodes) or prorettype = 'refcursor'::regtype))", ((StandInConnection)command.Connection).Inner))
                     {
                         cmd.Parameters.AddWithValue("name", name);
                         declaresTable[name] = (bool)cmd.ExecuteScalar();
