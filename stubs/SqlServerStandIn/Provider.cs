@@ -185,7 +185,8 @@ namespace SqlServerStandIn
                 if (value is byte[]) cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Bytea) { Value = value });
                 else if (CommandType == CommandType.StoredProcedure && value is string && SqlParameters.Contains(Name(p)))
                     cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Unknown) { Value = TSql.Rewrite("select 1 " + value).Substring("select 1 ".Length) });
-                else cmd.Parameters.Add(new NpgsqlParameter(Name(p), NpgsqlDbType.Unknown) { Value = value is DBNull ? value : Text(value) });
+                // '' goes as text: compared with a number or date it is 0 or 1900-01-01, as SQL Server converts it.
+                else cmd.Parameters.Add(new NpgsqlParameter(Name(p), "".Equals(value) ? NpgsqlDbType.Text : NpgsqlDbType.Unknown) { Value = value is DBNull ? value : Text(value) });
             }
             return cmd;
         }
