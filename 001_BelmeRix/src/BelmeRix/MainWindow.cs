@@ -56,9 +56,13 @@ namespace BelmeRix
             }
             catch (Exception) when (form.IsDisposed)
             {
-                // A popup opened without what its caller hands it closes itself as it loads; .NET lets
-                // Show end quietly there, Mono throws.
-                form.Dispose();
+                // A popup opened without what its caller hands it closes itself (or fails) as it loads; .NET
+                // lets Show end there, Mono throws and may dispose the MDI area with it: a new one takes its place.
+                if (!Controls.OfType<MdiClient>().Any())
+                {
+                    IsMdiContainer = false;
+                    IsMdiContainer = true;
+                }
                 return null;
             }
             return form;
