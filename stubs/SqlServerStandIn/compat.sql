@@ -70,13 +70,8 @@ do $$ begin
   if not exists (select 1 from pg_operator where oprname = '+' and oprleft = 'text'::regtype and oprright = 'text'::regtype) then
     create operator + (leftarg = text, rightarg = text, function = textcat);
   end if;
-  -- A number compared with text converts the text, as T-SQL does ('' is 0; RxStatus in (select value from fn_ParseDelimitedStrings(...)),
-  -- RxSearchID = 1234, a user's RecordID = a varchar CreatedBy).
-  if not exists (select 1 from pg_operator where oprname = '=' and oprleft = 'integer'::regtype and oprright = 'text'::regtype) then
-    create function tsql_eq(integer, text) returns boolean language sql immutable as 'select $1 = coalesce(nullif(trim($2), ''''), ''0'')::numeric';
-    create operator = (leftarg = integer, rightarg = text, function = tsql_eq);
-    create function tsql_eq(bigint, text) returns boolean language sql immutable as 'select $1 = coalesce(nullif(trim($2), ''''), ''0'')::numeric';
-    create operator = (leftarg = bigint, rightarg = text, function = tsql_eq);
+  -- Text compared with a number converts the text, as T-SQL does ('' is 0).
+  if not exists (select 1 from pg_operator where oprname = '=' and oprleft = 'text'::regtype and oprright = 'bigint'::regtype) then
     create function tsql_eq(text, bigint) returns boolean language sql immutable as 'select coalesce(nullif(trim($1), ''''), ''0'')::numeric = $2';
     create operator = (leftarg = text, rightarg = bigint, function = tsql_eq);
   end if;
@@ -84,3 +79,19 @@ do $$ begin
     create domain datetime as timestamp;
   end if;
 end $$;
+
+-- A number or date compared with text converts the text, as T-SQL does ('' is 0 or 1900-01-01), for = and <>
+-- (RxStatus in (select value from fn_ParseDelimitedStrings(...)), RxSearchID = 1234, a user's RecordID = a varchar CreatedBy).
+do $do$ declare t text; begin
+  foreach t in array array['bigint', 'integer', 'smallint', 'numeric', 'timestamp'] loop
+    execute format($f$create or replace function tsql_eq(%1$s, text) returns boolean language sql immutable as
+      $b$select $1 = coalesce(nullif(btrim($2), ''), %2$L)::%1$s$b$$f$, t, case t when 'timestamp' then '1900-01-01' else '0' end);
+    execute format($f$create or replace function tsql_ne(%s, text) returns boolean language sql immutable as 'select not tsql_eq($1, $2)'$f$, t);
+    if not exists (select 1 from pg_operator where oprname = '=' and oprleft = t::regtype and oprright = 'text'::regtype) then
+      execute format('create operator = (leftarg = %s, rightarg = text, function = tsql_eq)', t);
+    end if;
+    if not exists (select 1 from pg_operator where oprname = '<>' and oprleft = t::regtype and oprright = 'text'::regtype) then
+      execute format('create operator <> (leftarg = %s, rightarg = text, function = tsql_ne)', t);
+    end if;
+  end loop;
+end $do$;

@@ -50,7 +50,21 @@ namespace BelmeRix
                 return this;
             }
             Form form = (Form)Activator.CreateInstance(screen);
-            LoadForm(form);
+            try
+            {
+                LoadForm(form);
+            }
+            catch (Exception) when (form.IsDisposed)
+            {
+                // A popup opened without what its caller hands it closes itself (or fails) as it loads; .NET
+                // lets Show end there, Mono throws and may dispose the MDI area with it: a new one takes its place.
+                if (!Controls.OfType<MdiClient>().Any())
+                {
+                    IsMdiContainer = false;
+                    IsMdiContainer = true;
+                }
+                return null;
+            }
             return form;
         }
     }
