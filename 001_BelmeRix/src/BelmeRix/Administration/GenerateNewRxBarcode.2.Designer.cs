@@ -20,6 +20,41 @@ namespace BelmeRix.Administration
             base.Dispose(disposing);
         }
 
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Button btnGenerate;
+        private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnCreateThumbImage;
+        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnCheckJpegImage;
+        private System.Windows.Forms.Button btnSendNotification;
+        private System.Windows.Forms.TextBox txtPushNote;
+        private System.Windows.Forms.TextBox txtToken;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lblStatus;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.TextBox txtApiKey;
+        private System.Windows.Forms.Button btnUpdatePrescriber;
+        private System.Windows.Forms.Button btnDrug;
+        private System.Windows.Forms.Button btnDrugPriceUpdateFromMedispan;
+        private System.Windows.Forms.Button button5;
+        private System.Windows.Forms.Button button6;
+        private System.Windows.Forms.Button btnSendWebCamImage;
+        private System.Windows.Forms.Button btnEsign;
+        private System.Windows.Forms.Button btnReadStateFromSureScriptMessage;
+        private System.Windows.Forms.Button btnReadZipCodeFromSureScriptMessage;
+        private System.Windows.Forms.Button btnNexiptelReadyForPickupRequest;
+        private System.Windows.Forms.Button btnNexiptelDueForRefill;
+        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button btnSendMsgToWhatsApp;
+        private System.Windows.Forms.Button btnPrintPclFile;
+        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button button4;
+        private System.Windows.Forms.Button button7;
+        private System.Windows.Forms.Button button8;
+        private System.Windows.Forms.Button btnFDBDrugInteraction;
+        private System.Windows.Forms.Button btnMeritImage;
+
         /// <summary>
         /// Required method for Designer support - do not modify
         /// the contents of this method with the code editor.
@@ -93,7 +128,6 @@ namespace BelmeRix.Administration
             btnCreateThumbImage.TabIndex = 2;
             btnCreateThumbImage.Text = "Create Scan &ThumbImage";
             btnCreateThumbImage.UseVisualStyleBackColor = true;
-            btnCreateThumbImage.Click += new System.EventHandler(this.btnCreateThumbImage_Click);
             btnCreateThumbImage.Enter += new System.EventHandler(this.btnDisplay_Enter);
             btnCreateThumbImage.Leave += new System.EventHandler(this.btnDisplay_Leave);
             btnCreateThumbImage.MouseEnter += new System.EventHandler(this.btnDisplay_MouseEnter);
@@ -105,7 +139,6 @@ namespace BelmeRix.Administration
             button1.TabIndex = 7;
             button1.Text = "Convert Jpeg &To Jpg";
             button1.UseVisualStyleBackColor = true;
-            button1.Click += new System.EventHandler(this.button1_Click);
             button1.Enter += new System.EventHandler(this.btnDisplay_Enter);
             button1.Leave += new System.EventHandler(this.btnDisplay_Leave);
             button1.MouseEnter += new System.EventHandler(this.btnDisplay_MouseEnter);
@@ -117,7 +150,6 @@ namespace BelmeRix.Administration
             btnCheckJpegImage.TabIndex = 8;
             btnCheckJpegImage.Text = "Check &Jpeg Images";
             btnCheckJpegImage.UseVisualStyleBackColor = true;
-            btnCheckJpegImage.Click += new System.EventHandler(this.btnCheckJpegImage_Click);
             //
             // btnSendNotification
             // 
@@ -128,7 +160,6 @@ namespace BelmeRix.Administration
             this.btnSendNotification.TabIndex = 13;
             this.btnSendNotification.Text = "Send Push Notification";
             this.btnSendNotification.UseVisualStyleBackColor = true;
-            this.btnSendNotification.Click += new System.EventHandler(btnSendNotification_Click);
             // 
             // txtPushNote
             // 
@@ -194,7 +225,6 @@ namespace BelmeRix.Administration
             this.btnUpdatePrescriber.TabIndex = 24;
             this.btnUpdatePrescriber.Text = "Update &Prescriber";
             this.btnUpdatePrescriber.UseVisualStyleBackColor = true;
-            this.btnUpdatePrescriber.Click += new System.EventHandler(this.btnUpdatePrescriber_Click);
             this.btnUpdatePrescriber.Enter += new System.EventHandler(this.btnDisplay_Enter);
             this.btnUpdatePrescriber.Leave += new System.EventHandler(this.btnDisplay_Leave);
             this.btnUpdatePrescriber.MouseEnter += new System.EventHandler(this.btnDisplay_MouseEnter);
@@ -208,7 +238,6 @@ namespace BelmeRix.Administration
             this.btnDrug.TabIndex = 25;
             this.btnDrug.Text = "Update &Drug Master From FDB";
             this.btnDrug.UseVisualStyleBackColor = true;
-            this.btnDrug.Click += new System.EventHandler(this.btnDrug_Click);
             this.btnDrug.Enter += new System.EventHandler(this.btnDisplay_Enter);
             this.btnDrug.Leave += new System.EventHandler(this.btnDisplay_Leave);
             this.btnDrug.MouseEnter += new System.EventHandler(this.btnDisplay_MouseEnter);
@@ -222,7 +251,6 @@ namespace BelmeRix.Administration
             this.btnDrugPriceUpdateFromMedispan.TabIndex = 26;
             this.btnDrugPriceUpdateFromMedispan.Text = "Update &Drug Price From FDB";
             this.btnDrugPriceUpdateFromMedispan.UseVisualStyleBackColor = true;
-            this.btnDrugPriceUpdateFromMedispan.Click += new System.EventHandler(this.btnDrugPriceUpdateFromMedispan_Click);
             this.btnDrugPriceUpdateFromMedispan.Enter += new System.EventHandler(this.btnDisplay_Enter);
             this.btnDrugPriceUpdateFromMedispan.Leave += new System.EventHandler(this.btnDisplay_Leave);
             this.btnDrugPriceUpdateFromMedispan.MouseEnter += new System.EventHandler(this.btnDisplay_MouseEnter);
@@ -358,7 +386,6 @@ namespace BelmeRix.Administration
             this.btnSendMsgToWhatsApp.TabIndex = 11;
             this.btnSendMsgToWhatsApp.Text = "Send Msg To Whats App";
             this.btnSendMsgToWhatsApp.UseVisualStyleBackColor = true;
-            this.btnSendMsgToWhatsApp.Click += new System.EventHandler(btnSendMsgToWhatsApp_Click);
             //
             // btnPrintPclFile
             // 
@@ -369,7 +396,6 @@ namespace BelmeRix.Administration
             this.btnPrintPclFile.TabIndex = 12;
             this.btnPrintPclFile.Text = "Print &PCL File";
             this.btnPrintPclFile.UseVisualStyleBackColor = true;
-            this.btnPrintPclFile.Click += new System.EventHandler(btnPrintPclFile_Click);
             this.btnPrintPclFile.Enter += new System.EventHandler(this.btnDisplay_Enter);
             this.btnPrintPclFile.Leave += new System.EventHandler(this.btnDisplay_Leave);
             this.btnPrintPclFile.MouseEnter += new System.EventHandler(this.btnDisplay_MouseEnter);
@@ -440,7 +466,6 @@ namespace BelmeRix.Administration
             this.btnFDBDrugInteraction.TabIndex = 43;
             this.btnFDBDrugInteraction.Text = "Update Drug Allergy && Interaction From FDB\r\n";
             this.btnFDBDrugInteraction.UseVisualStyleBackColor = true;
-            this.btnFDBDrugInteraction.Click += new System.EventHandler(this.btnFDBDrugInteraction_Click);
             this.btnFDBDrugInteraction.Enter += new System.EventHandler(this.btnDisplay_Enter);
             this.btnFDBDrugInteraction.Leave += new System.EventHandler(this.btnDisplay_Leave);
             this.btnFDBDrugInteraction.MouseEnter += new System.EventHandler(this.btnDisplay_MouseEnter);
@@ -454,7 +479,6 @@ namespace BelmeRix.Administration
             this.btnMeritImage.TabIndex = 44;
             this.btnMeritImage.Text = "&Read eRx File";
             this.btnMeritImage.UseVisualStyleBackColor = true;
-            this.btnMeritImage.Click += new System.EventHandler(this.btnMeritImage_Click);
             this.btnMeritImage.Enter += new System.EventHandler(this.btnDisplay_Enter);
             this.btnMeritImage.Leave += new System.EventHandler(this.btnDisplay_Leave);
             this.btnMeritImage.MouseEnter += new System.EventHandler(this.btnDisplay_MouseEnter);
@@ -501,7 +525,6 @@ namespace BelmeRix.Administration
             this.Controls.Add(this.btnGenerate);
             this.Name = "GenerateNewRxBarcode";
             this.Text = "GenerateNewRxBarcode";
-            this.Load += new System.EventHandler(this.GenerateNewRxBarcode_Load);
             ((System.ComponentModel.ISupportInitialize)(dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -457,9 +457,9 @@ namespace BelmeRix.Administration
                                 if (obj.ToString().Trim() != "")
                                 {
                                     if (ResponseCode == "")
-                                        ResponseCode = obj.ToString().ToUpper().Trim() + " - " + GetDesWithType(obj.ToString().ToUpper().Trim(), "CodeListQualifier");
+                                        ResponseCode = obj.ToString().ToUpper().Trim() + " - " + GetDescription(obj.ToString().ToUpper().Trim(), "CodeListQualifier");
                                     else
-                                        ResponseCode = ResponseCode + "\r\n" + obj.ToString().ToUpper().Trim() + " - " + GetDesWithType(obj.ToString().ToUpper().Trim(), "CodeListQualifier");
+                                        ResponseCode = ResponseCode + "\r\n" + obj.ToString().ToUpper().Trim() + " - " + GetDescription(obj.ToString().ToUpper().Trim(), "CodeListQualifier");
                                 }
                             }
                             catch { }
