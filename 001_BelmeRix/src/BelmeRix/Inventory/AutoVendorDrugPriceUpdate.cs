@@ -12,31 +12,16 @@ namespace BelmeRix.Inventory
     /// by its NDC) or of all drugs, of the day CreatedDate names ("" for every day), either
     /// taken into the drug master (IsUpdated "1"), not yet taken ("0") or both ("").
     /// </summary>
-    public class AutoVendorDrugPriceUpdate : Form
+    public class AutoVendorDrugPriceUpdate : ListPopup
     {
         public string DrugID = "";
         public string DrugName = "";
         public string CreatedDate = "";
         public string IsUpdated = "";
-        private Label lblHeader;
-        private DataGridView dgvList;
-        private Button btnClose;
 
         public AutoVendorDrugPriceUpdate()
+            : base("Wholesaler Drug Price Update")
         {
-            lblHeader = new Label();
-            dgvList = new DataGridView();
-            btnClose = new Button();
-            lblHeader.SetBounds(12, 9, 760, 20);
-            dgvList.SetBounds(12, 32, 760, 400);
-            dgvList.ReadOnly = true;
-            dgvList.AllowUserToAddRows = false;
-            btnClose.SetBounds(697, 440, 75, 25);
-            btnClose.Text = "&Close";
-            btnClose.Click += new EventHandler(btnClose_Click);
-            ClientSize = new System.Drawing.Size(784, 476);
-            Controls.AddRange(new Control[] { lblHeader, dgvList, btnClose });
-            Text = "Wholesaler Drug Price Update";
             Load += new EventHandler(AutoVendorDrugPriceUpdate_Load);
         }
 
@@ -57,11 +42,6 @@ namespace BelmeRix.Inventory
             cmd.Parameters.AddWithValue("@UpdatedFlag", IsUpdated == "1" ? 1 : 0);
             dgvList.DataSource = DB.GetData(cmd);
             lblHeader.Text = (DrugName == "" ? "All Drugs" : "Drug : " + DrugName) + (CreatedDate == "" ? "" : "    Date : " + CreatedDate);
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
         }
     }
 }

@@ -11,31 +11,16 @@ namespace BelmeRix.Inventory
     /// every invoice), either taken into the inventory (IsUpdated "1") or not ("0"), and of the drug
     /// DrugID names (by its NDC; "" for every drug).
     /// </summary>
-    public class AutomaticVendorInvoiceUpdate : Form
+    public class AutomaticVendorInvoiceUpdate : ListPopup
     {
         public string InvoiceNO = "";
         public string IsUpdated = "";
         public string DrugID = "";
         public string DrugName = "";
-        private Label lblHeader;
-        private DataGridView dgvList;
-        private Button btnClose;
 
         public AutomaticVendorInvoiceUpdate()
+            : base("Wholesaler Invoice Update")
         {
-            lblHeader = new Label();
-            dgvList = new DataGridView();
-            btnClose = new Button();
-            lblHeader.SetBounds(12, 9, 760, 20);
-            dgvList.SetBounds(12, 32, 760, 400);
-            dgvList.ReadOnly = true;
-            dgvList.AllowUserToAddRows = false;
-            btnClose.SetBounds(697, 440, 75, 25);
-            btnClose.Text = "&Close";
-            btnClose.Click += new EventHandler(btnClose_Click);
-            ClientSize = new System.Drawing.Size(784, 476);
-            Controls.AddRange(new Control[] { lblHeader, dgvList, btnClose });
-            Text = "Wholesaler Invoice Update";
             Load += new EventHandler(AutomaticVendorInvoiceUpdate_Load);
         }
 
@@ -61,11 +46,6 @@ namespace BelmeRix.Inventory
         public void dgvWidth()
         {
             ClsGeneral.DgvSetting(dgvList, false, "Qty,UnitPrice", "SNo,Updated");
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
         }
     }
 }
